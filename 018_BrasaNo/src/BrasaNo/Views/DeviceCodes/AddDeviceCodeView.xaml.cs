@@ -1,0 +1,14 @@
+using BrasaNo.Common;
+using BrasaNo.ViewModel.DeviceCodes;
+using Xamarin.CommunityToolkit.Behaviors;
+using Xamarin.Essentials;
+using Xamarin.Forms.Xaml;
+using Device = Xamarin.Forms.Device;
+
+namespace BrasaNo.Views.DeviceCodes
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class AddDeviceCodeView
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using FFImageLoading.Transformations;
+using IS.Widgets.Views.RecyclingListView;
+using BrasaNo.Base;
+using BrasaNo.Common.Languages;
+using BrasaNo.Views.Helpers;
+using Rg.Plugins.Popup.Extensions;
+using Xamarin.CommunityToolkit.Extensions;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ManageBrasaNo.Views.Recordings.ListSeriesRules
+{
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	public partial class ListSeriesRulesPage : BrasaNoBasePage
+	{
+		/// <summary>
+		/// The XAML bindings are compiled against ListSeriesRulesViewModel, so this page's
+		/// BindingContext must be one.
+		/// </summary>
+		public ListSeriesRulesPage()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using BrasaNo.Base;
+using Xamarin.CommunityToolkit.Extensions;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace ManageBrasaNo.Views.Recordings.ListSeriesRules
+{
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	public partial class ListSeriesRulesPopup : BrasaNoBasePopupPage
+	{
+		/// <summary>
+		/// Same list and selection command as ListSeriesRulesPage, inside a rounded frame under a
+		/// toolbar.
+		/// </summary>
+		public ListSeriesRulesPopup()
+		{
+			InitializeComponent();
+		}
+	}
+}

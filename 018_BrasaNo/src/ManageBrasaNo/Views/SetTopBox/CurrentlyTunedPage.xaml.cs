@@ -1,0 +1,15 @@
+namespace ManageBrasaNo.Views.SetTopBox
+{
+    using BrasaNo.Base;
+    using ViewModel.Options.SetTopBox;
+    using Xamarin.Forms.Xaml;
+
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class CurrentlyTunedPage : BrasaNoBasePage
+    {
+        public CurrentlyTunedPage()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

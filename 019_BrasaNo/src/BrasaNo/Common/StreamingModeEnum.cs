@@ -1,0 +1,16 @@
+namespace BrasaNo.Common
+{
+    /// <summary>
+    /// Streaming modes ... from the STB: LiveModes, PipModes, IPTVModes, VSModes, RecordingModes, ViewingModes, VodModes
+    /// </summary>
+    public enum StreamingModeEnum
+    {
+        /// <summary>
+        /// Explicit numbers keep each value fixed even if members are reordered. Default is 0.
+        /// </summary>
+        Default = 0,
+        RestartTv = 1,
+        Recording = 2,
+        Vod = 3
+    }
+}

@@ -1,0 +1,21 @@
+using IS.Redux.Navigation.Navigation;
+using IS.Redux.Navigation.Navigator;
+using RaltaTix.Functional;
+using RaltaTix.Redux;
+using BrasaNo.ViewModel.AppStates;
+using BrasaNo.ViewModel.Extensions;
+using BrasaNo.ViewModel.Vod;
+using System.Reactive.Linq;
+
+namespace BrasaNo.ViewModel.Application.Redux
+{
+    /// <summary>
+    /// Holds only the message type; this file contains no handler for it.
+    /// </summary>
+    public class ShowVod
+    {
+        public class Msg : IMsg
+        {
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using System.Text;
+using IS.Protobuf;
+using BrasaNo.Common;
+using BrasaNo.Common.Extensions;
+
+namespace BrasaNo.ViewModel.Recordings.Folders.Models
+{
+    /// <summary>
+    /// Builds the old-format add-folder payload: the name's length prefix followed by its UTF-8
+    /// bytes.
+    /// </summary>
+    public class AddFolderModel
+    {
+        public static uint TransferType { get; } = CommandLink2TransferType.Control.ToUInt();
+        public static uint CommandType { get; } = CommandLink2CommandType.AddFolder.ToUInt();
+
+        public string Name { get; set; }
+
+        public ByteString Serialize()
+        {
+            var request = new List<byte>();
+            // The prefix is Name.Length, a count of UTF-16 chars, not UTF-8 bytes, so they differ
+            // for non-ASCII names; "é" gives 1 against 2 bytes. A null Name throws here.
+            request.AddRange(Name.Length.GetUIntBytes());
+            request.AddRange(Encoding.UTF8.GetBytes(Name));
+            return request.ToByteString();
+        }
+    }
+}

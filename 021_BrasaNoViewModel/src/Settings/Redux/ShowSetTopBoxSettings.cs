@@ -1,0 +1,17 @@
+using RaltaTix.Redux;
+
+namespace BrasaNo.ViewModel.Settings.Redux;
+
+public static class ShowSetTopBoxSettings
+{
+    /// <summary>
+    /// Carries no data; the message type alone identifies the request.
+    /// </summary>
+    public class Msg : IMsg
+    {
+        public Msg()
+        {
+            
+        }
+    }
+}
