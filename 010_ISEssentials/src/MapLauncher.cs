@@ -16,7 +16,7 @@ namespace IS.Essentials
 				return Map.OpenAsync(latitude, longitude, new MapLaunchOptions
 				{
 					Name = name,
-					NavigationMode = options
+					NavigationMode = (NavigationMode)options
 				});
 			});
 		}

@@ -24,6 +24,6 @@ namespace IS.Essentials
         /// Returns a success flag together with the value, for callers that want to avoid a
         /// separate existence check.
         /// </summary>
-        Task<(bool success, string value)> TryGetValue(string key);
+        Task<(bool Success, string Value)> TryGetValue(string key);
     }
 }

@@ -3,14 +3,13 @@ using System.Threading.Tasks;
 using IS.ResultBundle;
 using System.Net.Http;
 using Newtonsoft.Json;
-using ISCRCloudRegistrationSettings;
 using IS.ErrorHandling.Interfaces;
 using System.Collections.Generic;
 using System.Net;
 
 namespace IS.CloudRegistration
 {
-    public class ISCRController
+    public class ZENTERAController
     {
         /// <summary>
         /// Both fields are static, so every constructor call overwrites the key and base URL for
@@ -19,13 +18,13 @@ namespace IS.CloudRegistration
         private static string _BaseUrl;
         private static string _ApiKey;
 
-        public ISCRController(string apiKey, string baseUrl = "https://mobilegateway.example/")
+        public ZENTERAController(string apiKey, string baseUrl = "https://mobilegateway.example/")
         {
             _ApiKey = apiKey;
             _BaseUrl = baseUrl;
         }
 
-        public async Task<ResultBundle<string>> GenerateCode<CT>(ISCRRegistrationSettings settings, CT data)
+        public async Task<ResultBundle<string>> GenerateCode<CT>(ZENTERARegistrationSettings settings, CT data)
         {
             GenerateCodeResponse generateCodeResponse = new GenerateCodeResponse();
             HttpRequestMessage message = new HttpRequestMessage();
@@ -336,7 +335,7 @@ namespace IS.CloudRegistration
         /// Returns the first failing rule only, or null when the request may be sent. Checks run in
         /// order: data, character classes, length, then lifetime.
         /// </summary>
-        private IErrorHolder ValidateInputParameters<CT>(ISCRRegistrationSettings settings, CT data)
+        private IErrorHolder ValidateInputParameters<CT>(ZENTERARegistrationSettings settings, CT data)
         {
             IErrorHolder error = null;
 
@@ -369,7 +368,7 @@ namespace IS.CloudRegistration
         /// </summary>
         private class GenerateDataToSerialize<CT>
         {
-            public GenerateDataToSerialize(ISCRRegistrationSettings settings, CT data)
+            public GenerateDataToSerialize(ZENTERARegistrationSettings settings, CT data)
             {
                 this.CodeLength = settings.CodeLength;
                 this.CodeExpiration = settings.KeepAliveSeconds;

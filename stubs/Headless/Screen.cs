@@ -1,0 +1,240 @@
+// Stand-in for the Android renderer: prints what the current page shows and acts on typed input.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Windows.Input;
+using Xamarin.Forms;
+
+namespace Headless
+{
+    /// <summary>
+    /// Reads the Forms tree of the running application as a person reads a screen: the page on top
+    /// (open popups and modals first), its labels, entries, buttons, switches, pickers and list items.
+    /// </summary>
+    public static class Screen
+    {
+        /// <summary>Pages shown over the main page, top last (popups come from the popup stand-in).</summary>
+        public static Func<IEnumerable<Page>> Overlays = () => Enumerable.Empty<Page>();
+
+        /// <summary>Finds the command a view carries through an effect or behavior (set by the host).</summary>
+        public static Func<View, ICommand> ExtraCommand = v => null;
+
+        public static bool ShowMenu;
+
+        public static Page Current
+        {
+            get
+            {
+                var page = Overlays().LastOrDefault() ?? Application.Current?.MainPage;
+                while (true)
+                {
+                    if (page?.Navigation.ModalStack.Count > 0 && page.Navigation.ModalStack.Last() != page) page = page.Navigation.ModalStack.Last();
+                    else if (page is MasterDetailPage md) page = ShowMenu && md.Master != null ? md.Master : md.Detail;
+                    else if (page is NavigationPage nav && nav.CurrentPage != null) page = nav.CurrentPage;
+                    else if (page is TabbedPage tabs && tabs.CurrentPage != null) page = tabs.CurrentPage;
+                    else return page;
+                }
+            }
+        }
+
+        /// <summary>The lines of the screen: each visible element that shows text, with its kind.</summary>
+        public static List<(string Text, Element Element)> Read()
+        {
+            var lines = new List<(string, Element)>();
+            var page = Current;
+            if (page == null) return lines;
+            lines.Add(("== " + (page.Title ?? page.GetType().Name) + " (" + page.GetType().Name + ")", page));
+            foreach (var toolbarItem in page.ToolbarItems) lines.Add(("[" + toolbarItem.Text + "]", toolbarItem));
+            Walk(page, lines, 0);
+            return lines;
+        }
+
+        public static string Render() => string.Join(Environment.NewLine, Read().Select(l => l.Text));
+
+        static void Walk(Element element, List<(string, Element)> lines, int depth)
+        {
+            if (element is VisualElement visual && (!visual.IsVisible || visual.Opacity == 0)) return;
+            var text = Describe(element);
+            if (!string.IsNullOrWhiteSpace(text)) lines.Add((new string(' ', Math.Min(depth, 8)) + text, element));
+            if (element is ListView list) { Items(list, lines, depth + 1); return; }
+            if (element is ItemsView items) { Items(items, lines, depth + 1); return; }
+            foreach (var child in element.LogicalChildren) Walk(child, lines, depth + 1);
+        }
+
+        static string Describe(Element element)
+        {
+            switch (element)
+            {
+                case Label label:
+                    var text = label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.Text)) : label.Text;
+                    return string.IsNullOrWhiteSpace(text) ? null : (Tappable(label) != null ? "*" : "") + text.Trim();
+                case Entry entry:
+                    return "[entry " + (entry.Placeholder ?? entry.AutomationId ?? "") + "] = \"" + (entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? "****" : entry.Text) + "\"";
+                case Editor editor: return "[editor " + editor.Placeholder + "] = \"" + editor.Text + "\"";
+                case SearchBar search: return "[search " + search.Placeholder + "] = \"" + search.Text + "\"";
+                case Button button: return "[" + (button.Text ?? button.AutomationId ?? "button") + "]";
+                case ImageButton image: return image.AutomationId != null ? "[" + image.AutomationId + "]" : null;
+                case Switch toggle: return "<" + (toggle.IsToggled ? "on" : "off") + ">";
+                case CheckBox check: return "<" + (check.IsChecked ? "x" : " ") + ">";
+                case Picker picker: return "(" + picker.Title + ": " + (picker.SelectedItem != null ? picker.ItemDisplayBinding == null ? picker.SelectedItem : picker.Items[picker.SelectedIndex] : "") + ")";
+                case DatePicker date: return "(" + date.Date.ToShortDateString() + ")";
+                case ActivityIndicator busy: return busy.IsRunning ? "(busy)" : null;
+                case Image img when Tappable(img) != null: return "*[" + (img.AutomationId ?? (img.Source as FileImageSource)?.File ?? "image") + "]";
+                default: return null;
+            }
+        }
+
+        static void Items(View list, List<(string, Element)> lines, int depth)
+        {
+            var source = list is ListView lv ? lv.ItemsSource : ((ItemsView)list).ItemsSource;
+            var template = list is ListView l2 ? l2.ItemTemplate : ((ItemsView)list).ItemTemplate;
+            var grouped = list is ListView l3 ? l3.IsGroupingEnabled : list is GroupableItemsView g && g.IsGrouped;
+            if (source == null) return;
+            foreach (var item in source)
+            {
+                if (grouped && item is IEnumerable group && !(item is string))
+                {
+                    lines.Add((new string(' ', depth) + "# " + item, list));
+                    foreach (var inner in group) lines.Add((new string(' ', depth) + "- " + ItemText(inner, template, list), list));
+                }
+                else lines.Add((new string(' ', depth) + "- " + ItemText(item, template, list), list));
+            }
+        }
+
+        /// <summary>A list item as one line: the texts its template shows for it.</summary>
+        public static string ItemText(object item, DataTemplate template, BindableObject container)
+        {
+            if (template is DataTemplateSelector selector) template = selector.SelectTemplate(item, container);
+            object content = null;
+            try { content = template?.CreateContent(); } catch { }
+            var view = content is ViewCell cell ? cell.View : content as View;
+            if (content is TextCell textCell) { textCell.BindingContext = item; return textCell.Text + " " + textCell.Detail; }
+            if (view == null) return item?.ToString();
+            view.BindingContext = item;
+            var texts = new List<(string, Element)>();
+            Walk(view, texts, 0);
+            var line = string.Join(" | ", texts.Select(t => t.Item1.Trim()).Where(t => t.Length > 0));
+            return line.Length > 0 ? line : item?.ToString();
+        }
+
+        /// <summary>The command, tap recognizer or button that a tap on the element reaches.</summary>
+        static object Tappable(Element element)
+        {
+            for (var e = element; e != null && !(e is Page); e = e.Parent)
+            {
+                if (e is Button || e is ImageButton) return e;
+                if (e is View v)
+                {
+                    var tap = v.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+                    if (tap != null) return tap;
+                    var command = ExtraCommand(v);
+                    if (command != null) return command;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Taps the first element whose text is the given one (or, failing that, contains it).</summary>
+        public static string Tap(string text)
+        {
+            var (line, element) = Find(text);
+            if (element == null) return "nothing shows \"" + text + "\"";
+            if (element is ToolbarItem toolbarItem) { toolbarItem.Command?.Execute(toolbarItem.CommandParameter); ((IMenuItemController)toolbarItem).Activate(); return null; }
+            if (element is ListView || element is ItemsView) return Pick(text);
+            var target = Tappable(element);
+            for (var e = element; target is ICommand && e != null; e = e.Parent)
+                if (e is View v && ExtraCommand(v) == target) { ((ICommand)target).Execute(v.GetValue(CommandParameterOf(v))); return null; }
+            switch (target)
+            {
+                case Button button: ((IButtonController)button).SendClicked(); return null;
+                case ImageButton image: ((IButtonController)image).SendClicked(); return null;
+                case TapGestureRecognizer tap:
+                    for (var e = element; e != null; e = e.Parent)
+                        if (e is View v && v.GestureRecognizers.Contains(tap)) { tap.SendTapped(v); return null; }
+                    return null;
+                default: return "\"" + line.Trim() + "\" does nothing when tapped";
+            }
+        }
+
+        /// <summary>The property holding the parameter of the command that ExtraCommand finds.</summary>
+        public static Func<View, BindableProperty> CommandParameterOf = v => null;
+
+        /// <summary>Picks a list item by its text, as a finger on the row does.</summary>
+        public static string Pick(string text)
+        {
+            foreach (var list in Current.Descendants().OfType<View>().Where(v => v is ListView || v is ItemsView))
+            {
+                var source = (list is ListView lv ? lv.ItemsSource : ((ItemsView)list).ItemsSource)?.Cast<object>().ToList();
+                if (source == null) continue;
+                var template = list is ListView l2 ? l2.ItemTemplate : ((ItemsView)list).ItemTemplate;
+                var grouped = list is ListView l3 && l3.IsGroupingEnabled;
+                var rows = grouped
+                    ? source.SelectMany((group, gi) => ((IEnumerable)group).Cast<object>().Select((item, i) => (gi, i, item)))
+                    : source.Select((item, i) => (0, i, item));
+                foreach (var (groupIndex, index, item) in rows)
+                {
+                    if (ItemText(item, template, list).IndexOf(text, StringComparison.OrdinalIgnoreCase) < 0) continue;
+                    if (list is ListView listView)
+                    {
+                        var cell = (template is DataTemplateSelector s ? s.SelectTemplate(item, listView) : template)?.CreateContent() as Cell ?? new TextCell();
+                        cell.BindingContext = item;
+                        if (grouped) listView.NotifyRowTapped(groupIndex, index, cell); else listView.NotifyRowTapped(index, cell);
+                    }
+                    else if (list is SelectableItemsView selectable) selectable.SelectedItem = item;
+                    return null;
+                }
+            }
+            return "no list item shows \"" + text + "\"";
+        }
+
+        /// <summary>Types into the entry whose placeholder (or current text) is given; Completed follows.</summary>
+        public static string Type(string field, string text)
+        {
+            var views = Current.Descendants().OfType<InputView>().Where(v => v.IsVisible).ToList();
+            var entry = views.FirstOrDefault(v => Matches(Placeholder(v), field)) ?? views.FirstOrDefault(v => Matches(v.Text, field));
+            if (entry == null && int.TryParse(field, out int n) && n > 0 && n <= views.Count) entry = views[n - 1];
+            if (entry == null) return "no entry \"" + field + "\"";
+            entry.Text = text;
+            (entry as Entry)?.SendCompleted();
+            (entry as SearchBar)?.OnSearchButtonPressed();
+            return null;
+        }
+
+        public static string Toggle(string text)
+        {
+            var (_, element) = Find(text);
+            var row = element?.Parent;
+            var toggle = element as Switch ?? row?.Descendants().OfType<Switch>().FirstOrDefault();
+            if (toggle != null) { toggle.IsToggled = !toggle.IsToggled; return null; }
+            var check = element as CheckBox ?? row?.Descendants().OfType<CheckBox>().FirstOrDefault();
+            if (check != null) { check.IsChecked = !check.IsChecked; return null; }
+            return "no switch by \"" + text + "\"";
+        }
+
+        /// <summary>Chooses an option in the picker with the given title.</summary>
+        public static string Choose(string title, string option)
+        {
+            var picker = Current.Descendants().OfType<Picker>().FirstOrDefault(p => Matches(p.Title, title));
+            if (picker == null) return "no picker \"" + title + "\"";
+            var index = picker.Items.ToList().FindIndex(i => Matches(i, option));
+            if (index < 0) return "\"" + title + "\" has no option \"" + option + "\"";
+            picker.SelectedIndex = index;
+            return null;
+        }
+
+        static string Placeholder(InputView view) => view is Entry e ? e.Placeholder : view is SearchBar s ? s.Placeholder : view is Editor ed ? ed.Placeholder : null;
+
+        static bool Matches(string shown, string wanted) => shown != null && shown.Trim().Equals(wanted.Trim(), StringComparison.OrdinalIgnoreCase);
+
+        static (string, Element) Find(string text)
+        {
+            var lines = Read().Skip(1).ToList();
+            string Bare(string l) => l.Trim().TrimStart('*', '-', ' ', '[', '(').TrimEnd(']', ')');
+            return lines.FirstOrDefault(l => Matches(Bare(l.Text), text)) is var exact && exact.Item2 != null
+                ? exact
+                : lines.FirstOrDefault(l => l.Text.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
+        }
+    }
+}
