@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace IS.Widgets.Resources
 {
-    [XamlFilePath("Resources\\DefaultPopupPageTemplate.xaml")]
     public partial class DefaultPopupPageTemplate : Grid
     {
         public DefaultPopupPageTemplate()

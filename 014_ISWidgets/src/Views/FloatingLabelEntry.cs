@@ -93,11 +93,10 @@ namespace IS.Widgets.Views
 			}
 		}
 
-		/// <summary>
-		/// This member is set-only through ITextEntry. Reading the colour requires the public
-		/// TextColor property.
-		/// </summary>
 		Color ITextEntry.TextColor {
+			get {
+				return TextColor;
+			}
 			set {
 				TextColor = value;
 			}

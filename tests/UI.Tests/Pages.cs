@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace UI.Tests
+{
+    public partial class ListPage : ContentPage
+    {
+        public ListPage() { InitializeComponent(); }
+    }
+
+    public partial class FeedbackPage : ContentPage
+    {
+        public FeedbackPage() { InitializeComponent(); }
+    }
+}
