@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json.Serialization;
-using BrasaNo.Common.IPTVAuthGRPC;
 using System.Runtime.CompilerServices;
 
 #pragma warning disable 0168
@@ -17,7 +16,7 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     /// ThrowIfNull runs before PrepareBuilder, so a null argument throws before result is touched.
     /// Every mutator in this builder keeps that order.
     /// </summary>
-    public Builder MergeGetAllCustomIniSettingsReq(global::BrasaNo.Common.IPTVAuthGRPC.GetAllCustomIniSettings value) {
+    public Builder MergeGetAllCustomIniSettingsReq(global::GetAllCustomIniSettings value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       // The merge happens only when the field is present and does not hold DefaultInstance.
@@ -25,10 +24,10 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
       // copy. For example, Merge(a) on an empty builder stores a. A later Merge(b) stores a new
       // message built from a with b merged over it, whereas SetGetAllCustomIniSettingsReq(b) would
       // drop a.
-      if (result.hasGetAllCustomIniSettingsReq && result.getAllCustomIniSettingsReq_ != global::BrasaNo.Common.IPTVAuthGRPC.GetAllCustomIniSettings.DefaultInstance) {
+      if (result.hasGetAllCustomIniSettingsReq && result.getAllCustomIniSettingsReq_ != global::GetAllCustomIniSettings.DefaultInstance) {
         // The merged message comes from BuildPartial, while each Set overload that takes a builder
         // calls Build instead.
-        result.getAllCustomIniSettingsReq_ = global::BrasaNo.Common.IPTVAuthGRPC.GetAllCustomIniSettings.CreateBuilder(result.getAllCustomIniSettingsReq_).MergeFrom(value).BuildPartial();
+        result.getAllCustomIniSettingsReq_ = global::GetAllCustomIniSettings.CreateBuilder(result.getAllCustomIniSettingsReq_).MergeFrom(value).BuildPartial();
       } else {
         result.getAllCustomIniSettingsReq_ = value;
       }
@@ -60,7 +59,7 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     /// The setter goes through SetSetCustomIniSettingReq, so assigning null throws just as the
     /// method does. The getter reads result's own property, not the backing field.
     /// </summary>
-    public global::BrasaNo.Common.IPTVAuthGRPC.SetCustomIniSetting SetCustomIniSettingReq {
+    public global::SetCustomIniSetting SetCustomIniSettingReq {
       get { return result.SetCustomIniSettingReq; }
       set { SetSetCustomIniSettingReq(value); }
     }
@@ -68,7 +67,7 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     /// Set replaces any earlier value outright. Use MergeSetCustomIniSettingReq to keep fields
     /// already present.
     /// </summary>
-    public Builder SetSetCustomIniSettingReq(global::BrasaNo.Common.IPTVAuthGRPC.SetCustomIniSetting value) {
+    public Builder SetSetCustomIniSettingReq(global::SetCustomIniSetting value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       result.hasSetCustomIniSettingReq = true;
@@ -78,7 +77,7 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     /// <summary>
     /// Build is called here, at call time, and the built message is stored, not the builder.
     /// </summary>
-    public Builder SetSetCustomIniSettingReq(global::BrasaNo.Common.IPTVAuthGRPC.SetCustomIniSetting.Builder builderForValue) {
+    public Builder SetSetCustomIniSettingReq(global::SetCustomIniSetting.Builder builderForValue) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
       PrepareBuilder();
       result.hasSetCustomIniSettingReq = true;
@@ -89,11 +88,11 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     /// Same rule as the other Merge methods: a present, non-default value is merged into, and
     /// anything else is replaced by value.
     /// </summary>
-    public Builder MergeSetCustomIniSettingReq(global::BrasaNo.Common.IPTVAuthGRPC.SetCustomIniSetting value) {
+    public Builder MergeSetCustomIniSettingReq(global::SetCustomIniSetting value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
-      if (result.hasSetCustomIniSettingReq && result.setCustomIniSettingReq_ != global::BrasaNo.Common.IPTVAuthGRPC.SetCustomIniSetting.DefaultInstance) {
-        result.setCustomIniSettingReq_ = global::BrasaNo.Common.IPTVAuthGRPC.SetCustomIniSetting.CreateBuilder(result.setCustomIniSettingReq_).MergeFrom(value).BuildPartial();
+      if (result.hasSetCustomIniSettingReq && result.setCustomIniSettingReq_ != global::SetCustomIniSetting.DefaultInstance) {
+        result.setCustomIniSettingReq_ = global::SetCustomIniSetting.CreateBuilder(result.setCustomIniSettingReq_).MergeFrom(value).BuildPartial();
       } else {
         result.setCustomIniSettingReq_ = value;
       }
@@ -113,29 +112,29 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     public bool HasDeleteCustomIniSettingReq {
       get { return result.hasDeleteCustomIniSettingReq; }
     }
-    public global::BrasaNo.Common.IPTVAuthGRPC.DeleteCustomIniSetting DeleteCustomIniSettingReq {
+    public global::DeleteCustomIniSetting DeleteCustomIniSettingReq {
       get { return result.DeleteCustomIniSettingReq; }
       set { SetDeleteCustomIniSettingReq(value); }
     }
-    public Builder SetDeleteCustomIniSettingReq(global::BrasaNo.Common.IPTVAuthGRPC.DeleteCustomIniSetting value) {
+    public Builder SetDeleteCustomIniSettingReq(global::DeleteCustomIniSetting value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       result.hasDeleteCustomIniSettingReq = true;
       result.deleteCustomIniSettingReq_ = value;
       return this;
     }
-    public Builder SetDeleteCustomIniSettingReq(global::BrasaNo.Common.IPTVAuthGRPC.DeleteCustomIniSetting.Builder builderForValue) {
+    public Builder SetDeleteCustomIniSettingReq(global::DeleteCustomIniSetting.Builder builderForValue) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
       PrepareBuilder();
       result.hasDeleteCustomIniSettingReq = true;
       result.deleteCustomIniSettingReq_ = builderForValue.Build();
       return this;
     }
-    public Builder MergeDeleteCustomIniSettingReq(global::BrasaNo.Common.IPTVAuthGRPC.DeleteCustomIniSetting value) {
+    public Builder MergeDeleteCustomIniSettingReq(global::DeleteCustomIniSetting value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
-      if (result.hasDeleteCustomIniSettingReq && result.deleteCustomIniSettingReq_ != global::BrasaNo.Common.IPTVAuthGRPC.DeleteCustomIniSetting.DefaultInstance) {
-        result.deleteCustomIniSettingReq_ = global::BrasaNo.Common.IPTVAuthGRPC.DeleteCustomIniSetting.CreateBuilder(result.deleteCustomIniSettingReq_).MergeFrom(value).BuildPartial();
+      if (result.hasDeleteCustomIniSettingReq && result.deleteCustomIniSettingReq_ != global::DeleteCustomIniSetting.DefaultInstance) {
+        result.deleteCustomIniSettingReq_ = global::DeleteCustomIniSetting.CreateBuilder(result.deleteCustomIniSettingReq_).MergeFrom(value).BuildPartial();
       } else {
         result.deleteCustomIniSettingReq_ = value;
       }
@@ -152,18 +151,18 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     public bool HasGetAllAccessControlsReq {
       get { return result.hasGetAllAccessControlsReq; }
     }
-    public global::BrasaNo.Common.IPTVAuthGRPC.GetAllAccessControls GetAllAccessControlsReq {
+    public global::GetAllAccessControls GetAllAccessControlsReq {
       get { return result.GetAllAccessControlsReq; }
       set { SetGetAllAccessControlsReq(value); }
     }
-    public Builder SetGetAllAccessControlsReq(global::BrasaNo.Common.IPTVAuthGRPC.GetAllAccessControls value) {
+    public Builder SetGetAllAccessControlsReq(global::GetAllAccessControls value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       result.hasGetAllAccessControlsReq = true;
       result.getAllAccessControlsReq_ = value;
       return this;
     }
-    public Builder SetGetAllAccessControlsReq(global::BrasaNo.Common.IPTVAuthGRPC.GetAllAccessControls.Builder builderForValue) {
+    public Builder SetGetAllAccessControlsReq(global::GetAllAccessControls.Builder builderForValue) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
       PrepareBuilder();
       result.hasGetAllAccessControlsReq = true;
@@ -174,11 +173,11 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     /// Access-control sub-requests follow the custom-settings pattern exactly. Merge combines with
     /// an existing value, and Set discards it.
     /// </summary>
-    public Builder MergeGetAllAccessControlsReq(global::BrasaNo.Common.IPTVAuthGRPC.GetAllAccessControls value) {
+    public Builder MergeGetAllAccessControlsReq(global::GetAllAccessControls value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
-      if (result.hasGetAllAccessControlsReq && result.getAllAccessControlsReq_ != global::BrasaNo.Common.IPTVAuthGRPC.GetAllAccessControls.DefaultInstance) {
-        result.getAllAccessControlsReq_ = global::BrasaNo.Common.IPTVAuthGRPC.GetAllAccessControls.CreateBuilder(result.getAllAccessControlsReq_).MergeFrom(value).BuildPartial();
+      if (result.hasGetAllAccessControlsReq && result.getAllAccessControlsReq_ != global::GetAllAccessControls.DefaultInstance) {
+        result.getAllAccessControlsReq_ = global::GetAllAccessControls.CreateBuilder(result.getAllAccessControlsReq_).MergeFrom(value).BuildPartial();
       } else {
         result.getAllAccessControlsReq_ = value;
       }
@@ -195,29 +194,29 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     public bool HasSetAccessControlReq {
       get { return result.hasSetAccessControlReq; }
     }
-    public global::BrasaNo.Common.IPTVAuthGRPC.SetAccessControl SetAccessControlReq {
+    public global::SetAccessControl SetAccessControlReq {
       get { return result.SetAccessControlReq; }
       set { SetSetAccessControlReq(value); }
     }
-    public Builder SetSetAccessControlReq(global::BrasaNo.Common.IPTVAuthGRPC.SetAccessControl value) {
+    public Builder SetSetAccessControlReq(global::SetAccessControl value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       result.hasSetAccessControlReq = true;
       result.setAccessControlReq_ = value;
       return this;
     }
-    public Builder SetSetAccessControlReq(global::BrasaNo.Common.IPTVAuthGRPC.SetAccessControl.Builder builderForValue) {
+    public Builder SetSetAccessControlReq(global::SetAccessControl.Builder builderForValue) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
       PrepareBuilder();
       result.hasSetAccessControlReq = true;
       result.setAccessControlReq_ = builderForValue.Build();
       return this;
     }
-    public Builder MergeSetAccessControlReq(global::BrasaNo.Common.IPTVAuthGRPC.SetAccessControl value) {
+    public Builder MergeSetAccessControlReq(global::SetAccessControl value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
-      if (result.hasSetAccessControlReq && result.setAccessControlReq_ != global::BrasaNo.Common.IPTVAuthGRPC.SetAccessControl.DefaultInstance) {
-        result.setAccessControlReq_ = global::BrasaNo.Common.IPTVAuthGRPC.SetAccessControl.CreateBuilder(result.setAccessControlReq_).MergeFrom(value).BuildPartial();
+      if (result.hasSetAccessControlReq && result.setAccessControlReq_ != global::SetAccessControl.DefaultInstance) {
+        result.setAccessControlReq_ = global::SetAccessControl.CreateBuilder(result.setAccessControlReq_).MergeFrom(value).BuildPartial();
       } else {
         result.setAccessControlReq_ = value;
       }
@@ -234,29 +233,29 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     public bool HasDeleteAccessControlReq {
       get { return result.hasDeleteAccessControlReq; }
     }
-    public global::BrasaNo.Common.IPTVAuthGRPC.DeleteAccessControl DeleteAccessControlReq {
+    public global::DeleteAccessControl DeleteAccessControlReq {
       get { return result.DeleteAccessControlReq; }
       set { SetDeleteAccessControlReq(value); }
     }
-    public Builder SetDeleteAccessControlReq(global::BrasaNo.Common.IPTVAuthGRPC.DeleteAccessControl value) {
+    public Builder SetDeleteAccessControlReq(global::DeleteAccessControl value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       result.hasDeleteAccessControlReq = true;
       result.deleteAccessControlReq_ = value;
       return this;
     }
-    public Builder SetDeleteAccessControlReq(global::BrasaNo.Common.IPTVAuthGRPC.DeleteAccessControl.Builder builderForValue) {
+    public Builder SetDeleteAccessControlReq(global::DeleteAccessControl.Builder builderForValue) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
       PrepareBuilder();
       result.hasDeleteAccessControlReq = true;
       result.deleteAccessControlReq_ = builderForValue.Build();
       return this;
     }
-    public Builder MergeDeleteAccessControlReq(global::BrasaNo.Common.IPTVAuthGRPC.DeleteAccessControl value) {
+    public Builder MergeDeleteAccessControlReq(global::DeleteAccessControl value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
-      if (result.hasDeleteAccessControlReq && result.deleteAccessControlReq_ != global::BrasaNo.Common.IPTVAuthGRPC.DeleteAccessControl.DefaultInstance) {
-        result.deleteAccessControlReq_ = global::BrasaNo.Common.IPTVAuthGRPC.DeleteAccessControl.CreateBuilder(result.deleteAccessControlReq_).MergeFrom(value).BuildPartial();
+      if (result.hasDeleteAccessControlReq && result.deleteAccessControlReq_ != global::DeleteAccessControl.DefaultInstance) {
+        result.deleteAccessControlReq_ = global::DeleteAccessControl.CreateBuilder(result.deleteAccessControlReq_).MergeFrom(value).BuildPartial();
       } else {
         result.deleteAccessControlReq_ = value;
       }
@@ -277,29 +276,29 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     public bool HasGetAllFeaturesReq {
       get { return result.hasGetAllFeaturesReq; }
     }
-    public global::BrasaNo.Common.IPTVAuthGRPC.GetAllFeatures GetAllFeaturesReq {
+    public global::GetAllFeatures GetAllFeaturesReq {
       get { return result.GetAllFeaturesReq; }
       set { SetGetAllFeaturesReq(value); }
     }
-    public Builder SetGetAllFeaturesReq(global::BrasaNo.Common.IPTVAuthGRPC.GetAllFeatures value) {
+    public Builder SetGetAllFeaturesReq(global::GetAllFeatures value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       result.hasGetAllFeaturesReq = true;
       result.getAllFeaturesReq_ = value;
       return this;
     }
-    public Builder SetGetAllFeaturesReq(global::BrasaNo.Common.IPTVAuthGRPC.GetAllFeatures.Builder builderForValue) {
+    public Builder SetGetAllFeaturesReq(global::GetAllFeatures.Builder builderForValue) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
       PrepareBuilder();
       result.hasGetAllFeaturesReq = true;
       result.getAllFeaturesReq_ = builderForValue.Build();
       return this;
     }
-    public Builder MergeGetAllFeaturesReq(global::BrasaNo.Common.IPTVAuthGRPC.GetAllFeatures value) {
+    public Builder MergeGetAllFeaturesReq(global::GetAllFeatures value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
-      if (result.hasGetAllFeaturesReq && result.getAllFeaturesReq_ != global::BrasaNo.Common.IPTVAuthGRPC.GetAllFeatures.DefaultInstance) {
-        result.getAllFeaturesReq_ = global::BrasaNo.Common.IPTVAuthGRPC.GetAllFeatures.CreateBuilder(result.getAllFeaturesReq_).MergeFrom(value).BuildPartial();
+      if (result.hasGetAllFeaturesReq && result.getAllFeaturesReq_ != global::GetAllFeatures.DefaultInstance) {
+        result.getAllFeaturesReq_ = global::GetAllFeatures.CreateBuilder(result.getAllFeaturesReq_).MergeFrom(value).BuildPartial();
       } else {
         result.getAllFeaturesReq_ = value;
       }
@@ -316,29 +315,29 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     public bool HasSetFeatureReq {
       get { return result.hasSetFeatureReq; }
     }
-    public global::BrasaNo.Common.IPTVAuthGRPC.SetFeature SetFeatureReq {
+    public global::SetFeature SetFeatureReq {
       get { return result.SetFeatureReq; }
       set { SetSetFeatureReq(value); }
     }
-    public Builder SetSetFeatureReq(global::BrasaNo.Common.IPTVAuthGRPC.SetFeature value) {
+    public Builder SetSetFeatureReq(global::SetFeature value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       result.hasSetFeatureReq = true;
       result.setFeatureReq_ = value;
       return this;
     }
-    public Builder SetSetFeatureReq(global::BrasaNo.Common.IPTVAuthGRPC.SetFeature.Builder builderForValue) {
+    public Builder SetSetFeatureReq(global::SetFeature.Builder builderForValue) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
       PrepareBuilder();
       result.hasSetFeatureReq = true;
       result.setFeatureReq_ = builderForValue.Build();
       return this;
     }
-    public Builder MergeSetFeatureReq(global::BrasaNo.Common.IPTVAuthGRPC.SetFeature value) {
+    public Builder MergeSetFeatureReq(global::SetFeature value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
-      if (result.hasSetFeatureReq && result.setFeatureReq_ != global::BrasaNo.Common.IPTVAuthGRPC.SetFeature.DefaultInstance) {
-        result.setFeatureReq_ = global::BrasaNo.Common.IPTVAuthGRPC.SetFeature.CreateBuilder(result.setFeatureReq_).MergeFrom(value).BuildPartial();
+      if (result.hasSetFeatureReq && result.setFeatureReq_ != global::SetFeature.DefaultInstance) {
+        result.setFeatureReq_ = global::SetFeature.CreateBuilder(result.setFeatureReq_).MergeFrom(value).BuildPartial();
       } else {
         result.setFeatureReq_ = value;
       }
@@ -355,29 +354,29 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     public bool HasDeleteFeatureReq {
       get { return result.hasDeleteFeatureReq; }
     }
-    public global::BrasaNo.Common.IPTVAuthGRPC.DeleteFeature DeleteFeatureReq {
+    public global::DeleteFeature DeleteFeatureReq {
       get { return result.DeleteFeatureReq; }
       set { SetDeleteFeatureReq(value); }
     }
-    public Builder SetDeleteFeatureReq(global::BrasaNo.Common.IPTVAuthGRPC.DeleteFeature value) {
+    public Builder SetDeleteFeatureReq(global::DeleteFeature value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       result.hasDeleteFeatureReq = true;
       result.deleteFeatureReq_ = value;
       return this;
     }
-    public Builder SetDeleteFeatureReq(global::BrasaNo.Common.IPTVAuthGRPC.DeleteFeature.Builder builderForValue) {
+    public Builder SetDeleteFeatureReq(global::DeleteFeature.Builder builderForValue) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
       PrepareBuilder();
       result.hasDeleteFeatureReq = true;
       result.deleteFeatureReq_ = builderForValue.Build();
       return this;
     }
-    public Builder MergeDeleteFeatureReq(global::BrasaNo.Common.IPTVAuthGRPC.DeleteFeature value) {
+    public Builder MergeDeleteFeatureReq(global::DeleteFeature value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
-      if (result.hasDeleteFeatureReq && result.deleteFeatureReq_ != global::BrasaNo.Common.IPTVAuthGRPC.DeleteFeature.DefaultInstance) {
-        result.deleteFeatureReq_ = global::BrasaNo.Common.IPTVAuthGRPC.DeleteFeature.CreateBuilder(result.deleteFeatureReq_).MergeFrom(value).BuildPartial();
+      if (result.hasDeleteFeatureReq && result.deleteFeatureReq_ != global::DeleteFeature.DefaultInstance) {
+        result.deleteFeatureReq_ = global::DeleteFeature.CreateBuilder(result.deleteFeatureReq_).MergeFrom(value).BuildPartial();
       } else {
         result.deleteFeatureReq_ = value;
       }
@@ -398,31 +397,31 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     public bool HasGetAllRestartTVServersReq {
       get { return result.hasGetAllRestartTVServersReq; }
     }
-    public global::BrasaNo.Common.IPTVAuthGRPC.GetAllRestartTVServers GetAllRestartTVServersReq {
+    public global::GetAllRestartTVServers GetAllRestartTVServersReq {
       get { return result.GetAllRestartTVServersReq; }
       set { SetGetAllRestartTVServersReq(value); }
     }
-    public Builder SetGetAllRestartTVServersReq(global::BrasaNo.Common.IPTVAuthGRPC.GetAllRestartTVServers value) {
+    public Builder SetGetAllRestartTVServersReq(global::GetAllRestartTVServers value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       result.hasGetAllRestartTVServersReq = true;
       result.getAllRestartTVServersReq_ = value;
       return this;
     }
-    public Builder SetGetAllRestartTVServersReq(global::BrasaNo.Common.IPTVAuthGRPC.GetAllRestartTVServers.Builder builderForValue) {
+    public Builder SetGetAllRestartTVServersReq(global::GetAllRestartTVServers.Builder builderForValue) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
       PrepareBuilder();
       result.hasGetAllRestartTVServersReq = true;
       result.getAllRestartTVServersReq_ = builderForValue.Build();
       return this;
     }
-    public Builder MergeGetAllRestartTVServersReq(global::BrasaNo.Common.IPTVAuthGRPC.GetAllRestartTVServers value) {
+    public Builder MergeGetAllRestartTVServersReq(global::GetAllRestartTVServers value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       // The merge path builds a new message from the current one and stores that. The non-merge
       // path stores the caller's instance unchanged.
-      if (result.hasGetAllRestartTVServersReq && result.getAllRestartTVServersReq_ != global::BrasaNo.Common.IPTVAuthGRPC.GetAllRestartTVServers.DefaultInstance) {
-        result.getAllRestartTVServersReq_ = global::BrasaNo.Common.IPTVAuthGRPC.GetAllRestartTVServers.CreateBuilder(result.getAllRestartTVServersReq_).MergeFrom(value).BuildPartial();
+      if (result.hasGetAllRestartTVServersReq && result.getAllRestartTVServersReq_ != global::GetAllRestartTVServers.DefaultInstance) {
+        result.getAllRestartTVServersReq_ = global::GetAllRestartTVServers.CreateBuilder(result.getAllRestartTVServersReq_).MergeFrom(value).BuildPartial();
       } else {
         result.getAllRestartTVServersReq_ = value;
       }
@@ -439,29 +438,29 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     public bool HasSetRestartTVServerReq {
       get { return result.hasSetRestartTVServerReq; }
     }
-    public global::BrasaNo.Common.IPTVAuthGRPC.SetRestartTVServer SetRestartTVServerReq {
+    public global::SetRestartTVServer SetRestartTVServerReq {
       get { return result.SetRestartTVServerReq; }
       set { SetSetRestartTVServerReq(value); }
     }
-    public Builder SetSetRestartTVServerReq(global::BrasaNo.Common.IPTVAuthGRPC.SetRestartTVServer value) {
+    public Builder SetSetRestartTVServerReq(global::SetRestartTVServer value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       result.hasSetRestartTVServerReq = true;
       result.setRestartTVServerReq_ = value;
       return this;
     }
-    public Builder SetSetRestartTVServerReq(global::BrasaNo.Common.IPTVAuthGRPC.SetRestartTVServer.Builder builderForValue) {
+    public Builder SetSetRestartTVServerReq(global::SetRestartTVServer.Builder builderForValue) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
       PrepareBuilder();
       result.hasSetRestartTVServerReq = true;
       result.setRestartTVServerReq_ = builderForValue.Build();
       return this;
     }
-    public Builder MergeSetRestartTVServerReq(global::BrasaNo.Common.IPTVAuthGRPC.SetRestartTVServer value) {
+    public Builder MergeSetRestartTVServerReq(global::SetRestartTVServer value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
-      if (result.hasSetRestartTVServerReq && result.setRestartTVServerReq_ != global::BrasaNo.Common.IPTVAuthGRPC.SetRestartTVServer.DefaultInstance) {
-        result.setRestartTVServerReq_ = global::BrasaNo.Common.IPTVAuthGRPC.SetRestartTVServer.CreateBuilder(result.setRestartTVServerReq_).MergeFrom(value).BuildPartial();
+      if (result.hasSetRestartTVServerReq && result.setRestartTVServerReq_ != global::SetRestartTVServer.DefaultInstance) {
+        result.setRestartTVServerReq_ = global::SetRestartTVServer.CreateBuilder(result.setRestartTVServerReq_).MergeFrom(value).BuildPartial();
       } else {
         result.setRestartTVServerReq_ = value;
       }
@@ -478,29 +477,29 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     public bool HasDeleteRestartTVServerReq {
       get { return result.hasDeleteRestartTVServerReq; }
     }
-    public global::BrasaNo.Common.IPTVAuthGRPC.DeleteRestartTVServer DeleteRestartTVServerReq {
+    public global::DeleteRestartTVServer DeleteRestartTVServerReq {
       get { return result.DeleteRestartTVServerReq; }
       set { SetDeleteRestartTVServerReq(value); }
     }
-    public Builder SetDeleteRestartTVServerReq(global::BrasaNo.Common.IPTVAuthGRPC.DeleteRestartTVServer value) {
+    public Builder SetDeleteRestartTVServerReq(global::DeleteRestartTVServer value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       result.hasDeleteRestartTVServerReq = true;
       result.deleteRestartTVServerReq_ = value;
       return this;
     }
-    public Builder SetDeleteRestartTVServerReq(global::BrasaNo.Common.IPTVAuthGRPC.DeleteRestartTVServer.Builder builderForValue) {
+    public Builder SetDeleteRestartTVServerReq(global::DeleteRestartTVServer.Builder builderForValue) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
       PrepareBuilder();
       result.hasDeleteRestartTVServerReq = true;
       result.deleteRestartTVServerReq_ = builderForValue.Build();
       return this;
     }
-    public Builder MergeDeleteRestartTVServerReq(global::BrasaNo.Common.IPTVAuthGRPC.DeleteRestartTVServer value) {
+    public Builder MergeDeleteRestartTVServerReq(global::DeleteRestartTVServer value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
-      if (result.hasDeleteRestartTVServerReq && result.deleteRestartTVServerReq_ != global::BrasaNo.Common.IPTVAuthGRPC.DeleteRestartTVServer.DefaultInstance) {
-        result.deleteRestartTVServerReq_ = global::BrasaNo.Common.IPTVAuthGRPC.DeleteRestartTVServer.CreateBuilder(result.deleteRestartTVServerReq_).MergeFrom(value).BuildPartial();
+      if (result.hasDeleteRestartTVServerReq && result.deleteRestartTVServerReq_ != global::DeleteRestartTVServer.DefaultInstance) {
+        result.deleteRestartTVServerReq_ = global::DeleteRestartTVServer.CreateBuilder(result.deleteRestartTVServerReq_).MergeFrom(value).BuildPartial();
       } else {
         result.deleteRestartTVServerReq_ = value;
       }
@@ -521,29 +520,29 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     public bool HasGetAllRestartTVServerSubnetsReq {
       get { return result.hasGetAllRestartTVServerSubnetsReq; }
     }
-    public global::BrasaNo.Common.IPTVAuthGRPC.GetAllRestartTVServerSubnets GetAllRestartTVServerSubnetsReq {
+    public global::GetAllRestartTVServerSubnets GetAllRestartTVServerSubnetsReq {
       get { return result.GetAllRestartTVServerSubnetsReq; }
       set { SetGetAllRestartTVServerSubnetsReq(value); }
     }
-    public Builder SetGetAllRestartTVServerSubnetsReq(global::BrasaNo.Common.IPTVAuthGRPC.GetAllRestartTVServerSubnets value) {
+    public Builder SetGetAllRestartTVServerSubnetsReq(global::GetAllRestartTVServerSubnets value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       result.hasGetAllRestartTVServerSubnetsReq = true;
       result.getAllRestartTVServerSubnetsReq_ = value;
       return this;
     }
-    public Builder SetGetAllRestartTVServerSubnetsReq(global::BrasaNo.Common.IPTVAuthGRPC.GetAllRestartTVServerSubnets.Builder builderForValue) {
+    public Builder SetGetAllRestartTVServerSubnetsReq(global::GetAllRestartTVServerSubnets.Builder builderForValue) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
       PrepareBuilder();
       result.hasGetAllRestartTVServerSubnetsReq = true;
       result.getAllRestartTVServerSubnetsReq_ = builderForValue.Build();
       return this;
     }
-    public Builder MergeGetAllRestartTVServerSubnetsReq(global::BrasaNo.Common.IPTVAuthGRPC.GetAllRestartTVServerSubnets value) {
+    public Builder MergeGetAllRestartTVServerSubnetsReq(global::GetAllRestartTVServerSubnets value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
-      if (result.hasGetAllRestartTVServerSubnetsReq && result.getAllRestartTVServerSubnetsReq_ != global::BrasaNo.Common.IPTVAuthGRPC.GetAllRestartTVServerSubnets.DefaultInstance) {
-        result.getAllRestartTVServerSubnetsReq_ = global::BrasaNo.Common.IPTVAuthGRPC.GetAllRestartTVServerSubnets.CreateBuilder(result.getAllRestartTVServerSubnetsReq_).MergeFrom(value).BuildPartial();
+      if (result.hasGetAllRestartTVServerSubnetsReq && result.getAllRestartTVServerSubnetsReq_ != global::GetAllRestartTVServerSubnets.DefaultInstance) {
+        result.getAllRestartTVServerSubnetsReq_ = global::GetAllRestartTVServerSubnets.CreateBuilder(result.getAllRestartTVServerSubnetsReq_).MergeFrom(value).BuildPartial();
       } else {
         result.getAllRestartTVServerSubnetsReq_ = value;
       }
@@ -560,29 +559,29 @@ public sealed partial class IPTVBaseRequestAPI : global::IS.Protobuf.GeneratedMe
     public bool HasSetRestartTVServerSubnetReq {
       get { return result.hasSetRestartTVServerSubnetReq; }
     }
-    public global::BrasaNo.Common.IPTVAuthGRPC.SetRestartTVServerSubnet SetRestartTVServerSubnetReq {
+    public global::SetRestartTVServerSubnet SetRestartTVServerSubnetReq {
       get { return result.SetRestartTVServerSubnetReq; }
       set { SetSetRestartTVServerSubnetReq(value); }
     }
-    public Builder SetSetRestartTVServerSubnetReq(global::BrasaNo.Common.IPTVAuthGRPC.SetRestartTVServerSubnet value) {
+    public Builder SetSetRestartTVServerSubnetReq(global::SetRestartTVServerSubnet value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
       result.hasSetRestartTVServerSubnetReq = true;
       result.setRestartTVServerSubnetReq_ = value;
       return this;
     }
-    public Builder SetSetRestartTVServerSubnetReq(global::BrasaNo.Common.IPTVAuthGRPC.SetRestartTVServerSubnet.Builder builderForValue) {
+    public Builder SetSetRestartTVServerSubnetReq(global::SetRestartTVServerSubnet.Builder builderForValue) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
       PrepareBuilder();
       result.hasSetRestartTVServerSubnetReq = true;
       result.setRestartTVServerSubnetReq_ = builderForValue.Build();
       return this;
     }
-    public Builder MergeSetRestartTVServerSubnetReq(global::BrasaNo.Common.IPTVAuthGRPC.SetRestartTVServerSubnet value) {
+    public Builder MergeSetRestartTVServerSubnetReq(global::SetRestartTVServerSubnet value) {
       global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
       PrepareBuilder();
-      if (result.hasSetRestartTVServerSubnetReq && result.setRestartTVServerSubnetReq_ != global::BrasaNo.Common.IPTVAuthGRPC.SetRestartTVServerSubnet.DefaultInstance) {
-        result.setRestartTVServerSubnetReq_ = global::BrasaNo.Common.IPTVAuthGRPC.SetRestartTVServerSubnet.CreateBuilder(result.setRestartTVServerSubnetReq_).MergeFrom(value).BuildPartial();
+      if (result.hasSetRestartTVServerSubnetReq && result.setRestartTVServerSubnetReq_ != global::SetRestartTVServerSubnet.DefaultInstance) {
+        result.setRestartTVServerSubnetReq_ = global::SetRestartTVServerSubnet.CreateBuilder(result.setRestartTVServerSubnetReq_).MergeFrom(value).BuildPartial();
       } else {
         result.setRestartTVServerSubnetReq_ = value;
       }

@@ -10,11 +10,6 @@ using scg = global::System.Collections.Generic;
 public static partial class IPTVBaseAPI {
 
   #region Static variables
-  /// <summary>
-  /// Assigned by no code in this partial class, so this stays null unless another part of
-  /// IPTVBaseAPI sets it.
-  /// </summary>
-  private static pbd::FileDescriptor descriptor;
 
   public static pbd::FileDescriptor Descriptor {
     get { return descriptor; }

@@ -3,7 +3,6 @@
 
 using pb = global::IS.Protobuf;
 using scg = global::System.Collections.Generic;
-namespace BrasaNo {
   #region Messages
   public sealed partial class IPTVBaseResponseAPI : pb::GeneratedMessage<IPTVBaseResponseAPI, IPTVBaseResponseAPI.Builder> {
     public sealed partial class Builder : pb::GeneratedBuilder<IPTVBaseResponseAPI, Builder> {
@@ -35,10 +34,10 @@ namespace BrasaNo {
         // shared default. Merging into the default would produce a copy equal to value, so storing
         // value directly gives the same content.
         if (result.hasSetChannelLineupResp &&
-            result.setChannelLineupResp_ != global::BrasaNo.SetChannelLineupResponse.DefaultInstance) {
+            result.setChannelLineupResp_ != global::SetChannelLineupResponse.DefaultInstance) {
           // BuildPartial is used rather than Build, so the merged message is kept even if its own
           // initialization check would fail. A Build call here could throw on a partial result.
-          result.setChannelLineupResp_ = global::BrasaNo.SetChannelLineupResponse.CreateBuilder(result.setChannelLineupResp_).MergeFrom(value).BuildPartial();
+          result.setChannelLineupResp_ = global::SetChannelLineupResponse.CreateBuilder(result.setChannelLineupResp_).MergeFrom(value).BuildPartial();
         } else {
           // When no message is present, the instance passed in becomes the stored field value
           // itself.
@@ -70,7 +69,7 @@ namespace BrasaNo {
       /// The setter routes through SetDeleteChannelLineupResp, so assigning null throws instead of
       /// clearing. Use ClearDeleteChannelLineupResp to remove the field.
       /// </summary>
-      public global::BrasaNo.DeleteChannelLineupResponse DeleteChannelLineupResp {
+      public global::DeleteChannelLineupResponse DeleteChannelLineupResp {
         get { return result.DeleteChannelLineupResp; }
         set { SetDeleteChannelLineupResp(value); }
       }
@@ -78,7 +77,7 @@ namespace BrasaNo {
       /// Replaces any stored message wholesale. Use the Merge method to combine it with existing
       /// fields instead.
       /// </summary>
-      public Builder SetDeleteChannelLineupResp(global::BrasaNo.DeleteChannelLineupResponse value) {
+      public Builder SetDeleteChannelLineupResp(global::DeleteChannelLineupResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDeleteChannelLineupResp = true;
@@ -88,7 +87,7 @@ namespace BrasaNo {
       /// <summary>
       /// Stores the result of builderForValue.Build() taken at call time, not the builder.
       /// </summary>
-      public Builder SetDeleteChannelLineupResp(global::BrasaNo.DeleteChannelLineupResponse.Builder builderForValue) {
+      public Builder SetDeleteChannelLineupResp(global::DeleteChannelLineupResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDeleteChannelLineupResp = true;
@@ -99,14 +98,14 @@ namespace BrasaNo {
       /// Same rule as the other merges: a field-wise merge happens only when a non-default message
       /// is already present. Otherwise value is stored as given.
       /// </summary>
-      public Builder MergeDeleteChannelLineupResp(global::BrasaNo.DeleteChannelLineupResponse value) {
+      public Builder MergeDeleteChannelLineupResp(global::DeleteChannelLineupResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasDeleteChannelLineupResp &&
-            result.deleteChannelLineupResp_ != global::BrasaNo.DeleteChannelLineupResponse.DefaultInstance) {
+            result.deleteChannelLineupResp_ != global::DeleteChannelLineupResponse.DefaultInstance) {
           // BuildPartial keeps the merged message even if it would fail Build's initialization
           // check.
-          result.deleteChannelLineupResp_ = global::BrasaNo.DeleteChannelLineupResponse.CreateBuilder(result.deleteChannelLineupResp_).MergeFrom(value).BuildPartial();
+          result.deleteChannelLineupResp_ = global::DeleteChannelLineupResponse.CreateBuilder(result.deleteChannelLineupResp_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteChannelLineupResp_ = value;
         }
@@ -132,18 +131,18 @@ namespace BrasaNo {
       /// Assigning null through this setter throws. ClearGetAllChannelsResp is the only way to
       /// unset the field.
       /// </summary>
-      public global::BrasaNo.GetAllChannelsResponse GetAllChannelsResp {
+      public global::GetAllChannelsResponse GetAllChannelsResp {
         get { return result.GetAllChannelsResp; }
         set { SetGetAllChannelsResp(value); }
       }
-      public Builder SetGetAllChannelsResp(global::BrasaNo.GetAllChannelsResponse value) {
+      public Builder SetGetAllChannelsResp(global::GetAllChannelsResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetAllChannelsResp = true;
         result.getAllChannelsResp_ = value;
         return this;
       }
-      public Builder SetGetAllChannelsResp(global::BrasaNo.GetAllChannelsResponse.Builder builderForValue) {
+      public Builder SetGetAllChannelsResp(global::GetAllChannelsResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetAllChannelsResp = true;
@@ -154,14 +153,14 @@ namespace BrasaNo {
       /// If the stored message is absent or equal to DefaultInstance, value is stored directly with
       /// no merge.
       /// </summary>
-      public Builder MergeGetAllChannelsResp(global::BrasaNo.GetAllChannelsResponse value) {
+      public Builder MergeGetAllChannelsResp(global::GetAllChannelsResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasGetAllChannelsResp &&
-            result.getAllChannelsResp_ != global::BrasaNo.GetAllChannelsResponse.DefaultInstance) {
+            result.getAllChannelsResp_ != global::GetAllChannelsResponse.DefaultInstance) {
           // The existing message is copied into a new builder, so the message held before the
           // merge is not modified in place.
-          result.getAllChannelsResp_ = global::BrasaNo.GetAllChannelsResponse.CreateBuilder(result.getAllChannelsResp_).MergeFrom(value).BuildPartial();
+          result.getAllChannelsResp_ = global::GetAllChannelsResponse.CreateBuilder(result.getAllChannelsResp_).MergeFrom(value).BuildPartial();
         } else {
           result.getAllChannelsResp_ = value;
         }
@@ -184,18 +183,18 @@ namespace BrasaNo {
       /// Assigning null through this setter throws. ClearSetChannelResp is the way to unset the
       /// field.
       /// </summary>
-      public global::BrasaNo.SetChannelResponse SetChannelResp {
+      public global::SetChannelResponse SetChannelResp {
         get { return result.SetChannelResp; }
         set { SetSetChannelResp(value); }
       }
-      public Builder SetSetChannelResp(global::BrasaNo.SetChannelResponse value) {
+      public Builder SetSetChannelResp(global::SetChannelResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasSetChannelResp = true;
         result.setChannelResp_ = value;
         return this;
       }
-      public Builder SetSetChannelResp(global::BrasaNo.SetChannelResponse.Builder builderForValue) {
+      public Builder SetSetChannelResp(global::SetChannelResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasSetChannelResp = true;
@@ -206,12 +205,12 @@ namespace BrasaNo {
       /// A field-wise merge happens only when a non-default message is present. Otherwise value
       /// replaces the field.
       /// </summary>
-      public Builder MergeSetChannelResp(global::BrasaNo.SetChannelResponse value) {
+      public Builder MergeSetChannelResp(global::SetChannelResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasSetChannelResp &&
-            result.setChannelResp_ != global::BrasaNo.SetChannelResponse.DefaultInstance) {
-          result.setChannelResp_ = global::BrasaNo.SetChannelResponse.CreateBuilder(result.setChannelResp_).MergeFrom(value).BuildPartial();
+            result.setChannelResp_ != global::SetChannelResponse.DefaultInstance) {
+          result.setChannelResp_ = global::SetChannelResponse.CreateBuilder(result.setChannelResp_).MergeFrom(value).BuildPartial();
         } else {
           result.setChannelResp_ = value;
         }
@@ -234,18 +233,18 @@ namespace BrasaNo {
       /// Assigning null through this setter throws. ClearDeleteChannelResp is the way to unset the
       /// field.
       /// </summary>
-      public global::BrasaNo.DeleteChannelResponse DeleteChannelResp {
+      public global::DeleteChannelResponse DeleteChannelResp {
         get { return result.DeleteChannelResp; }
         set { SetDeleteChannelResp(value); }
       }
-      public Builder SetDeleteChannelResp(global::BrasaNo.DeleteChannelResponse value) {
+      public Builder SetDeleteChannelResp(global::DeleteChannelResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDeleteChannelResp = true;
         result.deleteChannelResp_ = value;
         return this;
       }
-      public Builder SetDeleteChannelResp(global::BrasaNo.DeleteChannelResponse.Builder builderForValue) {
+      public Builder SetDeleteChannelResp(global::DeleteChannelResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDeleteChannelResp = true;
@@ -256,12 +255,12 @@ namespace BrasaNo {
       /// A field-wise merge happens only when a non-default message is present. Otherwise value
       /// replaces the field.
       /// </summary>
-      public Builder MergeDeleteChannelResp(global::BrasaNo.DeleteChannelResponse value) {
+      public Builder MergeDeleteChannelResp(global::DeleteChannelResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasDeleteChannelResp &&
-            result.deleteChannelResp_ != global::BrasaNo.DeleteChannelResponse.DefaultInstance) {
-          result.deleteChannelResp_ = global::BrasaNo.DeleteChannelResponse.CreateBuilder(result.deleteChannelResp_).MergeFrom(value).BuildPartial();
+            result.deleteChannelResp_ != global::DeleteChannelResponse.DefaultInstance) {
+          result.deleteChannelResp_ = global::DeleteChannelResponse.CreateBuilder(result.deleteChannelResp_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteChannelResp_ = value;
         }
@@ -284,18 +283,18 @@ namespace BrasaNo {
       /// Assigning null through this setter throws. ClearGetAllChannelPackagesResp is the way to
       /// unset the field.
       /// </summary>
-      public global::BrasaNo.GetAllChannelPackagesResponse GetAllChannelPackagesResp {
+      public global::GetAllChannelPackagesResponse GetAllChannelPackagesResp {
         get { return result.GetAllChannelPackagesResp; }
         set { SetGetAllChannelPackagesResp(value); }
       }
-      public Builder SetGetAllChannelPackagesResp(global::BrasaNo.GetAllChannelPackagesResponse value) {
+      public Builder SetGetAllChannelPackagesResp(global::GetAllChannelPackagesResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetAllChannelPackagesResp = true;
         result.getAllChannelPackagesResp_ = value;
         return this;
       }
-      public Builder SetGetAllChannelPackagesResp(global::BrasaNo.GetAllChannelPackagesResponse.Builder builderForValue) {
+      public Builder SetGetAllChannelPackagesResp(global::GetAllChannelPackagesResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetAllChannelPackagesResp = true;
@@ -306,12 +305,12 @@ namespace BrasaNo {
       /// A field-wise merge happens only when a non-default message is present. Otherwise value
       /// replaces the field.
       /// </summary>
-      public Builder MergeGetAllChannelPackagesResp(global::BrasaNo.GetAllChannelPackagesResponse value) {
+      public Builder MergeGetAllChannelPackagesResp(global::GetAllChannelPackagesResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasGetAllChannelPackagesResp &&
-            result.getAllChannelPackagesResp_ != global::BrasaNo.GetAllChannelPackagesResponse.DefaultInstance) {
-          result.getAllChannelPackagesResp_ = global::BrasaNo.GetAllChannelPackagesResponse.CreateBuilder(result.getAllChannelPackagesResp_).MergeFrom(value).BuildPartial();
+            result.getAllChannelPackagesResp_ != global::GetAllChannelPackagesResponse.DefaultInstance) {
+          result.getAllChannelPackagesResp_ = global::GetAllChannelPackagesResponse.CreateBuilder(result.getAllChannelPackagesResp_).MergeFrom(value).BuildPartial();
         } else {
           result.getAllChannelPackagesResp_ = value;
         }
@@ -334,18 +333,18 @@ namespace BrasaNo {
       /// Assigning null through this setter throws. ClearSetChannelPackageResp is the way to unset
       /// the field.
       /// </summary>
-      public global::BrasaNo.SetChannelPackageResponse SetChannelPackageResp {
+      public global::SetChannelPackageResponse SetChannelPackageResp {
         get { return result.SetChannelPackageResp; }
         set { SetSetChannelPackageResp(value); }
       }
-      public Builder SetSetChannelPackageResp(global::BrasaNo.SetChannelPackageResponse value) {
+      public Builder SetSetChannelPackageResp(global::SetChannelPackageResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasSetChannelPackageResp = true;
         result.setChannelPackageResp_ = value;
         return this;
       }
-      public Builder SetSetChannelPackageResp(global::BrasaNo.SetChannelPackageResponse.Builder builderForValue) {
+      public Builder SetSetChannelPackageResp(global::SetChannelPackageResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasSetChannelPackageResp = true;
@@ -356,12 +355,12 @@ namespace BrasaNo {
       /// A field-wise merge happens only when a non-default message is present. Otherwise value
       /// replaces the field.
       /// </summary>
-      public Builder MergeSetChannelPackageResp(global::BrasaNo.SetChannelPackageResponse value) {
+      public Builder MergeSetChannelPackageResp(global::SetChannelPackageResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasSetChannelPackageResp &&
-            result.setChannelPackageResp_ != global::BrasaNo.SetChannelPackageResponse.DefaultInstance) {
-          result.setChannelPackageResp_ = global::BrasaNo.SetChannelPackageResponse.CreateBuilder(result.setChannelPackageResp_).MergeFrom(value).BuildPartial();
+            result.setChannelPackageResp_ != global::SetChannelPackageResponse.DefaultInstance) {
+          result.setChannelPackageResp_ = global::SetChannelPackageResponse.CreateBuilder(result.setChannelPackageResp_).MergeFrom(value).BuildPartial();
         } else {
           result.setChannelPackageResp_ = value;
         }
@@ -384,18 +383,18 @@ namespace BrasaNo {
       /// Assigning null through this setter throws. ClearDeleteChannelPackageResp is the way to
       /// unset the field.
       /// </summary>
-      public global::BrasaNo.DeleteChannelPackageResponse DeleteChannelPackageResp {
+      public global::DeleteChannelPackageResponse DeleteChannelPackageResp {
         get { return result.DeleteChannelPackageResp; }
         set { SetDeleteChannelPackageResp(value); }
       }
-      public Builder SetDeleteChannelPackageResp(global::BrasaNo.DeleteChannelPackageResponse value) {
+      public Builder SetDeleteChannelPackageResp(global::DeleteChannelPackageResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDeleteChannelPackageResp = true;
         result.deleteChannelPackageResp_ = value;
         return this;
       }
-      public Builder SetDeleteChannelPackageResp(global::BrasaNo.DeleteChannelPackageResponse.Builder builderForValue) {
+      public Builder SetDeleteChannelPackageResp(global::DeleteChannelPackageResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDeleteChannelPackageResp = true;
@@ -406,12 +405,12 @@ namespace BrasaNo {
       /// A field-wise merge happens only when a non-default message is present. Otherwise value
       /// replaces the field.
       /// </summary>
-      public Builder MergeDeleteChannelPackageResp(global::BrasaNo.DeleteChannelPackageResponse value) {
+      public Builder MergeDeleteChannelPackageResp(global::DeleteChannelPackageResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasDeleteChannelPackageResp &&
-            result.deleteChannelPackageResp_ != global::BrasaNo.DeleteChannelPackageResponse.DefaultInstance) {
-          result.deleteChannelPackageResp_ = global::BrasaNo.DeleteChannelPackageResponse.CreateBuilder(result.deleteChannelPackageResp_).MergeFrom(value).BuildPartial();
+            result.deleteChannelPackageResp_ != global::DeleteChannelPackageResponse.DefaultInstance) {
+          result.deleteChannelPackageResp_ = global::DeleteChannelPackageResponse.CreateBuilder(result.deleteChannelPackageResp_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteChannelPackageResp_ = value;
         }
@@ -434,18 +433,18 @@ namespace BrasaNo {
       /// Assigning null through this setter throws. ClearGetAllPackageChannelsResp is the way to
       /// unset the field.
       /// </summary>
-      public global::BrasaNo.GetAllPackageChannelsResponse GetAllPackageChannelsResp {
+      public global::GetAllPackageChannelsResponse GetAllPackageChannelsResp {
         get { return result.GetAllPackageChannelsResp; }
         set { SetGetAllPackageChannelsResp(value); }
       }
-      public Builder SetGetAllPackageChannelsResp(global::BrasaNo.GetAllPackageChannelsResponse value) {
+      public Builder SetGetAllPackageChannelsResp(global::GetAllPackageChannelsResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetAllPackageChannelsResp = true;
         result.getAllPackageChannelsResp_ = value;
         return this;
       }
-      public Builder SetGetAllPackageChannelsResp(global::BrasaNo.GetAllPackageChannelsResponse.Builder builderForValue) {
+      public Builder SetGetAllPackageChannelsResp(global::GetAllPackageChannelsResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetAllPackageChannelsResp = true;
@@ -456,12 +455,12 @@ namespace BrasaNo {
       /// A field-wise merge happens only when a non-default message is present. Otherwise value
       /// replaces the field.
       /// </summary>
-      public Builder MergeGetAllPackageChannelsResp(global::BrasaNo.GetAllPackageChannelsResponse value) {
+      public Builder MergeGetAllPackageChannelsResp(global::GetAllPackageChannelsResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasGetAllPackageChannelsResp &&
-            result.getAllPackageChannelsResp_ != global::BrasaNo.GetAllPackageChannelsResponse.DefaultInstance) {
-          result.getAllPackageChannelsResp_ = global::BrasaNo.GetAllPackageChannelsResponse.CreateBuilder(result.getAllPackageChannelsResp_).MergeFrom(value).BuildPartial();
+            result.getAllPackageChannelsResp_ != global::GetAllPackageChannelsResponse.DefaultInstance) {
+          result.getAllPackageChannelsResp_ = global::GetAllPackageChannelsResponse.CreateBuilder(result.getAllPackageChannelsResp_).MergeFrom(value).BuildPartial();
         } else {
           result.getAllPackageChannelsResp_ = value;
         }
@@ -484,18 +483,18 @@ namespace BrasaNo {
       /// Assigning null through this setter throws. ClearSetPackageChannelResp is the way to unset
       /// the field.
       /// </summary>
-      public global::BrasaNo.SetPackageChannelResponse SetPackageChannelResp {
+      public global::SetPackageChannelResponse SetPackageChannelResp {
         get { return result.SetPackageChannelResp; }
         set { SetSetPackageChannelResp(value); }
       }
-      public Builder SetSetPackageChannelResp(global::BrasaNo.SetPackageChannelResponse value) {
+      public Builder SetSetPackageChannelResp(global::SetPackageChannelResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasSetPackageChannelResp = true;
         result.setPackageChannelResp_ = value;
         return this;
       }
-      public Builder SetSetPackageChannelResp(global::BrasaNo.SetPackageChannelResponse.Builder builderForValue) {
+      public Builder SetSetPackageChannelResp(global::SetPackageChannelResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasSetPackageChannelResp = true;
@@ -506,12 +505,12 @@ namespace BrasaNo {
       /// A field-wise merge happens only when a non-default message is present. Otherwise value
       /// replaces the field.
       /// </summary>
-      public Builder MergeSetPackageChannelResp(global::BrasaNo.SetPackageChannelResponse value) {
+      public Builder MergeSetPackageChannelResp(global::SetPackageChannelResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasSetPackageChannelResp &&
-            result.setPackageChannelResp_ != global::BrasaNo.SetPackageChannelResponse.DefaultInstance) {
-          result.setPackageChannelResp_ = global::BrasaNo.SetPackageChannelResponse.CreateBuilder(result.setPackageChannelResp_).MergeFrom(value).BuildPartial();
+            result.setPackageChannelResp_ != global::SetPackageChannelResponse.DefaultInstance) {
+          result.setPackageChannelResp_ = global::SetPackageChannelResponse.CreateBuilder(result.setPackageChannelResp_).MergeFrom(value).BuildPartial();
         } else {
           result.setPackageChannelResp_ = value;
         }
@@ -534,18 +533,18 @@ namespace BrasaNo {
       /// Assigning null through this setter throws. ClearDeletePackageChannelResp is the way to
       /// unset the field.
       /// </summary>
-      public global::BrasaNo.DeletePackageChannelResponse DeletePackageChannelResp {
+      public global::DeletePackageChannelResponse DeletePackageChannelResp {
         get { return result.DeletePackageChannelResp; }
         set { SetDeletePackageChannelResp(value); }
       }
-      public Builder SetDeletePackageChannelResp(global::BrasaNo.DeletePackageChannelResponse value) {
+      public Builder SetDeletePackageChannelResp(global::DeletePackageChannelResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDeletePackageChannelResp = true;
         result.deletePackageChannelResp_ = value;
         return this;
       }
-      public Builder SetDeletePackageChannelResp(global::BrasaNo.DeletePackageChannelResponse.Builder builderForValue) {
+      public Builder SetDeletePackageChannelResp(global::DeletePackageChannelResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDeletePackageChannelResp = true;
@@ -556,12 +555,12 @@ namespace BrasaNo {
       /// A field-wise merge happens only when a non-default message is present. Otherwise value
       /// replaces the field.
       /// </summary>
-      public Builder MergeDeletePackageChannelResp(global::BrasaNo.DeletePackageChannelResponse value) {
+      public Builder MergeDeletePackageChannelResp(global::DeletePackageChannelResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasDeletePackageChannelResp &&
-            result.deletePackageChannelResp_ != global::BrasaNo.DeletePackageChannelResponse.DefaultInstance) {
-          result.deletePackageChannelResp_ = global::BrasaNo.DeletePackageChannelResponse.CreateBuilder(result.deletePackageChannelResp_).MergeFrom(value).BuildPartial();
+            result.deletePackageChannelResp_ != global::DeletePackageChannelResponse.DefaultInstance) {
+          result.deletePackageChannelResp_ = global::DeletePackageChannelResponse.CreateBuilder(result.deletePackageChannelResp_).MergeFrom(value).BuildPartial();
         } else {
           result.deletePackageChannelResp_ = value;
         }
@@ -584,18 +583,18 @@ namespace BrasaNo {
       /// Assigning null through this setter throws. ClearGetAllPackageFeaturesResp is the way to
       /// unset the field.
       /// </summary>
-      public global::BrasaNo.GetAllPackageFeaturesResponse GetAllPackageFeaturesResp {
+      public global::GetAllPackageFeaturesResponse GetAllPackageFeaturesResp {
         get { return result.GetAllPackageFeaturesResp; }
         set { SetGetAllPackageFeaturesResp(value); }
       }
-      public Builder SetGetAllPackageFeaturesResp(global::BrasaNo.GetAllPackageFeaturesResponse value) {
+      public Builder SetGetAllPackageFeaturesResp(global::GetAllPackageFeaturesResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetAllPackageFeaturesResp = true;
         result.getAllPackageFeaturesResp_ = value;
         return this;
       }
-      public Builder SetGetAllPackageFeaturesResp(global::BrasaNo.GetAllPackageFeaturesResponse.Builder builderForValue) {
+      public Builder SetGetAllPackageFeaturesResp(global::GetAllPackageFeaturesResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetAllPackageFeaturesResp = true;
@@ -606,12 +605,12 @@ namespace BrasaNo {
       /// A field-wise merge happens only when a non-default message is present. Otherwise value
       /// replaces the field.
       /// </summary>
-      public Builder MergeGetAllPackageFeaturesResp(global::BrasaNo.GetAllPackageFeaturesResponse value) {
+      public Builder MergeGetAllPackageFeaturesResp(global::GetAllPackageFeaturesResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasGetAllPackageFeaturesResp &&
-            result.getAllPackageFeaturesResp_ != global::BrasaNo.GetAllPackageFeaturesResponse.DefaultInstance) {
-          result.getAllPackageFeaturesResp_ = global::BrasaNo.GetAllPackageFeaturesResponse.CreateBuilder(result.getAllPackageFeaturesResp_).MergeFrom(value).BuildPartial();
+            result.getAllPackageFeaturesResp_ != global::GetAllPackageFeaturesResponse.DefaultInstance) {
+          result.getAllPackageFeaturesResp_ = global::GetAllPackageFeaturesResponse.CreateBuilder(result.getAllPackageFeaturesResp_).MergeFrom(value).BuildPartial();
         } else {
           result.getAllPackageFeaturesResp_ = value;
         }
@@ -634,18 +633,18 @@ namespace BrasaNo {
       /// Assigning null through this setter throws. ClearSetPackageFeatureResp is the way to unset
       /// the field.
       /// </summary>
-      public global::BrasaNo.SetPackageFeatureResponse SetPackageFeatureResp {
+      public global::SetPackageFeatureResponse SetPackageFeatureResp {
         get { return result.SetPackageFeatureResp; }
         set { SetSetPackageFeatureResp(value); }
       }
-      public Builder SetSetPackageFeatureResp(global::BrasaNo.SetPackageFeatureResponse value) {
+      public Builder SetSetPackageFeatureResp(global::SetPackageFeatureResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasSetPackageFeatureResp = true;
         result.setPackageFeatureResp_ = value;
         return this;
       }
-      public Builder SetSetPackageFeatureResp(global::BrasaNo.SetPackageFeatureResponse.Builder builderForValue) {
+      public Builder SetSetPackageFeatureResp(global::SetPackageFeatureResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasSetPackageFeatureResp = true;
@@ -656,12 +655,12 @@ namespace BrasaNo {
       /// A field-wise merge happens only when a non-default message is present. Otherwise value
       /// replaces the field.
       /// </summary>
-      public Builder MergeSetPackageFeatureResp(global::BrasaNo.SetPackageFeatureResponse value) {
+      public Builder MergeSetPackageFeatureResp(global::SetPackageFeatureResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasSetPackageFeatureResp &&
-            result.setPackageFeatureResp_ != global::BrasaNo.SetPackageFeatureResponse.DefaultInstance) {
-          result.setPackageFeatureResp_ = global::BrasaNo.SetPackageFeatureResponse.CreateBuilder(result.setPackageFeatureResp_).MergeFrom(value).BuildPartial();
+            result.setPackageFeatureResp_ != global::SetPackageFeatureResponse.DefaultInstance) {
+          result.setPackageFeatureResp_ = global::SetPackageFeatureResponse.CreateBuilder(result.setPackageFeatureResp_).MergeFrom(value).BuildPartial();
         } else {
           result.setPackageFeatureResp_ = value;
         }
@@ -683,14 +682,14 @@ namespace BrasaNo {
       /// <summary>
       /// Assigning null through this setter throws.
       /// </summary>
-      public global::BrasaNo.DeletePackageFeatureResponse DeletePackageFeatureResp {
+      public global::DeletePackageFeatureResponse DeletePackageFeatureResp {
         get { return result.DeletePackageFeatureResp; }
         set { SetDeletePackageFeatureResp(value); }
       }
       /// <summary>
       /// Replaces any stored message wholesale, with no merge of existing fields.
       /// </summary>
-      public Builder SetDeletePackageFeatureResp(global::BrasaNo.DeletePackageFeatureResponse value) {
+      public Builder SetDeletePackageFeatureResp(global::DeletePackageFeatureResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDeletePackageFeatureResp = true;
@@ -700,7 +699,7 @@ namespace BrasaNo {
       /// <summary>
       /// Stores the result of builderForValue.Build() taken at call time, not the builder.
       /// </summary>
-      public Builder SetDeletePackageFeatureResp(global::BrasaNo.DeletePackageFeatureResponse.Builder builderForValue) {
+      public Builder SetDeletePackageFeatureResp(global::DeletePackageFeatureResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDeletePackageFeatureResp = true;
@@ -711,4 +710,4 @@ namespace BrasaNo {
   }
   #endregion
   #endregion Designer generated code
-}
+

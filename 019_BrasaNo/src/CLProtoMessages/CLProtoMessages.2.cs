@@ -7,7 +7,6 @@ using pbr = IS.Protobuf.Descriptors;
 using scg = System.Collections.Generic;
 namespace CLProtoMessages {
 
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static partial class CLProtoMessages {
     #region Extensions
     /// <summary>
@@ -22,11 +21,6 @@ namespace CLProtoMessages {
     public static pbr::FileDescriptor Descriptor {
       get { return descriptor; }
     }
-    /// <summary>
-    /// Nothing in this file assigns descriptor, so Descriptor returns null unless code elsewhere in
-    /// the partial class sets it first.
-    /// </summary>
-    private static pbr::FileDescriptor descriptor;
 
     #endregion
   }

@@ -25,7 +25,9 @@ namespace CLProtoMessages
 	public enum DeliveryType : int
 	{
 		DELIVERY_TYPE_MULTICAST = 0,
-		DELIVERY_TYPE_RESTART_TV = 1
+		DELIVERY_TYPE_RESTART_TV = 1,
+		UserRequestedStream = DELIVERY_TYPE_MULTICAST,
+		RecordingStream = DELIVERY_TYPE_RESTART_TV
 	}
 	
 	public enum DisplayOperatorMessageType : int
@@ -182,7 +184,33 @@ namespace CLProtoMessages
 		CL_ADD_ROOT_KEY_REQUEST = 117,
 		CL_ADD_ROOT_KEY_RESPONSE = 118,
 		CL_RESTORE_RECORDING_REQUEST = 119,
-		CL_RESTORE_RECORDING_RESPONSE = 120
+		CL_RESTORE_RECORDING_RESPONSE = 120,
+		AddFolderRequest = CL_ADD_FOLDER_REQUEST,
+		AddRecordingRequest = CL_ADD_RECORDING_REQUEST,
+		COMMAND_UPDATE_SERIES_RULE_PRIORITIES = CL_UPDATE_SERIES_RULE_PRIORITIES_REQUEST,
+		DeleteFolderRequest = CL_DELETE_FOLDER_REQUEST,
+		DeleteRecordingRequest = CL_DELETE_RECORDING_REQUEST,
+		DeleteSeriesRuleRequest = CL_DELETE_SERIES_RULE_REQUEST,
+		GetChannelStatisticsRequest = CL_GET_CHANNEL_STATISTICS_REQUEST,
+		GetChannelStatisticsResponse = CL_GET_CHANNEL_STATISTICS_RESPONSE,
+		GetFreeDiskSpaceRequestMessageType = CL_GET_FREE_DISK_SPACE_REQUEST,
+		GetListOfRecordings = CL_GET_LIST_OF_RECORDINGS_REQUEST,
+		GetListOfRecordingsRequest = CL_GET_LIST_OF_RECORDINGS_REQUEST,
+		GetListOfSeriesRulesRequest = CL_GET_LIST_OF_SERIES_RULES_REQUEST,
+		GetListOfSeriesRulesRequestMessageType = CL_GET_LIST_OF_SERIES_RULES_REQUEST,
+		GetListOfWeatherStationsRequestType = CL_GET_LIST_OF_WEATHER_STATIONS_REQUEST,
+		GetListOfWeatherStationsResponseType = CL_GET_LIST_OF_WEATHER_STATIONS_RESPONSE,
+		GetSettingsRequestPm = CL_GET_SETTINGS_REQUEST,
+		GetWeatherUpdateRequestMessageType = CL_GET_WEATHER_UPDATES_REQUEST,
+		GetWeatherUpdateResponseMessageType = CL_GET_WEATHER_UPDATES_RESPONSE,
+		MsgGetListOfFolders = CL_GET_LIST_OF_FOLDERS_REQUEST,
+		RenameFolderRequest = CL_RENAME_FOLDER_REQUEST,
+		RestoreRecordingRequest = CL_RESTORE_RECORDING_REQUEST,
+		Tunr2MsgVirtualRemote = CL_VIRTUAL_REMOTE_MSG,
+		UpdateRecordingRequest = CL_UPDATE_RECORDING_REQUEST,
+		UpdateSeriesRuleRequest = CL_UPDATE_SERIES_RULE_REQUEST,
+		UpdateSettingsReq = CL_UPDATE_SETTINGS_REQUEST,
+		YmAddseriesruleReq = CL_ADD_SERIES_RULE_REQUEST
 	}
 	
 	/// <summary>
@@ -211,7 +239,11 @@ namespace CLProtoMessages
 		NEW_FLAG_NEW = 1,
 		NEW_FLAG_LIVE = 2,
 		NEW_FLAG_TAPE_DELAY = 4,
-		NEW_FLAG_REPLAY = 8
+		NEW_FLAG_REPLAY = 8,
+		Old = NEW_FLAG_NONE,
+		New = NEW_FLAG_NEW,
+		NewFlag_NewFlagOn = NEW_FLAG_NEW,
+		Show = NEW_FLAG_NEW
 	}
 	
 	public enum PlatformVolumeResults : int
@@ -275,14 +307,36 @@ namespace CLProtoMessages
 		RECORDING_IN_CONFLICT = 4,
 		RECORDING_LIMITED_BY_RULE = 5,
 		RECORDING_MARKED_FOR_DELETE = 6,
-		RECORDING_DUPLICATE = 7
+		RECORDING_DUPLICATE = 7,
+		Future = RECORDING_FUTURE,
+		Scheduled = RECORDING_FUTURE,
+		Pending = RECORDING_FUTURE,
+		InProgress = RECORDING_IN_PROGRESS,
+		Recording = RECORDING_IN_PROGRESS,
+		Complete = RECORDING_SUCCESSFUL,
+		Completed = RECORDING_SUCCESSFUL,
+		Recorded = RECORDING_SUCCESSFUL,
+		Success = RECORDING_SUCCESSFUL,
+		RECORDING_COMPLIETED = RECORDING_SUCCESSFUL,
+		Failed = RECORDING_FAILED,
+		Error = RECORDING_FAILED,
+		FailedPermantently = RECORDING_FAILED,
+		Missed = RECORDING_FAILED,
+		Blocked = RECORDING_IN_CONFLICT,
+		Cancelled = RECORDING_LIMITED_BY_RULE,
+		Deleted = RECORDING_MARKED_FOR_DELETE,
+		Removed = RECORDING_MARKED_FOR_DELETE,
+		None = -1
 	}
 	
 	public enum RecordingType : int
 	{
 		RECORDING_TYPE_UNKNOWN = 0,
 		RECORDING_TYPE_SINGLE = 1,
-		RECORDING_TYPE_SERIES = 2
+		RECORDING_TYPE_SERIES = 2,
+		None = RECORDING_TYPE_UNKNOWN,
+		Single = RECORDING_TYPE_SINGLE,
+		Series = RECORDING_TYPE_SERIES
 	}
 	
 	public enum SmartHealthCode : int
@@ -416,7 +470,15 @@ namespace CLProtoMessages
 		WEATHER_RESULTS_ERROR = 1,
 		WEATHER_RESULTS_UNAVAILABLE = 2,
 		WEATHER_RESULTS_STATION_NOT_FOUND = 3,
-		WEATHER_RESULTS_TIMEOUT = 4
+		WEATHER_RESULTS_TIMEOUT = 4,
+		Error = WEATHER_RESULTS_ERROR,
+		WeatherResultsError = WEATHER_RESULTS_ERROR,
+		Unavailable = WEATHER_RESULTS_UNAVAILABLE,
+		WeatherResultsUnavailable = WEATHER_RESULTS_UNAVAILABLE,
+		NotFound = WEATHER_RESULTS_STATION_NOT_FOUND,
+		WeatherResultsNoProfile = WEATHER_RESULTS_STATION_NOT_FOUND,
+		Timeout = WEATHER_RESULTS_TIMEOUT,
+		WeatherResultsTimeout = WEATHER_RESULTS_TIMEOUT
 	}
 	
 	public enum WeatherType : int
@@ -425,7 +487,8 @@ namespace CLProtoMessages
 		WEATHER_VP = 1,
 		WEATHER_NOAA = 2,
 		WEATHER_CANADA = 3,
-		WEATHER_CWOP = 4
+		WEATHER_CWOP = 4,
+		Metric = WEATHER_CANADA
 	}
 	
 	/// <summary>

@@ -12,7 +12,7 @@ namespace CLProtoMessages {
       /// Merges value into the volume request already held, or installs it when none is held.
       /// Returns this so calls can be chained.
       /// </summary>
-      public Builder MergeGetPlatformVolumeRequest(CLProtoMessages.GetPlatformVolumeRequest value) {
+      public Builder MergeGetPlatformVolumeRequest(global::CLProtoMessages.GetPlatformVolumeRequest value) {
         // The null check runs before PrepareBuilder, so a null argument throws before the
         // builder's state is touched.
         pb::ThrowHelper.ThrowIfNull(value, "value");
@@ -60,14 +60,14 @@ namespace CLProtoMessages {
       /// whatever that property yields for an absent field. The setter goes through
       /// SetGetPlatformVolumeResponse and inherits its null check.
       /// </summary>
-      public CLProtoMessages.GetPlatformVolumeResponse GetPlatformVolumeResponse {
+      public global::CLProtoMessages.GetPlatformVolumeResponse GetPlatformVolumeResponse {
         get { return result.GetPlatformVolumeResponse; }
         set { SetGetPlatformVolumeResponse(value); }
       }
       /// <summary>
       /// Replaces any earlier value outright with no merge; null is rejected.
       /// </summary>
-      public Builder SetGetPlatformVolumeResponse(CLProtoMessages.GetPlatformVolumeResponse value) {
+      public Builder SetGetPlatformVolumeResponse(global::CLProtoMessages.GetPlatformVolumeResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetPlatformVolumeResponse = true;
@@ -78,7 +78,7 @@ namespace CLProtoMessages {
       /// This overload stores the message produced by builderForValue.Build(), not the builder
       /// itself.
       /// </summary>
-      public Builder SetGetPlatformVolumeResponse(CLProtoMessages.GetPlatformVolumeResponse.Builder builderForValue) {
+      public Builder SetGetPlatformVolumeResponse(global::CLProtoMessages.GetPlatformVolumeResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetPlatformVolumeResponse = true;
@@ -91,7 +91,7 @@ namespace CLProtoMessages {
       /// Same rule as MergeGetPlatformVolumeRequest: a present, non-default response is merged with
       /// BuildPartial, otherwise value is stored as given.
       /// </summary>
-      public Builder MergeGetPlatformVolumeResponse(CLProtoMessages.GetPlatformVolumeResponse value) {
+      public Builder MergeGetPlatformVolumeResponse(global::CLProtoMessages.GetPlatformVolumeResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasGetPlatformVolumeResponse && result.getPlatformVolumeResponse_ != global::CLProtoMessages.GetPlatformVolumeResponse.DefaultInstance) {
@@ -119,7 +119,7 @@ namespace CLProtoMessages {
       public bool HasSetPlatformVolumeRequest {
         get { return result.hasSetPlatformVolumeRequest; }
       }
-      public CLProtoMessages.SetPlatformVolumeRequest SetPlatformVolumeRequest {
+      public global::CLProtoMessages.SetPlatformVolumeRequest SetPlatformVolumeRequest {
         get { return result.SetPlatformVolumeRequest; }
         set { SetSetPlatformVolumeRequest(value); }
       }
@@ -127,21 +127,21 @@ namespace CLProtoMessages {
       /// Overwrites without merging; use MergeSetPlatformVolumeRequest to combine with fields
       /// already set.
       /// </summary>
-      public Builder SetSetPlatformVolumeRequest(CLProtoMessages.SetPlatformVolumeRequest value) {
+      public Builder SetSetPlatformVolumeRequest(global::CLProtoMessages.SetPlatformVolumeRequest value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasSetPlatformVolumeRequest = true;
         result.setPlatformVolumeRequest_ = value;
         return this;
       }
-      public Builder SetSetPlatformVolumeRequest(CLProtoMessages.SetPlatformVolumeRequest.Builder builderForValue) {
+      public Builder SetSetPlatformVolumeRequest(global::CLProtoMessages.SetPlatformVolumeRequest.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasSetPlatformVolumeRequest = true;
         result.setPlatformVolumeRequest_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeSetPlatformVolumeRequest(CLProtoMessages.SetPlatformVolumeRequest value) {
+      public Builder MergeSetPlatformVolumeRequest(global::CLProtoMessages.SetPlatformVolumeRequest value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // A present, non-default request is merged field by field; otherwise value replaces the
@@ -167,28 +167,28 @@ namespace CLProtoMessages {
       public bool HasSetPlatformVolumeResponse {
         get { return result.hasSetPlatformVolumeResponse; }
       }
-      public CLProtoMessages.SetPlatformVolumeResponse SetPlatformVolumeResponse {
+      public global::CLProtoMessages.SetPlatformVolumeResponse SetPlatformVolumeResponse {
         get { return result.SetPlatformVolumeResponse; }
         set { SetSetPlatformVolumeResponse(value); }
       }
       /// <summary>
       /// A later set discards the earlier response entirely.
       /// </summary>
-      public Builder SetSetPlatformVolumeResponse(CLProtoMessages.SetPlatformVolumeResponse value) {
+      public Builder SetSetPlatformVolumeResponse(global::CLProtoMessages.SetPlatformVolumeResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasSetPlatformVolumeResponse = true;
         result.setPlatformVolumeResponse_ = value;
         return this;
       }
-      public Builder SetSetPlatformVolumeResponse(CLProtoMessages.SetPlatformVolumeResponse.Builder builderForValue) {
+      public Builder SetSetPlatformVolumeResponse(global::CLProtoMessages.SetPlatformVolumeResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasSetPlatformVolumeResponse = true;
         result.setPlatformVolumeResponse_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeSetPlatformVolumeResponse(CLProtoMessages.SetPlatformVolumeResponse value) {
+      public Builder MergeSetPlatformVolumeResponse(global::CLProtoMessages.SetPlatformVolumeResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // Same merge condition: both the flag and a non-default value are needed before
@@ -215,11 +215,11 @@ namespace CLProtoMessages {
       public bool HasGetFreeDiskSpaceRequest {
         get { return result.hasGetFreeDiskSpaceRequest; }
       }
-      public CLProtoMessages.GetFreeDiskSpaceRequest GetFreeDiskSpaceRequest {
+      public global::CLProtoMessages.GetFreeDiskSpaceRequest GetFreeDiskSpaceRequest {
         get { return result.GetFreeDiskSpaceRequest; }
         set { SetGetFreeDiskSpaceRequest(value); }
       }
-      public Builder SetGetFreeDiskSpaceRequest(CLProtoMessages.GetFreeDiskSpaceRequest value) {
+      public Builder SetGetFreeDiskSpaceRequest(global::CLProtoMessages.GetFreeDiskSpaceRequest value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetFreeDiskSpaceRequest = true;
@@ -229,14 +229,14 @@ namespace CLProtoMessages {
       /// <summary>
       /// Builds immediately; an exception from Build leaves the flag already true.
       /// </summary>
-      public Builder SetGetFreeDiskSpaceRequest(CLProtoMessages.GetFreeDiskSpaceRequest.Builder builderForValue) {
+      public Builder SetGetFreeDiskSpaceRequest(global::CLProtoMessages.GetFreeDiskSpaceRequest.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetFreeDiskSpaceRequest = true;
         result.getFreeDiskSpaceRequest_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeGetFreeDiskSpaceRequest(CLProtoMessages.GetFreeDiskSpaceRequest value) {
+      public Builder MergeGetFreeDiskSpaceRequest(global::CLProtoMessages.GetFreeDiskSpaceRequest value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // Merge is used only when something other than DefaultInstance is already present;
@@ -259,25 +259,25 @@ namespace CLProtoMessages {
       public bool HasGetFreeDiskSpaceResponse {
         get { return result.hasGetFreeDiskSpaceResponse; }
       }
-      public CLProtoMessages.GetFreeDiskSpaceResponse GetFreeDiskSpaceResponse {
+      public global::CLProtoMessages.GetFreeDiskSpaceResponse GetFreeDiskSpaceResponse {
         get { return result.GetFreeDiskSpaceResponse; }
         set { SetGetFreeDiskSpaceResponse(value); }
       }
-      public Builder SetGetFreeDiskSpaceResponse(CLProtoMessages.GetFreeDiskSpaceResponse value) {
+      public Builder SetGetFreeDiskSpaceResponse(global::CLProtoMessages.GetFreeDiskSpaceResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetFreeDiskSpaceResponse = true;
         result.getFreeDiskSpaceResponse_ = value;
         return this;
       }
-      public Builder SetGetFreeDiskSpaceResponse(CLProtoMessages.GetFreeDiskSpaceResponse.Builder builderForValue) {
+      public Builder SetGetFreeDiskSpaceResponse(global::CLProtoMessages.GetFreeDiskSpaceResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetFreeDiskSpaceResponse = true;
         result.getFreeDiskSpaceResponse_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeGetFreeDiskSpaceResponse(CLProtoMessages.GetFreeDiskSpaceResponse value) {
+      public Builder MergeGetFreeDiskSpaceResponse(global::CLProtoMessages.GetFreeDiskSpaceResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // Same merge condition as the request above.
@@ -303,25 +303,25 @@ namespace CLProtoMessages {
       public bool HasScanWifiAccessPointsRequest {
         get { return result.hasScanWifiAccessPointsRequest; }
       }
-      public CLProtoMessages.ScanWifiAccessPointsRequest ScanWifiAccessPointsRequest {
+      public global::CLProtoMessages.ScanWifiAccessPointsRequest ScanWifiAccessPointsRequest {
         get { return result.ScanWifiAccessPointsRequest; }
         set { SetScanWifiAccessPointsRequest(value); }
       }
-      public Builder SetScanWifiAccessPointsRequest(CLProtoMessages.ScanWifiAccessPointsRequest value) {
+      public Builder SetScanWifiAccessPointsRequest(global::CLProtoMessages.ScanWifiAccessPointsRequest value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasScanWifiAccessPointsRequest = true;
         result.scanWifiAccessPointsRequest_ = value;
         return this;
       }
-      public Builder SetScanWifiAccessPointsRequest(CLProtoMessages.ScanWifiAccessPointsRequest.Builder builderForValue) {
+      public Builder SetScanWifiAccessPointsRequest(global::CLProtoMessages.ScanWifiAccessPointsRequest.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasScanWifiAccessPointsRequest = true;
         result.scanWifiAccessPointsRequest_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeScanWifiAccessPointsRequest(CLProtoMessages.ScanWifiAccessPointsRequest value) {
+      public Builder MergeScanWifiAccessPointsRequest(global::CLProtoMessages.ScanWifiAccessPointsRequest value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // An empty default already held is replaced rather than merged, so value is stored by
@@ -344,25 +344,25 @@ namespace CLProtoMessages {
       public bool HasScanWifiAccessPointsResponse {
         get { return result.hasScanWifiAccessPointsResponse; }
       }
-      public CLProtoMessages.ScanWifiAccessPointsResponse ScanWifiAccessPointsResponse {
+      public global::CLProtoMessages.ScanWifiAccessPointsResponse ScanWifiAccessPointsResponse {
         get { return result.ScanWifiAccessPointsResponse; }
         set { SetScanWifiAccessPointsResponse(value); }
       }
-      public Builder SetScanWifiAccessPointsResponse(CLProtoMessages.ScanWifiAccessPointsResponse value) {
+      public Builder SetScanWifiAccessPointsResponse(global::CLProtoMessages.ScanWifiAccessPointsResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasScanWifiAccessPointsResponse = true;
         result.scanWifiAccessPointsResponse_ = value;
         return this;
       }
-      public Builder SetScanWifiAccessPointsResponse(CLProtoMessages.ScanWifiAccessPointsResponse.Builder builderForValue) {
+      public Builder SetScanWifiAccessPointsResponse(global::CLProtoMessages.ScanWifiAccessPointsResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasScanWifiAccessPointsResponse = true;
         result.scanWifiAccessPointsResponse_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeScanWifiAccessPointsResponse(CLProtoMessages.ScanWifiAccessPointsResponse value) {
+      public Builder MergeScanWifiAccessPointsResponse(global::CLProtoMessages.ScanWifiAccessPointsResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // Merging keeps fields from the existing response and takes on those from value via
@@ -388,25 +388,25 @@ namespace CLProtoMessages {
       public bool HasGetWifiConnectionInfoRequest {
         get { return result.hasGetWifiConnectionInfoRequest; }
       }
-      public CLProtoMessages.GetWifiConnectionInfoRequest GetWifiConnectionInfoRequest {
+      public global::CLProtoMessages.GetWifiConnectionInfoRequest GetWifiConnectionInfoRequest {
         get { return result.GetWifiConnectionInfoRequest; }
         set { SetGetWifiConnectionInfoRequest(value); }
       }
-      public Builder SetGetWifiConnectionInfoRequest(CLProtoMessages.GetWifiConnectionInfoRequest value) {
+      public Builder SetGetWifiConnectionInfoRequest(global::CLProtoMessages.GetWifiConnectionInfoRequest value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetWifiConnectionInfoRequest = true;
         result.getWifiConnectionInfoRequest_ = value;
         return this;
       }
-      public Builder SetGetWifiConnectionInfoRequest(CLProtoMessages.GetWifiConnectionInfoRequest.Builder builderForValue) {
+      public Builder SetGetWifiConnectionInfoRequest(global::CLProtoMessages.GetWifiConnectionInfoRequest.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetWifiConnectionInfoRequest = true;
         result.getWifiConnectionInfoRequest_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeGetWifiConnectionInfoRequest(CLProtoMessages.GetWifiConnectionInfoRequest value) {
+      public Builder MergeGetWifiConnectionInfoRequest(global::CLProtoMessages.GetWifiConnectionInfoRequest value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // The presence flag alone is not enough to trigger a merge; the held request must also
@@ -429,25 +429,25 @@ namespace CLProtoMessages {
       public bool HasGetWifiConnectionInfoResponse {
         get { return result.hasGetWifiConnectionInfoResponse; }
       }
-      public CLProtoMessages.GetWifiConnectionInfoResponse GetWifiConnectionInfoResponse {
+      public global::CLProtoMessages.GetWifiConnectionInfoResponse GetWifiConnectionInfoResponse {
         get { return result.GetWifiConnectionInfoResponse; }
         set { SetGetWifiConnectionInfoResponse(value); }
       }
-      public Builder SetGetWifiConnectionInfoResponse(CLProtoMessages.GetWifiConnectionInfoResponse value) {
+      public Builder SetGetWifiConnectionInfoResponse(global::CLProtoMessages.GetWifiConnectionInfoResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetWifiConnectionInfoResponse = true;
         result.getWifiConnectionInfoResponse_ = value;
         return this;
       }
-      public Builder SetGetWifiConnectionInfoResponse(CLProtoMessages.GetWifiConnectionInfoResponse.Builder builderForValue) {
+      public Builder SetGetWifiConnectionInfoResponse(global::CLProtoMessages.GetWifiConnectionInfoResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetWifiConnectionInfoResponse = true;
         result.getWifiConnectionInfoResponse_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeGetWifiConnectionInfoResponse(CLProtoMessages.GetWifiConnectionInfoResponse value) {
+      public Builder MergeGetWifiConnectionInfoResponse(global::CLProtoMessages.GetWifiConnectionInfoResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // Same merge rule for the connection info response.
@@ -475,25 +475,25 @@ namespace CLProtoMessages {
       public bool HasDisplayCallerIdRequest {
         get { return result.hasDisplayCallerIdRequest; }
       }
-      public CLProtoMessages.DisplayCallerIdRequest DisplayCallerIdRequest {
+      public global::CLProtoMessages.DisplayCallerIdRequest DisplayCallerIdRequest {
         get { return result.DisplayCallerIdRequest; }
         set { SetDisplayCallerIdRequest(value); }
       }
-      public Builder SetDisplayCallerIdRequest(CLProtoMessages.DisplayCallerIdRequest value) {
+      public Builder SetDisplayCallerIdRequest(global::CLProtoMessages.DisplayCallerIdRequest value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDisplayCallerIdRequest = true;
         result.displayCallerIdRequest_ = value;
         return this;
       }
-      public Builder SetDisplayCallerIdRequest(CLProtoMessages.DisplayCallerIdRequest.Builder builderForValue) {
+      public Builder SetDisplayCallerIdRequest(global::CLProtoMessages.DisplayCallerIdRequest.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDisplayCallerIdRequest = true;
         result.displayCallerIdRequest_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeDisplayCallerIdRequest(CLProtoMessages.DisplayCallerIdRequest value) {
+      public Builder MergeDisplayCallerIdRequest(global::CLProtoMessages.DisplayCallerIdRequest value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // Merges only into a present, non-default request; otherwise value is stored as given.
@@ -515,25 +515,25 @@ namespace CLProtoMessages {
       public bool HasDisplayCallerIdResponse {
         get { return result.hasDisplayCallerIdResponse; }
       }
-      public CLProtoMessages.DisplayCallerIdResponse DisplayCallerIdResponse {
+      public global::CLProtoMessages.DisplayCallerIdResponse DisplayCallerIdResponse {
         get { return result.DisplayCallerIdResponse; }
         set { SetDisplayCallerIdResponse(value); }
       }
-      public Builder SetDisplayCallerIdResponse(CLProtoMessages.DisplayCallerIdResponse value) {
+      public Builder SetDisplayCallerIdResponse(global::CLProtoMessages.DisplayCallerIdResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDisplayCallerIdResponse = true;
         result.displayCallerIdResponse_ = value;
         return this;
       }
-      public Builder SetDisplayCallerIdResponse(CLProtoMessages.DisplayCallerIdResponse.Builder builderForValue) {
+      public Builder SetDisplayCallerIdResponse(global::CLProtoMessages.DisplayCallerIdResponse.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDisplayCallerIdResponse = true;
         result.displayCallerIdResponse_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeDisplayCallerIdResponse(CLProtoMessages.DisplayCallerIdResponse value) {
+      public Builder MergeDisplayCallerIdResponse(global::CLProtoMessages.DisplayCallerIdResponse value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // Same merge rule for the caller ID response.
@@ -559,11 +559,11 @@ namespace CLProtoMessages {
       public bool HasDisplayVoicemailIndicatorRequest {
         get { return result.hasDisplayVoicemailIndicatorRequest; }
       }
-      public CLProtoMessages.DisplayVoicemailIndicatorRequest DisplayVoicemailIndicatorRequest {
+      public global::CLProtoMessages.DisplayVoicemailIndicatorRequest DisplayVoicemailIndicatorRequest {
         get { return result.DisplayVoicemailIndicatorRequest; }
         set { SetDisplayVoicemailIndicatorRequest(value); }
       }
-      public Builder SetDisplayVoicemailIndicatorRequest(CLProtoMessages.DisplayVoicemailIndicatorRequest value) {
+      public Builder SetDisplayVoicemailIndicatorRequest(global::CLProtoMessages.DisplayVoicemailIndicatorRequest value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDisplayVoicemailIndicatorRequest = true;
@@ -574,7 +574,7 @@ namespace CLProtoMessages {
       /// This overload stores the result of builderForValue.Build() with the flag set beforehand,
       /// as in the other builder setters.
       /// </summary>
-      public Builder SetDisplayVoicemailIndicatorRequest(CLProtoMessages.DisplayVoicemailIndicatorRequest.Builder builderForValue) {
+      public Builder SetDisplayVoicemailIndicatorRequest(global::CLProtoMessages.DisplayVoicemailIndicatorRequest.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDisplayVoicemailIndicatorRequest = true;

@@ -1,6 +1,5 @@
 using pb = global::IS.Protobuf;
 using pbc = global::IS.Protobuf.Collections;
-using pbd = global::IS.Protobuf.DescriptorProtos;
 using scg = global::System.Collections.Generic;
 #region Messages
 namespace CLProtoMessages {
@@ -29,7 +28,7 @@ namespace CLProtoMessages {
             /// The argument check comes ahead of PrepareBuilder and every write to result. Keep it
             /// first so a rejected argument leaves no half-updated state behind.
             /// </summary>
-            public Builder MergeGetSettingsResponse(CLProtoMessages.GetSettingsResponse value) {
+            public Builder MergeGetSettingsResponse(global::CLProtoMessages.GetSettingsResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 // Merge combines only when a real value is already held: the flag must be set and

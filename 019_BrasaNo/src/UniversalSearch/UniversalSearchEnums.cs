@@ -35,7 +35,18 @@ namespace UniversalSearch
     {
         RES_SD = 0,
         RES_HD,
-        RES_4K
+        RES_4K,
+        SD = RES_SD,
+        StandardDefinition = RES_SD,
+        HD = RES_HD,
+        HighDefinition = RES_HD,
+        UHD = RES_4K,
+        FourK = RES_4K,
+        FOUR = RES_4K,
+        UltraHighDefinition = RES_4K,
+        CR_UHD_4K = RES_4K,
+        CR_FHD_1080 = RES_HD,
+        CR_HD_720 = RES_HD
     }
 
     /// <summary>
@@ -46,6 +57,8 @@ namespace UniversalSearch
         GUIDE_ADULT_FILTER_NONE = 0,
         GUIDE_ADULT_FILTER_ALL,
         GUIDE_ADULT_FILTER_ONLY,
+        NO_ADULT_CHANNELS = GUIDE_ADULT_FILTER_NONE,
+        DoNotIncludeAdult = GUIDE_ADULT_FILTER_NONE
     }
 
     /// <summary>
@@ -59,6 +72,9 @@ namespace UniversalSearch
         GUIDE_ORDER_BY_CHANNEL,
         GUIDE_ORDER_BY_ALPHA,
         GUIDE_ORDER_COMPATABILITY_MODE,
+        EPISODE_START_TIME_ASCENDING = GUIDE_ORDER_AIR_DATE_TIME_OLDEST,
+        LCN_ASCENDING = GUIDE_ORDER_BY_CHANNEL,
+        ByAlphabetic = GUIDE_ORDER_BY_ALPHA
     }
 
     /// <summary>
@@ -86,6 +102,14 @@ namespace UniversalSearch
         MPAA_R,             /*<! Restricted */
         MPAA_NC17,          /*<! No One 17 and Under Admitted */
         MPAA_AO,            /*<! Adults Only */
+        NotSet = MPAA_NONE,
+        NotRated = MPAA_NONE,
+        NR = MPAA_NONE,
+        G = MPAA_G,
+        PG = MPAA_PG,
+        PG13 = MPAA_PG13,
+        R = MPAA_R,
+        NC17 = MPAA_NC17
     }
 
     /// <summary>
@@ -102,12 +126,18 @@ namespace UniversalSearch
         QUERY_TYPE_CATEGORY,    /* calls both versions of GENRE grace and rbee */
         QUERY_TYPE_GENRE,       /* Generic version of GENRE iSearch, calls the version in 3 depending on Provider (rbee is 3) */
         QUERY_TYPE_PROGRAM_NUMBER,   /* Used with Category and Genre searches, Grace's GENRE uses RB's v3 and has no proginfo */
+        QUERY_STRING = QUERY_TYPE_TITLE,
+        RootGroup = QUERY_TYPE_GROUP,
+        GUIDE_PROGRAM_NUMBER = QUERY_TYPE_PROGRAM_NUMBER
     }
 
     public enum SearchType
     {
         TYPE_GUIDE,
         TYPE_VOD,
+        Guide = TYPE_GUIDE,
+        VOD = TYPE_VOD,
+        GROUP = 2
     }
 
     /// <summary>
@@ -124,6 +154,15 @@ namespace UniversalSearch
         TV_PG,                 /**< Parental guidance suggested */
         TV_14,                 /**< Parents strongly cautioned, suitable for ages 14 and above */
         TV_MA,                 /**< Mature audience only, suitable for ages 17 and above */
+        NotSet = TV_NONE,
+        TV_NR = TV_NONE,
+        Y = TV_Y,
+        Y7 = TV_Y7,
+        FV = TV_Y7FV,
+        G = TV_G,
+        PG = TV_PG,
+        TV14 = TV_14,
+        MA = TV_MA
     }
 
     /// <summary>
@@ -142,6 +181,7 @@ namespace UniversalSearch
     {
         GROUP_TITLES_SERIES = 0,
         GROUP_TITLES_SERIES_AND_MOVIES,
-        GROUP_TITLES_NONE
+        GROUP_TITLES_NONE,
+        NON_ADULT_ONLY = 3
     }
 }

@@ -3,9 +3,7 @@
 
 using pb = global::IS.Protobuf;
 using pbc = global::IS.Protobuf.Collections;
-using pbr = global::IS.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
-namespace dt {
   #region Messages
 
   public sealed partial class IPTVBaseRequestAPI : pb::GeneratedMessage<IPTVBaseRequestAPI, IPTVBaseRequestAPI.Builder> {
@@ -34,7 +32,7 @@ namespace dt {
       /// Reading goes through result's own property rather than the backing field. Assigning goes
       /// through SetGetAllTorralixServersReq, so assigning null throws just as the method does.
       /// </summary>
-      public global::dt.GetAllTorralixServers GetAllTorralixServersReq {
+      public global::GetAllTorralixServers GetAllTorralixServersReq {
         get { return result.GetAllTorralixServersReq; }
         set { SetGetAllTorralixServersReq(value); }
       }
@@ -42,7 +40,7 @@ namespace dt {
       /// Stores the given message reference directly. The null check comes first, so a null
       /// argument throws before the builder is touched.
       /// </summary>
-      public Builder SetGetAllTorralixServersReq(global::dt.GetAllTorralixServers value) {
+      public Builder SetGetAllTorralixServersReq(global::GetAllTorralixServers value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         // PrepareBuilder runs before every write to result in this builder. New mutators should
         // keep that order.
@@ -55,7 +53,7 @@ namespace dt {
       /// Build is called once, here, and only the message it returns is stored. builderForValue
       /// itself is not kept by this builder.
       /// </summary>
-      public Builder SetGetAllTorralixServersReq(global::dt.GetAllTorralixServers.Builder builderForValue) {
+      public Builder SetGetAllTorralixServersReq(global::GetAllTorralixServers.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetAllTorralixServersReq = true;
@@ -66,17 +64,17 @@ namespace dt {
       /// Merge combines value into any sub-request already present instead of replacing it. A null
       /// value throws before PrepareBuilder runs, so a rejected call leaves the builder as it was.
       /// </summary>
-      public Builder MergeGetAllTorralixServersReq(global::dt.GetAllTorralixServers value) {
+      public Builder MergeGetAllTorralixServersReq(global::GetAllTorralixServers value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // Merging is skipped when nothing is set or the stored message is still DefaultInstance.
         // In those cases value is adopted as it is.
         if (result.hasGetAllTorralixServersReq &&
-            result.getAllTorralixServersReq_ != global::dt.GetAllTorralixServers.DefaultInstance) {
+            result.getAllTorralixServersReq_ != global::GetAllTorralixServers.DefaultInstance) {
             // The stored message is the base and value is merged over it in a new builder. The
             // outcome replaces the stored reference; the stored message and value themselves are
             // not written to here.
-            result.getAllTorralixServersReq_ = global::dt.GetAllTorralixServers.CreateBuilder(result.getAllTorralixServersReq_).MergeFrom(value).BuildPartial();
+            result.getAllTorralixServersReq_ = global::GetAllTorralixServers.CreateBuilder(result.getAllTorralixServersReq_).MergeFrom(value).BuildPartial();
         } else {
           // The reference passed in is kept, not a copy of it, so this field and the caller share
           // the same message.
@@ -105,18 +103,18 @@ namespace dt {
       public bool HasSetTorralixServerReq {
        get { return result.hasSetTorralixServerReq; }
       }
-      public global::dt.SetTorralixServer SetTorralixServerReq {
+      public global::SetTorralixServer SetTorralixServerReq {
         get { return result.SetTorralixServerReq; }
         set { SetSetTorralixServerReq(value); }
       }
-      public Builder SetSetTorralixServerReq(global::dt.SetTorralixServer value) {
+      public Builder SetSetTorralixServerReq(global::SetTorralixServer value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasSetTorralixServerReq = true;
         result.setTorralixServerReq_ = value;
         return this;
       }
-      public Builder SetSetTorralixServerReq(global::dt.SetTorralixServer.Builder builderForValue) {
+      public Builder SetSetTorralixServerReq(global::SetTorralixServer.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasSetTorralixServerReq = true;
@@ -127,12 +125,12 @@ namespace dt {
       /// The same merge rules apply: merge into an existing non-default message, otherwise adopt
       /// value's reference.
       /// </summary>
-      public Builder MergeSetTorralixServerReq(global::dt.SetTorralixServer value) {
+      public Builder MergeSetTorralixServerReq(global::SetTorralixServer value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasSetTorralixServerReq &&
-            result.setTorralixServerReq_ != global::dt.SetTorralixServer.DefaultInstance) {
-            result.setTorralixServerReq_ = global::dt.SetTorralixServer.CreateBuilder(result.setTorralixServerReq_).MergeFrom(value).BuildPartial();
+            result.setTorralixServerReq_ != global::SetTorralixServer.DefaultInstance) {
+            result.setTorralixServerReq_ = global::SetTorralixServer.CreateBuilder(result.setTorralixServerReq_).MergeFrom(value).BuildPartial();
         } else {
           result.setTorralixServerReq_ = value;
         }
@@ -153,18 +151,18 @@ namespace dt {
       public bool HasDeleteTorralixServerReq {
        get { return result.hasDeleteTorralixServerReq; }
       }
-      public global::dt.DeleteTorralixServer DeleteTorralixServerReq {
+      public global::DeleteTorralixServer DeleteTorralixServerReq {
         get { return result.DeleteTorralixServerReq; }
         set { SetDeleteTorralixServerReq(value); }
       }
-      public Builder SetDeleteTorralixServerReq(global::dt.DeleteTorralixServer value) {
+      public Builder SetDeleteTorralixServerReq(global::DeleteTorralixServer value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDeleteTorralixServerReq = true;
         result.deleteTorralixServerReq_ = value;
         return this;
       }
-      public Builder SetDeleteTorralixServerReq(global::dt.DeleteTorralixServer.Builder builderForValue) {
+      public Builder SetDeleteTorralixServerReq(global::DeleteTorralixServer.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDeleteTorralixServerReq = true;
@@ -175,12 +173,12 @@ namespace dt {
       /// A merge into an empty or default-valued slot stores value's own reference, not a merged
       /// copy.
       /// </summary>
-      public Builder MergeDeleteTorralixServerReq(global::dt.DeleteTorralixServer value) {
+      public Builder MergeDeleteTorralixServerReq(global::DeleteTorralixServer value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasDeleteTorralixServerReq &&
-            result.deleteTorralixServerReq_ != global::dt.DeleteTorralixServer.DefaultInstance) {
-            result.deleteTorralixServerReq_ = global::dt.DeleteTorralixServer.CreateBuilder(result.deleteTorralixServerReq_).MergeFrom(value).BuildPartial();
+            result.deleteTorralixServerReq_ != global::DeleteTorralixServer.DefaultInstance) {
+            result.deleteTorralixServerReq_ = global::DeleteTorralixServer.CreateBuilder(result.deleteTorralixServerReq_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteTorralixServerReq_ = value;
         }
@@ -201,18 +199,18 @@ namespace dt {
       public bool HasGetAllIPTVSettingsAuxDataReq {
        get { return result.hasGetAllIPTVSettingsAuxDataReq; }
       }
-      public global::dt.GetAllIPTVSettingsAuxData GetAllIPTVSettingsAuxDataReq {
+      public global::GetAllIPTVSettingsAuxData GetAllIPTVSettingsAuxDataReq {
         get { return result.GetAllIPTVSettingsAuxDataReq; }
         set { SetGetAllIPTVSettingsAuxDataReq(value); }
       }
-      public Builder SetGetAllIPTVSettingsAuxDataReq(global::dt.GetAllIPTVSettingsAuxData value) {
+      public Builder SetGetAllIPTVSettingsAuxDataReq(global::GetAllIPTVSettingsAuxData value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetAllIPTVSettingsAuxDataReq = true;
         result.getAllIPTVSettingsAuxDataReq_ = value;
         return this;
       }
-      public Builder SetGetAllIPTVSettingsAuxDataReq(global::dt.GetAllIPTVSettingsAuxData.Builder builderForValue) {
+      public Builder SetGetAllIPTVSettingsAuxDataReq(global::GetAllIPTVSettingsAuxData.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetAllIPTVSettingsAuxDataReq = true;
@@ -223,12 +221,12 @@ namespace dt {
       /// The stored message is merged with value only when one is present and differs from
       /// DefaultInstance.
       /// </summary>
-      public Builder MergeGetAllIPTVSettingsAuxDataReq(global::dt.GetAllIPTVSettingsAuxData value) {
+      public Builder MergeGetAllIPTVSettingsAuxDataReq(global::GetAllIPTVSettingsAuxData value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasGetAllIPTVSettingsAuxDataReq &&
-            result.getAllIPTVSettingsAuxDataReq_ != global::dt.GetAllIPTVSettingsAuxData.DefaultInstance) {
-            result.getAllIPTVSettingsAuxDataReq_ = global::dt.GetAllIPTVSettingsAuxData.CreateBuilder(result.getAllIPTVSettingsAuxDataReq_).MergeFrom(value).BuildPartial();
+            result.getAllIPTVSettingsAuxDataReq_ != global::GetAllIPTVSettingsAuxData.DefaultInstance) {
+            result.getAllIPTVSettingsAuxDataReq_ = global::GetAllIPTVSettingsAuxData.CreateBuilder(result.getAllIPTVSettingsAuxDataReq_).MergeFrom(value).BuildPartial();
         } else {
           result.getAllIPTVSettingsAuxDataReq_ = value;
         }
@@ -249,11 +247,11 @@ namespace dt {
       public bool HasSetIPTVSettingsAuxDataReq {
        get { return result.hasSetIPTVSettingsAuxDataReq; }
       }
-      public global::dt.SetIPTVSettingsAuxData SetIPTVSettingsAuxDataReq {
+      public global::SetIPTVSettingsAuxData SetIPTVSettingsAuxDataReq {
         get { return result.SetIPTVSettingsAuxDataReq; }
         set { SetSetIPTVSettingsAuxDataReq(value); }
       }
-      public Builder SetSetIPTVSettingsAuxDataReq(global::dt.SetIPTVSettingsAuxData value) {
+      public Builder SetSetIPTVSettingsAuxDataReq(global::SetIPTVSettingsAuxData value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasSetIPTVSettingsAuxDataReq = true;
@@ -264,19 +262,19 @@ namespace dt {
       /// Only the built message is stored. Later use of builderForValue does not reach this builder
       /// through this call.
       /// </summary>
-      public Builder SetSetIPTVSettingsAuxDataReq(global::dt.SetIPTVSettingsAuxData.Builder builderForValue) {
+      public Builder SetSetIPTVSettingsAuxDataReq(global::SetIPTVSettingsAuxData.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasSetIPTVSettingsAuxDataReq = true;
         result.setIPTVSettingsAuxDataReq_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeSetIPTVSettingsAuxDataReq(global::dt.SetIPTVSettingsAuxData value) {
+      public Builder MergeSetIPTVSettingsAuxDataReq(global::SetIPTVSettingsAuxData value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasSetIPTVSettingsAuxDataReq &&
-            result.setIPTVSettingsAuxDataReq_ != global::dt.SetIPTVSettingsAuxData.DefaultInstance) {
-            result.setIPTVSettingsAuxDataReq_ = global::dt.SetIPTVSettingsAuxData.CreateBuilder(result.setIPTVSettingsAuxDataReq_).MergeFrom(value).BuildPartial();
+            result.setIPTVSettingsAuxDataReq_ != global::SetIPTVSettingsAuxData.DefaultInstance) {
+            result.setIPTVSettingsAuxDataReq_ = global::SetIPTVSettingsAuxData.CreateBuilder(result.setIPTVSettingsAuxDataReq_).MergeFrom(value).BuildPartial();
         } else {
           result.setIPTVSettingsAuxDataReq_ = value;
         }
@@ -297,18 +295,18 @@ namespace dt {
       public bool HasDeleteIPTVSettingsAuxDataReq {
        get { return result.hasDeleteIPTVSettingsAuxDataReq; }
       }
-      public global::dt.DeleteIPTVSettingsAuxData DeleteIPTVSettingsAuxDataReq {
+      public global::DeleteIPTVSettingsAuxData DeleteIPTVSettingsAuxDataReq {
         get { return result.DeleteIPTVSettingsAuxDataReq; }
         set { SetDeleteIPTVSettingsAuxDataReq(value); }
       }
-      public Builder SetDeleteIPTVSettingsAuxDataReq(global::dt.DeleteIPTVSettingsAuxData value) {
+      public Builder SetDeleteIPTVSettingsAuxDataReq(global::DeleteIPTVSettingsAuxData value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDeleteIPTVSettingsAuxDataReq = true;
         result.deleteIPTVSettingsAuxDataReq_ = value;
         return this;
       }
-      public Builder SetDeleteIPTVSettingsAuxDataReq(global::dt.DeleteIPTVSettingsAuxData.Builder builderForValue) {
+      public Builder SetDeleteIPTVSettingsAuxDataReq(global::DeleteIPTVSettingsAuxData.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDeleteIPTVSettingsAuxDataReq = true;
@@ -319,12 +317,12 @@ namespace dt {
       /// As with the other Merge methods, the presence flag is set after the merge or adoption,
       /// never before the null check.
       /// </summary>
-      public Builder MergeDeleteIPTVSettingsAuxDataReq(global::dt.DeleteIPTVSettingsAuxData value) {
+      public Builder MergeDeleteIPTVSettingsAuxDataReq(global::DeleteIPTVSettingsAuxData value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasDeleteIPTVSettingsAuxDataReq &&
-            result.deleteIPTVSettingsAuxDataReq_ != global::dt.DeleteIPTVSettingsAuxData.DefaultInstance) {
-            result.deleteIPTVSettingsAuxDataReq_ = global::dt.DeleteIPTVSettingsAuxData.CreateBuilder(result.deleteIPTVSettingsAuxDataReq_).MergeFrom(value).BuildPartial();
+            result.deleteIPTVSettingsAuxDataReq_ != global::DeleteIPTVSettingsAuxData.DefaultInstance) {
+            result.deleteIPTVSettingsAuxDataReq_ = global::DeleteIPTVSettingsAuxData.CreateBuilder(result.deleteIPTVSettingsAuxDataReq_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteIPTVSettingsAuxDataReq_ = value;
         }
@@ -345,18 +343,18 @@ namespace dt {
       public bool HasGetAllIPTVSettingsAuxStbModelSpecificDataReq {
        get { return result.hasGetAllIPTVSettingsAuxStbModelSpecificDataReq; }
       }
-      public global::dt.GetAllIPTVSettingsAuxStbModelSpecificData GetAllIPTVSettingsAuxStbModelSpecificDataReq {
+      public global::GetAllIPTVSettingsAuxStbModelSpecificData GetAllIPTVSettingsAuxStbModelSpecificDataReq {
         get { return result.GetAllIPTVSettingsAuxStbModelSpecificDataReq; }
         set { SetGetAllIPTVSettingsAuxStbModelSpecificDataReq(value); }
       }
-      public Builder SetGetAllIPTVSettingsAuxStbModelSpecificDataReq(global::dt.GetAllIPTVSettingsAuxStbModelSpecificData value) {
+      public Builder SetGetAllIPTVSettingsAuxStbModelSpecificDataReq(global::GetAllIPTVSettingsAuxStbModelSpecificData value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetAllIPTVSettingsAuxStbModelSpecificDataReq = true;
         result.getAllIPTVSettingsAuxStbModelSpecificDataReq_ = value;
         return this;
       }
-      public Builder SetGetAllIPTVSettingsAuxStbModelSpecificDataReq(global::dt.GetAllIPTVSettingsAuxStbModelSpecificData.Builder builderForValue) {
+      public Builder SetGetAllIPTVSettingsAuxStbModelSpecificDataReq(global::GetAllIPTVSettingsAuxStbModelSpecificData.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetAllIPTVSettingsAuxStbModelSpecificDataReq = true;
@@ -367,12 +365,12 @@ namespace dt {
       /// Merging here never combines general and per-model sub-requests. Each field merges only
       /// with a message of its own type.
       /// </summary>
-      public Builder MergeGetAllIPTVSettingsAuxStbModelSpecificDataReq(global::dt.GetAllIPTVSettingsAuxStbModelSpecificData value) {
+      public Builder MergeGetAllIPTVSettingsAuxStbModelSpecificDataReq(global::GetAllIPTVSettingsAuxStbModelSpecificData value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasGetAllIPTVSettingsAuxStbModelSpecificDataReq &&
-            result.getAllIPTVSettingsAuxStbModelSpecificDataReq_ != global::dt.GetAllIPTVSettingsAuxStbModelSpecificData.DefaultInstance) {
-            result.getAllIPTVSettingsAuxStbModelSpecificDataReq_ = global::dt.GetAllIPTVSettingsAuxStbModelSpecificData.CreateBuilder(result.getAllIPTVSettingsAuxStbModelSpecificDataReq_).MergeFrom(value).BuildPartial();
+            result.getAllIPTVSettingsAuxStbModelSpecificDataReq_ != global::GetAllIPTVSettingsAuxStbModelSpecificData.DefaultInstance) {
+            result.getAllIPTVSettingsAuxStbModelSpecificDataReq_ = global::GetAllIPTVSettingsAuxStbModelSpecificData.CreateBuilder(result.getAllIPTVSettingsAuxStbModelSpecificDataReq_).MergeFrom(value).BuildPartial();
         } else {
           result.getAllIPTVSettingsAuxStbModelSpecificDataReq_ = value;
         }
@@ -393,30 +391,30 @@ namespace dt {
       public bool HasSetIPTVSettingsAuxStbModelSpecificDataReq {
        get { return result.hasSetIPTVSettingsAuxStbModelSpecificDataReq; }
       }
-      public global::dt.SetIPTVSettingsAuxStbModelSpecificData SetIPTVSettingsAuxStbModelSpecificDataReq {
+      public global::SetIPTVSettingsAuxStbModelSpecificData SetIPTVSettingsAuxStbModelSpecificDataReq {
         get { return result.SetIPTVSettingsAuxStbModelSpecificDataReq; }
         set { SetSetIPTVSettingsAuxStbModelSpecificDataReq(value); }
       }
-      public Builder SetSetIPTVSettingsAuxStbModelSpecificDataReq(global::dt.SetIPTVSettingsAuxStbModelSpecificData value) {
+      public Builder SetSetIPTVSettingsAuxStbModelSpecificDataReq(global::SetIPTVSettingsAuxStbModelSpecificData value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasSetIPTVSettingsAuxStbModelSpecificDataReq = true;
         result.setIPTVSettingsAuxStbModelSpecificDataReq_ = value;
         return this;
       }
-      public Builder SetSetIPTVSettingsAuxStbModelSpecificDataReq(global::dt.SetIPTVSettingsAuxStbModelSpecificData.Builder builderForValue) {
+      public Builder SetSetIPTVSettingsAuxStbModelSpecificDataReq(global::SetIPTVSettingsAuxStbModelSpecificData.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasSetIPTVSettingsAuxStbModelSpecificDataReq = true;
         result.setIPTVSettingsAuxStbModelSpecificDataReq_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeSetIPTVSettingsAuxStbModelSpecificDataReq(global::dt.SetIPTVSettingsAuxStbModelSpecificData value) {
+      public Builder MergeSetIPTVSettingsAuxStbModelSpecificDataReq(global::SetIPTVSettingsAuxStbModelSpecificData value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasSetIPTVSettingsAuxStbModelSpecificDataReq &&
-            result.setIPTVSettingsAuxStbModelSpecificDataReq_ != global::dt.SetIPTVSettingsAuxStbModelSpecificData.DefaultInstance) {
-            result.setIPTVSettingsAuxStbModelSpecificDataReq_ = global::dt.SetIPTVSettingsAuxStbModelSpecificData.CreateBuilder(result.setIPTVSettingsAuxStbModelSpecificDataReq_).MergeFrom(value).BuildPartial();
+            result.setIPTVSettingsAuxStbModelSpecificDataReq_ != global::SetIPTVSettingsAuxStbModelSpecificData.DefaultInstance) {
+            result.setIPTVSettingsAuxStbModelSpecificDataReq_ = global::SetIPTVSettingsAuxStbModelSpecificData.CreateBuilder(result.setIPTVSettingsAuxStbModelSpecificDataReq_).MergeFrom(value).BuildPartial();
         } else {
           result.setIPTVSettingsAuxStbModelSpecificDataReq_ = value;
         }
@@ -436,30 +434,30 @@ namespace dt {
       public bool HasDeleteIPTVSettingsAuxStbModelSpecificDataReq {
        get { return result.hasDeleteIPTVSettingsAuxStbModelSpecificDataReq; }
       }
-      public global::dt.DeleteIPTVSettingsAuxStbModelSpecificData DeleteIPTVSettingsAuxStbModelSpecificDataReq {
+      public global::DeleteIPTVSettingsAuxStbModelSpecificData DeleteIPTVSettingsAuxStbModelSpecificDataReq {
         get { return result.DeleteIPTVSettingsAuxStbModelSpecificDataReq; }
         set { SetDeleteIPTVSettingsAuxStbModelSpecificDataReq(value); }
       }
-      public Builder SetDeleteIPTVSettingsAuxStbModelSpecificDataReq(global::dt.DeleteIPTVSettingsAuxStbModelSpecificData value) {
+      public Builder SetDeleteIPTVSettingsAuxStbModelSpecificDataReq(global::DeleteIPTVSettingsAuxStbModelSpecificData value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDeleteIPTVSettingsAuxStbModelSpecificDataReq = true;
         result.deleteIPTVSettingsAuxStbModelSpecificDataReq_ = value;
         return this;
       }
-      public Builder SetDeleteIPTVSettingsAuxStbModelSpecificDataReq(global::dt.DeleteIPTVSettingsAuxStbModelSpecificData.Builder builderForValue) {
+      public Builder SetDeleteIPTVSettingsAuxStbModelSpecificDataReq(global::DeleteIPTVSettingsAuxStbModelSpecificData.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDeleteIPTVSettingsAuxStbModelSpecificDataReq = true;
         result.deleteIPTVSettingsAuxStbModelSpecificDataReq_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeDeleteIPTVSettingsAuxStbModelSpecificDataReq(global::dt.DeleteIPTVSettingsAuxStbModelSpecificData value) {
+      public Builder MergeDeleteIPTVSettingsAuxStbModelSpecificDataReq(global::DeleteIPTVSettingsAuxStbModelSpecificData value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasDeleteIPTVSettingsAuxStbModelSpecificDataReq &&
-            result.deleteIPTVSettingsAuxStbModelSpecificDataReq_ != global::dt.DeleteIPTVSettingsAuxStbModelSpecificData.DefaultInstance) {
-            result.deleteIPTVSettingsAuxStbModelSpecificDataReq_ = global::dt.DeleteIPTVSettingsAuxStbModelSpecificData.CreateBuilder(result.deleteIPTVSettingsAuxStbModelSpecificDataReq_).MergeFrom(value).BuildPartial();
+            result.deleteIPTVSettingsAuxStbModelSpecificDataReq_ != global::DeleteIPTVSettingsAuxStbModelSpecificData.DefaultInstance) {
+            result.deleteIPTVSettingsAuxStbModelSpecificDataReq_ = global::DeleteIPTVSettingsAuxStbModelSpecificData.CreateBuilder(result.deleteIPTVSettingsAuxStbModelSpecificDataReq_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteIPTVSettingsAuxStbModelSpecificDataReq_ = value;
         }
@@ -484,18 +482,18 @@ namespace dt {
       public bool HasGetAllIPTVVirtualRemoteMacrosReq {
        get { return result.hasGetAllIPTVVirtualRemoteMacrosReq; }
       }
-      public global::dt.GetAllIPTVVirtualRemoteMacros GetAllIPTVVirtualRemoteMacrosReq {
+      public global::GetAllIPTVVirtualRemoteMacros GetAllIPTVVirtualRemoteMacrosReq {
         get { return result.GetAllIPTVVirtualRemoteMacrosReq; }
         set { SetGetAllIPTVVirtualRemoteMacrosReq(value); }
       }
-      public Builder SetGetAllIPTVVirtualRemoteMacrosReq(global::dt.GetAllIPTVVirtualRemoteMacros value) {
+      public Builder SetGetAllIPTVVirtualRemoteMacrosReq(global::GetAllIPTVVirtualRemoteMacros value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetAllIPTVVirtualRemoteMacrosReq = true;
         result.getAllIPTVVirtualRemoteMacrosReq_ = value;
         return this;
       }
-      public Builder SetGetAllIPTVVirtualRemoteMacrosReq(global::dt.GetAllIPTVVirtualRemoteMacros.Builder builderForValue) {
+      public Builder SetGetAllIPTVVirtualRemoteMacrosReq(global::GetAllIPTVVirtualRemoteMacros.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetAllIPTVVirtualRemoteMacrosReq = true;
@@ -506,12 +504,12 @@ namespace dt {
       /// Merge leaves value's contents on top of any existing non-default macro listing request,
       /// and adopts value outright otherwise.
       /// </summary>
-      public Builder MergeGetAllIPTVVirtualRemoteMacrosReq(global::dt.GetAllIPTVVirtualRemoteMacros value) {
+      public Builder MergeGetAllIPTVVirtualRemoteMacrosReq(global::GetAllIPTVVirtualRemoteMacros value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasGetAllIPTVVirtualRemoteMacrosReq &&
-            result.getAllIPTVVirtualRemoteMacrosReq_ != global::dt.GetAllIPTVVirtualRemoteMacros.DefaultInstance) {
-            result.getAllIPTVVirtualRemoteMacrosReq_ = global::dt.GetAllIPTVVirtualRemoteMacros.CreateBuilder(result.getAllIPTVVirtualRemoteMacrosReq_).MergeFrom(value).BuildPartial();
+            result.getAllIPTVVirtualRemoteMacrosReq_ != global::GetAllIPTVVirtualRemoteMacros.DefaultInstance) {
+            result.getAllIPTVVirtualRemoteMacrosReq_ = global::GetAllIPTVVirtualRemoteMacros.CreateBuilder(result.getAllIPTVVirtualRemoteMacrosReq_).MergeFrom(value).BuildPartial();
         } else {
           result.getAllIPTVVirtualRemoteMacrosReq_ = value;
         }
@@ -532,11 +530,11 @@ namespace dt {
       public bool HasSetIPTVVirtualRemoteMacroReq {
        get { return result.hasSetIPTVVirtualRemoteMacroReq; }
       }
-      public global::dt.SetIPTVVirtualRemoteMacro SetIPTVVirtualRemoteMacroReq {
+      public global::SetIPTVVirtualRemoteMacro SetIPTVVirtualRemoteMacroReq {
         get { return result.SetIPTVVirtualRemoteMacroReq; }
         set { SetSetIPTVVirtualRemoteMacroReq(value); }
       }
-      public Builder SetSetIPTVVirtualRemoteMacroReq(global::dt.SetIPTVVirtualRemoteMacro value) {
+      public Builder SetSetIPTVVirtualRemoteMacroReq(global::SetIPTVVirtualRemoteMacro value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasSetIPTVVirtualRemoteMacroReq = true;
@@ -546,7 +544,7 @@ namespace dt {
       /// <summary>
       /// The builder overload stores the result of one Build call made at this point.
       /// </summary>
-      public Builder SetSetIPTVVirtualRemoteMacroReq(global::dt.SetIPTVVirtualRemoteMacro.Builder builderForValue) {
+      public Builder SetSetIPTVVirtualRemoteMacroReq(global::SetIPTVVirtualRemoteMacro.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasSetIPTVVirtualRemoteMacroReq = true;
@@ -556,5 +554,5 @@ namespace dt {
     }
   }
   #endregion
-}
+
 #endregion Designer generated code

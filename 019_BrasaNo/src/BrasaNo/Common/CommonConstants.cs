@@ -46,7 +46,12 @@ namespace BrasaNo.Common
         StbInfo    = 1 << 0,
         DvR        = 1 << 1,
         Network    = 1 << 2,
-        AvailableHw= 1 << 3
+        AvailableHw= 1 << 3,
+        SetTopBoxInfo = StbInfo,
+        DvRCapabilities = DvR,
+        NetworkCapabilities = Network,
+        AvailableHardware = AvailableHw,
+        Harmony = 16
     }
 
     /// <summary>
@@ -60,7 +65,8 @@ namespace BrasaNo.Common
         Favorites = 1 << 1,
         Subscribed = 1 << 2,
         HD = 1 << 3,
-        New = 1 << 4
+        New = 1 << 4,
+        Any = 0
     }
 
     /// <summary>
@@ -70,7 +76,8 @@ namespace BrasaNo.Common
     {
         ALL = 1,
         Sports = 2,
-        Movies = 3
+        Movies = 3,
+        Any = ALL
     }
 
     public static class ColorIds
@@ -122,7 +129,24 @@ namespace BrasaNo.Common
         GetWhatsHotSeries                     = 157,
         AddRestartTVRecording                 = 160,
         GetRecordingListV4                    = 172,
-        GetSetTopBoxCapabilities              = 206
+        GetSetTopBoxCapabilities              = 206,
+        AddFromRestartRecording = AddRestartTVRecording,
+        AddRecordingRequest = AddRecording,
+        C2_PLAY_RECORDING_1 = PlayRecording,
+        COMMAND_ADD_SERIES_RULE = AddSeriesRule,
+        COMMAND_DELETE_SERIES_RULE = DeleteSeriesRule,
+        COMMAND_GET_SERIES_RULES = GetSeriesRules,
+        COMMAND_UPDATE_SERIES_RULE = EditSeriesRule,
+        ChangeChannel = ChangeTunedChannelV2,
+        GetCapabilities = GetSetTopBoxCapabilities,
+        GetCurrentlyWatching = GetCurrentTunerInformation,
+        GetListOfRecordings = GetRecordingListV4,
+        SvHDeleteFolder = DeleteFolder,
+        SvHGetAllFolders = GetFolderList,
+        SvHSaveFolder = EditFolder,
+        UpdateRecordingLocation = MoveRecording,
+        UpdateRecordingProtected = ProtectRecording,
+        UpdateSeriesRulePriorities = EditSeriesRulePriorities
     }
 
     public enum CommandLink2TransferType
@@ -130,7 +154,36 @@ namespace BrasaNo.Common
         Invalid,
         UDP,
         TCP,
-        Proto
+        Proto,
+        API = TCP,
+        COMMANDER_TO_STB = TCP,
+        CTRL_ACKREQ = TCP,
+        Command = TCP,
+        Control = TCP,
+        Lan = TCP,
+        RequestResponse = TCP,
+        SendAcknowledge = TCP,
+        Api = Proto,
+        Binary = Proto,
+        CLProto = Proto,
+        COMMANDER_TO_STB_PROTO = Proto,
+        CommandLink2 = Proto,
+        CrClProtocolMsg = Proto,
+        Direct2Stb = Proto,
+        Get = Proto,
+        Mail = Proto,
+        MessagePack = Proto,
+        NormalRequest = Proto,
+        Proto3 = Proto,
+        ProtoBuf = Proto,
+        ProtoControl = Proto,
+        ProtobufTcpMessage = Proto,
+        RemoteStbManagement = Proto,
+        Standard = Proto,
+        StbQuery = Proto,
+        TunerControl = Proto,
+        ViaBird = Proto,
+        WiFiDirect = Proto
     }
 
     /// <summary>
@@ -143,7 +196,11 @@ namespace BrasaNo.Common
         Success,
         ActionRequired,
         TunerError,
-        Error
+        Error,
+        Succeeded = Success,
+        Failed = Error,
+        Unknown = TunerCommunicationError,
+        Success_With_Status = ActionRequired
     }
 
     /// <summary>
@@ -166,6 +223,13 @@ namespace BrasaNo.Common
     public enum DismissResult
     {
         Apply,
-        Cancel
+        Cancel,
+        Accept = Apply,
+        Accepted = Apply,
+        Affirmative = Apply,
+        Confirmed = Apply,
+        Canceled = Cancel,
+        Dismissed = Cancel,
+        HardwareBack = Cancel
     }
 }

@@ -75,6 +75,7 @@ namespace BrasaNo.Common
             RecordRestartTV = 1 << 2,
             Tuneable = 1 << 3,
             PLT = 1 << 4,
+            Restart = RecordRestartTV
         }
 
         [Flags]

@@ -9,6 +9,9 @@ namespace BrasaNo.Common {
     Widevine                   = 2,
     Widevine_CBCS              = 3,
     Fairplay                   = 4,
-    Fairplay_and_Widevine_CBCS = 5
+    Fairplay_and_Widevine_CBCS = 5,
+    ContentKey = AES128,
+    Headend = 6,
+    User
   }
 }

@@ -5,6 +5,7 @@ namespace BrasaNo.Common {
     public enum FeedbackType {
         Bug = 0,
         Enhancement = 1,
-        Other = 2
+        Other = 2,
+        Issue = Bug
     }
 }

@@ -1,5 +1,3 @@
-namespace BrasaNo.Common
-{
     public sealed partial class IPTVBaseResponseAPI
     {
         public sealed partial class Builder : global::IS.Protobuf.GeneratedBuilder<IPTVBaseResponseAPI, Builder>
@@ -111,13 +109,13 @@ namespace BrasaNo.Common
                 // Fields are combined only when a non-default message is already held. If the
                 // field is unset or holds DefaultInstance, there is nothing worth combining, so
                 // value simply replaces it.
-                if (result.hasGetAllInstalledSTBSoftwareResp && result.getAllInstalledSTBSoftwareResp_ != global::BrasaNo.Common.GetAllInstalledSTBSoftwareResponse.DefaultInstance)
+                if (result.hasGetAllInstalledSTBSoftwareResp && result.getAllInstalledSTBSoftwareResp_ != global::GetAllInstalledSTBSoftwareResponse.DefaultInstance)
                 {
                     // The held message is loaded into a new builder, value is merged over it, and
                     // the result replaces the field. This path calls BuildPartial, while the
                     // builder overload of Set calls Build. The two paths do not necessarily apply
                     // the same checks.
-                    result.getAllInstalledSTBSoftwareResp_ = global::BrasaNo.Common.GetAllInstalledSTBSoftwareResponse.CreateBuilder(result.getAllInstalledSTBSoftwareResp_).MergeFrom(value).BuildPartial();
+                    result.getAllInstalledSTBSoftwareResp_ = global::GetAllInstalledSTBSoftwareResponse.CreateBuilder(result.getAllInstalledSTBSoftwareResp_).MergeFrom(value).BuildPartial();
                 }
                 else
                 {
@@ -189,11 +187,11 @@ namespace BrasaNo.Common
                 PrepareBuilder();
                 // Same rule as the installed-software merge: combine only into a held non-default
                 // message, otherwise store value as it is.
-                if (result.hasGetllAllSpoolingSTBSoftwareResp && result.getllAllSpoolingSTBSoftwareResp_ != global::BrasaNo.Common.GetllAllSpoolingSTBSoftwareResponse.DefaultInstance)
+                if (result.hasGetllAllSpoolingSTBSoftwareResp && result.getllAllSpoolingSTBSoftwareResp_ != global::GetllAllSpoolingSTBSoftwareResponse.DefaultInstance)
                 {
                     // The merged message replaces the field. The earlier reference is no longer
                     // held by result.
-                    result.getllAllSpoolingSTBSoftwareResp_ = global::BrasaNo.Common.GetllAllSpoolingSTBSoftwareResponse.CreateBuilder(result.getllAllSpoolingSTBSoftwareResp_).MergeFrom(value).BuildPartial();
+                    result.getllAllSpoolingSTBSoftwareResp_ = global::GetllAllSpoolingSTBSoftwareResponse.CreateBuilder(result.getllAllSpoolingSTBSoftwareResp_).MergeFrom(value).BuildPartial();
                 }
                 else
                 {
@@ -259,9 +257,9 @@ namespace BrasaNo.Common
                 PrepareBuilder();
                 // Same combine-or-replace rule as the other merges, applied to the new spool
                 // reply.
-                if (result.hasAddNewStbSoftwareSpoolResp && result.addNewStbSoftwareSpoolResp_ != global::BrasaNo.Common.AddNewStbSoftwareSpoolResponse.DefaultInstance)
+                if (result.hasAddNewStbSoftwareSpoolResp && result.addNewStbSoftwareSpoolResp_ != global::AddNewStbSoftwareSpoolResponse.DefaultInstance)
                 {
-                    result.addNewStbSoftwareSpoolResp_ = global::BrasaNo.Common.AddNewStbSoftwareSpoolResponse.CreateBuilder(result.addNewStbSoftwareSpoolResp_).MergeFrom(value).BuildPartial();
+                    result.addNewStbSoftwareSpoolResp_ = global::AddNewStbSoftwareSpoolResponse.CreateBuilder(result.addNewStbSoftwareSpoolResp_).MergeFrom(value).BuildPartial();
                 }
                 else
                 {
@@ -324,9 +322,9 @@ namespace BrasaNo.Common
                 global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 // Combining happens only when a non-default delete-spool reply is already held.
-                if (result.hasDeleteStbSoftwareSpoolResp && result.deleteStbSoftwareSpoolResp_ != global::BrasaNo.Common.DeleteStbSoftwareSpoolResponse.DefaultInstance)
+                if (result.hasDeleteStbSoftwareSpoolResp && result.deleteStbSoftwareSpoolResp_ != global::DeleteStbSoftwareSpoolResponse.DefaultInstance)
                 {
-                    result.deleteStbSoftwareSpoolResp_ = global::BrasaNo.Common.DeleteStbSoftwareSpoolResponse.CreateBuilder(result.deleteStbSoftwareSpoolResp_).MergeFrom(value).BuildPartial();
+                    result.deleteStbSoftwareSpoolResp_ = global::DeleteStbSoftwareSpoolResponse.CreateBuilder(result.deleteStbSoftwareSpoolResp_).MergeFrom(value).BuildPartial();
                 }
                 else
                 {
@@ -390,9 +388,9 @@ namespace BrasaNo.Common
                 PrepareBuilder();
                 // Combining happens only when a non-default delete-item reply is already held.
                 // Otherwise value is stored directly.
-                if (result.hasDeleteInstalledStbSoftwareItemResp && result.deleteInstalledStbSoftwareItemResp_ != global::BrasaNo.Common.DeleteInstalledStbSoftwareItemResponse.DefaultInstance)
+                if (result.hasDeleteInstalledStbSoftwareItemResp && result.deleteInstalledStbSoftwareItemResp_ != global::DeleteInstalledStbSoftwareItemResponse.DefaultInstance)
                 {
-                    result.deleteInstalledStbSoftwareItemResp_ = global::BrasaNo.Common.DeleteInstalledStbSoftwareItemResponse.CreateBuilder(result.deleteInstalledStbSoftwareItemResp_).MergeFrom(value).BuildPartial();
+                    result.deleteInstalledStbSoftwareItemResp_ = global::DeleteInstalledStbSoftwareItemResponse.CreateBuilder(result.deleteInstalledStbSoftwareItemResp_).MergeFrom(value).BuildPartial();
                 }
                 else
                 {
@@ -455,9 +453,9 @@ namespace BrasaNo.Common
                 global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 // Same combine-or-replace rule for the upgrade subnet list reply.
-                if (result.hasGetllAllUpgradeSubnetsResp && result.getllAllUpgradeSubnetsResp_ != global::BrasaNo.Common.GetllAllUpgradeSubnetsResponse.DefaultInstance)
+                if (result.hasGetllAllUpgradeSubnetsResp && result.getllAllUpgradeSubnetsResp_ != global::GetllAllUpgradeSubnetsResponse.DefaultInstance)
                 {
-                    result.getllAllUpgradeSubnetsResp_ = global::BrasaNo.Common.GetllAllUpgradeSubnetsResponse.CreateBuilder(result.getllAllUpgradeSubnetsResp_).MergeFrom(value).BuildPartial();
+                    result.getllAllUpgradeSubnetsResp_ = global::GetllAllUpgradeSubnetsResponse.CreateBuilder(result.getllAllUpgradeSubnetsResp_).MergeFrom(value).BuildPartial();
                 }
                 else
                 {
@@ -520,9 +518,9 @@ namespace BrasaNo.Common
                 global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 // Same combine-or-replace rule for the add-subnet reply.
-                if (result.hasAddUpgradeSubnetResp && result.addUpgradeSubnetResp_ != global::BrasaNo.Common.AddUpgradeSubnetResponse.DefaultInstance)
+                if (result.hasAddUpgradeSubnetResp && result.addUpgradeSubnetResp_ != global::AddUpgradeSubnetResponse.DefaultInstance)
                 {
-                    result.addUpgradeSubnetResp_ = global::BrasaNo.Common.AddUpgradeSubnetResponse.CreateBuilder(result.addUpgradeSubnetResp_).MergeFrom(value).BuildPartial();
+                    result.addUpgradeSubnetResp_ = global::AddUpgradeSubnetResponse.CreateBuilder(result.addUpgradeSubnetResp_).MergeFrom(value).BuildPartial();
                 }
                 else
                 {
@@ -585,9 +583,9 @@ namespace BrasaNo.Common
                 global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 // Same combine-or-replace rule for the delete-subnet reply.
-                if (result.hasDeleteUpgradeSubnetResp && result.deleteUpgradeSubnetResp_ != global::BrasaNo.Common.DeleteUpgradeSubnetResponse.DefaultInstance)
+                if (result.hasDeleteUpgradeSubnetResp && result.deleteUpgradeSubnetResp_ != global::DeleteUpgradeSubnetResponse.DefaultInstance)
                 {
-                    result.deleteUpgradeSubnetResp_ = global::BrasaNo.Common.DeleteUpgradeSubnetResponse.CreateBuilder(result.deleteUpgradeSubnetResp_).MergeFrom(value).BuildPartial();
+                    result.deleteUpgradeSubnetResp_ = global::DeleteUpgradeSubnetResponse.CreateBuilder(result.deleteUpgradeSubnetResp_).MergeFrom(value).BuildPartial();
                 }
                 else
                 {
@@ -650,9 +648,9 @@ namespace BrasaNo.Common
                 global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 // Same combine-or-replace rule for the start-logging reply.
-                if (result.hasStartRemoteStbLoggingResp && result.startRemoteStbLoggingResp_ != global::BrasaNo.Common.StartRemoteStbLoggingResponse.DefaultInstance)
+                if (result.hasStartRemoteStbLoggingResp && result.startRemoteStbLoggingResp_ != global::StartRemoteStbLoggingResponse.DefaultInstance)
                 {
-                    result.startRemoteStbLoggingResp_ = global::BrasaNo.Common.StartRemoteStbLoggingResponse.CreateBuilder(result.startRemoteStbLoggingResp_).MergeFrom(value).BuildPartial();
+                    result.startRemoteStbLoggingResp_ = global::StartRemoteStbLoggingResponse.CreateBuilder(result.startRemoteStbLoggingResp_).MergeFrom(value).BuildPartial();
                 }
                 else
                 {
@@ -715,9 +713,9 @@ namespace BrasaNo.Common
                 global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 // Same combine-or-replace rule for the stop-logging reply.
-                if (result.hasStopRemoteStbLoggingResp && result.stopRemoteStbLoggingResp_ != global::BrasaNo.Common.StopRemoteStbLoggingResponse.DefaultInstance)
+                if (result.hasStopRemoteStbLoggingResp && result.stopRemoteStbLoggingResp_ != global::StopRemoteStbLoggingResponse.DefaultInstance)
                 {
-                    result.stopRemoteStbLoggingResp_ = global::BrasaNo.Common.StopRemoteStbLoggingResponse.CreateBuilder(result.stopRemoteStbLoggingResp_).MergeFrom(value).BuildPartial();
+                    result.stopRemoteStbLoggingResp_ = global::StopRemoteStbLoggingResponse.CreateBuilder(result.stopRemoteStbLoggingResp_).MergeFrom(value).BuildPartial();
                 }
                 else
                 {
@@ -780,9 +778,9 @@ namespace BrasaNo.Common
                 global::IS.Protobuf.ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 // Same combine-or-replace rule for the channel lineup list reply.
-                if (result.hasGetAllChannelLineupsResp && result.getAllChannelLineupsResp_ != global::BrasaNo.Common.GetAllChannelLineupsResponse.DefaultInstance)
+                if (result.hasGetAllChannelLineupsResp && result.getAllChannelLineupsResp_ != global::GetAllChannelLineupsResponse.DefaultInstance)
                 {
-                    result.getAllChannelLineupsResp_ = global::BrasaNo.Common.GetAllChannelLineupsResponse.CreateBuilder(result.getAllChannelLineupsResp_).MergeFrom(value).BuildPartial();
+                    result.getAllChannelLineupsResp_ = global::GetAllChannelLineupsResponse.CreateBuilder(result.getAllChannelLineupsResp_).MergeFrom(value).BuildPartial();
                 }
                 else
                 {
@@ -836,4 +834,4 @@ namespace BrasaNo.Common
             }
         }
     }
-}
+

@@ -1,7 +1,6 @@
 using IS.Protobuf;
 using pb = global::IS.Protobuf;
 
-namespace BrasaNo.Common {
 	public sealed partial class IPTVBaseResponseAPI : GeneratedMessage<IPTVBaseResponseAPI, IPTVBaseResponseAPI.Builder> {
 		#region Builder
 		public sealed partial class Builder : GeneratedBuilder<IPTVBaseResponseAPI, Builder> {
@@ -33,7 +32,7 @@ namespace BrasaNo.Common {
 				// the shared DefaultInstance. Otherwise the incoming value simply takes the slot,
 				// so merging into an empty field acts like Set without building an extra copy.
 				if (result.hasDeleteIPTVSettingsAuxStbModelSpecificDataResp &&
-					result.deleteIPTVSettingsAuxStbModelSpecificDataResp_ != global::BrasaNo.Common.DeleteIPTVSettingsAuxStbModelSpecificDataResponse.DefaultInstance) {
+					result.deleteIPTVSettingsAuxStbModelSpecificDataResp_ != global::DeleteIPTVSettingsAuxStbModelSpecificDataResponse.DefaultInstance) {
 					// The stored message seeds a new builder and value is merged over it. Singular
 					// fields set in value overwrite the stored ones and repeated fields are
 					// appended. For example, stored {a=1} merged with {a=5, b=2} gives {a=5, b=2}.
@@ -73,7 +72,7 @@ namespace BrasaNo.Common {
 				// Presence comes from a separate flag rather than from a null check on the field.
 				get { return result.hasGetAllIPTVVirtualRemoteMacrosResp; }
 			}
-			public global::BrasaNo.Common.GetAllIPTVVirtualRemoteMacrosResponse GetAllIPTVVirtualRemoteMacrosResp {
+			public global::GetAllIPTVVirtualRemoteMacrosResponse GetAllIPTVVirtualRemoteMacrosResp {
 				// Reads go through result's property rather than the raw field, so whatever an
 				// unset field yields is decided there.
 				get { return result.GetAllIPTVVirtualRemoteMacrosResp; }
@@ -87,7 +86,7 @@ namespace BrasaNo.Common {
 			/// Replaces any stored message outright. Use the Merge method to combine with the
 			/// current one instead.
 			/// </summary>
-			public Builder SetGetAllIPTVVirtualRemoteMacrosResp(global::BrasaNo.Common.GetAllIPTVVirtualRemoteMacrosResponse value) {
+			public Builder SetGetAllIPTVVirtualRemoteMacrosResp(global::GetAllIPTVVirtualRemoteMacrosResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				result.hasGetAllIPTVVirtualRemoteMacrosResp = true;
@@ -98,7 +97,7 @@ namespace BrasaNo.Common {
 			/// <summary>
 			/// Takes a builder for convenience; it is turned into a message once, at this call.
 			/// </summary>
-			public Builder SetGetAllIPTVVirtualRemoteMacrosResp(global::BrasaNo.Common.GetAllIPTVVirtualRemoteMacrosResponse.Builder builderForValue) {
+			public Builder SetGetAllIPTVVirtualRemoteMacrosResp(global::GetAllIPTVVirtualRemoteMacrosResponse.Builder builderForValue) {
 				pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 				PrepareBuilder();
 				result.hasGetAllIPTVVirtualRemoteMacrosResp = true;
@@ -109,13 +108,13 @@ namespace BrasaNo.Common {
 			/// Combines value with the stored response by protobuf merge rules instead of replacing
 			/// it. The rules are the same as for the settings-data deletion response above.
 			/// </summary>
-			public Builder MergeGetAllIPTVVirtualRemoteMacrosResp(global::BrasaNo.Common.GetAllIPTVVirtualRemoteMacrosResponse value) {
+			public Builder MergeGetAllIPTVVirtualRemoteMacrosResp(global::GetAllIPTVVirtualRemoteMacrosResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				if (result.hasGetAllIPTVVirtualRemoteMacrosResp &&
-					result.getAllIPTVVirtualRemoteMacrosResp_ != global::BrasaNo.Common.GetAllIPTVVirtualRemoteMacrosResponse.DefaultInstance) {
+					result.getAllIPTVVirtualRemoteMacrosResp_ != global::GetAllIPTVVirtualRemoteMacrosResponse.DefaultInstance) {
 					result.getAllIPTVVirtualRemoteMacrosResp_ =
-						global::BrasaNo.Common.GetAllIPTVVirtualRemoteMacrosResponse.CreateBuilder(result.getAllIPTVVirtualRemoteMacrosResp_).MergeFrom(value).BuildPartial();
+						global::GetAllIPTVVirtualRemoteMacrosResponse.CreateBuilder(result.getAllIPTVVirtualRemoteMacrosResp_).MergeFrom(value).BuildPartial();
 				}
 				else {
 					result.getAllIPTVVirtualRemoteMacrosResp_ = value;
@@ -135,32 +134,32 @@ namespace BrasaNo.Common {
 			public bool HasSetIPTVVirtualRemoteMacroResp {
 				get { return result.hasSetIPTVVirtualRemoteMacroResp; }
 			}
-			public global::BrasaNo.Common.SetIPTVVirtualRemoteMacroResponse SetIPTVVirtualRemoteMacroResp {
+			public global::SetIPTVVirtualRemoteMacroResponse SetIPTVVirtualRemoteMacroResp {
 				get { return result.SetIPTVVirtualRemoteMacroResp; }
 				set { SetSetIPTVVirtualRemoteMacroResp(value); }
 			}
 			
 			
-			public Builder SetSetIPTVVirtualRemoteMacroResp(global::BrasaNo.Common.SetIPTVVirtualRemoteMacroResponse value) {
+			public Builder SetSetIPTVVirtualRemoteMacroResp(global::SetIPTVVirtualRemoteMacroResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				result.hasSetIPTVVirtualRemoteMacroResp = true;
 				result.setIPTVVirtualRemoteMacroResp_ = value;
 				return this;
 			}
-			public Builder SetSetIPTVVirtualRemoteMacroResp(global::BrasaNo.Common.SetIPTVVirtualRemoteMacroResponse.Builder builderForValue) {
+			public Builder SetSetIPTVVirtualRemoteMacroResp(global::SetIPTVVirtualRemoteMacroResponse.Builder builderForValue) {
 				pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 				PrepareBuilder();
 				result.hasSetIPTVVirtualRemoteMacroResp = true;
 				result.setIPTVVirtualRemoteMacroResp_ = builderForValue.Build();
 				return this;
 			}
-			public Builder MergeSetIPTVVirtualRemoteMacroResp(global::BrasaNo.Common.SetIPTVVirtualRemoteMacroResponse value) {
+			public Builder MergeSetIPTVVirtualRemoteMacroResp(global::SetIPTVVirtualRemoteMacroResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
-				if (result.hasSetIPTVVirtualRemoteMacroResp && result.setIPTVVirtualRemoteMacroResp_ != global::BrasaNo.Common.SetIPTVVirtualRemoteMacroResponse.DefaultInstance) {
+				if (result.hasSetIPTVVirtualRemoteMacroResp && result.setIPTVVirtualRemoteMacroResp_ != global::SetIPTVVirtualRemoteMacroResponse.DefaultInstance) {
 					result.setIPTVVirtualRemoteMacroResp_ =
-						global::BrasaNo.Common.SetIPTVVirtualRemoteMacroResponse.CreateBuilder(result.setIPTVVirtualRemoteMacroResp_).MergeFrom(value).BuildPartial();
+						global::SetIPTVVirtualRemoteMacroResponse.CreateBuilder(result.setIPTVVirtualRemoteMacroResp_).MergeFrom(value).BuildPartial();
 				}
 				else {
 					result.setIPTVVirtualRemoteMacroResp_ = value;
@@ -177,33 +176,33 @@ namespace BrasaNo.Common {
 			public bool HasDeleteIPTVVirtualRemoteMacroResp {
 				get { return result.hasDeleteIPTVVirtualRemoteMacroResp; }
 			}
-			public global::BrasaNo.Common.DeleteIPTVVirtualRemoteMacroResponse DeleteIPTVVirtualRemoteMacroResp {
+			public global::DeleteIPTVVirtualRemoteMacroResponse DeleteIPTVVirtualRemoteMacroResp {
 				get { return result.DeleteIPTVVirtualRemoteMacroResp; }
 				set { SetDeleteIPTVVirtualRemoteMacroResp(value); }
 			}
 			
 			
-			public Builder SetDeleteIPTVVirtualRemoteMacroResp(global::BrasaNo.Common.DeleteIPTVVirtualRemoteMacroResponse value) {
+			public Builder SetDeleteIPTVVirtualRemoteMacroResp(global::DeleteIPTVVirtualRemoteMacroResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				result.hasDeleteIPTVVirtualRemoteMacroResp = true;
 				result.deleteIPTVVirtualRemoteMacroResp_ = value;
 				return this;
 			}
-			public Builder SetDeleteIPTVVirtualRemoteMacroResp(global::BrasaNo.Common.DeleteIPTVVirtualRemoteMacroResponse.Builder builderForValue) {
+			public Builder SetDeleteIPTVVirtualRemoteMacroResp(global::DeleteIPTVVirtualRemoteMacroResponse.Builder builderForValue) {
 				pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 				PrepareBuilder();
 				result.hasDeleteIPTVVirtualRemoteMacroResp = true;
 				result.deleteIPTVVirtualRemoteMacroResp_ = builderForValue.Build();
 				return this;
 			}
-			public Builder MergeDeleteIPTVVirtualRemoteMacroResp(global::BrasaNo.Common.DeleteIPTVVirtualRemoteMacroResponse value) {
+			public Builder MergeDeleteIPTVVirtualRemoteMacroResp(global::DeleteIPTVVirtualRemoteMacroResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				if (result.hasDeleteIPTVVirtualRemoteMacroResp &&
-					result.deleteIPTVVirtualRemoteMacroResp_ != global::BrasaNo.Common.DeleteIPTVVirtualRemoteMacroResponse.DefaultInstance) {
+					result.deleteIPTVVirtualRemoteMacroResp_ != global::DeleteIPTVVirtualRemoteMacroResponse.DefaultInstance) {
 					result.deleteIPTVVirtualRemoteMacroResp_ =
-						global::BrasaNo.Common.DeleteIPTVVirtualRemoteMacroResponse.CreateBuilder(result.deleteIPTVVirtualRemoteMacroResp_).MergeFrom(value).BuildPartial();
+						global::DeleteIPTVVirtualRemoteMacroResponse.CreateBuilder(result.deleteIPTVVirtualRemoteMacroResp_).MergeFrom(value).BuildPartial();
 				}
 				else {
 					result.deleteIPTVVirtualRemoteMacroResp_ = value;
@@ -220,32 +219,32 @@ namespace BrasaNo.Common {
 			public bool HasForceServiceAreaRebuildResp {
 				get { return result.hasForceServiceAreaRebuildResp; }
 			}
-			public global::BrasaNo.Common.ForceServiceAreaRebuildResponse ForceServiceAreaRebuildResp {
+			public global::ForceServiceAreaRebuildResponse ForceServiceAreaRebuildResp {
 				get { return result.ForceServiceAreaRebuildResp; }
 				set { SetForceServiceAreaRebuildResp(value); }
 			}
 			
 			
-			public Builder SetForceServiceAreaRebuildResp(global::BrasaNo.Common.ForceServiceAreaRebuildResponse value) {
+			public Builder SetForceServiceAreaRebuildResp(global::ForceServiceAreaRebuildResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				result.hasForceServiceAreaRebuildResp = true;
 				result.forceServiceAreaRebuildResp_ = value;
 				return this;
 			}
-			public Builder SetForceServiceAreaRebuildResp(global::BrasaNo.Common.ForceServiceAreaRebuildResponse.Builder builderForValue) {
+			public Builder SetForceServiceAreaRebuildResp(global::ForceServiceAreaRebuildResponse.Builder builderForValue) {
 				pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 				PrepareBuilder();
 				result.hasForceServiceAreaRebuildResp = true;
 				result.forceServiceAreaRebuildResp_ = builderForValue.Build();
 				return this;
 			}
-			public Builder MergeForceServiceAreaRebuildResp(global::BrasaNo.Common.ForceServiceAreaRebuildResponse value) {
+			public Builder MergeForceServiceAreaRebuildResp(global::ForceServiceAreaRebuildResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
-				if (result.hasForceServiceAreaRebuildResp && result.forceServiceAreaRebuildResp_ != global::BrasaNo.Common.ForceServiceAreaRebuildResponse.DefaultInstance) {
+				if (result.hasForceServiceAreaRebuildResp && result.forceServiceAreaRebuildResp_ != global::ForceServiceAreaRebuildResponse.DefaultInstance) {
 					result.forceServiceAreaRebuildResp_ =
-						global::BrasaNo.Common.ForceServiceAreaRebuildResponse.CreateBuilder(result.forceServiceAreaRebuildResp_).MergeFrom(value).BuildPartial();
+						global::ForceServiceAreaRebuildResponse.CreateBuilder(result.forceServiceAreaRebuildResp_).MergeFrom(value).BuildPartial();
 				}
 				else {
 					result.forceServiceAreaRebuildResp_ = value;
@@ -262,33 +261,33 @@ namespace BrasaNo.Common {
 			public bool HasGetAllIPTVVodConfigurationSubnetsResp {
 				get { return result.hasGetAllIPTVVodConfigurationSubnetsResp; }
 			}
-			public global::BrasaNo.Common.GetAllIPTVVodConfigurationSubnetsResponse GetAllIPTVVodConfigurationSubnetsResp {
+			public global::GetAllIPTVVodConfigurationSubnetsResponse GetAllIPTVVodConfigurationSubnetsResp {
 				get { return result.GetAllIPTVVodConfigurationSubnetsResp; }
 				set { SetGetAllIPTVVodConfigurationSubnetsResp(value); }
 			}
 			
 			
-			public Builder SetGetAllIPTVVodConfigurationSubnetsResp(global::BrasaNo.Common.GetAllIPTVVodConfigurationSubnetsResponse value) {
+			public Builder SetGetAllIPTVVodConfigurationSubnetsResp(global::GetAllIPTVVodConfigurationSubnetsResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				result.hasGetAllIPTVVodConfigurationSubnetsResp = true;
 				result.getAllIPTVVodConfigurationSubnetsResp_ = value;
 				return this;
 			}
-			public Builder SetGetAllIPTVVodConfigurationSubnetsResp(global::BrasaNo.Common.GetAllIPTVVodConfigurationSubnetsResponse.Builder builderForValue) {
+			public Builder SetGetAllIPTVVodConfigurationSubnetsResp(global::GetAllIPTVVodConfigurationSubnetsResponse.Builder builderForValue) {
 				pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 				PrepareBuilder();
 				result.hasGetAllIPTVVodConfigurationSubnetsResp = true;
 				result.getAllIPTVVodConfigurationSubnetsResp_ = builderForValue.Build();
 				return this;
 			}
-			public Builder MergeGetAllIPTVVodConfigurationSubnetsResp(global::BrasaNo.Common.GetAllIPTVVodConfigurationSubnetsResponse value) {
+			public Builder MergeGetAllIPTVVodConfigurationSubnetsResp(global::GetAllIPTVVodConfigurationSubnetsResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				if (result.hasGetAllIPTVVodConfigurationSubnetsResp &&
-					result.getAllIPTVVodConfigurationSubnetsResp_ != global::BrasaNo.Common.GetAllIPTVVodConfigurationSubnetsResponse.DefaultInstance) {
+					result.getAllIPTVVodConfigurationSubnetsResp_ != global::GetAllIPTVVodConfigurationSubnetsResponse.DefaultInstance) {
 					result.getAllIPTVVodConfigurationSubnetsResp_ =
-						global::BrasaNo.Common.GetAllIPTVVodConfigurationSubnetsResponse.CreateBuilder(result.getAllIPTVVodConfigurationSubnetsResp_).MergeFrom(value).BuildPartial();
+						global::GetAllIPTVVodConfigurationSubnetsResponse.CreateBuilder(result.getAllIPTVVodConfigurationSubnetsResp_).MergeFrom(value).BuildPartial();
 				}
 				else {
 					result.getAllIPTVVodConfigurationSubnetsResp_ = value;
@@ -305,32 +304,32 @@ namespace BrasaNo.Common {
 			public bool HasSetIPTVVodConfigurationSubnetResp {
 				get { return result.hasSetIPTVVodConfigurationSubnetResp; }
 			}
-			public global::BrasaNo.Common.SetIPTVVodConfigurationSubnetResponse SetIPTVVodConfigurationSubnetResp {
+			public global::SetIPTVVodConfigurationSubnetResponse SetIPTVVodConfigurationSubnetResp {
 				get { return result.SetIPTVVodConfigurationSubnetResp; }
 				set { SetSetIPTVVodConfigurationSubnetResp(value); }
 			}
 			
 			
-			public Builder SetSetIPTVVodConfigurationSubnetResp(global::BrasaNo.Common.SetIPTVVodConfigurationSubnetResponse value) {
+			public Builder SetSetIPTVVodConfigurationSubnetResp(global::SetIPTVVodConfigurationSubnetResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				result.hasSetIPTVVodConfigurationSubnetResp = true;
 				result.setIPTVVodConfigurationSubnetResp_ = value;
 				return this;
 			}
-			public Builder SetSetIPTVVodConfigurationSubnetResp(global::BrasaNo.Common.SetIPTVVodConfigurationSubnetResponse.Builder builderForValue) {
+			public Builder SetSetIPTVVodConfigurationSubnetResp(global::SetIPTVVodConfigurationSubnetResponse.Builder builderForValue) {
 				pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 				PrepareBuilder();
 				result.hasSetIPTVVodConfigurationSubnetResp = true;
 				result.setIPTVVodConfigurationSubnetResp_ = builderForValue.Build();
 				return this;
 			}
-			public Builder MergeSetIPTVVodConfigurationSubnetResp(global::BrasaNo.Common.SetIPTVVodConfigurationSubnetResponse value) {
+			public Builder MergeSetIPTVVodConfigurationSubnetResp(global::SetIPTVVodConfigurationSubnetResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
-				if (result.hasSetIPTVVodConfigurationSubnetResp && result.setIPTVVodConfigurationSubnetResp_ != global::BrasaNo.Common.SetIPTVVodConfigurationSubnetResponse.DefaultInstance) {
+				if (result.hasSetIPTVVodConfigurationSubnetResp && result.setIPTVVodConfigurationSubnetResp_ != global::SetIPTVVodConfigurationSubnetResponse.DefaultInstance) {
 					result.setIPTVVodConfigurationSubnetResp_ =
-						global::BrasaNo.Common.SetIPTVVodConfigurationSubnetResponse.CreateBuilder(result.setIPTVVodConfigurationSubnetResp_).MergeFrom(value).BuildPartial();
+						global::SetIPTVVodConfigurationSubnetResponse.CreateBuilder(result.setIPTVVodConfigurationSubnetResp_).MergeFrom(value).BuildPartial();
 				}
 				else {
 					result.setIPTVVodConfigurationSubnetResp_ = value;
@@ -347,33 +346,33 @@ namespace BrasaNo.Common {
 			public bool HasDeleteIPTVVodConfigurationSubnetResp {
 				get { return result.hasDeleteIPTVVodConfigurationSubnetResp; }
 			}
-			public global::BrasaNo.Common.DeleteIPTVVodConfigurationSubnetResponse DeleteIPTVVodConfigurationSubnetResp {
+			public global::DeleteIPTVVodConfigurationSubnetResponse DeleteIPTVVodConfigurationSubnetResp {
 				get { return result.DeleteIPTVVodConfigurationSubnetResp; }
 				set { SetDeleteIPTVVodConfigurationSubnetResp(value); }
 			}
 			
 			
-			public Builder SetDeleteIPTVVodConfigurationSubnetResp(global::BrasaNo.Common.DeleteIPTVVodConfigurationSubnetResponse value) {
+			public Builder SetDeleteIPTVVodConfigurationSubnetResp(global::DeleteIPTVVodConfigurationSubnetResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				result.hasDeleteIPTVVodConfigurationSubnetResp = true;
 				result.deleteIPTVVodConfigurationSubnetResp_ = value;
 				return this;
 			}
-			public Builder SetDeleteIPTVVodConfigurationSubnetResp(global::BrasaNo.Common.DeleteIPTVVodConfigurationSubnetResponse.Builder builderForValue) {
+			public Builder SetDeleteIPTVVodConfigurationSubnetResp(global::DeleteIPTVVodConfigurationSubnetResponse.Builder builderForValue) {
 				pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 				PrepareBuilder();
 				result.hasDeleteIPTVVodConfigurationSubnetResp = true;
 				result.deleteIPTVVodConfigurationSubnetResp_ = builderForValue.Build();
 				return this;
 			}
-			public Builder MergeDeleteIPTVVodConfigurationSubnetResp(global::BrasaNo.Common.DeleteIPTVVodConfigurationSubnetResponse value) {
+			public Builder MergeDeleteIPTVVodConfigurationSubnetResp(global::DeleteIPTVVodConfigurationSubnetResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				if (result.hasDeleteIPTVVodConfigurationSubnetResp &&
-					result.deleteIPTVVodConfigurationSubnetResp_ != global::BrasaNo.Common.DeleteIPTVVodConfigurationSubnetResponse.DefaultInstance) {
+					result.deleteIPTVVodConfigurationSubnetResp_ != global::DeleteIPTVVodConfigurationSubnetResponse.DefaultInstance) {
 					result.deleteIPTVVodConfigurationSubnetResp_ =
-						global::BrasaNo.Common.DeleteIPTVVodConfigurationSubnetResponse.CreateBuilder(result.deleteIPTVVodConfigurationSubnetResp_).MergeFrom(value).BuildPartial();
+						global::DeleteIPTVVodConfigurationSubnetResponse.CreateBuilder(result.deleteIPTVVodConfigurationSubnetResp_).MergeFrom(value).BuildPartial();
 				}
 				else {
 					result.deleteIPTVVodConfigurationSubnetResp_ = value;
@@ -390,33 +389,33 @@ namespace BrasaNo.Common {
 			public bool HasGetAllIPTVVodConfigurationsResp {
 				get { return result.hasGetAllIPTVVodConfigurationsResp; }
 			}
-			public global::BrasaNo.Common.GetAllIPTVVodConfigurationsResponse GetAllIPTVVodConfigurationsResp {
+			public global::GetAllIPTVVodConfigurationsResponse GetAllIPTVVodConfigurationsResp {
 				get { return result.GetAllIPTVVodConfigurationsResp; }
 				set { SetGetAllIPTVVodConfigurationsResp(value); }
 			}
 			
 			
-			public Builder SetGetAllIPTVVodConfigurationsResp(global::BrasaNo.Common.GetAllIPTVVodConfigurationsResponse value) {
+			public Builder SetGetAllIPTVVodConfigurationsResp(global::GetAllIPTVVodConfigurationsResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				result.hasGetAllIPTVVodConfigurationsResp = true;
 				result.getAllIPTVVodConfigurationsResp_ = value;
 				return this;
 			}
-			public Builder SetGetAllIPTVVodConfigurationsResp(global::BrasaNo.Common.GetAllIPTVVodConfigurationsResponse.Builder builderForValue) {
+			public Builder SetGetAllIPTVVodConfigurationsResp(global::GetAllIPTVVodConfigurationsResponse.Builder builderForValue) {
 				pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 				PrepareBuilder();
 				result.hasGetAllIPTVVodConfigurationsResp = true;
 				result.getAllIPTVVodConfigurationsResp_ = builderForValue.Build();
 				return this;
 			}
-			public Builder MergeGetAllIPTVVodConfigurationsResp(global::BrasaNo.Common.GetAllIPTVVodConfigurationsResponse value) {
+			public Builder MergeGetAllIPTVVodConfigurationsResp(global::GetAllIPTVVodConfigurationsResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				if (result.hasGetAllIPTVVodConfigurationsResp &&
-					result.getAllIPTVVodConfigurationsResp_ != global::BrasaNo.Common.GetAllIPTVVodConfigurationsResponse.DefaultInstance) {
+					result.getAllIPTVVodConfigurationsResp_ != global::GetAllIPTVVodConfigurationsResponse.DefaultInstance) {
 					result.getAllIPTVVodConfigurationsResp_ =
-						global::BrasaNo.Common.GetAllIPTVVodConfigurationsResponse.CreateBuilder(result.getAllIPTVVodConfigurationsResp_).MergeFrom(value).BuildPartial();
+						global::GetAllIPTVVodConfigurationsResponse.CreateBuilder(result.getAllIPTVVodConfigurationsResp_).MergeFrom(value).BuildPartial();
 				}
 				else {
 					result.getAllIPTVVodConfigurationsResp_ = value;
@@ -433,32 +432,32 @@ namespace BrasaNo.Common {
 			public bool HasSetIPTVVodConfigurationResp {
 				get { return result.hasSetIPTVVodConfigurationResp; }
 			}
-			public global::BrasaNo.Common.SetIPTVVodConfigurationResponse SetIPTVVodConfigurationResp {
+			public global::SetIPTVVodConfigurationResponse SetIPTVVodConfigurationResp {
 				get { return result.SetIPTVVodConfigurationResp; }
 				set { SetSetIPTVVodConfigurationResp(value); }
 			}
 			
 			
-			public Builder SetSetIPTVVodConfigurationResp(global::BrasaNo.Common.SetIPTVVodConfigurationResponse value) {
+			public Builder SetSetIPTVVodConfigurationResp(global::SetIPTVVodConfigurationResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				result.hasSetIPTVVodConfigurationResp = true;
 				result.setIPTVVodConfigurationResp_ = value;
 				return this;
 			}
-			public Builder SetSetIPTVVodConfigurationResp(global::BrasaNo.Common.SetIPTVVodConfigurationResponse.Builder builderForValue) {
+			public Builder SetSetIPTVVodConfigurationResp(global::SetIPTVVodConfigurationResponse.Builder builderForValue) {
 				pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 				PrepareBuilder();
 				result.hasSetIPTVVodConfigurationResp = true;
 				result.setIPTVVodConfigurationResp_ = builderForValue.Build();
 				return this;
 			}
-			public Builder MergeSetIPTVVodConfigurationResp(global::BrasaNo.Common.SetIPTVVodConfigurationResponse value) {
+			public Builder MergeSetIPTVVodConfigurationResp(global::SetIPTVVodConfigurationResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
-				if (result.hasSetIPTVVodConfigurationResp && result.setIPTVVodConfigurationResp_ != global::BrasaNo.Common.SetIPTVVodConfigurationResponse.DefaultInstance) {
+				if (result.hasSetIPTVVodConfigurationResp && result.setIPTVVodConfigurationResp_ != global::SetIPTVVodConfigurationResponse.DefaultInstance) {
 					result.setIPTVVodConfigurationResp_ =
-						global::BrasaNo.Common.SetIPTVVodConfigurationResponse.CreateBuilder(result.setIPTVVodConfigurationResp_).MergeFrom(value).BuildPartial();
+						global::SetIPTVVodConfigurationResponse.CreateBuilder(result.setIPTVVodConfigurationResp_).MergeFrom(value).BuildPartial();
 				}
 				else {
 					result.setIPTVVodConfigurationResp_ = value;
@@ -475,20 +474,20 @@ namespace BrasaNo.Common {
 			public bool HasDeleteIPTVVodConfigurationResp {
 				get { return result.hasDeleteIPTVVodConfigurationResp; }
 			}
-			public global::BrasaNo.Common.DeleteIPTVVodConfigurationResponse DeleteIPTVVodConfigurationResp {
+			public global::DeleteIPTVVodConfigurationResponse DeleteIPTVVodConfigurationResp {
 				get { return result.DeleteIPTVVodConfigurationResp; }
 				set { SetDeleteIPTVVodConfigurationResp(value); }
 			}
 			
 			
-			public Builder SetDeleteIPTVVodConfigurationResp(global::BrasaNo.Common.DeleteIPTVVodConfigurationResponse value) {
+			public Builder SetDeleteIPTVVodConfigurationResp(global::DeleteIPTVVodConfigurationResponse value) {
 				pb::ThrowHelper.ThrowIfNull(value, "value");
 				PrepareBuilder();
 				result.hasDeleteIPTVVodConfigurationResp = true;
 				result.deleteIPTVVodConfigurationResp_ = value;
 				return this;
 			}
-			public Builder SetDeleteIPTVVodConfigurationResp(global::BrasaNo.Common.DeleteIPTVVodConfigurationResponse.Builder builderForValue) {
+			public Builder SetDeleteIPTVVodConfigurationResp(global::DeleteIPTVVodConfigurationResponse.Builder builderForValue) {
 				pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 				PrepareBuilder();
 				result.hasDeleteIPTVVodConfigurationResp = true;
@@ -498,4 +497,4 @@ namespace BrasaNo.Common {
 		}
 		#endregion
 	}
-}
+

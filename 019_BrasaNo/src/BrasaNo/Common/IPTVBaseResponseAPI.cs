@@ -1,6 +1,5 @@
 using pb = global::IS.Protobuf;
 using scg = global::System.Collections.Generic;
-namespace BrasaNo.Common {
   
   #region Messages
   public sealed partial class IPTVBaseResponseAPI : pb::GeneratedMessage<IPTVBaseResponseAPI, IPTVBaseResponseAPI.Builder> {
@@ -382,4 +381,4 @@ namespace BrasaNo.Common {
   }
   #endregion
   
-}
+

@@ -4,6 +4,8 @@ namespace BrasaNo.Common {
     /// </summary>
     public enum InactivityTimeout {
         Default = 0,
-        Extended = 1
+        Extended = 1,
+        Immediately = 2,
+        TwoMinutes
     }
 }

@@ -7,5 +7,6 @@ namespace BrasaNo.Common
     public enum NotificationType : short
     {
         ProgramAlert = 0,
+        ProgramStarting = ProgramAlert
     }
 }

@@ -8,6 +8,11 @@ namespace BrasaNo.Common
         NotAvailable,
         ChannelNotActive,
         AdultContent,
-        Available
+        Available,
+        NoPoster = NotAvailable,
+        NoneAvailable = NotAvailable,
+        PosterFound = Available,
+        AdultContentLocked = AdultContent,
+        AdultContentHidden = 4
     }
 }

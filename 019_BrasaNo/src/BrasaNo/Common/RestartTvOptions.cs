@@ -19,5 +19,16 @@ namespace BrasaNo.Common
         PLTDisableFFWD = 0x0040,
         PLTDisableRWD = 0x0080,
         PLTDisablePause = 0x0100,
+        RestartTVDefault = NoOptions,
+        FastForward = DisableFFWD,
+        Rewind = DisableRWD,
+        Pause = DisablePause,
+        RecordInstantReplay = DisableRecording,
+        DisableTrickPlay = 0x0007,
+        Restart = DisableNonPlt,
+        RestartTvOnly = DisablePlt,
+        StartOver = DisablePlt,
+        Beginning = DisablePlt,
+        Skip = 0x0003
     }
 }

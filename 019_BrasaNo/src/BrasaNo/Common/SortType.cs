@@ -7,6 +7,9 @@ namespace BrasaNo.Common
         /// </summary>
         Date,
         Alphabetical,
-        Priority
+        Priority,
+        StartTime = Date,
+        EpisodicDate = Date,
+        Type = 3
     }
 }

@@ -15,6 +15,18 @@ namespace BrasaNo.Common
         WhatsHot,
         Settings,
         ForYou,
-        Vod
+        Vod,
+        GUIDE = Guide,
+        Home = 10,
+        UniversalMediaPortal,
+        GUIDEBAR,
+        GUIDEGRID,
+        FULLGRID,
+        FULLGUIDE,
+        AllChannels = ChannelGuide,
+        DigitalTV = Remote,
+        WhatsNew = ForYou,
+        VideoOnDemand = Vod,
+        Favorites = 17
     }
 }

@@ -7,6 +7,8 @@ namespace BrasaNo.Common
         /// </summary>
         None = 0,
         RequestCurrentlyWatching = 1,
-        RequestRecordingsData = 2
+        RequestRecordingsData = 2,
+        UpdateCurrentlyWatching = RequestCurrentlyWatching,
+        RefreshRecordings = RequestRecordingsData
     }
 }

@@ -8,6 +8,27 @@ namespace BrasaNo.Common
         Unknown = 0,
         Active = 1,
         Offline = 2,
-        Error = 3
+        Error = 3,
+        Online = Active,
+        Connected = Active,
+        Running = Active,
+        Idle = Active,
+        Off = Offline,
+        Uninitialized = Unknown,
+        Busy = 4,
+        Interacting,
+        Watching,
+        WatchingRecording,
+        Recording,
+        Recording_fullscreen,
+        DbsOn,
+        Committed,
+        DvrOff,
+        Resetting,
+        Updating,
+        NotAdded,
+        AllTunersRecordingCantChangeChannel,
+        SetTopBox,
+        TvImage
     }
 }

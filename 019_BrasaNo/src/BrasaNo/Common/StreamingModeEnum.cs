@@ -11,6 +11,8 @@ namespace BrasaNo.Common
         Default = 0,
         RestartTv = 1,
         Recording = 2,
-        Vod = 3
+        Vod = 3,
+        Restart = RestartTv,
+        OnDemand = Vod
     }
 }

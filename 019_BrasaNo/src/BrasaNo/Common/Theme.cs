@@ -7,6 +7,7 @@ namespace BrasaNo.Common
         /// </summary>
         System,
         Light,
-        Dark
+        Dark,
+        Auto = System
     }
 }

@@ -22,5 +22,6 @@ namespace BrasaNo.Common
         BandwidthExceeded           = 0x0D,
         DeTunedForBandwidth         = 0x0E,
         InStandby                   = 0x0F,
+        Tuned = Ok
     }
 }

@@ -13,6 +13,18 @@ namespace BrasaNo.Common
         TV_G =        0x00000004,
         TV_PG =       0x00000005,
         TV_14 =       0x00000006,
-        TV_MA =       0x00000007
+        TV_MA =       0x00000007,
+        NR = None,
+        TvRatingY = TV_Y,
+        TvRatingY7 = TV_Y7,
+        TV_Y7FV = TV_Y7_FV,
+        TvRatingY7FV = TV_Y7_FV,
+        TVG = TV_G,
+        TvRatingG = TV_G,
+        TVPG = TV_PG,
+        TvRatingPG = TV_PG,
+        TvRating14 = TV_14,
+        TVMA = TV_MA,
+        TvRatingMA = TV_MA
     }
 }

@@ -12,7 +12,21 @@ namespace RaltaTix.ManageBrasaNo
         LessThan,
         LessThanOrEqual,
         GreaterThan,
-        GreaterThanOrEqual
+        GreaterThanOrEqual,
+        EQUAL = Equal,
+        EqualTo = Equal,
+        Same = Equal,
+        LESS_THAN = LessThan,
+        Less = LessThan,
+        Older = LessThan,
+        LESS_THAN_OR_EQUAL = LessThanOrEqual,
+        LessThanOrEqualTo = LessThanOrEqual,
+        GREATER_THAN = GreaterThan,
+        After = GreaterThan,
+        Later = GreaterThan,
+        Newer = GreaterThan,
+        GREATER_THAN_OR_EQUAL = GreaterThanOrEqual,
+        GreaterThanOrEqualTo = GreaterThanOrEqual
     }
 }
 

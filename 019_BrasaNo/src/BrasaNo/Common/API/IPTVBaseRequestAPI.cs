@@ -1,6 +1,5 @@
 using IS.Protobuf;
 
-namespace BrasaNo.Common.API {
   #region Messages
   public sealed partial class IPTVBaseRequestAPI : GeneratedMessage<IPTVBaseRequestAPI, IPTVBaseRequestAPI.Builder> {
     #region Builder
@@ -30,7 +29,7 @@ namespace BrasaNo.Common.API {
       /// null. Writes go through SetAddServiceAreaOptionsReq, so assigning null throws just as
       /// calling it does.
       /// </summary>
-      public global::BrasaNo.Common.API.AddServiceAreaOptions AddServiceAreaOptionsReq {
+      public global::AddServiceAreaOptions AddServiceAreaOptionsReq {
         get {
           return result.AddServiceAreaOptionsReq;
         }
@@ -41,7 +40,7 @@ namespace BrasaNo.Common.API {
       /// <summary>
       /// The given message is stored as is and replaces any earlier value without merging.
       /// </summary>
-      public Builder SetAddServiceAreaOptionsReq(global::BrasaNo.Common.API.AddServiceAreaOptions value) {
+      public Builder SetAddServiceAreaOptionsReq(global::AddServiceAreaOptions value) {
         ThrowHelper.ThrowIfNull(value, "value");
           // PrepareBuilder runs after the null check and before any write to result. Every mutator
           // here keeps that order, and a new mutator must do the same.
@@ -54,7 +53,7 @@ namespace BrasaNo.Common.API {
       /// The builder overload stores the result of Build() taken now. Later edits to
       /// builderForValue do not reach this request unless it is set again.
       /// </summary>
-      public Builder SetAddServiceAreaOptionsReq(global::BrasaNo.Common.API.AddServiceAreaOptions.Builder builderForValue) {
+      public Builder SetAddServiceAreaOptionsReq(global::AddServiceAreaOptions.Builder builderForValue) {
         ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
           PrepareBuilder();
           result.hasAddServiceAreaOptionsReq = true;
@@ -67,17 +66,17 @@ namespace BrasaNo.Common.API {
       /// This combines value into what is already held. If nothing is held, or only the
       /// DefaultInstance is held, value is stored directly. The flag ends up true either way.
       /// </summary>
-      public Builder MergeAddServiceAreaOptionsReq(global::BrasaNo.Common.API.AddServiceAreaOptions value) {
+      public Builder MergeAddServiceAreaOptionsReq(global::AddServiceAreaOptions value) {
         ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
         // A held DefaultInstance counts as empty, so merging into it is skipped and value simply
         // takes its place.
         if (result.hasAddServiceAreaOptionsReq &&
-            result.addServiceAreaOptionsReq_ != global::BrasaNo.Common.API.AddServiceAreaOptions.DefaultInstance) {
+            result.addServiceAreaOptionsReq_ != global::AddServiceAreaOptions.DefaultInstance) {
           // A fresh builder is seeded from the current value and value is merged in field by
           // field. The existing message is not changed; the field gets a new one. BuildPartial()
           // keeps the merge from failing on a partly filled sub-request.
-          result.addServiceAreaOptionsReq_ = global::BrasaNo.Common.API.AddServiceAreaOptions.CreateBuilder(result.addServiceAreaOptionsReq_).MergeFrom(value).BuildPartial();
+          result.addServiceAreaOptionsReq_ = global::AddServiceAreaOptions.CreateBuilder(result.addServiceAreaOptionsReq_).MergeFrom(value).BuildPartial();
         } else {
           // The value's own reference is kept, which is the same as in
           // SetAddServiceAreaOptionsReq.
@@ -99,7 +98,7 @@ namespace BrasaNo.Common.API {
           return result.hasDeleteServiceAreaOptionsReq;
         }
       }
-      public global::BrasaNo.Common.API.DeleteServiceAreaOptions DeleteServiceAreaOptionsReq {
+      public global::DeleteServiceAreaOptions DeleteServiceAreaOptionsReq {
         get {
           return result.DeleteServiceAreaOptionsReq;
         }
@@ -107,14 +106,14 @@ namespace BrasaNo.Common.API {
           SetDeleteServiceAreaOptionsReq(value);
         }
       }
-      public Builder SetDeleteServiceAreaOptionsReq(global::BrasaNo.Common.API.DeleteServiceAreaOptions value) {
+      public Builder SetDeleteServiceAreaOptionsReq(global::DeleteServiceAreaOptions value) {
         ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
           result.hasDeleteServiceAreaOptionsReq = true;
         result.deleteServiceAreaOptionsReq_ = value;
         return this;
       }
-      public Builder SetDeleteServiceAreaOptionsReq(global::BrasaNo.Common.API.DeleteServiceAreaOptions.Builder builderForValue) {
+      public Builder SetDeleteServiceAreaOptionsReq(global::DeleteServiceAreaOptions.Builder builderForValue) {
         ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
           PrepareBuilder();
           result.hasDeleteServiceAreaOptionsReq = true;
@@ -125,12 +124,12 @@ namespace BrasaNo.Common.API {
       /// This follows the same merge rules as MergeAddServiceAreaOptionsReq: an absent or default
       /// value is replaced, and anything else is merged into a new message.
       /// </summary>
-      public Builder MergeDeleteServiceAreaOptionsReq(global::BrasaNo.Common.API.DeleteServiceAreaOptions value) {
+      public Builder MergeDeleteServiceAreaOptionsReq(global::DeleteServiceAreaOptions value) {
         ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
         if (result.hasDeleteServiceAreaOptionsReq &&
-            result.deleteServiceAreaOptionsReq_ != global::BrasaNo.Common.API.DeleteServiceAreaOptions.DefaultInstance) {
-          result.deleteServiceAreaOptionsReq_ = global::BrasaNo.Common.API.DeleteServiceAreaOptions.CreateBuilder(result.deleteServiceAreaOptionsReq_).MergeFrom(value).BuildPartial();
+            result.deleteServiceAreaOptionsReq_ != global::DeleteServiceAreaOptions.DefaultInstance) {
+          result.deleteServiceAreaOptionsReq_ = global::DeleteServiceAreaOptions.CreateBuilder(result.deleteServiceAreaOptionsReq_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteServiceAreaOptionsReq_ = value;
         }
@@ -216,7 +215,7 @@ namespace BrasaNo.Common.API {
           return result.hasAddInstallerReq;
         }
       }
-      public global::BrasaNo.Common.API.AddOrUpdateInstallerRequest AddInstallerReq {
+      public global::AddOrUpdateInstallerRequest AddInstallerReq {
         get {
           return result.AddInstallerReq;
         }
@@ -224,14 +223,14 @@ namespace BrasaNo.Common.API {
           SetAddInstallerReq(value);
         }
       }
-      public Builder SetAddInstallerReq(global::BrasaNo.Common.API.AddOrUpdateInstallerRequest value) {
+      public Builder SetAddInstallerReq(global::AddOrUpdateInstallerRequest value) {
         ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
           result.hasAddInstallerReq = true;
         result.addInstallerReq_ = value;
         return this;
       }
-      public Builder SetAddInstallerReq(global::BrasaNo.Common.API.AddOrUpdateInstallerRequest.Builder builderForValue) {
+      public Builder SetAddInstallerReq(global::AddOrUpdateInstallerRequest.Builder builderForValue) {
         ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
           PrepareBuilder();
           result.hasAddInstallerReq = true;
@@ -242,12 +241,12 @@ namespace BrasaNo.Common.API {
       /// The merge rules here are the same as for the service-area sub-requests. A merged value
       /// only replaces fields that value itself carries.
       /// </summary>
-      public Builder MergeAddInstallerReq(global::BrasaNo.Common.API.AddOrUpdateInstallerRequest value) {
+      public Builder MergeAddInstallerReq(global::AddOrUpdateInstallerRequest value) {
         ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
         if (result.hasAddInstallerReq &&
-            result.addInstallerReq_ != global::BrasaNo.Common.API.AddOrUpdateInstallerRequest.DefaultInstance) {
-          result.addInstallerReq_ = global::BrasaNo.Common.API.AddOrUpdateInstallerRequest.CreateBuilder(result.addInstallerReq_).MergeFrom(value).BuildPartial();
+            result.addInstallerReq_ != global::AddOrUpdateInstallerRequest.DefaultInstance) {
+          result.addInstallerReq_ = global::AddOrUpdateInstallerRequest.CreateBuilder(result.addInstallerReq_).MergeFrom(value).BuildPartial();
         } else {
           result.addInstallerReq_ = value;
         }
@@ -265,7 +264,7 @@ namespace BrasaNo.Common.API {
           return result.hasDeleteInstallerReq;
         }
       }
-      public global::BrasaNo.Common.API.DeleteInstallerRequest DeleteInstallerReq {
+      public global::DeleteInstallerRequest DeleteInstallerReq {
         get {
           return result.DeleteInstallerReq;
         }
@@ -273,7 +272,7 @@ namespace BrasaNo.Common.API {
           SetDeleteInstallerReq(value);
         }
       }
-      public Builder SetDeleteInstallerReq(global::BrasaNo.Common.API.DeleteInstallerRequest value) {
+      public Builder SetDeleteInstallerReq(global::DeleteInstallerRequest value) {
         ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
           result.hasDeleteInstallerReq = true;
@@ -283,19 +282,19 @@ namespace BrasaNo.Common.API {
       /// <summary>
       /// The builder is built at call time, as in the other builder overloads.
       /// </summary>
-      public Builder SetDeleteInstallerReq(global::BrasaNo.Common.API.DeleteInstallerRequest.Builder builderForValue) {
+      public Builder SetDeleteInstallerReq(global::DeleteInstallerRequest.Builder builderForValue) {
         ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
           PrepareBuilder();
           result.hasDeleteInstallerReq = true;
         result.deleteInstallerReq_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeDeleteInstallerReq(global::BrasaNo.Common.API.DeleteInstallerRequest value) {
+      public Builder MergeDeleteInstallerReq(global::DeleteInstallerRequest value) {
         ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
         if (result.hasDeleteInstallerReq &&
-            result.deleteInstallerReq_ != global::BrasaNo.Common.API.DeleteInstallerRequest.DefaultInstance) {
-          result.deleteInstallerReq_ = global::BrasaNo.Common.API.DeleteInstallerRequest.CreateBuilder(result.deleteInstallerReq_).MergeFrom(value).BuildPartial();
+            result.deleteInstallerReq_ != global::DeleteInstallerRequest.DefaultInstance) {
+          result.deleteInstallerReq_ = global::DeleteInstallerRequest.CreateBuilder(result.deleteInstallerReq_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteInstallerReq_ = value;
         }
@@ -313,7 +312,7 @@ namespace BrasaNo.Common.API {
           return result.hasGetInstallersReq;
         }
       }
-      public global::BrasaNo.Common.API.GetInstallersRequest GetInstallersReq {
+      public global::GetInstallersRequest GetInstallersReq {
         get {
           return result.GetInstallersReq;
         }
@@ -321,26 +320,26 @@ namespace BrasaNo.Common.API {
           SetGetInstallersReq(value);
         }
       }
-      public Builder SetGetInstallersReq(global::BrasaNo.Common.API.GetInstallersRequest value) {
+      public Builder SetGetInstallersReq(global::GetInstallersRequest value) {
         ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
           result.hasGetInstallersReq = true;
         result.getInstallersReq_ = value;
         return this;
       }
-      public Builder SetGetInstallersReq(global::BrasaNo.Common.API.GetInstallersRequest.Builder builderForValue) {
+      public Builder SetGetInstallersReq(global::GetInstallersRequest.Builder builderForValue) {
         ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
           PrepareBuilder();
           result.hasGetInstallersReq = true;
         result.getInstallersReq_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeGetInstallersReq(global::BrasaNo.Common.API.GetInstallersRequest value) {
+      public Builder MergeGetInstallersReq(global::GetInstallersRequest value) {
         ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
         if (result.hasGetInstallersReq &&
-            result.getInstallersReq_ != global::BrasaNo.Common.API.GetInstallersRequest.DefaultInstance) {
-          result.getInstallersReq_ = global::BrasaNo.Common.API.GetInstallersRequest.CreateBuilder(result.getInstallersReq_).MergeFrom(value).BuildPartial();
+            result.getInstallersReq_ != global::GetInstallersRequest.DefaultInstance) {
+          result.getInstallersReq_ = global::GetInstallersRequest.CreateBuilder(result.getInstallersReq_).MergeFrom(value).BuildPartial();
         } else {
           result.getInstallersReq_ = value;
         }
@@ -358,7 +357,7 @@ namespace BrasaNo.Common.API {
           return result.hasGetHighestChannelPackageNumberReq;
         }
       }
-      public global::BrasaNo.Common.API.GetHighestChannelPackageNumber GetHighestChannelPackageNumberReq {
+      public global::GetHighestChannelPackageNumber GetHighestChannelPackageNumberReq {
         get {
           return result.GetHighestChannelPackageNumberReq;
         }
@@ -369,26 +368,26 @@ namespace BrasaNo.Common.API {
       /// <summary>
       /// Null throws before PrepareBuilder, so a rejected call leaves the builder untouched.
       /// </summary>
-      public Builder SetGetHighestChannelPackageNumberReq(global::BrasaNo.Common.API.GetHighestChannelPackageNumber value) {
+      public Builder SetGetHighestChannelPackageNumberReq(global::GetHighestChannelPackageNumber value) {
         ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
           result.hasGetHighestChannelPackageNumberReq = true;
         result.getHighestChannelPackageNumberReq_ = value;
         return this;
       }
-      public Builder SetGetHighestChannelPackageNumberReq(global::BrasaNo.Common.API.GetHighestChannelPackageNumber.Builder builderForValue) {
+      public Builder SetGetHighestChannelPackageNumberReq(global::GetHighestChannelPackageNumber.Builder builderForValue) {
         ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
           PrepareBuilder();
           result.hasGetHighestChannelPackageNumberReq = true;
         result.getHighestChannelPackageNumberReq_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeGetHighestChannelPackageNumberReq(global::BrasaNo.Common.API.GetHighestChannelPackageNumber value) {
+      public Builder MergeGetHighestChannelPackageNumberReq(global::GetHighestChannelPackageNumber value) {
         ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
         if (result.hasGetHighestChannelPackageNumberReq &&
-            result.getHighestChannelPackageNumberReq_ != global::BrasaNo.Common.API.GetHighestChannelPackageNumber.DefaultInstance) {
-          result.getHighestChannelPackageNumberReq_ = global::BrasaNo.Common.API.GetHighestChannelPackageNumber.CreateBuilder(result.getHighestChannelPackageNumberReq_).MergeFrom(value).BuildPartial();
+            result.getHighestChannelPackageNumberReq_ != global::GetHighestChannelPackageNumber.DefaultInstance) {
+          result.getHighestChannelPackageNumberReq_ = global::GetHighestChannelPackageNumber.CreateBuilder(result.getHighestChannelPackageNumberReq_).MergeFrom(value).BuildPartial();
         } else {
           result.getHighestChannelPackageNumberReq_ = value;
         }
@@ -406,7 +405,7 @@ namespace BrasaNo.Common.API {
           return result.hasSetChannelPackagesReq;
         }
       }
-      public global::BrasaNo.Common.API.SetChannelPackages SetChannelPackagesReq {
+      public global::SetChannelPackages SetChannelPackagesReq {
         get {
           return result.SetChannelPackagesReq;
         }
@@ -414,14 +413,14 @@ namespace BrasaNo.Common.API {
           SetSetChannelPackagesReq(value);
         }
       }
-      public Builder SetSetChannelPackagesReq(global::BrasaNo.Common.API.SetChannelPackages value) {
+      public Builder SetSetChannelPackagesReq(global::SetChannelPackages value) {
         ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
           result.hasSetChannelPackagesReq = true;
         result.setChannelPackagesReq_ = value;
         return this;
       }
-      public Builder SetSetChannelPackagesReq(global::BrasaNo.Common.API.SetChannelPackages.Builder builderForValue) {
+      public Builder SetSetChannelPackagesReq(global::SetChannelPackages.Builder builderForValue) {
         ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
           PrepareBuilder();
           result.hasSetChannelPackagesReq = true;
@@ -433,12 +432,12 @@ namespace BrasaNo.Common.API {
       /// SetChannelPackages, so earlier references to the old one still see their original
       /// contents.
       /// </summary>
-      public Builder MergeSetChannelPackagesReq(global::BrasaNo.Common.API.SetChannelPackages value) {
+      public Builder MergeSetChannelPackagesReq(global::SetChannelPackages value) {
         ThrowHelper.ThrowIfNull(value, "value");
           PrepareBuilder();
         if (result.hasSetChannelPackagesReq &&
-            result.setChannelPackagesReq_ != global::BrasaNo.Common.API.SetChannelPackages.DefaultInstance) {
-          result.setChannelPackagesReq_ = global::BrasaNo.Common.API.SetChannelPackages.CreateBuilder(result.setChannelPackagesReq_).MergeFrom(value).BuildPartial();
+            result.setChannelPackagesReq_ != global::SetChannelPackages.DefaultInstance) {
+          result.setChannelPackagesReq_ = global::SetChannelPackages.CreateBuilder(result.setChannelPackagesReq_).MergeFrom(value).BuildPartial();
         } else {
           result.setChannelPackagesReq_ = value;
         }
@@ -459,4 +458,4 @@ namespace BrasaNo.Common.API {
     #endregion
   }
   #endregion
-}
+

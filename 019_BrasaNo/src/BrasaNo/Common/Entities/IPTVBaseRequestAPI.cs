@@ -3,9 +3,7 @@
 
 using pb = global::IS.Protobuf;
 using pbc = global::IS.Protobuf.Collections;
-using pbi = global::IS.Protobuf.Internal;
 using scg = global::System.Collections.Generic;
-namespace BrasaNo.Common.Entities {
   #region Messages
 
   public sealed partial class IPTVBaseRequestAPI : pb::GeneratedMessage<IPTVBaseRequestAPI, IPTVBaseRequestAPI.Builder> {
@@ -207,6 +205,6 @@ namespace BrasaNo.Common.Entities {
 
   #endregion
 
-}
+
 
 #endregion Designer generated code

@@ -20,6 +20,8 @@ namespace BrasaNo.Common.Extensions
             return collection ?? Enumerable.Empty<TSource>();
         }
 
+#if !NET6_0_OR_GREATER
+        // From .NET 6 on, System.Linq's DistinctBy does the same, and two would be ambiguous.
         public static IEnumerable<TSource> DistinctBy<TSource, TKey>(
             this IEnumerable<TSource> collection, System.Func<TSource, TKey> keySelector)
         {
@@ -35,6 +37,7 @@ namespace BrasaNo.Common.Extensions
                 }
             }
         }
+#endif
 
         public static T IndexOrDefault<T>(this IList<T> collection, int index)
         {

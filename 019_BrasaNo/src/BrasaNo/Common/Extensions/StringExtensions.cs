@@ -110,5 +110,13 @@ namespace BrasaNo.Common.Extensions
 
             return value;
         }
+    
+        /// <summary>
+        /// The address with a scheme, as WebHelper.GetUrl gives it.
+        /// </summary>
+        public static string GetUrl(this string baseUrl)
+        {
+            return WebHelper.GetUrl(baseUrl);
+        }
     }
 }

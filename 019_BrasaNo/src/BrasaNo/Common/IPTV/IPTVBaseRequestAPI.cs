@@ -1,14 +1,7 @@
 using pb = global::IS.Protobuf;
 
-namespace BrasaNo.Common.IPTV
-{
     public sealed partial class IPTVBaseRequestAPI : pb::GeneratedMessage<IPTVBaseRequestAPI, IPTVBaseRequestAPI.Builder> {
         public sealed partial class Builder : pb::GeneratedBuilder<IPTVBaseRequestAPI, Builder> {
-      /// <summary>
-      /// The message under construction. Every mutator below calls PrepareBuilder before writing to
-      /// it. For each request slot, the presence flag and the field are written together.
-      /// </summary>
-      private IPTVBaseRequestAPI result;
 
       /// <summary>
       /// Assigning through this property goes through SetDeleteRestartTVServerSubnetReq, so
@@ -51,11 +44,11 @@ namespace BrasaNo.Common.IPTV
         // leaves M itself in the slot. A second Merge with N builds a new message from M with N
         // merged on top, by normal Protocol Buffers merge rules.
         if (result.hasDeleteRestartTVServerSubnetReq &&
-            result.deleteRestartTVServerSubnetReq_ != global::BrasaNo.Common.IPTV.DeleteRestartTVServerSubnet.DefaultInstance) {
+            result.deleteRestartTVServerSubnetReq_ != global::DeleteRestartTVServerSubnet.DefaultInstance) {
           // Uses BuildPartial, while the builder-taking setter uses Build. The two paths therefore
           // do not finish the stored message the same way.
           result.deleteRestartTVServerSubnetReq_ =
-            global::BrasaNo.Common.IPTV.DeleteRestartTVServerSubnet.CreateBuilder(result.deleteRestartTVServerSubnetReq_).MergeFrom(value).BuildPartial();
+            global::DeleteRestartTVServerSubnet.CreateBuilder(result.deleteRestartTVServerSubnetReq_).MergeFrom(value).BuildPartial();
         } else {
           // An empty or default slot takes value by reference. No copy is made here.
           result.deleteRestartTVServerSubnetReq_ = value;
@@ -115,9 +108,9 @@ namespace BrasaNo.Common.IPTV
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasGetAllIPTVSettingsReq &&
-            result.getAllIPTVSettingsReq_ != global::BrasaNo.Common.IPTV.GetAllIPTVSettings.DefaultInstance) {
+            result.getAllIPTVSettingsReq_ != global::GetAllIPTVSettings.DefaultInstance) {
           result.getAllIPTVSettingsReq_ =
-            global::BrasaNo.Common.IPTV.GetAllIPTVSettings.CreateBuilder(result.getAllIPTVSettingsReq_).MergeFrom(value).BuildPartial();
+            global::GetAllIPTVSettings.CreateBuilder(result.getAllIPTVSettingsReq_).MergeFrom(value).BuildPartial();
         } else {
           result.getAllIPTVSettingsReq_ = value;
         }
@@ -166,9 +159,9 @@ namespace BrasaNo.Common.IPTV
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasSetIPTVSettingReq &&
-            result.setIPTVSettingReq_ != global::BrasaNo.Common.IPTV.SetIPTVSetting.DefaultInstance) {
+            result.setIPTVSettingReq_ != global::SetIPTVSetting.DefaultInstance) {
           result.setIPTVSettingReq_ =
-            global::BrasaNo.Common.IPTV.SetIPTVSetting.CreateBuilder(result.setIPTVSettingReq_).MergeFrom(value).BuildPartial();
+            global::SetIPTVSetting.CreateBuilder(result.setIPTVSettingReq_).MergeFrom(value).BuildPartial();
         } else {
           result.setIPTVSettingReq_ = value;
         }
@@ -215,9 +208,9 @@ namespace BrasaNo.Common.IPTV
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasDeleteIPTVSettingReq &&
-            result.deleteIPTVSettingReq_ != global::BrasaNo.Common.IPTV.DeleteIPTVSetting.DefaultInstance) {
+            result.deleteIPTVSettingReq_ != global::DeleteIPTVSetting.DefaultInstance) {
           result.deleteIPTVSettingReq_ =
-            global::BrasaNo.Common.IPTV.DeleteIPTVSetting.CreateBuilder(result.deleteIPTVSettingReq_).MergeFrom(value).BuildPartial();
+            global::DeleteIPTVSetting.CreateBuilder(result.deleteIPTVSettingReq_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteIPTVSettingReq_ = value;
         }
@@ -270,9 +263,9 @@ namespace BrasaNo.Common.IPTV
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasGetAllCustomWiringTypesReq &&
-            result.getAllCustomWiringTypesReq_ != global::BrasaNo.Common.IPTV.GetAllCustomWiringTypes.DefaultInstance) {
+            result.getAllCustomWiringTypesReq_ != global::GetAllCustomWiringTypes.DefaultInstance) {
           result.getAllCustomWiringTypesReq_ =
-            global::BrasaNo.Common.IPTV.GetAllCustomWiringTypes.CreateBuilder(result.getAllCustomWiringTypesReq_).MergeFrom(value).BuildPartial();
+            global::GetAllCustomWiringTypes.CreateBuilder(result.getAllCustomWiringTypesReq_).MergeFrom(value).BuildPartial();
         } else {
           result.getAllCustomWiringTypesReq_ = value;
         }
@@ -318,9 +311,9 @@ namespace BrasaNo.Common.IPTV
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasSetCustomWiringTypeReq &&
-            result.setCustomWiringTypeReq_ != global::BrasaNo.Common.IPTV.SetCustomWiringType.DefaultInstance) {
+            result.setCustomWiringTypeReq_ != global::SetCustomWiringType.DefaultInstance) {
           result.setCustomWiringTypeReq_ =
-            global::BrasaNo.Common.IPTV.SetCustomWiringType.CreateBuilder(result.setCustomWiringTypeReq_).MergeFrom(value).BuildPartial();
+            global::SetCustomWiringType.CreateBuilder(result.setCustomWiringTypeReq_).MergeFrom(value).BuildPartial();
         } else {
           result.setCustomWiringTypeReq_ = value;
         }
@@ -367,9 +360,9 @@ namespace BrasaNo.Common.IPTV
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasDeleteCustomWiringTypeReq &&
-            result.deleteCustomWiringTypeReq_ != global::BrasaNo.Common.IPTV.DeleteCustomWiringType.DefaultInstance) {
+            result.deleteCustomWiringTypeReq_ != global::DeleteCustomWiringType.DefaultInstance) {
           result.deleteCustomWiringTypeReq_ =
-            global::BrasaNo.Common.IPTV.DeleteCustomWiringType.CreateBuilder(result.deleteCustomWiringTypeReq_).MergeFrom(value).BuildPartial();
+            global::DeleteCustomWiringType.CreateBuilder(result.deleteCustomWiringTypeReq_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteCustomWiringTypeReq_ = value;
         }
@@ -414,9 +407,9 @@ namespace BrasaNo.Common.IPTV
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasGetAllAudioDescriptorsReq &&
-            result.getAllAudioDescriptorsReq_ != global::BrasaNo.Common.IPTV.GetAllAudioDescriptors.DefaultInstance) {
+            result.getAllAudioDescriptorsReq_ != global::GetAllAudioDescriptors.DefaultInstance) {
           result.getAllAudioDescriptorsReq_ =
-            global::BrasaNo.Common.IPTV.GetAllAudioDescriptors.CreateBuilder(result.getAllAudioDescriptorsReq_).MergeFrom(value).BuildPartial();
+            global::GetAllAudioDescriptors.CreateBuilder(result.getAllAudioDescriptorsReq_).MergeFrom(value).BuildPartial();
         } else {
           result.getAllAudioDescriptorsReq_ = value;
         }
@@ -463,9 +456,9 @@ namespace BrasaNo.Common.IPTV
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasSetAudioDescriptorReq &&
-            result.setAudioDescriptorReq_ != global::BrasaNo.Common.IPTV.SetAudioDescriptor.DefaultInstance) {
+            result.setAudioDescriptorReq_ != global::SetAudioDescriptor.DefaultInstance) {
           result.setAudioDescriptorReq_ =
-            global::BrasaNo.Common.IPTV.SetAudioDescriptor.CreateBuilder(result.setAudioDescriptorReq_).MergeFrom(value).BuildPartial();
+            global::SetAudioDescriptor.CreateBuilder(result.setAudioDescriptorReq_).MergeFrom(value).BuildPartial();
         } else {
           result.setAudioDescriptorReq_ = value;
         }
@@ -511,9 +504,9 @@ namespace BrasaNo.Common.IPTV
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasDeleteAudioDescriptorReq &&
-            result.deleteAudioDescriptorReq_ != global::BrasaNo.Common.IPTV.DeleteAudioDescriptor.DefaultInstance) {
+            result.deleteAudioDescriptorReq_ != global::DeleteAudioDescriptor.DefaultInstance) {
           result.deleteAudioDescriptorReq_ =
-            global::BrasaNo.Common.IPTV.DeleteAudioDescriptor.CreateBuilder(result.deleteAudioDescriptorReq_).MergeFrom(value).BuildPartial();
+            global::DeleteAudioDescriptor.CreateBuilder(result.deleteAudioDescriptorReq_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteAudioDescriptorReq_ = value;
         }
@@ -559,9 +552,9 @@ namespace BrasaNo.Common.IPTV
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasGetAllStbAuditConfigsReq &&
-            result.getAllStbAuditConfigsReq_ != global::BrasaNo.Common.IPTV.GetAllStbAuditConfigs.DefaultInstance) {
+            result.getAllStbAuditConfigsReq_ != global::GetAllStbAuditConfigs.DefaultInstance) {
           result.getAllStbAuditConfigsReq_ =
-            global::BrasaNo.Common.IPTV.GetAllStbAuditConfigs.CreateBuilder(result.getAllStbAuditConfigsReq_).MergeFrom(value).BuildPartial();
+            global::GetAllStbAuditConfigs.CreateBuilder(result.getAllStbAuditConfigsReq_).MergeFrom(value).BuildPartial();
         } else {
           result.getAllStbAuditConfigsReq_ = value;
         }
@@ -607,9 +600,9 @@ namespace BrasaNo.Common.IPTV
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasSetStbAuditConfigReq &&
-            result.setStbAuditConfigReq_ != global::BrasaNo.Common.IPTV.SetStbAuditConfig.DefaultInstance) {
+            result.setStbAuditConfigReq_ != global::SetStbAuditConfig.DefaultInstance) {
           result.setStbAuditConfigReq_ =
-            global::BrasaNo.Common.IPTV.SetStbAuditConfig.CreateBuilder(result.setStbAuditConfigReq_).MergeFrom(value).BuildPartial();
+            global::SetStbAuditConfig.CreateBuilder(result.setStbAuditConfigReq_).MergeFrom(value).BuildPartial();
         } else {
           result.setStbAuditConfigReq_ = value;
         }
@@ -655,9 +648,9 @@ namespace BrasaNo.Common.IPTV
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         if (result.hasDeleteStbAuditConfigReq &&
-            result.deleteStbAuditConfigReq_ != global::BrasaNo.Common.IPTV.DeleteStbAuditConfig.DefaultInstance) {
+            result.deleteStbAuditConfigReq_ != global::DeleteStbAuditConfig.DefaultInstance) {
           result.deleteStbAuditConfigReq_ =
-            global::BrasaNo.Common.IPTV.DeleteStbAuditConfig.CreateBuilder(result.deleteStbAuditConfigReq_).MergeFrom(value).BuildPartial();
+            global::DeleteStbAuditConfig.CreateBuilder(result.deleteStbAuditConfigReq_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteStbAuditConfigReq_ = value;
         }
@@ -666,4 +659,4 @@ namespace BrasaNo.Common.IPTV
       }
     }
   }
-}
+

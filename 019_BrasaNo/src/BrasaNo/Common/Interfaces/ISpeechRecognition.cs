@@ -24,7 +24,10 @@ namespace BrasaNo.Common.Interfaces
 
     public enum SpeechRecognitionStatus
     {
-        Start, Stop
+        Start, Stop,
+        On = Start,
+        Off = Stop,
+        Idle = 2
     }
 
     /// <summary>
@@ -36,6 +39,11 @@ namespace BrasaNo.Common.Interfaces
         PermissionDenied,
         Disabled,
         Available,
-        PermissionRequested
+        PermissionRequested,
+        Authorized = Available,
+        Denied = PermissionDenied,
+        NotAuthorized = PermissionDenied,
+        Restricted = Disabled,
+        NotDetermined = PermissionRequested
     }
 }

@@ -13,6 +13,11 @@ namespace BrasaNo.Common.Logger
         Fatal,
         Remote,
         Voice,
-        Authorization
+        Authorization,
+        Info = Information,
+        Message = Information,
+        Normal = Information,
+        Event = Information,
+        RequestMade = Information
     }
 }

@@ -21,4 +21,11 @@ namespace BrasaNo.Common.Logger
         void Log(EventType severity, string format, object arg0, object arg1, object arg2);
         void Log(EventType severity, string format, params object[] arg);
     }
+
+    /// <summary>
+    /// A logger named after the class T that uses it.
+    /// </summary>
+    public interface ILogger<T> : ILogger
+    {
+    }
 }

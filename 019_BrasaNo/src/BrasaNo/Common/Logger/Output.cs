@@ -507,7 +507,7 @@ namespace BrasaNo.Common.Logger
 						var xdoc = new XmlDocument();
 						var root = xdoc.CreateElement("root");
 						root.InnerText = logText;
-						await WebHelper.SendXml("updates.example/LogUpdates/RokuLogService.svc", BuildLogText(root.InnerXml, logData), cancellationToken, TimeSpan.FromSeconds(5), headers, null, true);
+						await WebHelper.SendXml(Utility.GetSetting("LogUploadUrl", "updates.example/LogUpdates/RokuLogService.svc"), BuildLogText(root.InnerXml, logData), cancellationToken, TimeSpan.FromSeconds(5), headers, null, true);
 					}
 					catch (Exception e)
 					{

@@ -20,7 +20,7 @@ namespace BrasaNo.Common.Utilities
             return dateTime.CompareByMinute(StartDate, Compare.GreaterThanOrEqual) && dateTime.CompareByMinute(EndDate, Compare.LessThan);
         }
 
-        public (TimeSlice, TimeSlice) Split(DateTime startDate, DateTime endDate)
+        public (TimeSlice Slice1, TimeSlice Slice2) Split(DateTime startDate, DateTime endDate)
         {
             var startTimeSpan = startDate - this.StartDate;
             var endTimeSpan = this.EndDate - endDate;

@@ -6,7 +6,7 @@ namespace BrasaNo.Common.Utilities
 {
     public static class TimeSpanFormatter
     {
-        public static string ParseTimeSpan(TimeSpan timeSpan)
+        public static string ParseTimeSpan(this TimeSpan timeSpan)
         {
             var timeAgo = string.Empty;
             if (timeSpan.Days != 0) timeAgo = timeAgo.AppendWithSpace(string.Format("{0} {1}", timeSpan.Days, AppResources.Day));

@@ -1,8 +1,6 @@
 using IS.Protobuf;
 using pb = global::IS.Protobuf;
 
-namespace BrasaNoLib.Common.Api_Messages
-{
     public sealed partial class IPTVBaseResponseAPI : GeneratedMessage<IPTVBaseResponseAPI, IPTVBaseResponseAPI.Builder> {
 
         public sealed partial class Builder : GeneratedBuilder<IPTVBaseResponseAPI, Builder> {
@@ -11,7 +9,7 @@ namespace BrasaNoLib.Common.Api_Messages
             /// Combines value into the delete-VOD-configuration sub-response, or stores it if there
             /// is nothing to combine with. Returns this so calls can be chained.
             /// </summary>
-            public Builder MergeDeleteIPTVVodConfigurationResp(global::BrasaNoLib.Common.Api_Messages.DeleteIPTVVodConfigurationResponse value) {
+            public Builder MergeDeleteIPTVVodConfigurationResp(global::DeleteIPTVVodConfigurationResponse value) {
                 // Null is rejected before PrepareBuilder or any write to result, so a failed call
                 // leaves the builder untouched. To drop the field, call the Clear method; Merge
                 // never accepts null as "remove".
@@ -23,12 +21,12 @@ namespace BrasaNoLib.Common.Api_Messages
                 // than the shared DefaultInstance. An unset field, or one holding the default, is
                 // replaced outright, so the shared default instance is never the merge target.
                 if (result.hasDeleteIPTVVodConfigurationResp &&
-                    result.deleteIPTVVodConfigurationResp_ != global::BrasaNoLib.Common.Api_Messages.DeleteIPTVVodConfigurationResponse.DefaultInstance) {
+                    result.deleteIPTVVodConfigurationResp_ != global::DeleteIPTVVodConfigurationResponse.DefaultInstance) {
                     // The current sub-response goes into a fresh builder and is merged with value,
                     // then finished with BuildPartial. This stores a new object and modifies
                     // neither the old message nor value. BuildPartial is used instead of Build, so
                     // the merged result is stored without a completeness check.
-                    result.deleteIPTVVodConfigurationResp_ = global::BrasaNoLib.Common.Api_Messages.DeleteIPTVVodConfigurationResponse.CreateBuilder(result.deleteIPTVVodConfigurationResp_).MergeFrom(value).BuildPartial();
+                    result.deleteIPTVVodConfigurationResp_ = global::DeleteIPTVVodConfigurationResponse.CreateBuilder(result.deleteIPTVVodConfigurationResp_).MergeFrom(value).BuildPartial();
                 } else {
                     // On this path the caller's instance itself is stored, not a copy or a merge.
                     result.deleteIPTVVodConfigurationResp_ = value;
@@ -58,7 +56,7 @@ namespace BrasaNoLib.Common.Api_Messages
             public bool HasSetStbGuideCustomLogoResp {
                 get { return result.hasSetStbGuideCustomLogoResp; }
             }
-            public global::BrasaNoLib.Common.Api_Messages.SetStbGuideCustomLogoResponse SetStbGuideCustomLogoResp {
+            public global::SetStbGuideCustomLogoResponse SetStbGuideCustomLogoResp {
                 get { return result.SetStbGuideCustomLogoResp; }
                 // Assigning null through this property throws, like the Set method it calls; it
                 // never clears the field.
@@ -68,7 +66,7 @@ namespace BrasaNoLib.Common.Api_Messages
             /// Replaces any earlier value outright, with no merging. Use
             /// MergeSetStbGuideCustomLogoResp to combine fields instead.
             /// </summary>
-            public Builder SetSetStbGuideCustomLogoResp(global::BrasaNoLib.Common.Api_Messages.SetStbGuideCustomLogoResponse value) {
+            public Builder SetSetStbGuideCustomLogoResp(global::SetStbGuideCustomLogoResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 result.hasSetStbGuideCustomLogoResp = true;
@@ -80,7 +78,7 @@ namespace BrasaNoLib.Common.Api_Messages
             /// is stored. The builder itself is not kept, so later edits to it do not reach this
             /// message.
             /// </summary>
-            public Builder SetSetStbGuideCustomLogoResp(global::BrasaNoLib.Common.Api_Messages.SetStbGuideCustomLogoResponse.Builder builderForValue) {
+            public Builder SetSetStbGuideCustomLogoResp(global::SetStbGuideCustomLogoResponse.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
                 PrepareBuilder();
                 result.hasSetStbGuideCustomLogoResp = true;
@@ -92,12 +90,12 @@ namespace BrasaNoLib.Common.Api_Messages
             /// Follows the same merge rules as MergeDeleteIPTVVodConfigurationResp: merge into a
             /// copy when a non-default value is present, otherwise store value.
             /// </summary>
-            public Builder MergeSetStbGuideCustomLogoResp(global::BrasaNoLib.Common.Api_Messages.SetStbGuideCustomLogoResponse value) {
+            public Builder MergeSetStbGuideCustomLogoResp(global::SetStbGuideCustomLogoResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 if (result.hasSetStbGuideCustomLogoResp &&
-                    result.setStbGuideCustomLogoResp_ != global::BrasaNoLib.Common.Api_Messages.SetStbGuideCustomLogoResponse.DefaultInstance) {
-                    result.setStbGuideCustomLogoResp_ = global::BrasaNoLib.Common.Api_Messages.SetStbGuideCustomLogoResponse.CreateBuilder(result.setStbGuideCustomLogoResp_).MergeFrom(value).BuildPartial();
+                    result.setStbGuideCustomLogoResp_ != global::SetStbGuideCustomLogoResponse.DefaultInstance) {
+                    result.setStbGuideCustomLogoResp_ = global::SetStbGuideCustomLogoResponse.CreateBuilder(result.setStbGuideCustomLogoResp_).MergeFrom(value).BuildPartial();
                 } else {
                     result.setStbGuideCustomLogoResp_ = value;
                 }
@@ -120,18 +118,18 @@ namespace BrasaNoLib.Common.Api_Messages
             public bool HasGetStbGuideCustomLogoResp {
                 get { return result.hasGetStbGuideCustomLogoResp; }
             }
-            public global::BrasaNoLib.Common.Api_Messages.GetStbGuideCustomLogoResponse GetStbGuideCustomLogoResp {
+            public global::GetStbGuideCustomLogoResponse GetStbGuideCustomLogoResp {
                 get { return result.GetStbGuideCustomLogoResp; }
                 set { SetGetStbGuideCustomLogoResp(value); }
             }
-            public Builder SetGetStbGuideCustomLogoResp(global::BrasaNoLib.Common.Api_Messages.GetStbGuideCustomLogoResponse value) {
+            public Builder SetGetStbGuideCustomLogoResp(global::GetStbGuideCustomLogoResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 result.hasGetStbGuideCustomLogoResp = true;
                 result.getStbGuideCustomLogoResp_ = value;
                 return this;
             }
-            public Builder SetGetStbGuideCustomLogoResp(global::BrasaNoLib.Common.Api_Messages.GetStbGuideCustomLogoResponse.Builder builderForValue) {
+            public Builder SetGetStbGuideCustomLogoResp(global::GetStbGuideCustomLogoResponse.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
                 PrepareBuilder();
                 result.hasGetStbGuideCustomLogoResp = true;
@@ -142,12 +140,12 @@ namespace BrasaNoLib.Common.Api_Messages
             /// An existing non-default value is merged into a new copy. Otherwise value itself is
             /// stored and the flag is set either way.
             /// </summary>
-            public Builder MergeGetStbGuideCustomLogoResp(global::BrasaNoLib.Common.Api_Messages.GetStbGuideCustomLogoResponse value) {
+            public Builder MergeGetStbGuideCustomLogoResp(global::GetStbGuideCustomLogoResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 if (result.hasGetStbGuideCustomLogoResp &&
-                    result.getStbGuideCustomLogoResp_ != global::BrasaNoLib.Common.Api_Messages.GetStbGuideCustomLogoResponse.DefaultInstance) {
-                    result.getStbGuideCustomLogoResp_ = global::BrasaNoLib.Common.Api_Messages.GetStbGuideCustomLogoResponse.CreateBuilder(result.getStbGuideCustomLogoResp_).MergeFrom(value).BuildPartial();
+                    result.getStbGuideCustomLogoResp_ != global::GetStbGuideCustomLogoResponse.DefaultInstance) {
+                    result.getStbGuideCustomLogoResp_ = global::GetStbGuideCustomLogoResponse.CreateBuilder(result.getStbGuideCustomLogoResp_).MergeFrom(value).BuildPartial();
                 } else {
                     result.getStbGuideCustomLogoResp_ = value;
                 }
@@ -167,18 +165,18 @@ namespace BrasaNoLib.Common.Api_Messages
             public bool HasAddDeleteInstallerResp {
                 get { return result.hasAddDeleteInstallerResp; }
             }
-            public global::BrasaNoLib.Common.Api_Messages.AddDeleteInstallerResponse AddDeleteInstallerResp {
+            public global::AddDeleteInstallerResponse AddDeleteInstallerResp {
                 get { return result.AddDeleteInstallerResp; }
                 set { SetAddDeleteInstallerResp(value); }
             }
-            public Builder SetAddDeleteInstallerResp(global::BrasaNoLib.Common.Api_Messages.AddDeleteInstallerResponse value) {
+            public Builder SetAddDeleteInstallerResp(global::AddDeleteInstallerResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 result.hasAddDeleteInstallerResp = true;
                 result.addDeleteInstallerResp_ = value;
                 return this;
             }
-            public Builder SetAddDeleteInstallerResp(global::BrasaNoLib.Common.Api_Messages.AddDeleteInstallerResponse.Builder builderForValue) {
+            public Builder SetAddDeleteInstallerResp(global::AddDeleteInstallerResponse.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
                 PrepareBuilder();
                 result.hasAddDeleteInstallerResp = true;
@@ -189,12 +187,12 @@ namespace BrasaNoLib.Common.Api_Messages
             /// The merged copy is built with BuildPartial, and the previous addDeleteInstallerResp_
             /// object is left as it was.
             /// </summary>
-            public Builder MergeAddDeleteInstallerResp(global::BrasaNoLib.Common.Api_Messages.AddDeleteInstallerResponse value) {
+            public Builder MergeAddDeleteInstallerResp(global::AddDeleteInstallerResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 if (result.hasAddDeleteInstallerResp &&
-                    result.addDeleteInstallerResp_ != global::BrasaNoLib.Common.Api_Messages.AddDeleteInstallerResponse.DefaultInstance) {
-                    result.addDeleteInstallerResp_ = global::BrasaNoLib.Common.Api_Messages.AddDeleteInstallerResponse.CreateBuilder(result.addDeleteInstallerResp_).MergeFrom(value).BuildPartial();
+                    result.addDeleteInstallerResp_ != global::AddDeleteInstallerResponse.DefaultInstance) {
+                    result.addDeleteInstallerResp_ = global::AddDeleteInstallerResponse.CreateBuilder(result.addDeleteInstallerResp_).MergeFrom(value).BuildPartial();
                 } else {
                     result.addDeleteInstallerResp_ = value;
                 }
@@ -214,18 +212,18 @@ namespace BrasaNoLib.Common.Api_Messages
             public bool HasGetInstallersResp {
                 get { return result.hasGetInstallersResp; }
             }
-            public global::BrasaNoLib.Common.Api_Messages.GetInstallersResponse GetInstallersResp {
+            public global::GetInstallersResponse GetInstallersResp {
                 get { return result.GetInstallersResp; }
                 set { SetGetInstallersResp(value); }
             }
-            public Builder SetGetInstallersResp(global::BrasaNoLib.Common.Api_Messages.GetInstallersResponse value) {
+            public Builder SetGetInstallersResp(global::GetInstallersResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 result.hasGetInstallersResp = true;
                 result.getInstallersResp_ = value;
                 return this;
             }
-            public Builder SetGetInstallersResp(global::BrasaNoLib.Common.Api_Messages.GetInstallersResponse.Builder builderForValue) {
+            public Builder SetGetInstallersResp(global::GetInstallersResponse.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
                 PrepareBuilder();
                 result.hasGetInstallersResp = true;
@@ -236,12 +234,12 @@ namespace BrasaNoLib.Common.Api_Messages
             /// Merging into an absent field is the same as setting it. The stored object is then
             /// the caller's own instance.
             /// </summary>
-            public Builder MergeGetInstallersResp(global::BrasaNoLib.Common.Api_Messages.GetInstallersResponse value) {
+            public Builder MergeGetInstallersResp(global::GetInstallersResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 if (result.hasGetInstallersResp &&
-                    result.getInstallersResp_ != global::BrasaNoLib.Common.Api_Messages.GetInstallersResponse.DefaultInstance) {
-                    result.getInstallersResp_ = global::BrasaNoLib.Common.Api_Messages.GetInstallersResponse.CreateBuilder(result.getInstallersResp_).MergeFrom(value).BuildPartial();
+                    result.getInstallersResp_ != global::GetInstallersResponse.DefaultInstance) {
+                    result.getInstallersResp_ = global::GetInstallersResponse.CreateBuilder(result.getInstallersResp_).MergeFrom(value).BuildPartial();
                 } else {
                     result.getInstallersResp_ = value;
                 }
@@ -261,18 +259,18 @@ namespace BrasaNoLib.Common.Api_Messages
             public bool HasGetHighestChannelPackageNumberResp {
                 get { return result.hasGetHighestChannelPackageNumberResp; }
             }
-            public global::BrasaNoLib.Common.Api_Messages.GetHighestChannelPackageNumberResponse GetHighestChannelPackageNumberResp {
+            public global::GetHighestChannelPackageNumberResponse GetHighestChannelPackageNumberResp {
                 get { return result.GetHighestChannelPackageNumberResp; }
                 set { SetGetHighestChannelPackageNumberResp(value); }
             }
-            public Builder SetGetHighestChannelPackageNumberResp(global::BrasaNoLib.Common.Api_Messages.GetHighestChannelPackageNumberResponse value) {
+            public Builder SetGetHighestChannelPackageNumberResp(global::GetHighestChannelPackageNumberResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 result.hasGetHighestChannelPackageNumberResp = true;
                 result.getHighestChannelPackageNumberResp_ = value;
                 return this;
             }
-            public Builder SetGetHighestChannelPackageNumberResp(global::BrasaNoLib.Common.Api_Messages.GetHighestChannelPackageNumberResponse.Builder builderForValue) {
+            public Builder SetGetHighestChannelPackageNumberResp(global::GetHighestChannelPackageNumberResponse.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
                 PrepareBuilder();
                 result.hasGetHighestChannelPackageNumberResp = true;
@@ -283,12 +281,12 @@ namespace BrasaNoLib.Common.Api_Messages
             /// A merge only happens when the stored value is set and is not the shared default;
             /// otherwise value replaces it.
             /// </summary>
-            public Builder MergeGetHighestChannelPackageNumberResp(global::BrasaNoLib.Common.Api_Messages.GetHighestChannelPackageNumberResponse value) {
+            public Builder MergeGetHighestChannelPackageNumberResp(global::GetHighestChannelPackageNumberResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 if (result.hasGetHighestChannelPackageNumberResp &&
-                    result.getHighestChannelPackageNumberResp_ != global::BrasaNoLib.Common.Api_Messages.GetHighestChannelPackageNumberResponse.DefaultInstance) {
-                    result.getHighestChannelPackageNumberResp_ = global::BrasaNoLib.Common.Api_Messages.GetHighestChannelPackageNumberResponse.CreateBuilder(result.getHighestChannelPackageNumberResp_).MergeFrom(value).BuildPartial();
+                    result.getHighestChannelPackageNumberResp_ != global::GetHighestChannelPackageNumberResponse.DefaultInstance) {
+                    result.getHighestChannelPackageNumberResp_ = global::GetHighestChannelPackageNumberResponse.CreateBuilder(result.getHighestChannelPackageNumberResp_).MergeFrom(value).BuildPartial();
                 } else {
                     result.getHighestChannelPackageNumberResp_ = value;
                 }
@@ -308,18 +306,18 @@ namespace BrasaNoLib.Common.Api_Messages
             public bool HasSetChannelPackagesResp {
                 get { return result.hasSetChannelPackagesResp; }
             }
-            public global::BrasaNoLib.Common.Api_Messages.SetChannelPackagesResponse SetChannelPackagesResp {
+            public global::SetChannelPackagesResponse SetChannelPackagesResp {
                 get { return result.SetChannelPackagesResp; }
                 set { SetSetChannelPackagesResp(value); }
             }
-            public Builder SetSetChannelPackagesResp(global::BrasaNoLib.Common.Api_Messages.SetChannelPackagesResponse value) {
+            public Builder SetSetChannelPackagesResp(global::SetChannelPackagesResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 result.hasSetChannelPackagesResp = true;
                 result.setChannelPackagesResp_ = value;
                 return this;
             }
-            public Builder SetSetChannelPackagesResp(global::BrasaNoLib.Common.Api_Messages.SetChannelPackagesResponse.Builder builderForValue) {
+            public Builder SetSetChannelPackagesResp(global::SetChannelPackagesResponse.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
                 PrepareBuilder();
                 result.hasSetChannelPackagesResp = true;
@@ -330,12 +328,12 @@ namespace BrasaNoLib.Common.Api_Messages
             /// The merge builds a fresh message from the current one plus value, so no existing
             /// message object is changed.
             /// </summary>
-            public Builder MergeSetChannelPackagesResp(global::BrasaNoLib.Common.Api_Messages.SetChannelPackagesResponse value) {
+            public Builder MergeSetChannelPackagesResp(global::SetChannelPackagesResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 if (result.hasSetChannelPackagesResp &&
-                    result.setChannelPackagesResp_ != global::BrasaNoLib.Common.Api_Messages.SetChannelPackagesResponse.DefaultInstance) {
-                    result.setChannelPackagesResp_ = global::BrasaNoLib.Common.Api_Messages.SetChannelPackagesResponse.CreateBuilder(result.setChannelPackagesResp_).MergeFrom(value).BuildPartial();
+                    result.setChannelPackagesResp_ != global::SetChannelPackagesResponse.DefaultInstance) {
+                    result.setChannelPackagesResp_ = global::SetChannelPackagesResponse.CreateBuilder(result.setChannelPackagesResp_).MergeFrom(value).BuildPartial();
                 } else {
                     result.setChannelPackagesResp_ = value;
                 }
@@ -355,18 +353,18 @@ namespace BrasaNoLib.Common.Api_Messages
             public bool HasGetServiceAreaOptionsResp {
                 get { return result.hasGetServiceAreaOptionsResp; }
             }
-            public global::BrasaNoLib.Common.Api_Messages.GetServiceAreaOptionsResponse GetServiceAreaOptionsResp {
+            public global::GetServiceAreaOptionsResponse GetServiceAreaOptionsResp {
                 get { return result.GetServiceAreaOptionsResp; }
                 set { SetGetServiceAreaOptionsResp(value); }
             }
-            public Builder SetGetServiceAreaOptionsResp(global::BrasaNoLib.Common.Api_Messages.GetServiceAreaOptionsResponse value) {
+            public Builder SetGetServiceAreaOptionsResp(global::GetServiceAreaOptionsResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 result.hasGetServiceAreaOptionsResp = true;
                 result.getServiceAreaOptionsResp_ = value;
                 return this;
             }
-            public Builder SetGetServiceAreaOptionsResp(global::BrasaNoLib.Common.Api_Messages.GetServiceAreaOptionsResponse.Builder builderForValue) {
+            public Builder SetGetServiceAreaOptionsResp(global::GetServiceAreaOptionsResponse.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
                 PrepareBuilder();
                 result.hasGetServiceAreaOptionsResp = true;
@@ -377,12 +375,12 @@ namespace BrasaNoLib.Common.Api_Messages
             /// When the field is unset or default, value is stored as given; otherwise the stored
             /// value is a merged copy.
             /// </summary>
-            public Builder MergeGetServiceAreaOptionsResp(global::BrasaNoLib.Common.Api_Messages.GetServiceAreaOptionsResponse value) {
+            public Builder MergeGetServiceAreaOptionsResp(global::GetServiceAreaOptionsResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 if (result.hasGetServiceAreaOptionsResp &&
-                    result.getServiceAreaOptionsResp_ != global::BrasaNoLib.Common.Api_Messages.GetServiceAreaOptionsResponse.DefaultInstance) {
-                    result.getServiceAreaOptionsResp_ = global::BrasaNoLib.Common.Api_Messages.GetServiceAreaOptionsResponse.CreateBuilder(result.getServiceAreaOptionsResp_).MergeFrom(value).BuildPartial();
+                    result.getServiceAreaOptionsResp_ != global::GetServiceAreaOptionsResponse.DefaultInstance) {
+                    result.getServiceAreaOptionsResp_ = global::GetServiceAreaOptionsResponse.CreateBuilder(result.getServiceAreaOptionsResp_).MergeFrom(value).BuildPartial();
                 } else {
                     result.getServiceAreaOptionsResp_ = value;
                 }
@@ -402,18 +400,18 @@ namespace BrasaNoLib.Common.Api_Messages
             public bool HasAddServiceAreaOptionsResp {
                 get { return result.hasAddServiceAreaOptionsResp; }
             }
-            public global::BrasaNoLib.Common.Api_Messages.AddServiceAreaOptionsResponse AddServiceAreaOptionsResp {
+            public global::AddServiceAreaOptionsResponse AddServiceAreaOptionsResp {
                 get { return result.AddServiceAreaOptionsResp; }
                 set { SetAddServiceAreaOptionsResp(value); }
             }
-            public Builder SetAddServiceAreaOptionsResp(global::BrasaNoLib.Common.Api_Messages.AddServiceAreaOptionsResponse value) {
+            public Builder SetAddServiceAreaOptionsResp(global::AddServiceAreaOptionsResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 result.hasAddServiceAreaOptionsResp = true;
                 result.addServiceAreaOptionsResp_ = value;
                 return this;
             }
-            public Builder SetAddServiceAreaOptionsResp(global::BrasaNoLib.Common.Api_Messages.AddServiceAreaOptionsResponse.Builder builderForValue) {
+            public Builder SetAddServiceAreaOptionsResp(global::AddServiceAreaOptionsResponse.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
                 PrepareBuilder();
                 result.hasAddServiceAreaOptionsResp = true;
@@ -423,12 +421,12 @@ namespace BrasaNoLib.Common.Api_Messages
             /// <summary>
             /// The merged result is built with BuildPartial, like the other Merge methods.
             /// </summary>
-            public Builder MergeAddServiceAreaOptionsResp(global::BrasaNoLib.Common.Api_Messages.AddServiceAreaOptionsResponse value) {
+            public Builder MergeAddServiceAreaOptionsResp(global::AddServiceAreaOptionsResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 if (result.hasAddServiceAreaOptionsResp &&
-                    result.addServiceAreaOptionsResp_ != global::BrasaNoLib.Common.Api_Messages.AddServiceAreaOptionsResponse.DefaultInstance) {
-                    result.addServiceAreaOptionsResp_ = global::BrasaNoLib.Common.Api_Messages.AddServiceAreaOptionsResponse.CreateBuilder(result.addServiceAreaOptionsResp_).MergeFrom(value).BuildPartial();
+                    result.addServiceAreaOptionsResp_ != global::AddServiceAreaOptionsResponse.DefaultInstance) {
+                    result.addServiceAreaOptionsResp_ = global::AddServiceAreaOptionsResponse.CreateBuilder(result.addServiceAreaOptionsResp_).MergeFrom(value).BuildPartial();
                 } else {
                     result.addServiceAreaOptionsResp_ = value;
                 }
@@ -448,18 +446,18 @@ namespace BrasaNoLib.Common.Api_Messages
             public bool HasDeleteServiceAreaOptionsResp {
                 get { return result.hasDeleteServiceAreaOptionsResp; }
             }
-            public global::BrasaNoLib.Common.Api_Messages.DeleteServiceAreaOptionsResponse DeleteServiceAreaOptionsResp {
+            public global::DeleteServiceAreaOptionsResponse DeleteServiceAreaOptionsResp {
                 get { return result.DeleteServiceAreaOptionsResp; }
                 set { SetDeleteServiceAreaOptionsResp(value); }
             }
-            public Builder SetDeleteServiceAreaOptionsResp(global::BrasaNoLib.Common.Api_Messages.DeleteServiceAreaOptionsResponse value) {
+            public Builder SetDeleteServiceAreaOptionsResp(global::DeleteServiceAreaOptionsResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 result.hasDeleteServiceAreaOptionsResp = true;
                 result.deleteServiceAreaOptionsResp_ = value;
                 return this;
             }
-            public Builder SetDeleteServiceAreaOptionsResp(global::BrasaNoLib.Common.Api_Messages.DeleteServiceAreaOptionsResponse.Builder builderForValue) {
+            public Builder SetDeleteServiceAreaOptionsResp(global::DeleteServiceAreaOptionsResponse.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
                 PrepareBuilder();
                 result.hasDeleteServiceAreaOptionsResp = true;
@@ -470,12 +468,12 @@ namespace BrasaNoLib.Common.Api_Messages
             /// Merging into an absent field just stores value. The flag ends up true in every path
             /// that gets past the null check.
             /// </summary>
-            public Builder MergeDeleteServiceAreaOptionsResp(global::BrasaNoLib.Common.Api_Messages.DeleteServiceAreaOptionsResponse value) {
+            public Builder MergeDeleteServiceAreaOptionsResp(global::DeleteServiceAreaOptionsResponse value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
                 PrepareBuilder();
                 if (result.hasDeleteServiceAreaOptionsResp &&
-                    result.deleteServiceAreaOptionsResp_ != global::BrasaNoLib.Common.Api_Messages.DeleteServiceAreaOptionsResponse.DefaultInstance) {
-                    result.deleteServiceAreaOptionsResp_ = global::BrasaNoLib.Common.Api_Messages.DeleteServiceAreaOptionsResponse.CreateBuilder(result.deleteServiceAreaOptionsResp_).MergeFrom(value).BuildPartial();
+                    result.deleteServiceAreaOptionsResp_ != global::DeleteServiceAreaOptionsResponse.DefaultInstance) {
+                    result.deleteServiceAreaOptionsResp_ = global::DeleteServiceAreaOptionsResponse.CreateBuilder(result.deleteServiceAreaOptionsResp_).MergeFrom(value).BuildPartial();
                 } else {
                     result.deleteServiceAreaOptionsResp_ = value;
                 }
@@ -490,4 +488,4 @@ namespace BrasaNoLib.Common.Api_Messages
             }
         }
     }
-}
+

@@ -1,23 +1,22 @@
 using pb = global::IS.Protobuf;
 
-namespace BrasaNo.Source.Protobuf.Cloud {
   public sealed partial class IPTVBaseRequestAPI : pb::GeneratedMessage<IPTVBaseRequestAPI, IPTVBaseRequestAPI.Builder> {
     public sealed partial class Builder : pb::GeneratedBuilder<IPTVBaseRequestAPI, IPTVBaseRequestAPI.Builder> {
       /// <summary>
       /// Combines value with the request already held instead of replacing it. A null value throws
       /// before PrepareBuilder runs, so the builder is left unchanged.
       /// </summary>
-      public Builder MergeGetAllServiceAreaServedCountiesReq(global::BrasaNo.Source.Protobuf.Cloud.GetAllServiceAreaServedCounties value) {
+      public Builder MergeGetAllServiceAreaServedCountiesReq(global::GetAllServiceAreaServedCounties value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // The incoming fields are combined only when a value is already present and it is not the
         // shared DefaultInstance. Otherwise there is nothing to combine with, and the incoming
         // message is adopted as it is.
-        if (((result.hasGetAllServiceAreaServedCountiesReq && (result.getAllServiceAreaServedCountiesReq_ != global::BrasaNo.Source.Protobuf.Cloud.GetAllServiceAreaServedCounties.DefaultInstance)) && (result.getAllServiceAreaServedCountiesReq_ != global::BrasaNo.Source.Protobuf.Cloud.GetAllServiceAreaServedCounties.DefaultInstance))) {
+        if (((result.hasGetAllServiceAreaServedCountiesReq && (result.getAllServiceAreaServedCountiesReq_ != global::GetAllServiceAreaServedCounties.DefaultInstance)) && (result.getAllServiceAreaServedCountiesReq_ != global::GetAllServiceAreaServedCounties.DefaultInstance))) {
           // BuildPartial does not insist that required fields be set, so the merged request may
           // still be incomplete. The old stored message is not edited. The field is pointed at the
           // newly built combination.
-          result.getAllServiceAreaServedCountiesReq_ = global::BrasaNo.Source.Protobuf.Cloud.GetAllServiceAreaServedCounties.CreateBuilder(result.getAllServiceAreaServedCountiesReq_).MergeFrom(value).BuildPartial();
+          result.getAllServiceAreaServedCountiesReq_ = global::GetAllServiceAreaServedCounties.CreateBuilder(result.getAllServiceAreaServedCountiesReq_).MergeFrom(value).BuildPartial();
         } else {
           // Stores the caller's instance itself, not a copy, so this field then refers to the same
           // object the caller holds.
@@ -49,13 +48,13 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       public bool HasSetServiceAreaServedCountyReq {
          get { return result.hasSetServiceAreaServedCountyReq; }
       }
-      public global::BrasaNo.Source.Protobuf.Cloud.SetServiceAreaServedCounty SetServiceAreaServedCountyReq {
+      public global::SetServiceAreaServedCounty SetServiceAreaServedCountyReq {
         get { return result.SetServiceAreaServedCountyReq; }
         // Assignment goes through SetSetServiceAreaServedCountyReq, so assigning null throws
         // rather than clearing the field. Call ClearSetServiceAreaServedCountyReq to remove it.
         set { SetSetServiceAreaServedCountyReq(value); }
       }
-      public Builder SetSetServiceAreaServedCountyReq(global::BrasaNo.Source.Protobuf.Cloud.SetServiceAreaServedCounty value) {
+      public Builder SetSetServiceAreaServedCountyReq(global::SetServiceAreaServedCounty value) {
         // The null check comes before PrepareBuilder, so a rejected argument leaves the builder
         // exactly as it was.
         pb::ThrowHelper.ThrowIfNull(value, "value");
@@ -72,7 +71,7 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       /// The request is taken from builderForValue.Build() at this call. The builder itself is not
       /// kept, so later edits to it do not reach this field.
       /// </summary>
-      public Builder SetSetServiceAreaServedCountyReq(global::BrasaNo.Source.Protobuf.Cloud.SetServiceAreaServedCounty.Builder builderForValue) {
+      public Builder SetSetServiceAreaServedCountyReq(global::SetServiceAreaServedCounty.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         // Presence is recorded here, before Build runs on the next line. Should Build throw, the
@@ -83,13 +82,13 @@ namespace BrasaNo.Source.Protobuf.Cloud {
         result.setServiceAreaServedCountyReq_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeSetServiceAreaServedCountyReq(global::BrasaNo.Source.Protobuf.Cloud.SetServiceAreaServedCounty value) {
+      public Builder MergeSetServiceAreaServedCountyReq(global::SetServiceAreaServedCounty value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // Both branches end with presence true. The only difference is whether fields already held
         // survive alongside those of value.
-        if (((result.hasSetServiceAreaServedCountyReq && (result.setServiceAreaServedCountyReq_ != global::BrasaNo.Source.Protobuf.Cloud.SetServiceAreaServedCounty.DefaultInstance)) && (result.setServiceAreaServedCountyReq_ != global::BrasaNo.Source.Protobuf.Cloud.SetServiceAreaServedCounty.DefaultInstance))) {
-          result.setServiceAreaServedCountyReq_ = global::BrasaNo.Source.Protobuf.Cloud.SetServiceAreaServedCounty.CreateBuilder(result.setServiceAreaServedCountyReq_).MergeFrom(value).BuildPartial();
+        if (((result.hasSetServiceAreaServedCountyReq && (result.setServiceAreaServedCountyReq_ != global::SetServiceAreaServedCounty.DefaultInstance)) && (result.setServiceAreaServedCountyReq_ != global::SetServiceAreaServedCounty.DefaultInstance))) {
+          result.setServiceAreaServedCountyReq_ = global::SetServiceAreaServedCounty.CreateBuilder(result.setServiceAreaServedCountyReq_).MergeFrom(value).BuildPartial();
         } else {
           result.setServiceAreaServedCountyReq_ = value;
         }
@@ -114,7 +113,7 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       public bool HasDeleteServiceAreaServedCountyReq {
          get { return result.hasDeleteServiceAreaServedCountyReq; }
       }
-      public global::BrasaNo.Source.Protobuf.Cloud.DeleteServiceAreaServedCounty DeleteServiceAreaServedCountyReq {
+      public global::DeleteServiceAreaServedCounty DeleteServiceAreaServedCountyReq {
         get { return result.DeleteServiceAreaServedCountyReq; }
         set { SetDeleteServiceAreaServedCountyReq(value); }
       }
@@ -122,14 +121,14 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       /// A null argument throws through ThrowHelper before anything is written, so the previous
       /// delete request stays in place.
       /// </summary>
-      public Builder SetDeleteServiceAreaServedCountyReq(global::BrasaNo.Source.Protobuf.Cloud.DeleteServiceAreaServedCounty value) {
+      public Builder SetDeleteServiceAreaServedCountyReq(global::DeleteServiceAreaServedCounty value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDeleteServiceAreaServedCountyReq = true;
         result.deleteServiceAreaServedCountyReq_ = value;
         return this;
       }
-      public Builder SetDeleteServiceAreaServedCountyReq(global::BrasaNo.Source.Protobuf.Cloud.DeleteServiceAreaServedCounty.Builder builderForValue) {
+      public Builder SetDeleteServiceAreaServedCountyReq(global::DeleteServiceAreaServedCounty.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDeleteServiceAreaServedCountyReq = true;
@@ -141,11 +140,11 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       /// populated one builds a new message from both, with fields in value layered over those
       /// already held.
       /// </summary>
-      public Builder MergeDeleteServiceAreaServedCountyReq(global::BrasaNo.Source.Protobuf.Cloud.DeleteServiceAreaServedCounty value) {
+      public Builder MergeDeleteServiceAreaServedCountyReq(global::DeleteServiceAreaServedCounty value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
-        if (((result.hasDeleteServiceAreaServedCountyReq && (result.deleteServiceAreaServedCountyReq_ != global::BrasaNo.Source.Protobuf.Cloud.DeleteServiceAreaServedCounty.DefaultInstance)) && (result.deleteServiceAreaServedCountyReq_ != global::BrasaNo.Source.Protobuf.Cloud.DeleteServiceAreaServedCounty.DefaultInstance))) {
-          result.deleteServiceAreaServedCountyReq_ = global::BrasaNo.Source.Protobuf.Cloud.DeleteServiceAreaServedCounty.CreateBuilder(result.deleteServiceAreaServedCountyReq_).MergeFrom(value).BuildPartial();
+        if (((result.hasDeleteServiceAreaServedCountyReq && (result.deleteServiceAreaServedCountyReq_ != global::DeleteServiceAreaServedCounty.DefaultInstance)) && (result.deleteServiceAreaServedCountyReq_ != global::DeleteServiceAreaServedCounty.DefaultInstance))) {
+          result.deleteServiceAreaServedCountyReq_ = global::DeleteServiceAreaServedCounty.CreateBuilder(result.deleteServiceAreaServedCountyReq_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteServiceAreaServedCountyReq_ = value;
         }
@@ -170,20 +169,20 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       public bool HasGetAllWeatherStationsReq {
          get { return result.hasGetAllWeatherStationsReq; }
       }
-      public global::BrasaNo.Source.Protobuf.Cloud.GetAllWeatherStations GetAllWeatherStationsReq {
+      public global::GetAllWeatherStations GetAllWeatherStationsReq {
         get { return result.GetAllWeatherStationsReq; }
         // Assigning through this property cannot clear the field. Null throws in
         // SetGetAllWeatherStationsReq.
         set { SetGetAllWeatherStationsReq(value); }
       }
-      public Builder SetGetAllWeatherStationsReq(global::BrasaNo.Source.Protobuf.Cloud.GetAllWeatherStations value) {
+      public Builder SetGetAllWeatherStationsReq(global::GetAllWeatherStations value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetAllWeatherStationsReq = true;
         result.getAllWeatherStationsReq_ = value;
         return this;
       }
-      public Builder SetGetAllWeatherStationsReq(global::BrasaNo.Source.Protobuf.Cloud.GetAllWeatherStations.Builder builderForValue) {
+      public Builder SetGetAllWeatherStationsReq(global::GetAllWeatherStations.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetAllWeatherStationsReq = true;
@@ -195,11 +194,11 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       /// than modified in place. Callers still holding the old instance keep seeing the old
       /// contents.
       /// </summary>
-      public Builder MergeGetAllWeatherStationsReq(global::BrasaNo.Source.Protobuf.Cloud.GetAllWeatherStations value) {
+      public Builder MergeGetAllWeatherStationsReq(global::GetAllWeatherStations value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
-        if (((result.hasGetAllWeatherStationsReq && (result.getAllWeatherStationsReq_ != global::BrasaNo.Source.Protobuf.Cloud.GetAllWeatherStations.DefaultInstance)) && (result.getAllWeatherStationsReq_ != global::BrasaNo.Source.Protobuf.Cloud.GetAllWeatherStations.DefaultInstance))) {
-          result.getAllWeatherStationsReq_ = global::BrasaNo.Source.Protobuf.Cloud.GetAllWeatherStations.CreateBuilder(result.getAllWeatherStationsReq_).MergeFrom(value).BuildPartial();
+        if (((result.hasGetAllWeatherStationsReq && (result.getAllWeatherStationsReq_ != global::GetAllWeatherStations.DefaultInstance)) && (result.getAllWeatherStationsReq_ != global::GetAllWeatherStations.DefaultInstance))) {
+          result.getAllWeatherStationsReq_ = global::GetAllWeatherStations.CreateBuilder(result.getAllWeatherStationsReq_).MergeFrom(value).BuildPartial();
         } else {
           result.getAllWeatherStationsReq_ = value;
         }
@@ -220,21 +219,21 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       public bool HasSetWeatherStationReq {
          get { return result.hasSetWeatherStationReq; }
       }
-      public global::BrasaNo.Source.Protobuf.Cloud.SetWeatherStation SetWeatherStationReq {
+      public global::SetWeatherStation SetWeatherStationReq {
         get { return result.SetWeatherStationReq; }
         set { SetSetWeatherStationReq(value); }
       }
       /// <summary>
       /// The instance passed in is stored directly. The field and the caller then share one object.
       /// </summary>
-      public Builder SetSetWeatherStationReq(global::BrasaNo.Source.Protobuf.Cloud.SetWeatherStation value) {
+      public Builder SetSetWeatherStationReq(global::SetWeatherStation value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasSetWeatherStationReq = true;
         result.setWeatherStationReq_ = value;
         return this;
       }
-      public Builder SetSetWeatherStationReq(global::BrasaNo.Source.Protobuf.Cloud.SetWeatherStation.Builder builderForValue) {
+      public Builder SetSetWeatherStationReq(global::SetWeatherStation.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasSetWeatherStationReq = true;
@@ -243,13 +242,13 @@ namespace BrasaNo.Source.Protobuf.Cloud {
         result.setWeatherStationReq_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeSetWeatherStationReq(global::BrasaNo.Source.Protobuf.Cloud.SetWeatherStation value) {
+      public Builder MergeSetWeatherStationReq(global::SetWeatherStation value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // When the current value is the shared DefaultInstance, the combine step is skipped. In
         // that case value is stored directly.
-        if (((result.hasSetWeatherStationReq && (result.setWeatherStationReq_ != global::BrasaNo.Source.Protobuf.Cloud.SetWeatherStation.DefaultInstance)) && (result.setWeatherStationReq_ != global::BrasaNo.Source.Protobuf.Cloud.SetWeatherStation.DefaultInstance))) {
-          result.setWeatherStationReq_ = global::BrasaNo.Source.Protobuf.Cloud.SetWeatherStation.CreateBuilder(result.setWeatherStationReq_).MergeFrom(value).BuildPartial();
+        if (((result.hasSetWeatherStationReq && (result.setWeatherStationReq_ != global::SetWeatherStation.DefaultInstance)) && (result.setWeatherStationReq_ != global::SetWeatherStation.DefaultInstance))) {
+          result.setWeatherStationReq_ = global::SetWeatherStation.CreateBuilder(result.setWeatherStationReq_).MergeFrom(value).BuildPartial();
         } else {
           result.setWeatherStationReq_ = value;
         }
@@ -274,18 +273,18 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       public bool HasDeleteWeatherStationReq {
          get { return result.hasDeleteWeatherStationReq; }
       }
-      public global::BrasaNo.Source.Protobuf.Cloud.DeleteWeatherStation DeleteWeatherStationReq {
+      public global::DeleteWeatherStation DeleteWeatherStationReq {
         get { return result.DeleteWeatherStationReq; }
         set { SetDeleteWeatherStationReq(value); }
       }
-      public Builder SetDeleteWeatherStationReq(global::BrasaNo.Source.Protobuf.Cloud.DeleteWeatherStation value) {
+      public Builder SetDeleteWeatherStationReq(global::DeleteWeatherStation value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDeleteWeatherStationReq = true;
         result.deleteWeatherStationReq_ = value;
         return this;
       }
-      public Builder SetDeleteWeatherStationReq(global::BrasaNo.Source.Protobuf.Cloud.DeleteWeatherStation.Builder builderForValue) {
+      public Builder SetDeleteWeatherStationReq(global::DeleteWeatherStation.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDeleteWeatherStationReq = true;
@@ -296,11 +295,11 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       /// Each call returns this, so calls can be chained. The argument is checked for null before
       /// any state changes.
       /// </summary>
-      public Builder MergeDeleteWeatherStationReq(global::BrasaNo.Source.Protobuf.Cloud.DeleteWeatherStation value) {
+      public Builder MergeDeleteWeatherStationReq(global::DeleteWeatherStation value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
-        if (((result.hasDeleteWeatherStationReq && (result.deleteWeatherStationReq_ != global::BrasaNo.Source.Protobuf.Cloud.DeleteWeatherStation.DefaultInstance)) && (result.deleteWeatherStationReq_ != global::BrasaNo.Source.Protobuf.Cloud.DeleteWeatherStation.DefaultInstance))) {
-          result.deleteWeatherStationReq_ = global::BrasaNo.Source.Protobuf.Cloud.DeleteWeatherStation.CreateBuilder(result.deleteWeatherStationReq_).MergeFrom(value).BuildPartial();
+        if (((result.hasDeleteWeatherStationReq && (result.deleteWeatherStationReq_ != global::DeleteWeatherStation.DefaultInstance)) && (result.deleteWeatherStationReq_ != global::DeleteWeatherStation.DefaultInstance))) {
+          result.deleteWeatherStationReq_ = global::DeleteWeatherStation.CreateBuilder(result.deleteWeatherStationReq_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteWeatherStationReq_ = value;
         }
@@ -321,18 +320,18 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       public bool HasGetAllServiceAreaBandwidthProfilesReq {
          get { return result.hasGetAllServiceAreaBandwidthProfilesReq; }
       }
-      public global::BrasaNo.Source.Protobuf.Cloud.GetAllServiceAreaBandwidthProfiles GetAllServiceAreaBandwidthProfilesReq {
+      public global::GetAllServiceAreaBandwidthProfiles GetAllServiceAreaBandwidthProfilesReq {
         get { return result.GetAllServiceAreaBandwidthProfilesReq; }
         set { SetGetAllServiceAreaBandwidthProfilesReq(value); }
       }
-      public Builder SetGetAllServiceAreaBandwidthProfilesReq(global::BrasaNo.Source.Protobuf.Cloud.GetAllServiceAreaBandwidthProfiles value) {
+      public Builder SetGetAllServiceAreaBandwidthProfilesReq(global::GetAllServiceAreaBandwidthProfiles value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetAllServiceAreaBandwidthProfilesReq = true;
         result.getAllServiceAreaBandwidthProfilesReq_ = value;
         return this;
       }
-      public Builder SetGetAllServiceAreaBandwidthProfilesReq(global::BrasaNo.Source.Protobuf.Cloud.GetAllServiceAreaBandwidthProfiles.Builder builderForValue) {
+      public Builder SetGetAllServiceAreaBandwidthProfilesReq(global::GetAllServiceAreaBandwidthProfiles.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetAllServiceAreaBandwidthProfilesReq = true;
@@ -343,11 +342,11 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       /// In the combine branch, the nested CreateBuilder starts from the stored message and
       /// MergeFrom layers value on top of it.
       /// </summary>
-      public Builder MergeGetAllServiceAreaBandwidthProfilesReq(global::BrasaNo.Source.Protobuf.Cloud.GetAllServiceAreaBandwidthProfiles value) {
+      public Builder MergeGetAllServiceAreaBandwidthProfilesReq(global::GetAllServiceAreaBandwidthProfiles value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
-        if (((result.hasGetAllServiceAreaBandwidthProfilesReq && (result.getAllServiceAreaBandwidthProfilesReq_ != global::BrasaNo.Source.Protobuf.Cloud.GetAllServiceAreaBandwidthProfiles.DefaultInstance)) && (result.getAllServiceAreaBandwidthProfilesReq_ != global::BrasaNo.Source.Protobuf.Cloud.GetAllServiceAreaBandwidthProfiles.DefaultInstance))) {
-          result.getAllServiceAreaBandwidthProfilesReq_ = global::BrasaNo.Source.Protobuf.Cloud.GetAllServiceAreaBandwidthProfiles.CreateBuilder(result.getAllServiceAreaBandwidthProfilesReq_).MergeFrom(value).BuildPartial();
+        if (((result.hasGetAllServiceAreaBandwidthProfilesReq && (result.getAllServiceAreaBandwidthProfilesReq_ != global::GetAllServiceAreaBandwidthProfiles.DefaultInstance)) && (result.getAllServiceAreaBandwidthProfilesReq_ != global::GetAllServiceAreaBandwidthProfiles.DefaultInstance))) {
+          result.getAllServiceAreaBandwidthProfilesReq_ = global::GetAllServiceAreaBandwidthProfiles.CreateBuilder(result.getAllServiceAreaBandwidthProfilesReq_).MergeFrom(value).BuildPartial();
         } else {
           result.getAllServiceAreaBandwidthProfilesReq_ = value;
         }
@@ -368,11 +367,11 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       public bool HasSetServiceAreaBandwidthProfileReq {
          get { return result.hasSetServiceAreaBandwidthProfileReq; }
       }
-      public global::BrasaNo.Source.Protobuf.Cloud.SetServiceAreaBandwidthProfile SetServiceAreaBandwidthProfileReq {
+      public global::SetServiceAreaBandwidthProfile SetServiceAreaBandwidthProfileReq {
         get { return result.SetServiceAreaBandwidthProfileReq; }
         set { SetSetServiceAreaBandwidthProfileReq(value); }
       }
-      public Builder SetSetServiceAreaBandwidthProfileReq(global::BrasaNo.Source.Protobuf.Cloud.SetServiceAreaBandwidthProfile value) {
+      public Builder SetSetServiceAreaBandwidthProfileReq(global::SetServiceAreaBandwidthProfile value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasSetServiceAreaBandwidthProfileReq = true;
@@ -383,18 +382,18 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       /// The builder overload converts builderForValue with Build once. Only the message produced
       /// at this moment is kept.
       /// </summary>
-      public Builder SetSetServiceAreaBandwidthProfileReq(global::BrasaNo.Source.Protobuf.Cloud.SetServiceAreaBandwidthProfile.Builder builderForValue) {
+      public Builder SetSetServiceAreaBandwidthProfileReq(global::SetServiceAreaBandwidthProfile.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasSetServiceAreaBandwidthProfileReq = true;
         result.setServiceAreaBandwidthProfileReq_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeSetServiceAreaBandwidthProfileReq(global::BrasaNo.Source.Protobuf.Cloud.SetServiceAreaBandwidthProfile value) {
+      public Builder MergeSetServiceAreaBandwidthProfileReq(global::SetServiceAreaBandwidthProfile value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
-        if (((result.hasSetServiceAreaBandwidthProfileReq && (result.setServiceAreaBandwidthProfileReq_ != global::BrasaNo.Source.Protobuf.Cloud.SetServiceAreaBandwidthProfile.DefaultInstance)) && (result.setServiceAreaBandwidthProfileReq_ != global::BrasaNo.Source.Protobuf.Cloud.SetServiceAreaBandwidthProfile.DefaultInstance))) {
-          result.setServiceAreaBandwidthProfileReq_ = global::BrasaNo.Source.Protobuf.Cloud.SetServiceAreaBandwidthProfile.CreateBuilder(result.setServiceAreaBandwidthProfileReq_).MergeFrom(value).BuildPartial();
+        if (((result.hasSetServiceAreaBandwidthProfileReq && (result.setServiceAreaBandwidthProfileReq_ != global::SetServiceAreaBandwidthProfile.DefaultInstance)) && (result.setServiceAreaBandwidthProfileReq_ != global::SetServiceAreaBandwidthProfile.DefaultInstance))) {
+          result.setServiceAreaBandwidthProfileReq_ = global::SetServiceAreaBandwidthProfile.CreateBuilder(result.setServiceAreaBandwidthProfileReq_).MergeFrom(value).BuildPartial();
         } else {
           result.setServiceAreaBandwidthProfileReq_ = value;
         }
@@ -415,18 +414,18 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       public bool HasDeleteServiceAreaBandwidthProfileReq {
          get { return result.hasDeleteServiceAreaBandwidthProfileReq; }
       }
-      public global::BrasaNo.Source.Protobuf.Cloud.DeleteServiceAreaBandwidthProfile DeleteServiceAreaBandwidthProfileReq {
+      public global::DeleteServiceAreaBandwidthProfile DeleteServiceAreaBandwidthProfileReq {
         get { return result.DeleteServiceAreaBandwidthProfileReq; }
         set { SetDeleteServiceAreaBandwidthProfileReq(value); }
       }
-      public Builder SetDeleteServiceAreaBandwidthProfileReq(global::BrasaNo.Source.Protobuf.Cloud.DeleteServiceAreaBandwidthProfile value) {
+      public Builder SetDeleteServiceAreaBandwidthProfileReq(global::DeleteServiceAreaBandwidthProfile value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDeleteServiceAreaBandwidthProfileReq = true;
         result.deleteServiceAreaBandwidthProfileReq_ = value;
         return this;
       }
-      public Builder SetDeleteServiceAreaBandwidthProfileReq(global::BrasaNo.Source.Protobuf.Cloud.DeleteServiceAreaBandwidthProfile.Builder builderForValue) {
+      public Builder SetDeleteServiceAreaBandwidthProfileReq(global::DeleteServiceAreaBandwidthProfile.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDeleteServiceAreaBandwidthProfileReq = true;
@@ -437,11 +436,11 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       /// When nothing is present yet, merging behaves like Set, except that Set's builder overload
       /// uses Build while this path never builds.
       /// </summary>
-      public Builder MergeDeleteServiceAreaBandwidthProfileReq(global::BrasaNo.Source.Protobuf.Cloud.DeleteServiceAreaBandwidthProfile value) {
+      public Builder MergeDeleteServiceAreaBandwidthProfileReq(global::DeleteServiceAreaBandwidthProfile value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
-        if (((result.hasDeleteServiceAreaBandwidthProfileReq && (result.deleteServiceAreaBandwidthProfileReq_ != global::BrasaNo.Source.Protobuf.Cloud.DeleteServiceAreaBandwidthProfile.DefaultInstance)) && (result.deleteServiceAreaBandwidthProfileReq_ != global::BrasaNo.Source.Protobuf.Cloud.DeleteServiceAreaBandwidthProfile.DefaultInstance))) {
-          result.deleteServiceAreaBandwidthProfileReq_ = global::BrasaNo.Source.Protobuf.Cloud.DeleteServiceAreaBandwidthProfile.CreateBuilder(result.deleteServiceAreaBandwidthProfileReq_).MergeFrom(value).BuildPartial();
+        if (((result.hasDeleteServiceAreaBandwidthProfileReq && (result.deleteServiceAreaBandwidthProfileReq_ != global::DeleteServiceAreaBandwidthProfile.DefaultInstance)) && (result.deleteServiceAreaBandwidthProfileReq_ != global::DeleteServiceAreaBandwidthProfile.DefaultInstance))) {
+          result.deleteServiceAreaBandwidthProfileReq_ = global::DeleteServiceAreaBandwidthProfile.CreateBuilder(result.deleteServiceAreaBandwidthProfileReq_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteServiceAreaBandwidthProfileReq_ = value;
         }
@@ -462,31 +461,31 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       public bool HasGetAllRestartTVEdgesReq {
          get { return result.hasGetAllRestartTVEdgesReq; }
       }
-      public global::BrasaNo.Source.Protobuf.Cloud.GetAllRestartTVEdges GetAllRestartTVEdgesReq {
+      public global::GetAllRestartTVEdges GetAllRestartTVEdgesReq {
         get { return result.GetAllRestartTVEdgesReq; }
         set { SetGetAllRestartTVEdgesReq(value); }
       }
-      public Builder SetGetAllRestartTVEdgesReq(global::BrasaNo.Source.Protobuf.Cloud.GetAllRestartTVEdges value) {
+      public Builder SetGetAllRestartTVEdgesReq(global::GetAllRestartTVEdges value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetAllRestartTVEdgesReq = true;
         result.getAllRestartTVEdgesReq_ = value;
         return this;
       }
-      public Builder SetGetAllRestartTVEdgesReq(global::BrasaNo.Source.Protobuf.Cloud.GetAllRestartTVEdges.Builder builderForValue) {
+      public Builder SetGetAllRestartTVEdgesReq(global::GetAllRestartTVEdges.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetAllRestartTVEdgesReq = true;
         result.getAllRestartTVEdgesReq_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeGetAllRestartTVEdgesReq(global::BrasaNo.Source.Protobuf.Cloud.GetAllRestartTVEdges value) {
+      public Builder MergeGetAllRestartTVEdgesReq(global::GetAllRestartTVEdges value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // The condition needs both presence and a non-default stored value before combining. A
         // field holding DefaultInstance is treated the same as an absent one.
-        if (((result.hasGetAllRestartTVEdgesReq && (result.getAllRestartTVEdgesReq_ != global::BrasaNo.Source.Protobuf.Cloud.GetAllRestartTVEdges.DefaultInstance)) && (result.getAllRestartTVEdgesReq_ != global::BrasaNo.Source.Protobuf.Cloud.GetAllRestartTVEdges.DefaultInstance))) {
-          result.getAllRestartTVEdgesReq_ = global::BrasaNo.Source.Protobuf.Cloud.GetAllRestartTVEdges.CreateBuilder(result.getAllRestartTVEdgesReq_).MergeFrom(value).BuildPartial();
+        if (((result.hasGetAllRestartTVEdgesReq && (result.getAllRestartTVEdgesReq_ != global::GetAllRestartTVEdges.DefaultInstance)) && (result.getAllRestartTVEdgesReq_ != global::GetAllRestartTVEdges.DefaultInstance))) {
+          result.getAllRestartTVEdgesReq_ = global::GetAllRestartTVEdges.CreateBuilder(result.getAllRestartTVEdgesReq_).MergeFrom(value).BuildPartial();
         } else {
           result.getAllRestartTVEdgesReq_ = value;
         }
@@ -507,34 +506,34 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       public bool HasSetRestartTVEdgeReq {
          get { return result.hasSetRestartTVEdgeReq; }
       }
-      public global::BrasaNo.Source.Protobuf.Cloud.SetRestartTVEdge SetRestartTVEdgeReq {
+      public global::SetRestartTVEdge SetRestartTVEdgeReq {
         get { return result.SetRestartTVEdgeReq; }
         set { SetSetRestartTVEdgeReq(value); }
       }
       /// <summary>
       /// Set discards whatever was stored before, even a value that was built up by earlier merges.
       /// </summary>
-      public Builder SetSetRestartTVEdgeReq(global::BrasaNo.Source.Protobuf.Cloud.SetRestartTVEdge value) {
+      public Builder SetSetRestartTVEdgeReq(global::SetRestartTVEdge value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasSetRestartTVEdgeReq = true;
         result.setRestartTVEdgeReq_ = value;
         return this;
       }
-      public Builder SetSetRestartTVEdgeReq(global::BrasaNo.Source.Protobuf.Cloud.SetRestartTVEdge.Builder builderForValue) {
+      public Builder SetSetRestartTVEdgeReq(global::SetRestartTVEdge.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasSetRestartTVEdgeReq = true;
         result.setRestartTVEdgeReq_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeSetRestartTVEdgeReq(global::BrasaNo.Source.Protobuf.Cloud.SetRestartTVEdge value) {
+      public Builder MergeSetRestartTVEdgeReq(global::SetRestartTVEdge value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         // After the merge, the stored reference differs from both the old value and value. Compare
         // contents rather than references if that matters.
-        if (((result.hasSetRestartTVEdgeReq && (result.setRestartTVEdgeReq_ != global::BrasaNo.Source.Protobuf.Cloud.SetRestartTVEdge.DefaultInstance)) && (result.setRestartTVEdgeReq_ != global::BrasaNo.Source.Protobuf.Cloud.SetRestartTVEdge.DefaultInstance))) {
-          result.setRestartTVEdgeReq_ = global::BrasaNo.Source.Protobuf.Cloud.SetRestartTVEdge.CreateBuilder(result.setRestartTVEdgeReq_).MergeFrom(value).BuildPartial();
+        if (((result.hasSetRestartTVEdgeReq && (result.setRestartTVEdgeReq_ != global::SetRestartTVEdge.DefaultInstance)) && (result.setRestartTVEdgeReq_ != global::SetRestartTVEdge.DefaultInstance))) {
+          result.setRestartTVEdgeReq_ = global::SetRestartTVEdge.CreateBuilder(result.setRestartTVEdgeReq_).MergeFrom(value).BuildPartial();
         } else {
           result.setRestartTVEdgeReq_ = value;
         }
@@ -555,29 +554,29 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       public bool HasDeleteRestartTVEdgeReq {
          get { return result.hasDeleteRestartTVEdgeReq; }
       }
-      public global::BrasaNo.Source.Protobuf.Cloud.DeleteRestartTVEdge DeleteRestartTVEdgeReq {
+      public global::DeleteRestartTVEdge DeleteRestartTVEdgeReq {
         get { return result.DeleteRestartTVEdgeReq; }
         set { SetDeleteRestartTVEdgeReq(value); }
       }
-      public Builder SetDeleteRestartTVEdgeReq(global::BrasaNo.Source.Protobuf.Cloud.DeleteRestartTVEdge value) {
+      public Builder SetDeleteRestartTVEdgeReq(global::DeleteRestartTVEdge value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasDeleteRestartTVEdgeReq = true;
         result.deleteRestartTVEdgeReq_ = value;
         return this;
       }
-      public Builder SetDeleteRestartTVEdgeReq(global::BrasaNo.Source.Protobuf.Cloud.DeleteRestartTVEdge.Builder builderForValue) {
+      public Builder SetDeleteRestartTVEdgeReq(global::DeleteRestartTVEdge.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasDeleteRestartTVEdgeReq = true;
         result.deleteRestartTVEdgeReq_ = builderForValue.Build();
         return this;
       }
-      public Builder MergeDeleteRestartTVEdgeReq(global::BrasaNo.Source.Protobuf.Cloud.DeleteRestartTVEdge value) {
+      public Builder MergeDeleteRestartTVEdgeReq(global::DeleteRestartTVEdge value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
-        if (((result.hasDeleteRestartTVEdgeReq && (result.deleteRestartTVEdgeReq_ != global::BrasaNo.Source.Protobuf.Cloud.DeleteRestartTVEdge.DefaultInstance)) && (result.deleteRestartTVEdgeReq_ != global::BrasaNo.Source.Protobuf.Cloud.DeleteRestartTVEdge.DefaultInstance))) {
-          result.deleteRestartTVEdgeReq_ = global::BrasaNo.Source.Protobuf.Cloud.DeleteRestartTVEdge.CreateBuilder(result.deleteRestartTVEdgeReq_).MergeFrom(value).BuildPartial();
+        if (((result.hasDeleteRestartTVEdgeReq && (result.deleteRestartTVEdgeReq_ != global::DeleteRestartTVEdge.DefaultInstance)) && (result.deleteRestartTVEdgeReq_ != global::DeleteRestartTVEdge.DefaultInstance))) {
+          result.deleteRestartTVEdgeReq_ = global::DeleteRestartTVEdge.CreateBuilder(result.deleteRestartTVEdgeReq_).MergeFrom(value).BuildPartial();
         } else {
           result.deleteRestartTVEdgeReq_ = value;
         }
@@ -601,13 +600,13 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       public bool HasGetAllCustomIniSettingsReq {
          get { return result.hasGetAllCustomIniSettingsReq; }
       }
-      public global::BrasaNo.Source.Protobuf.Cloud.GetAllCustomIniSettings GetAllCustomIniSettingsReq {
+      public global::GetAllCustomIniSettings GetAllCustomIniSettingsReq {
         get { return result.GetAllCustomIniSettingsReq; }
         // Assigning null here throws from SetGetAllCustomIniSettingsReq rather than clearing the
         // request.
         set { SetGetAllCustomIniSettingsReq(value); }
       }
-      public Builder SetGetAllCustomIniSettingsReq(global::BrasaNo.Source.Protobuf.Cloud.GetAllCustomIniSettings value) {
+      public Builder SetGetAllCustomIniSettingsReq(global::GetAllCustomIniSettings value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.hasGetAllCustomIniSettingsReq = true;
@@ -618,7 +617,7 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       /// Presence is recorded before builderForValue.Build() runs. Should Build throw, the flag
       /// stays true with the earlier value still stored.
       /// </summary>
-      public Builder SetGetAllCustomIniSettingsReq(global::BrasaNo.Source.Protobuf.Cloud.GetAllCustomIniSettings.Builder builderForValue) {
+      public Builder SetGetAllCustomIniSettingsReq(global::GetAllCustomIniSettings.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.hasGetAllCustomIniSettingsReq = true;
@@ -627,4 +626,4 @@ namespace BrasaNo.Source.Protobuf.Cloud {
       }
     }
   }
-}
+

@@ -1,8 +1,5 @@
-using Norledor.Mobile.Common.Models.Pagination;
 using IS.Protobuf;
 
-namespace Norledor.Mobile.Common.Generated_Files
-{
 	    public sealed partial class IPTVBaseResponseAPI : GeneratedMessage<IPTVBaseResponseAPI, IPTVBaseResponseAPI.Builder> {
 
 			public sealed partial class Builder : GeneratedBuilder<IPTVBaseResponseAPI, Builder> {
@@ -12,7 +9,7 @@ namespace Norledor.Mobile.Common.Generated_Files
 	      /// mutator for this type should keep that order.
 	      /// </summary>
 	      private IPTVBaseResponseAPI result;
-	      public Builder SetGetAllRestartTVServerSubnetsResp(global::Norledor.Mobile.Common.Generated_Files.GetAllRestartTVServerSubnetsResponse value) {
+	      public Builder SetGetAllRestartTVServerSubnetsResp(global::GetAllRestartTVServerSubnetsResponse value) {
 	        // The null check runs before PrepareBuilder. A rejected argument therefore leaves
 	        // result and its flags as they were.
 	        ThrowHelper.ThrowIfNull(value, "value");
@@ -24,7 +21,7 @@ namespace Norledor.Mobile.Common.Generated_Files
 	        result.getAllRestartTVServerSubnetsResp_ = value;
 	        return this;
 	      }
-	      public Builder SetGetAllRestartTVServerSubnetsResp(global::Norledor.Mobile.Common.Generated_Files.GetAllRestartTVServerSubnetsResponse.Builder builderForValue) {
+	      public Builder SetGetAllRestartTVServerSubnetsResp(global::GetAllRestartTVServerSubnetsResponse.Builder builderForValue) {
 	        // A null builder is rejected before PrepareBuilder, so the section keeps its previous
 	        // state.
 	        ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
@@ -35,17 +32,17 @@ namespace Norledor.Mobile.Common.Generated_Files
 	        result.getAllRestartTVServerSubnetsResp_ = builderForValue.Build();
 	        return this;
 	      }
-	      public Builder MergeGetAllRestartTVServerSubnetsResp(global::Norledor.Mobile.Common.Generated_Files.GetAllRestartTVServerSubnetsResponse value) {
+	      public Builder MergeGetAllRestartTVServerSubnetsResp(global::GetAllRestartTVServerSubnetsResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        // Merge combines only when this section is already set and the stored message is not
 	        // the shared DefaultInstance. In that case a new builder is seeded with the stored
 	        // message, value is merged into it, and the result replaces the stored reference.
 	        if (result.hasGetAllRestartTVServerSubnetsResp &&
-	            result.getAllRestartTVServerSubnetsResp_ != global::Norledor.Mobile.Common.Generated_Files.GetAllRestartTVServerSubnetsResponse.DefaultInstance) {
+	            result.getAllRestartTVServerSubnetsResp_ != global::GetAllRestartTVServerSubnetsResponse.DefaultInstance) {
 	          // The combined message comes from BuildPartial, whereas the Set overload taking a
 	          // builder uses Build.
-	          result.getAllRestartTVServerSubnetsResp_ = global::Norledor.Mobile.Common.Generated_Files.GetAllRestartTVServerSubnetsResponse.CreateBuilder(result.getAllRestartTVServerSubnetsResp_).MergeFrom(value).BuildPartial();
+	          result.getAllRestartTVServerSubnetsResp_ = global::GetAllRestartTVServerSubnetsResponse.CreateBuilder(result.getAllRestartTVServerSubnetsResp_).MergeFrom(value).BuildPartial();
 	        } else {
 	          // With no section set, or only DefaultInstance stored, value itself is stored by
 	          // reference. The builder and the caller then hold the same message object.
@@ -80,7 +77,7 @@ namespace Norledor.Mobile.Common.Generated_Files
 	      /// over it.
 	      /// </summary>
 	      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	      public global::Norledor.Mobile.Common.Generated_Files.SetRestartTVServerSubnetResponse SetRestartTVServerSubnetResp {
+	      public global::SetRestartTVServerSubnetResponse SetRestartTVServerSubnetResp {
 	        // This reads through the message's public property, not the backing field. For an
 	        // unset section it returns whatever that property yields.
 	        get { return result.SetRestartTVServerSubnetResp; }
@@ -88,28 +85,28 @@ namespace Norledor.Mobile.Common.Generated_Files
 	        // rejected the same way as a direct call.
 	        set { SetSetRestartTVServerSubnetResp(value); }
 	      }
-	      public Builder SetSetRestartTVServerSubnetResp(global::Norledor.Mobile.Common.Generated_Files.SetRestartTVServerSubnetResponse value) {
+	      public Builder SetSetRestartTVServerSubnetResp(global::SetRestartTVServerSubnetResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        result.hasSetRestartTVServerSubnetResp = true;
 	        result.setRestartTVServerSubnetResp_ = value;
 	        return this;
 	      }
-	      public Builder SetSetRestartTVServerSubnetResp(global::Norledor.Mobile.Common.Generated_Files.SetRestartTVServerSubnetResponse.Builder builderForValue) {
+	      public Builder SetSetRestartTVServerSubnetResp(global::SetRestartTVServerSubnetResponse.Builder builderForValue) {
 	        ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 	        PrepareBuilder();
 	        result.hasSetRestartTVServerSubnetResp = true;
 	        result.setRestartTVServerSubnetResp_ = builderForValue.Build();
 	        return this;
 	      }
-	      public Builder MergeSetRestartTVServerSubnetResp(global::Norledor.Mobile.Common.Generated_Files.SetRestartTVServerSubnetResponse value) {
+	      public Builder MergeSetRestartTVServerSubnetResp(global::SetRestartTVServerSubnetResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        // Same merge rule as for the restart-subnet list section. It combines only with a
 	        // stored message that is not the default, and otherwise takes value as it is.
 	        if (result.hasSetRestartTVServerSubnetResp &&
-	            result.setRestartTVServerSubnetResp_ != global::Norledor.Mobile.Common.Generated_Files.SetRestartTVServerSubnetResponse.DefaultInstance) {
-	          result.setRestartTVServerSubnetResp_ = global::Norledor.Mobile.Common.Generated_Files.SetRestartTVServerSubnetResponse.CreateBuilder(result.setRestartTVServerSubnetResp_).MergeFrom(value).BuildPartial();
+	            result.setRestartTVServerSubnetResp_ != global::SetRestartTVServerSubnetResponse.DefaultInstance) {
+	          result.setRestartTVServerSubnetResp_ = global::SetRestartTVServerSubnetResponse.CreateBuilder(result.setRestartTVServerSubnetResp_).MergeFrom(value).BuildPartial();
 	        } else {
 	          result.setRestartTVServerSubnetResp_ = value;
 	        }
@@ -131,35 +128,35 @@ namespace Norledor.Mobile.Common.Generated_Files
 	        get { return result.hasDeleteRestartTVServerSubnetResp; }
 	      }
 	      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	      public global::Norledor.Mobile.Common.Generated_Files.DeleteRestartTVServerSubnetResponse DeleteRestartTVServerSubnetResp {
+	      public global::DeleteRestartTVServerSubnetResponse DeleteRestartTVServerSubnetResp {
 	        get { return result.DeleteRestartTVServerSubnetResp; }
 	        // Assignment routes to the by-value Set, so it replaces the section rather than
 	        // merging into it.
 	        set { SetDeleteRestartTVServerSubnetResp(value); }
 	      }
-	      public Builder SetDeleteRestartTVServerSubnetResp(global::Norledor.Mobile.Common.Generated_Files.DeleteRestartTVServerSubnetResponse value) {
+	      public Builder SetDeleteRestartTVServerSubnetResp(global::DeleteRestartTVServerSubnetResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        result.hasDeleteRestartTVServerSubnetResp = true;
 	        result.deleteRestartTVServerSubnetResp_ = value;
 	        return this;
 	      }
-	      public Builder SetDeleteRestartTVServerSubnetResp(global::Norledor.Mobile.Common.Generated_Files.DeleteRestartTVServerSubnetResponse.Builder builderForValue) {
+	      public Builder SetDeleteRestartTVServerSubnetResp(global::DeleteRestartTVServerSubnetResponse.Builder builderForValue) {
 	        ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 	        PrepareBuilder();
 	        result.hasDeleteRestartTVServerSubnetResp = true;
 	        result.deleteRestartTVServerSubnetResp_ = builderForValue.Build();
 	        return this;
 	      }
-	      public Builder MergeDeleteRestartTVServerSubnetResp(global::Norledor.Mobile.Common.Generated_Files.DeleteRestartTVServerSubnetResponse value) {
+	      public Builder MergeDeleteRestartTVServerSubnetResp(global::DeleteRestartTVServerSubnetResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        // Merge follows the same two paths. Merging into an unset or default section stores
 	        // value by reference; merging into a set one replaces the stored message with the
 	        // combined one.
 	        if (result.hasDeleteRestartTVServerSubnetResp &&
-	            result.deleteRestartTVServerSubnetResp_ != global::Norledor.Mobile.Common.Generated_Files.DeleteRestartTVServerSubnetResponse.DefaultInstance) {
-	          result.deleteRestartTVServerSubnetResp_ = global::Norledor.Mobile.Common.Generated_Files.DeleteRestartTVServerSubnetResponse.CreateBuilder(result.deleteRestartTVServerSubnetResp_).MergeFrom(value).BuildPartial();
+	            result.deleteRestartTVServerSubnetResp_ != global::DeleteRestartTVServerSubnetResponse.DefaultInstance) {
+	          result.deleteRestartTVServerSubnetResp_ = global::DeleteRestartTVServerSubnetResponse.CreateBuilder(result.deleteRestartTVServerSubnetResp_).MergeFrom(value).BuildPartial();
 	        } else {
 	          result.deleteRestartTVServerSubnetResp_ = value;
 	        }
@@ -180,12 +177,12 @@ namespace Norledor.Mobile.Common.Generated_Files
 	        get { return result.hasGetAllIPTVSettingsResp; }
 	      }
 	      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	      public global::Norledor.Mobile.Common.Generated_Files.GetAllIPTVSettingsResponse GetAllIPTVSettingsResp {
+	      public global::GetAllIPTVSettingsResponse GetAllIPTVSettingsResp {
 	        get { return result.GetAllIPTVSettingsResp; }
 	        // Assignment routes to the by-value Set, with the same null check.
 	        set { SetGetAllIPTVSettingsResp(value); }
 	      }
-	      public Builder SetGetAllIPTVSettingsResp(global::Norledor.Mobile.Common.Generated_Files.GetAllIPTVSettingsResponse value) {
+	      public Builder SetGetAllIPTVSettingsResp(global::GetAllIPTVSettingsResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        result.hasGetAllIPTVSettingsResp = true;
@@ -196,21 +193,21 @@ namespace Norledor.Mobile.Common.Generated_Files
 	      /// The Set overload taking a builder stores what Build returns now. The has flag is set
 	      /// first, as in the other sections.
 	      /// </summary>
-	      public Builder SetGetAllIPTVSettingsResp(global::Norledor.Mobile.Common.Generated_Files.GetAllIPTVSettingsResponse.Builder builderForValue) {
+	      public Builder SetGetAllIPTVSettingsResp(global::GetAllIPTVSettingsResponse.Builder builderForValue) {
 	        ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 	        PrepareBuilder();
 	        result.hasGetAllIPTVSettingsResp = true;
 	        result.getAllIPTVSettingsResp_ = builderForValue.Build();
 	        return this;
 	      }
-	      public Builder MergeGetAllIPTVSettingsResp(global::Norledor.Mobile.Common.Generated_Files.GetAllIPTVSettingsResponse value) {
+	      public Builder MergeGetAllIPTVSettingsResp(global::GetAllIPTVSettingsResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        // Same merge rule applies. Merging twice into a set section folds both values into the
 	        // stored message in call order.
 	        if (result.hasGetAllIPTVSettingsResp &&
-	            result.getAllIPTVSettingsResp_ != global::Norledor.Mobile.Common.Generated_Files.GetAllIPTVSettingsResponse.DefaultInstance) {
-	          result.getAllIPTVSettingsResp_ = global::Norledor.Mobile.Common.Generated_Files.GetAllIPTVSettingsResponse.CreateBuilder(result.getAllIPTVSettingsResp_).MergeFrom(value).BuildPartial();
+	            result.getAllIPTVSettingsResp_ != global::GetAllIPTVSettingsResponse.DefaultInstance) {
+	          result.getAllIPTVSettingsResp_ = global::GetAllIPTVSettingsResponse.CreateBuilder(result.getAllIPTVSettingsResp_).MergeFrom(value).BuildPartial();
 	        } else {
 	          result.getAllIPTVSettingsResp_ = value;
 	        }
@@ -231,34 +228,34 @@ namespace Norledor.Mobile.Common.Generated_Files
 	        get { return result.hasSetIPTVSettingResp; }
 	      }
 	      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	      public global::Norledor.Mobile.Common.Generated_Files.SetIPTVSettingResponse SetIPTVSettingResp {
+	      public global::SetIPTVSettingResponse SetIPTVSettingResp {
 	        get { return result.SetIPTVSettingResp; }
 	        // Assignment routes to the by-value Set, so it replaces the section rather than
 	        // merging into it.
 	        set { SetSetIPTVSettingResp(value); }
 	      }
-	      public Builder SetSetIPTVSettingResp(global::Norledor.Mobile.Common.Generated_Files.SetIPTVSettingResponse value) {
+	      public Builder SetSetIPTVSettingResp(global::SetIPTVSettingResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        result.hasSetIPTVSettingResp = true;
 	        result.setIPTVSettingResp_ = value;
 	        return this;
 	      }
-	      public Builder SetSetIPTVSettingResp(global::Norledor.Mobile.Common.Generated_Files.SetIPTVSettingResponse.Builder builderForValue) {
+	      public Builder SetSetIPTVSettingResp(global::SetIPTVSettingResponse.Builder builderForValue) {
 	        ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 	        PrepareBuilder();
 	        result.hasSetIPTVSettingResp = true;
 	        result.setIPTVSettingResp_ = builderForValue.Build();
 	        return this;
 	      }
-	      public Builder MergeSetIPTVSettingResp(global::Norledor.Mobile.Common.Generated_Files.SetIPTVSettingResponse value) {
+	      public Builder MergeSetIPTVSettingResp(global::SetIPTVSettingResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        // Same merge rule applies. The DefaultInstance check means a section explicitly set to
 	        // the default is overwritten by value, not combined with it.
 	        if (result.hasSetIPTVSettingResp &&
-	            result.setIPTVSettingResp_ != global::Norledor.Mobile.Common.Generated_Files.SetIPTVSettingResponse.DefaultInstance) {
-	          result.setIPTVSettingResp_ = global::Norledor.Mobile.Common.Generated_Files.SetIPTVSettingResponse.CreateBuilder(result.setIPTVSettingResp_).MergeFrom(value).BuildPartial();
+	            result.setIPTVSettingResp_ != global::SetIPTVSettingResponse.DefaultInstance) {
+	          result.setIPTVSettingResp_ = global::SetIPTVSettingResponse.CreateBuilder(result.setIPTVSettingResp_).MergeFrom(value).BuildPartial();
 	        } else {
 	          result.setIPTVSettingResp_ = value;
 	        }
@@ -276,32 +273,32 @@ namespace Norledor.Mobile.Common.Generated_Files
 	        get { return result.hasDeleteIPTVSettingResp; }
 	      }
 	      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	      public global::Norledor.Mobile.Common.Generated_Files.DeleteIPTVSettingResponse DeleteIPTVSettingResp {
+	      public global::DeleteIPTVSettingResponse DeleteIPTVSettingResp {
 	        get { return result.DeleteIPTVSettingResp; }
 	        // Assignment routes to the by-value Set, with the same null check.
 	        set { SetDeleteIPTVSettingResp(value); }
 	      }
-	      public Builder SetDeleteIPTVSettingResp(global::Norledor.Mobile.Common.Generated_Files.DeleteIPTVSettingResponse value) {
+	      public Builder SetDeleteIPTVSettingResp(global::DeleteIPTVSettingResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        result.hasDeleteIPTVSettingResp = true;
 	        result.deleteIPTVSettingResp_ = value;
 	        return this;
 	      }
-	      public Builder SetDeleteIPTVSettingResp(global::Norledor.Mobile.Common.Generated_Files.DeleteIPTVSettingResponse.Builder builderForValue) {
+	      public Builder SetDeleteIPTVSettingResp(global::DeleteIPTVSettingResponse.Builder builderForValue) {
 	        ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 	        PrepareBuilder();
 	        result.hasDeleteIPTVSettingResp = true;
 	        result.deleteIPTVSettingResp_ = builderForValue.Build();
 	        return this;
 	      }
-	      public Builder MergeDeleteIPTVSettingResp(global::Norledor.Mobile.Common.Generated_Files.DeleteIPTVSettingResponse value) {
+	      public Builder MergeDeleteIPTVSettingResp(global::DeleteIPTVSettingResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        // Same merge rule applies; the has flag ends true on both paths.
 	        if (result.hasDeleteIPTVSettingResp &&
-	            result.deleteIPTVSettingResp_ != global::Norledor.Mobile.Common.Generated_Files.DeleteIPTVSettingResponse.DefaultInstance) {
-	          result.deleteIPTVSettingResp_ = global::Norledor.Mobile.Common.Generated_Files.DeleteIPTVSettingResponse.CreateBuilder(result.deleteIPTVSettingResp_).MergeFrom(value).BuildPartial();
+	            result.deleteIPTVSettingResp_ != global::DeleteIPTVSettingResponse.DefaultInstance) {
+	          result.deleteIPTVSettingResp_ = global::DeleteIPTVSettingResponse.CreateBuilder(result.deleteIPTVSettingResp_).MergeFrom(value).BuildPartial();
 	        } else {
 	          result.deleteIPTVSettingResp_ = value;
 	        }
@@ -319,13 +316,13 @@ namespace Norledor.Mobile.Common.Generated_Files
 	        get { return result.hasGetAllCustomWiringTypesResp; }
 	      }
 	      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	      public global::Norledor.Mobile.Common.Generated_Files.GetAllCustomWiringTypesResponse GetAllCustomWiringTypesResp {
+	      public global::GetAllCustomWiringTypesResponse GetAllCustomWiringTypesResp {
 	        get { return result.GetAllCustomWiringTypesResp; }
 	        // Assignment routes to the by-value Set, so it replaces the section rather than
 	        // merging into it.
 	        set { SetGetAllCustomWiringTypesResp(value); }
 	      }
-	      public Builder SetGetAllCustomWiringTypesResp(global::Norledor.Mobile.Common.Generated_Files.GetAllCustomWiringTypesResponse value) {
+	      public Builder SetGetAllCustomWiringTypesResp(global::GetAllCustomWiringTypesResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        result.hasGetAllCustomWiringTypesResp = true;
@@ -335,20 +332,20 @@ namespace Norledor.Mobile.Common.Generated_Files
 	      /// <summary>
 	      /// The Set overload taking a builder stores what Build returns now.
 	      /// </summary>
-	      public Builder SetGetAllCustomWiringTypesResp(global::Norledor.Mobile.Common.Generated_Files.GetAllCustomWiringTypesResponse.Builder builderForValue) {
+	      public Builder SetGetAllCustomWiringTypesResp(global::GetAllCustomWiringTypesResponse.Builder builderForValue) {
 	        ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 	        PrepareBuilder();
 	        result.hasGetAllCustomWiringTypesResp = true;
 	        result.getAllCustomWiringTypesResp_ = builderForValue.Build();
 	        return this;
 	      }
-	      public Builder MergeGetAllCustomWiringTypesResp(global::Norledor.Mobile.Common.Generated_Files.GetAllCustomWiringTypesResponse value) {
+	      public Builder MergeGetAllCustomWiringTypesResp(global::GetAllCustomWiringTypesResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        // Same merge rule applies. Only a stored, non-default message is combined with value.
 	        if (result.hasGetAllCustomWiringTypesResp &&
-	            result.getAllCustomWiringTypesResp_ != global::Norledor.Mobile.Common.Generated_Files.GetAllCustomWiringTypesResponse.DefaultInstance) {
-	          result.getAllCustomWiringTypesResp_ = global::Norledor.Mobile.Common.Generated_Files.GetAllCustomWiringTypesResponse.CreateBuilder(result.getAllCustomWiringTypesResp_).MergeFrom(value).BuildPartial();
+	            result.getAllCustomWiringTypesResp_ != global::GetAllCustomWiringTypesResponse.DefaultInstance) {
+	          result.getAllCustomWiringTypesResp_ = global::GetAllCustomWiringTypesResponse.CreateBuilder(result.getAllCustomWiringTypesResp_).MergeFrom(value).BuildPartial();
 	        } else {
 	          result.getAllCustomWiringTypesResp_ = value;
 	        }
@@ -366,32 +363,32 @@ namespace Norledor.Mobile.Common.Generated_Files
 	        get { return result.hasSetCustomWiringTypeResp; }
 	      }
 	      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	      public global::Norledor.Mobile.Common.Generated_Files.SetCustomWiringTypeResponse SetCustomWiringTypeResp {
+	      public global::SetCustomWiringTypeResponse SetCustomWiringTypeResp {
 	        get { return result.SetCustomWiringTypeResp; }
 	        // Assignment routes to the by-value Set, with the same null check.
 	        set { SetSetCustomWiringTypeResp(value); }
 	      }
-	      public Builder SetSetCustomWiringTypeResp(global::Norledor.Mobile.Common.Generated_Files.SetCustomWiringTypeResponse value) {
+	      public Builder SetSetCustomWiringTypeResp(global::SetCustomWiringTypeResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        result.hasSetCustomWiringTypeResp = true;
 	        result.setCustomWiringTypeResp_ = value;
 	        return this;
 	      }
-	      public Builder SetSetCustomWiringTypeResp(global::Norledor.Mobile.Common.Generated_Files.SetCustomWiringTypeResponse.Builder builderForValue) {
+	      public Builder SetSetCustomWiringTypeResp(global::SetCustomWiringTypeResponse.Builder builderForValue) {
 	        ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 	        PrepareBuilder();
 	        result.hasSetCustomWiringTypeResp = true;
 	        result.setCustomWiringTypeResp_ = builderForValue.Build();
 	        return this;
 	      }
-	      public Builder MergeSetCustomWiringTypeResp(global::Norledor.Mobile.Common.Generated_Files.SetCustomWiringTypeResponse value) {
+	      public Builder MergeSetCustomWiringTypeResp(global::SetCustomWiringTypeResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        // Same merge rule applies. An unset section takes value by reference.
 	        if (result.hasSetCustomWiringTypeResp &&
-	            result.setCustomWiringTypeResp_ != global::Norledor.Mobile.Common.Generated_Files.SetCustomWiringTypeResponse.DefaultInstance) {
-	          result.setCustomWiringTypeResp_ = global::Norledor.Mobile.Common.Generated_Files.SetCustomWiringTypeResponse.CreateBuilder(result.setCustomWiringTypeResp_).MergeFrom(value).BuildPartial();
+	            result.setCustomWiringTypeResp_ != global::SetCustomWiringTypeResponse.DefaultInstance) {
+	          result.setCustomWiringTypeResp_ = global::SetCustomWiringTypeResponse.CreateBuilder(result.setCustomWiringTypeResp_).MergeFrom(value).BuildPartial();
 	        } else {
 	          result.setCustomWiringTypeResp_ = value;
 	        }
@@ -409,33 +406,33 @@ namespace Norledor.Mobile.Common.Generated_Files
 	        get { return result.hasDeleteCustomWiringTypeResp; }
 	      }
 	      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	      public global::Norledor.Mobile.Common.Generated_Files.DeleteCustomWiringTypeResponse DeleteCustomWiringTypeResp {
+	      public global::DeleteCustomWiringTypeResponse DeleteCustomWiringTypeResp {
 	        get { return result.DeleteCustomWiringTypeResp; }
 	        // Assignment routes to the by-value Set, so it replaces the section rather than
 	        // merging into it.
 	        set { SetDeleteCustomWiringTypeResp(value); }
 	      }
-	      public Builder SetDeleteCustomWiringTypeResp(global::Norledor.Mobile.Common.Generated_Files.DeleteCustomWiringTypeResponse value) {
+	      public Builder SetDeleteCustomWiringTypeResp(global::DeleteCustomWiringTypeResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        result.hasDeleteCustomWiringTypeResp = true;
 	        result.deleteCustomWiringTypeResp_ = value;
 	        return this;
 	      }
-	      public Builder SetDeleteCustomWiringTypeResp(global::Norledor.Mobile.Common.Generated_Files.DeleteCustomWiringTypeResponse.Builder builderForValue) {
+	      public Builder SetDeleteCustomWiringTypeResp(global::DeleteCustomWiringTypeResponse.Builder builderForValue) {
 	        ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 	        PrepareBuilder();
 	        result.hasDeleteCustomWiringTypeResp = true;
 	        result.deleteCustomWiringTypeResp_ = builderForValue.Build();
 	        return this;
 	      }
-	      public Builder MergeDeleteCustomWiringTypeResp(global::Norledor.Mobile.Common.Generated_Files.DeleteCustomWiringTypeResponse value) {
+	      public Builder MergeDeleteCustomWiringTypeResp(global::DeleteCustomWiringTypeResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        // Same merge rule applies, with the flag set after the branch.
 	        if (result.hasDeleteCustomWiringTypeResp &&
-	            result.deleteCustomWiringTypeResp_ != global::Norledor.Mobile.Common.Generated_Files.DeleteCustomWiringTypeResponse.DefaultInstance) {
-	          result.deleteCustomWiringTypeResp_ = global::Norledor.Mobile.Common.Generated_Files.DeleteCustomWiringTypeResponse.CreateBuilder(result.deleteCustomWiringTypeResp_).MergeFrom(value).BuildPartial();
+	            result.deleteCustomWiringTypeResp_ != global::DeleteCustomWiringTypeResponse.DefaultInstance) {
+	          result.deleteCustomWiringTypeResp_ = global::DeleteCustomWiringTypeResponse.CreateBuilder(result.deleteCustomWiringTypeResp_).MergeFrom(value).BuildPartial();
 	        } else {
 	          result.deleteCustomWiringTypeResp_ = value;
 	        }
@@ -453,12 +450,12 @@ namespace Norledor.Mobile.Common.Generated_Files
 	        get { return result.hasGetAllAudioDescriptorsResp; }
 	      }
 	      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	      public global::Norledor.Mobile.Common.Generated_Files.GetAllAudioDescriptorsResponse GetAllAudioDescriptorsResp {
+	      public global::GetAllAudioDescriptorsResponse GetAllAudioDescriptorsResp {
 	        get { return result.GetAllAudioDescriptorsResp; }
 	        // Assignment routes to the by-value Set, with the same null check.
 	        set { SetGetAllAudioDescriptorsResp(value); }
 	      }
-	      public Builder SetGetAllAudioDescriptorsResp(global::Norledor.Mobile.Common.Generated_Files.GetAllAudioDescriptorsResponse value) {
+	      public Builder SetGetAllAudioDescriptorsResp(global::GetAllAudioDescriptorsResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        result.hasGetAllAudioDescriptorsResp = true;
@@ -468,20 +465,20 @@ namespace Norledor.Mobile.Common.Generated_Files
 	      /// <summary>
 	      /// The Set overload taking a builder stores what Build returns now.
 	      /// </summary>
-	      public Builder SetGetAllAudioDescriptorsResp(global::Norledor.Mobile.Common.Generated_Files.GetAllAudioDescriptorsResponse.Builder builderForValue) {
+	      public Builder SetGetAllAudioDescriptorsResp(global::GetAllAudioDescriptorsResponse.Builder builderForValue) {
 	        ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 	        PrepareBuilder();
 	        result.hasGetAllAudioDescriptorsResp = true;
 	        result.getAllAudioDescriptorsResp_ = builderForValue.Build();
 	        return this;
 	      }
-	      public Builder MergeGetAllAudioDescriptorsResp(global::Norledor.Mobile.Common.Generated_Files.GetAllAudioDescriptorsResponse value) {
+	      public Builder MergeGetAllAudioDescriptorsResp(global::GetAllAudioDescriptorsResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        // Same merge rule applies. A stored DefaultInstance is replaced, not combined.
 	        if (result.hasGetAllAudioDescriptorsResp &&
-	            result.getAllAudioDescriptorsResp_ != global::Norledor.Mobile.Common.Generated_Files.GetAllAudioDescriptorsResponse.DefaultInstance) {
-	          result.getAllAudioDescriptorsResp_ = global::Norledor.Mobile.Common.Generated_Files.GetAllAudioDescriptorsResponse.CreateBuilder(result.getAllAudioDescriptorsResp_).MergeFrom(value).BuildPartial();
+	            result.getAllAudioDescriptorsResp_ != global::GetAllAudioDescriptorsResponse.DefaultInstance) {
+	          result.getAllAudioDescriptorsResp_ = global::GetAllAudioDescriptorsResponse.CreateBuilder(result.getAllAudioDescriptorsResp_).MergeFrom(value).BuildPartial();
 	        } else {
 	          result.getAllAudioDescriptorsResp_ = value;
 	        }
@@ -499,33 +496,33 @@ namespace Norledor.Mobile.Common.Generated_Files
 	        get { return result.hasSetAudioDescriptorResp; }
 	      }
 	      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	      public global::Norledor.Mobile.Common.Generated_Files.SetAudioDescriptorResponse SetAudioDescriptorResp {
+	      public global::SetAudioDescriptorResponse SetAudioDescriptorResp {
 	        get { return result.SetAudioDescriptorResp; }
 	        // Assignment routes to the by-value Set, so it replaces the section rather than
 	        // merging into it.
 	        set { SetSetAudioDescriptorResp(value); }
 	      }
-	      public Builder SetSetAudioDescriptorResp(global::Norledor.Mobile.Common.Generated_Files.SetAudioDescriptorResponse value) {
+	      public Builder SetSetAudioDescriptorResp(global::SetAudioDescriptorResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        result.hasSetAudioDescriptorResp = true;
 	        result.setAudioDescriptorResp_ = value;
 	        return this;
 	      }
-	      public Builder SetSetAudioDescriptorResp(global::Norledor.Mobile.Common.Generated_Files.SetAudioDescriptorResponse.Builder builderForValue) {
+	      public Builder SetSetAudioDescriptorResp(global::SetAudioDescriptorResponse.Builder builderForValue) {
 	        ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 	        PrepareBuilder();
 	        result.hasSetAudioDescriptorResp = true;
 	        result.setAudioDescriptorResp_ = builderForValue.Build();
 	        return this;
 	      }
-	      public Builder MergeSetAudioDescriptorResp(global::Norledor.Mobile.Common.Generated_Files.SetAudioDescriptorResponse value) {
+	      public Builder MergeSetAudioDescriptorResp(global::SetAudioDescriptorResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        // Same merge rule applies to the audio descriptor set response.
 	        if (result.hasSetAudioDescriptorResp &&
-	            result.setAudioDescriptorResp_ != global::Norledor.Mobile.Common.Generated_Files.SetAudioDescriptorResponse.DefaultInstance) {
-	          result.setAudioDescriptorResp_ = global::Norledor.Mobile.Common.Generated_Files.SetAudioDescriptorResponse.CreateBuilder(result.setAudioDescriptorResp_).MergeFrom(value).BuildPartial();
+	            result.setAudioDescriptorResp_ != global::SetAudioDescriptorResponse.DefaultInstance) {
+	          result.setAudioDescriptorResp_ = global::SetAudioDescriptorResponse.CreateBuilder(result.setAudioDescriptorResp_).MergeFrom(value).BuildPartial();
 	        } else {
 	          result.setAudioDescriptorResp_ = value;
 	        }
@@ -543,12 +540,12 @@ namespace Norledor.Mobile.Common.Generated_Files
 	        get { return result.hasDeleteAudioDescriptorResp; }
 	      }
 	      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	      public global::Norledor.Mobile.Common.Generated_Files.DeleteAudioDescriptorResponse DeleteAudioDescriptorResp {
+	      public global::DeleteAudioDescriptorResponse DeleteAudioDescriptorResp {
 	        get { return result.DeleteAudioDescriptorResp; }
 	        // Assignment routes to the by-value Set, with the same null check.
 	        set { SetDeleteAudioDescriptorResp(value); }
 	      }
-	      public Builder SetDeleteAudioDescriptorResp(global::Norledor.Mobile.Common.Generated_Files.DeleteAudioDescriptorResponse value) {
+	      public Builder SetDeleteAudioDescriptorResp(global::DeleteAudioDescriptorResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        result.hasDeleteAudioDescriptorResp = true;
@@ -558,20 +555,20 @@ namespace Norledor.Mobile.Common.Generated_Files
 	      /// <summary>
 	      /// The Set overload taking a builder stores what Build returns now.
 	      /// </summary>
-	      public Builder SetDeleteAudioDescriptorResp(global::Norledor.Mobile.Common.Generated_Files.DeleteAudioDescriptorResponse.Builder builderForValue) {
+	      public Builder SetDeleteAudioDescriptorResp(global::DeleteAudioDescriptorResponse.Builder builderForValue) {
 	        ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
 	        PrepareBuilder();
 	        result.hasDeleteAudioDescriptorResp = true;
 	        result.deleteAudioDescriptorResp_ = builderForValue.Build();
 	        return this;
 	      }
-	      public Builder MergeDeleteAudioDescriptorResp(global::Norledor.Mobile.Common.Generated_Files.DeleteAudioDescriptorResponse value) {
+	      public Builder MergeDeleteAudioDescriptorResp(global::DeleteAudioDescriptorResponse value) {
 	        ThrowHelper.ThrowIfNull(value, "value");
 	        PrepareBuilder();
 	        // Same merge rule applies to the audio descriptor delete response.
 	        if (result.hasDeleteAudioDescriptorResp &&
-	            result.deleteAudioDescriptorResp_ != global::Norledor.Mobile.Common.Generated_Files.DeleteAudioDescriptorResponse.DefaultInstance) {
-	          result.deleteAudioDescriptorResp_ = global::Norledor.Mobile.Common.Generated_Files.DeleteAudioDescriptorResponse.CreateBuilder(result.deleteAudioDescriptorResp_).MergeFrom(value).BuildPartial();
+	            result.deleteAudioDescriptorResp_ != global::DeleteAudioDescriptorResponse.DefaultInstance) {
+	          result.deleteAudioDescriptorResp_ = global::DeleteAudioDescriptorResponse.CreateBuilder(result.deleteAudioDescriptorResp_).MergeFrom(value).BuildPartial();
 	        } else {
 	          result.deleteAudioDescriptorResp_ = value;
 	        }
@@ -593,13 +590,13 @@ namespace Norledor.Mobile.Common.Generated_Files
 	        get { return result.hasGetAllStbAuditConfigsResp; }
 	      }
 	      [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	      public global::Norledor.Mobile.Common.Generated_Files.GetAllStbAuditConfigsResponse GetAllStbAuditConfigsResp {
+	      public global::GetAllStbAuditConfigsResponse GetAllStbAuditConfigsResp {
 	        get { return result.GetAllStbAuditConfigsResp; }
 	        // Assignment routes to the by-value Set, so it replaces the section rather than
 	        // merging into it.
 	        set { SetGetAllStbAuditConfigsResp(value); }
 	      }
-	      public Builder SetGetAllStbAuditConfigsResp(global::Norledor.Mobile.Common.Generated_Files.GetAllStbAuditConfigsResponse value) {
+	      public Builder SetGetAllStbAuditConfigsResp(global::GetAllStbAuditConfigsResponse value) {
 	        // Null is checked before PrepareBuilder. Then the flag and the field change together,
 	        // as in every other by-value Set.
 	        ThrowHelper.ThrowIfNull(value, "value");
@@ -610,4 +607,4 @@ namespace Norledor.Mobile.Common.Generated_Files
 	      }
 		}
 	}
-}
+

@@ -1,9 +1,7 @@
 using pb = global::IS.Protobuf;
 using pbi = global::IS.Protobuf.Interfaces;
 using scg = global::System.Collections.Generic;
-namespace IS.STB.PB.API.Datamodels {
   #region Messages
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class IPTVBaseRequestAPI : pb::GeneratedMessage<IPTVBaseRequestAPI, IPTVBaseRequestAPI.Builder> {
     /// <summary>
     /// Computes the wire size of this message once and caches it in memoizedSerializedSize, where
@@ -394,4 +392,4 @@ namespace IS.STB.PB.API.Datamodels {
     }
   }
   #endregion
-}
+

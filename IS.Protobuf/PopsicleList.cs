@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace IS.Protobuf.Collections {
+  internal interface IFreezable {
+    void MakeReadOnly();
+    object Copy();
+  }
+
+  /// <summary>A list that is writable while its message is being built and frozen once the message is built.</summary>
+  public sealed class PopsicleList<T> : Collection<T>, IFreezable {
+    internal static readonly PopsicleList<T> Empty = new PopsicleList<T> { readOnly = true };
+    private bool readOnly;
+
+    public void MakeReadOnly() { readOnly = true; }
+
+    object IFreezable.Copy() {
+      PopsicleList<T> copy = new PopsicleList<T>();
+      foreach (T item in this) copy.Add(item);
+      return copy;
+    }
+
+    private void Validate() {
+      if (readOnly) throw new NotSupportedException("List is read-only");
+    }
+
+    protected override void InsertItem(int index, T item) { Validate(); base.InsertItem(index, item); }
+    protected override void SetItem(int index, T item) { Validate(); base.SetItem(index, item); }
+    protected override void RemoveItem(int index) { Validate(); base.RemoveItem(index); }
+    protected override void ClearItems() { Validate(); base.ClearItems(); }
+  }
+}
