@@ -1,6 +1,7 @@
 // Writes the message classes that the generated proto holders of 007 and 019 name but the first commit lacks.
 // Whole-absent messages become compact classes over IS.Protobuf's slots; messages present in part get the
 // missing members in the port's own style (members listed in skip.txt already exist and are left out).
+// Protos whose holder the first commit lacks are described in protos/*.proto and get a holder in the same style first.
 // Usage: dotnet run -- <repo root>
 using System;
 using System.Collections.Generic;
@@ -23,14 +24,83 @@ static class Program {
   static readonly Dictionary<string, string> protoToClr = new Dictionary<string, string>();
   static readonly Dictionary<string, string> enumByNsName = new Dictionary<string, string>();
   static HashSet<string> skip;
+  static readonly HashSet<string> copied = new HashSet<string>();   // messages whose builder callers make from a message
+
+  // Reads a .proto (proto2: package, message, enum, fields with [default = x]; first line
+  // "// holder: <file> <holder class> [<message namespace>]") and writes its holder in the port's style.
+  static void Describe(string path) {
+    string text = File.ReadAllText(path);
+    var head = Regex.Match(text, @"// holder: (\S+) ([\w.]+)(?: ([\w.]+))?").Groups;
+    var toks = Regex.Matches(Regex.Replace(text, "//[^\n]*", ""), @"[\w.]+|""[^""]*""|\S").Select(m => m.Value).ToList();
+    var file = new FileDescriptorProto { Name = "Protos/" + Path.GetFileName(path) };
+    var types = new Dictionary<string, bool>();   // full name -> is message
+    var pending = new List<(FieldDescriptorProto f, string scope, string type)>();
+    int at = 0;
+    string Next() => toks[at++];
+    void Body(string scope, IList<DescriptorProto> msgs, IList<EnumDescriptorProto> enums, DescriptorProto owner) {
+      while (at < toks.Count && toks[at] != "}") {
+        string w = Next();
+        if (w == "syntax") at += 3;
+        else if (w == "package") { file.Package = Next(); Next(); scope = "." + file.Package; }
+        else if (w == "message") {
+          var d = new DescriptorProto { Name = Next() }; Next(); msgs.Add(d); types[scope + "." + d.Name] = true;
+          Body(scope + "." + d.Name, d.NestedType, d.EnumType, d); Next();
+        } else if (w == "enum") {
+          var e = new EnumDescriptorProto { Name = Next() }; Next(); enums.Add(e); types[scope + "." + e.Name] = false;
+          while (toks[at] != "}") { string n = Next(); Next(); e.Value.Add(new EnumValueDescriptorProto { Name = n, Number = int.Parse(Next()) }); Next(); }
+          Next();
+        } else {
+          var f = new FieldDescriptorProto { Label = System.Enum.Parse<FieldDescriptorProto.Types.Label>(w, true) };
+          string type = Next(); f.Name = Next(); Next(); f.Number = int.Parse(Next());
+          if (toks[at] == "[") { at += 3; f.DefaultValue = Next().Trim('"'); Next(); }
+          Next();
+          if (char.IsLower(type[0])) f.Type = System.Enum.Parse<T>(type, true); else pending.Add((f, scope, type));
+          owner.Field.Add(f);
+        }
+      }
+    }
+    Body("", file.MessageType, file.EnumType, null);
+    foreach (var (f, scope, type) in pending) {
+      for (string s = scope; ; s = s.Substring(0, s.LastIndexOf('.')))
+        if (types.TryGetValue(s + "." + type, out bool isMessage)) { f.TypeName = s + "." + type; f.Type = isMessage ? T.Message : T.Enum; break; }
+    }
+    string holder = head[2].Value, hns = holder.Substring(0, holder.LastIndexOf('.')), hname = holder.Substring(hns.Length + 1);
+    string mns = head[3].Success ? head[3].Value : hns;
+    var vars = new StringBuilder(); var assign = new StringBuilder();
+    void Walk(IList<DescriptorProto> msgs, string full, string clr, string parent) {
+      for (int i = 0; i < msgs.Count; i++) {
+        var d = msgs[i]; string v = "internal__static_" + (full + "." + d.Name).TrimStart('.').Replace('.', '_'), c = clr + d.Name;
+        string table = "pb::FieldAccess.FieldAccessorTable<global::" + c + ", global::" + c + ".Builder>";
+        vars.Append("    internal static pbd::MessageDescriptor " + v + "__Descriptor;\n    internal static " + table + " " + v + "__FieldAccessorTable;\n");
+        assign.Append("        " + v + "__Descriptor = " + parent + "[" + i + "];\n        " + v + "__FieldAccessorTable =\n            new " + table + "(" + v + "__Descriptor,\n                new string[] { "
+          + string.Concat(d.Field.Select(f => "\"" + string.Concat(f.Name.Split('_').Where(x => x.Length > 0).Select(x => char.ToUpper(x[0]) + x.Substring(1))) + "\", ")) + "});\n");
+        Walk(d.NestedType, full + "." + d.Name, c + ".Types.", v + "__Descriptor.NestedTypes");
+      }
+    }
+    Walk(file.MessageType, file.Package.Length > 0 ? "." + file.Package : "", mns + ".", "Descriptor.MessageTypes");
+    string b64 = Convert.ToBase64String(Google.Protobuf.MessageExtensions.ToByteArray(file));
+    var lines = Enumerable.Range(0, (b64.Length + 59) / 60).Select(i => "            \"" + b64.Substring(i * 60, Math.Min(60, b64.Length - i * 60)) + "\"");
+    Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(root, head[1].Value)));
+    File.WriteAllText(Path.Combine(root, head[1].Value),
+      "// Generated by tools/ProtoGen from tools/ProtoGen/protos/" + Path.GetFileName(path) + ".  DO NOT EDIT!\n// source: " + file.Name + "\n#pragma warning disable 1591, 0612, 3021\n#region Designer generated code\n\n"
+      + "using pb = global::IS.Protobuf;\nusing pbd = global::IS.Protobuf.Descriptors;\nnamespace " + hns + " {\n\n"
+      + "  /// <summary>Holder for reflection information generated from " + file.Name + "</summary>\n  [global::System.Diagnostics.DebuggerNonUserCodeAttribute]\n  public static class " + hname + " {\n"
+      + "    #region Extension registration\n    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {\n    }\n    #endregion\n    #region Static variables\n" + vars + "    #endregion\n\n"
+      + "    #region Descriptor\n    public static pbd::FileDescriptor Descriptor {\n      get { return descriptor; }\n    }\n    private static pbd::FileDescriptor descriptor;\n\n"
+      + "    static " + hname + "() {\n      byte[] descriptorData = global::System.Convert.FromBase64String(\n          string.Concat(\n" + string.Join(",\n", lines) + "));\n"
+      + "      pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {\n        descriptor = root;\n" + assign + "        return null;\n      };\n"
+      + "      pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,\n          new pbd::FileDescriptor[] { }, assigner);\n    }\n    #endregion\n\n  }\n}\n\n#endregion Designer generated code\n");
+  }
 
   static void Main(string[] args) {
     root = args[0];
+    foreach (var proto in Directory.GetFiles(Path.Combine(root, "tools/ProtoGen/protos"), "*.proto")) Describe(proto);
     skip = new HashSet<string>(File.Exists(Path.Combine(root, "tools/ProtoGen/skip.txt")) ? File.ReadAllLines(Path.Combine(root, "tools/ProtoGen/skip.txt")) : new string[0]);
     var sources = Directory.GetFiles(Path.Combine(root, "007_IS/src"), "*.cs", SearchOption.AllDirectories)
       .Concat(Directory.GetFiles(Path.Combine(root, "019_BrasaNo/src"), "*.cs", SearchOption.AllDirectories))
       .Where(f => !f.EndsWith(".Messages.cs") && !f.EndsWith(".Parts.cs")).ToList();
     foreach (var f in sources) Scan(File.ReadAllText(f));
+    foreach (var f in sources.Where(f => !File.ReadAllText(f).Contains("GeneratedBuilder<"))) foreach (Match m in Regex.Matches(File.ReadAllText(f), @"new\s+(?:[\w.]*\.)?(\w+)\.Builder\(\s*[^)\s]")) copied.Add(m.Groups[1].Value);
     foreach (var holder in sources.Where(f => File.ReadAllText(f).Contains("InternalBuildGeneratedFileFrom("))) Generate(holder);
   }
 
@@ -188,6 +258,7 @@ static class Program {
       b.Append(i3 + "public Builder Clear" + p + "() => ClearAt(" + i + ");\n");
     }
     sb.Append(NestedTypes(m, i2, Compact));
+    if (copied.Contains(m.Simple)) b.Insert(0, i3 + "public Builder() { }\n" + i3 + "internal Builder(" + m.Simple + " cloneFrom) { MergeFrom(cloneFrom); }\n");
     sb.Append(i2 + "public sealed partial class Builder : pb::GeneratedBuilder<" + m.Simple + ", Builder> {\n" + b + i2 + "}\n");
     return sb.Append(ind + "}\n").ToString();
   }
