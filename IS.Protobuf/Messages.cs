@@ -257,9 +257,9 @@ namespace IS.Protobuf {
     protected bool HasAt(int index) { return Current.HasAt(index); }
     protected T At<T>(int index) { return Current.At<T>(index); }
 
-    protected IList<T> ListAt<T>(int index) {
+    protected IPopsicleList<T> ListAt<T>(int index) {
       object[] slots = MessageBeingBuilt.slots;
-      return (IList<T>)(slots[index] ?? (slots[index] = new PopsicleList<T>()));
+      return (IPopsicleList<T>)(slots[index] ?? (slots[index] = new PopsicleList<T>()));
     }
 
     protected TBuilder SetAt(int index, object value) {

@@ -8,12 +8,21 @@ namespace IS.Protobuf.Collections {
     object Copy();
   }
 
+  /// <summary>The list of a repeated field on a builder: items may be added one at a time or from a sequence.</summary>
+  public interface IPopsicleList<T> : IList<T> {
+    void Add(IEnumerable<T> collection);
+  }
+
   /// <summary>A list that is writable while its message is being built and frozen once the message is built.</summary>
-  public sealed class PopsicleList<T> : Collection<T>, IFreezable {
+  public sealed class PopsicleList<T> : Collection<T>, IPopsicleList<T>, IFreezable {
     internal static readonly PopsicleList<T> Empty = new PopsicleList<T> { readOnly = true };
     private bool readOnly;
 
     public void MakeReadOnly() { readOnly = true; }
+
+    public void Add(IEnumerable<T> collection) {
+      foreach (T item in collection) Add(item);
+    }
 
     object IFreezable.Copy() {
       PopsicleList<T> copy = new PopsicleList<T>();

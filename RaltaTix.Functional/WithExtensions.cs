@@ -19,6 +19,9 @@ namespace RaltaTix.Functional
 
         public static T With<T, P>(this T obj, Expression<Func<T, P>> path, P value) => (T)With(obj, GetPath(path), 0, value);
 
+        // An optional property set from a plain value, also where the value's type is an interface.
+        public static T With<T, P>(this T obj, Expression<Func<T, Option<P>>> path, P value) => obj.With<T, Option<P>>(path, value);
+
         public static T With<T, P>(this T obj, Expression<Func<T, P>> path, Func<T, P> valueFromCurrent) => obj.With(path, valueFromCurrent(obj));
 
         public static T With<T, P>(this T obj, Expression<Func<T, P>> path) => obj.With(path, default(P));

@@ -62,7 +62,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::InstalledStbSoftwareInfo> InstalledSTBSoftwareList => ListAt<global::InstalledStbSoftwareInfo>(1);
+      public pbc::IPopsicleList<global::InstalledStbSoftwareInfo> InstalledSTBSoftwareList => ListAt<global::InstalledStbSoftwareInfo>(1);
       public int InstalledSTBSoftwareCount => ListAt<global::InstalledStbSoftwareInfo>(1).Count;
       public global::InstalledStbSoftwareInfo GetInstalledSTBSoftware(int index) => ListAt<global::InstalledStbSoftwareInfo>(1)[index];
       public Builder SetInstalledSTBSoftware(int index, global::InstalledStbSoftwareInfo value) => SetAt(1, index, value);
@@ -219,7 +219,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::SpoolingStbSoftwareInfo> SpoolingStbSoftwareList => ListAt<global::SpoolingStbSoftwareInfo>(1);
+      public pbc::IPopsicleList<global::SpoolingStbSoftwareInfo> SpoolingStbSoftwareList => ListAt<global::SpoolingStbSoftwareInfo>(1);
       public int SpoolingStbSoftwareCount => ListAt<global::SpoolingStbSoftwareInfo>(1).Count;
       public global::SpoolingStbSoftwareInfo GetSpoolingStbSoftware(int index) => ListAt<global::SpoolingStbSoftwareInfo>(1)[index];
       public Builder SetSpoolingStbSoftware(int index, global::SpoolingStbSoftwareInfo value) => SetAt(1, index, value);
@@ -358,7 +358,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::UpgradeSubnetInfo> UpgradeSubnetsList => ListAt<global::UpgradeSubnetInfo>(1);
+      public pbc::IPopsicleList<global::UpgradeSubnetInfo> UpgradeSubnetsList => ListAt<global::UpgradeSubnetInfo>(1);
       public int UpgradeSubnetsCount => ListAt<global::UpgradeSubnetInfo>(1).Count;
       public global::UpgradeSubnetInfo GetUpgradeSubnets(int index) => ListAt<global::UpgradeSubnetInfo>(1)[index];
       public Builder SetUpgradeSubnets(int index, global::UpgradeSubnetInfo value) => SetAt(1, index, value);
@@ -729,7 +729,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::ChannelLineupInfo> ChannelLineupsList => ListAt<global::ChannelLineupInfo>(1);
+      public pbc::IPopsicleList<global::ChannelLineupInfo> ChannelLineupsList => ListAt<global::ChannelLineupInfo>(1);
       public int ChannelLineupsCount => ListAt<global::ChannelLineupInfo>(1).Count;
       public global::ChannelLineupInfo GetChannelLineups(int index) => ListAt<global::ChannelLineupInfo>(1)[index];
       public Builder SetChannelLineups(int index, global::ChannelLineupInfo value) => SetAt(1, index, value);
@@ -992,7 +992,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::ChannelInfo> ChannelsList => ListAt<global::ChannelInfo>(1);
+      public pbc::IPopsicleList<global::ChannelInfo> ChannelsList => ListAt<global::ChannelInfo>(1);
       public int ChannelsCount => ListAt<global::ChannelInfo>(1).Count;
       public global::ChannelInfo GetChannels(int index) => ListAt<global::ChannelInfo>(1)[index];
       public Builder SetChannels(int index, global::ChannelInfo value) => SetAt(1, index, value);
@@ -1097,7 +1097,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::ChannelPackageInfo> ChannelPackagesList => ListAt<global::ChannelPackageInfo>(1);
+      public pbc::IPopsicleList<global::ChannelPackageInfo> ChannelPackagesList => ListAt<global::ChannelPackageInfo>(1);
       public int ChannelPackagesCount => ListAt<global::ChannelPackageInfo>(1).Count;
       public global::ChannelPackageInfo GetChannelPackages(int index) => ListAt<global::ChannelPackageInfo>(1)[index];
       public Builder SetChannelPackages(int index, global::ChannelPackageInfo value) => SetAt(1, index, value);
@@ -1134,7 +1134,7 @@ using scg = global::System.Collections.Generic;
     public int ChannelPackageCount => ListAt<global::ChannelPackageInfo>(0).Count;
     public global::ChannelPackageInfo GetChannelPackage(int index) => ListAt<global::ChannelPackageInfo>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<SetChannelPackages, Builder> {
-      public scg::IList<global::ChannelPackageInfo> ChannelPackageList => ListAt<global::ChannelPackageInfo>(0);
+      public pbc::IPopsicleList<global::ChannelPackageInfo> ChannelPackageList => ListAt<global::ChannelPackageInfo>(0);
       public int ChannelPackageCount => ListAt<global::ChannelPackageInfo>(0).Count;
       public global::ChannelPackageInfo GetChannelPackage(int index) => ListAt<global::ChannelPackageInfo>(0)[index];
       public Builder SetChannelPackage(int index, global::ChannelPackageInfo value) => SetAt(0, index, value);
@@ -1238,7 +1238,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::PackageChannelInfo> PackageChannelsList => ListAt<global::PackageChannelInfo>(1);
+      public pbc::IPopsicleList<global::PackageChannelInfo> PackageChannelsList => ListAt<global::PackageChannelInfo>(1);
       public int PackageChannelsCount => ListAt<global::PackageChannelInfo>(1).Count;
       public global::PackageChannelInfo GetPackageChannels(int index) => ListAt<global::PackageChannelInfo>(1)[index];
       public Builder SetPackageChannels(int index, global::PackageChannelInfo value) => SetAt(1, index, value);
@@ -1331,7 +1331,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::PackageFeatureInfo> PackageFeaturesList => ListAt<global::PackageFeatureInfo>(1);
+      public pbc::IPopsicleList<global::PackageFeatureInfo> PackageFeaturesList => ListAt<global::PackageFeatureInfo>(1);
       public int PackageFeaturesCount => ListAt<global::PackageFeatureInfo>(1).Count;
       public global::PackageFeatureInfo GetPackageFeatures(int index) => ListAt<global::PackageFeatureInfo>(1)[index];
       public Builder SetPackageFeatures(int index, global::PackageFeatureInfo value) => SetAt(1, index, value);
@@ -1430,7 +1430,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::ServiceAreaServedCountyInfo> ServiceAreaServedCountiesList => ListAt<global::ServiceAreaServedCountyInfo>(1);
+      public pbc::IPopsicleList<global::ServiceAreaServedCountyInfo> ServiceAreaServedCountiesList => ListAt<global::ServiceAreaServedCountyInfo>(1);
       public int ServiceAreaServedCountiesCount => ListAt<global::ServiceAreaServedCountyInfo>(1).Count;
       public global::ServiceAreaServedCountyInfo GetServiceAreaServedCounties(int index) => ListAt<global::ServiceAreaServedCountyInfo>(1)[index];
       public Builder SetServiceAreaServedCounties(int index, global::ServiceAreaServedCountyInfo value) => SetAt(1, index, value);
@@ -1547,7 +1547,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::WeatherStationInfo> WeatherStationsList => ListAt<global::WeatherStationInfo>(1);
+      public pbc::IPopsicleList<global::WeatherStationInfo> WeatherStationsList => ListAt<global::WeatherStationInfo>(1);
       public int WeatherStationsCount => ListAt<global::WeatherStationInfo>(1).Count;
       public global::WeatherStationInfo GetWeatherStations(int index) => ListAt<global::WeatherStationInfo>(1)[index];
       public Builder SetWeatherStations(int index, global::WeatherStationInfo value) => SetAt(1, index, value);
@@ -1658,7 +1658,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::ServiceAreaBandwidthProfileInfo> ServiceAreaBandwidthProfilesList => ListAt<global::ServiceAreaBandwidthProfileInfo>(1);
+      public pbc::IPopsicleList<global::ServiceAreaBandwidthProfileInfo> ServiceAreaBandwidthProfilesList => ListAt<global::ServiceAreaBandwidthProfileInfo>(1);
       public int ServiceAreaBandwidthProfilesCount => ListAt<global::ServiceAreaBandwidthProfileInfo>(1).Count;
       public global::ServiceAreaBandwidthProfileInfo GetServiceAreaBandwidthProfiles(int index) => ListAt<global::ServiceAreaBandwidthProfileInfo>(1)[index];
       public Builder SetServiceAreaBandwidthProfiles(int index, global::ServiceAreaBandwidthProfileInfo value) => SetAt(1, index, value);
@@ -1787,7 +1787,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::RestartTVEdgeInfo> RestartTVEdgesList => ListAt<global::RestartTVEdgeInfo>(1);
+      public pbc::IPopsicleList<global::RestartTVEdgeInfo> RestartTVEdgesList => ListAt<global::RestartTVEdgeInfo>(1);
       public int RestartTVEdgesCount => ListAt<global::RestartTVEdgeInfo>(1).Count;
       public global::RestartTVEdgeInfo GetRestartTVEdges(int index) => ListAt<global::RestartTVEdgeInfo>(1)[index];
       public Builder SetRestartTVEdges(int index, global::RestartTVEdgeInfo value) => SetAt(1, index, value);
@@ -1886,7 +1886,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::CustomIniSettingInfo> CustomIniSettingsList => ListAt<global::CustomIniSettingInfo>(1);
+      public pbc::IPopsicleList<global::CustomIniSettingInfo> CustomIniSettingsList => ListAt<global::CustomIniSettingInfo>(1);
       public int CustomIniSettingsCount => ListAt<global::CustomIniSettingInfo>(1).Count;
       public global::CustomIniSettingInfo GetCustomIniSettings(int index) => ListAt<global::CustomIniSettingInfo>(1)[index];
       public Builder SetCustomIniSettings(int index, global::CustomIniSettingInfo value) => SetAt(1, index, value);
@@ -2015,7 +2015,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::AccessControlInfo> AccessControlsList => ListAt<global::AccessControlInfo>(1);
+      public pbc::IPopsicleList<global::AccessControlInfo> AccessControlsList => ListAt<global::AccessControlInfo>(1);
       public int AccessControlsCount => ListAt<global::AccessControlInfo>(1).Count;
       public global::AccessControlInfo GetAccessControls(int index) => ListAt<global::AccessControlInfo>(1)[index];
       public Builder SetAccessControls(int index, global::AccessControlInfo value) => SetAt(1, index, value);
@@ -2120,7 +2120,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::FeatureInfo> FeaturesList => ListAt<global::FeatureInfo>(1);
+      public pbc::IPopsicleList<global::FeatureInfo> FeaturesList => ListAt<global::FeatureInfo>(1);
       public int FeaturesCount => ListAt<global::FeatureInfo>(1).Count;
       public global::FeatureInfo GetFeatures(int index) => ListAt<global::FeatureInfo>(1)[index];
       public Builder SetFeatures(int index, global::FeatureInfo value) => SetAt(1, index, value);
@@ -2213,7 +2213,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::RestartTVServerInfo> RestartTVServersList => ListAt<global::RestartTVServerInfo>(1);
+      public pbc::IPopsicleList<global::RestartTVServerInfo> RestartTVServersList => ListAt<global::RestartTVServerInfo>(1);
       public int RestartTVServersCount => ListAt<global::RestartTVServerInfo>(1).Count;
       public global::RestartTVServerInfo GetRestartTVServers(int index) => ListAt<global::RestartTVServerInfo>(1)[index];
       public Builder SetRestartTVServers(int index, global::RestartTVServerInfo value) => SetAt(1, index, value);
@@ -2312,7 +2312,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::RestartTVServerSubnetInfo> RestartTVServerSubnetsList => ListAt<global::RestartTVServerSubnetInfo>(1);
+      public pbc::IPopsicleList<global::RestartTVServerSubnetInfo> RestartTVServerSubnetsList => ListAt<global::RestartTVServerSubnetInfo>(1);
       public int RestartTVServerSubnetsCount => ListAt<global::RestartTVServerSubnetInfo>(1).Count;
       public global::RestartTVServerSubnetInfo GetRestartTVServerSubnets(int index) => ListAt<global::RestartTVServerSubnetInfo>(1)[index];
       public Builder SetRestartTVServerSubnets(int index, global::RestartTVServerSubnetInfo value) => SetAt(1, index, value);
@@ -2603,7 +2603,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::IPTVSettingInfo> IPTVSettingsList => ListAt<global::IPTVSettingInfo>(1);
+      public pbc::IPopsicleList<global::IPTVSettingInfo> IPTVSettingsList => ListAt<global::IPTVSettingInfo>(1);
       public int IPTVSettingsCount => ListAt<global::IPTVSettingInfo>(1).Count;
       public global::IPTVSettingInfo GetIPTVSettings(int index) => ListAt<global::IPTVSettingInfo>(1)[index];
       public Builder SetIPTVSettings(int index, global::IPTVSettingInfo value) => SetAt(1, index, value);
@@ -2696,7 +2696,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::CustomWiringTypeInfo> CustomWiringTypesList => ListAt<global::CustomWiringTypeInfo>(1);
+      public pbc::IPopsicleList<global::CustomWiringTypeInfo> CustomWiringTypesList => ListAt<global::CustomWiringTypeInfo>(1);
       public int CustomWiringTypesCount => ListAt<global::CustomWiringTypeInfo>(1).Count;
       public global::CustomWiringTypeInfo GetCustomWiringTypes(int index) => ListAt<global::CustomWiringTypeInfo>(1)[index];
       public Builder SetCustomWiringTypes(int index, global::CustomWiringTypeInfo value) => SetAt(1, index, value);
@@ -2795,7 +2795,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::AudioDescriptorInfo> AudioDescriptorsList => ListAt<global::AudioDescriptorInfo>(1);
+      public pbc::IPopsicleList<global::AudioDescriptorInfo> AudioDescriptorsList => ListAt<global::AudioDescriptorInfo>(1);
       public int AudioDescriptorsCount => ListAt<global::AudioDescriptorInfo>(1).Count;
       public global::AudioDescriptorInfo GetAudioDescriptors(int index) => ListAt<global::AudioDescriptorInfo>(1)[index];
       public Builder SetAudioDescriptors(int index, global::AudioDescriptorInfo value) => SetAt(1, index, value);
@@ -2996,7 +2996,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::StbAuditConfigInfo> StbAuditConfigsList => ListAt<global::StbAuditConfigInfo>(1);
+      public pbc::IPopsicleList<global::StbAuditConfigInfo> StbAuditConfigsList => ListAt<global::StbAuditConfigInfo>(1);
       public int StbAuditConfigsCount => ListAt<global::StbAuditConfigInfo>(1).Count;
       public global::StbAuditConfigInfo GetStbAuditConfigs(int index) => ListAt<global::StbAuditConfigInfo>(1)[index];
       public Builder SetStbAuditConfigs(int index, global::StbAuditConfigInfo value) => SetAt(1, index, value);
@@ -3107,7 +3107,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::TorralixServerInfo> TorralixServersList => ListAt<global::TorralixServerInfo>(1);
+      public pbc::IPopsicleList<global::TorralixServerInfo> TorralixServersList => ListAt<global::TorralixServerInfo>(1);
       public int TorralixServersCount => ListAt<global::TorralixServerInfo>(1).Count;
       public global::TorralixServerInfo GetTorralixServers(int index) => ListAt<global::TorralixServerInfo>(1)[index];
       public Builder SetTorralixServers(int index, global::TorralixServerInfo value) => SetAt(1, index, value);
@@ -3272,7 +3272,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::IPTVSettingsAuxStbModelSpecificDataInfo> IPTVSettingsAuxStbModelSpecificDataList => ListAt<global::IPTVSettingsAuxStbModelSpecificDataInfo>(1);
+      public pbc::IPopsicleList<global::IPTVSettingsAuxStbModelSpecificDataInfo> IPTVSettingsAuxStbModelSpecificDataList => ListAt<global::IPTVSettingsAuxStbModelSpecificDataInfo>(1);
       public int IPTVSettingsAuxStbModelSpecificDataCount => ListAt<global::IPTVSettingsAuxStbModelSpecificDataInfo>(1).Count;
       public global::IPTVSettingsAuxStbModelSpecificDataInfo GetIPTVSettingsAuxStbModelSpecificData(int index) => ListAt<global::IPTVSettingsAuxStbModelSpecificDataInfo>(1)[index];
       public Builder SetIPTVSettingsAuxStbModelSpecificData(int index, global::IPTVSettingsAuxStbModelSpecificDataInfo value) => SetAt(1, index, value);
@@ -3371,7 +3371,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::IPTVSettingsAuxDataInfo> IPTVSettingsAuxDataList => ListAt<global::IPTVSettingsAuxDataInfo>(1);
+      public pbc::IPopsicleList<global::IPTVSettingsAuxDataInfo> IPTVSettingsAuxDataList => ListAt<global::IPTVSettingsAuxDataInfo>(1);
       public int IPTVSettingsAuxDataCount => ListAt<global::IPTVSettingsAuxDataInfo>(1).Count;
       public global::IPTVSettingsAuxDataInfo GetIPTVSettingsAuxData(int index) => ListAt<global::IPTVSettingsAuxDataInfo>(1)[index];
       public Builder SetIPTVSettingsAuxData(int index, global::IPTVSettingsAuxDataInfo value) => SetAt(1, index, value);
@@ -3470,7 +3470,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::IPTVVirtualRemoteMacroInfo> IPTVVirtualRemoteMacroList => ListAt<global::IPTVVirtualRemoteMacroInfo>(1);
+      public pbc::IPopsicleList<global::IPTVVirtualRemoteMacroInfo> IPTVVirtualRemoteMacroList => ListAt<global::IPTVVirtualRemoteMacroInfo>(1);
       public int IPTVVirtualRemoteMacroCount => ListAt<global::IPTVVirtualRemoteMacroInfo>(1).Count;
       public global::IPTVVirtualRemoteMacroInfo GetIPTVVirtualRemoteMacro(int index) => ListAt<global::IPTVVirtualRemoteMacroInfo>(1)[index];
       public Builder SetIPTVVirtualRemoteMacro(int index, global::IPTVVirtualRemoteMacroInfo value) => SetAt(1, index, value);
@@ -3585,7 +3585,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::IPTVVodConfigurationSubnetInfo> IPTVVodConfigurationSubnetList => ListAt<global::IPTVVodConfigurationSubnetInfo>(1);
+      public pbc::IPopsicleList<global::IPTVVodConfigurationSubnetInfo> IPTVVodConfigurationSubnetList => ListAt<global::IPTVVodConfigurationSubnetInfo>(1);
       public int IPTVVodConfigurationSubnetCount => ListAt<global::IPTVVodConfigurationSubnetInfo>(1).Count;
       public global::IPTVVodConfigurationSubnetInfo GetIPTVVodConfigurationSubnet(int index) => ListAt<global::IPTVVodConfigurationSubnetInfo>(1)[index];
       public Builder SetIPTVVodConfigurationSubnet(int index, global::IPTVVodConfigurationSubnetInfo value) => SetAt(1, index, value);
@@ -3692,7 +3692,7 @@ using scg = global::System.Collections.Generic;
       public string ServerName { get => At<string>(7); set => SetAt(7, value); }
       public Builder SetServerName(string value) => SetAt(7, value);
       public Builder ClearServerName() => ClearAt(7);
-      public scg::IList<global::IPTVVodConfigurationSubnetInfo> SubnetsList => ListAt<global::IPTVVodConfigurationSubnetInfo>(8);
+      public pbc::IPopsicleList<global::IPTVVodConfigurationSubnetInfo> SubnetsList => ListAt<global::IPTVVodConfigurationSubnetInfo>(8);
       public int SubnetsCount => ListAt<global::IPTVVodConfigurationSubnetInfo>(8).Count;
       public global::IPTVVodConfigurationSubnetInfo GetSubnets(int index) => ListAt<global::IPTVVodConfigurationSubnetInfo>(8)[index];
       public Builder SetSubnets(int index, global::IPTVVodConfigurationSubnetInfo value) => SetAt(8, index, value);
@@ -3753,7 +3753,7 @@ using scg = global::System.Collections.Generic;
       public string ServiceArea { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetServiceArea(string value) => SetAt(0, value);
       public Builder ClearServiceArea() => ClearAt(0);
-      public scg::IList<global::OptionDetails> OptionDetailsList => ListAt<global::OptionDetails>(1);
+      public pbc::IPopsicleList<global::OptionDetails> OptionDetailsList => ListAt<global::OptionDetails>(1);
       public int OptionDetailsCount => ListAt<global::OptionDetails>(1).Count;
       public global::OptionDetails GetOptionDetails(int index) => ListAt<global::OptionDetails>(1)[index];
       public Builder SetOptionDetails(int index, global::OptionDetails value) => SetAt(1, index, value);
@@ -3768,7 +3768,7 @@ using scg = global::System.Collections.Generic;
     public int ServiceAreaOptionDetailsCount => ListAt<global::ServiceAreaOptionDetails>(0).Count;
     public global::ServiceAreaOptionDetails GetServiceAreaOptionDetails(int index) => ListAt<global::ServiceAreaOptionDetails>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<ServiceAreaOptions, Builder> {
-      public scg::IList<global::ServiceAreaOptionDetails> ServiceAreaOptionDetailsList => ListAt<global::ServiceAreaOptionDetails>(0);
+      public pbc::IPopsicleList<global::ServiceAreaOptionDetails> ServiceAreaOptionDetailsList => ListAt<global::ServiceAreaOptionDetails>(0);
       public int ServiceAreaOptionDetailsCount => ListAt<global::ServiceAreaOptionDetails>(0).Count;
       public global::ServiceAreaOptionDetails GetServiceAreaOptionDetails(int index) => ListAt<global::ServiceAreaOptionDetails>(0)[index];
       public Builder SetServiceAreaOptionDetails(int index, global::ServiceAreaOptionDetails value) => SetAt(0, index, value);
@@ -3866,7 +3866,7 @@ using scg = global::System.Collections.Generic;
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::IPTVVodConfigurationInfo> IPTVVodConfigurationList => ListAt<global::IPTVVodConfigurationInfo>(1);
+      public pbc::IPopsicleList<global::IPTVVodConfigurationInfo> IPTVVodConfigurationList => ListAt<global::IPTVVodConfigurationInfo>(1);
       public int IPTVVodConfigurationCount => ListAt<global::IPTVVodConfigurationInfo>(1).Count;
       public global::IPTVVodConfigurationInfo GetIPTVVodConfiguration(int index) => ListAt<global::IPTVVodConfigurationInfo>(1)[index];
       public Builder SetIPTVVodConfiguration(int index, global::IPTVVodConfigurationInfo value) => SetAt(1, index, value);
@@ -3965,7 +3965,7 @@ using scg = global::System.Collections.Generic;
     public bool HasError => HasAt(1);
     public string Error => At<string>(1);
     public sealed partial class Builder : pb::GeneratedBuilder<GetInstallersResponse, Builder> {
-      public scg::IList<global::InstallerData> InstallerList => ListAt<global::InstallerData>(0);
+      public pbc::IPopsicleList<global::InstallerData> InstallerList => ListAt<global::InstallerData>(0);
       public int InstallerCount => ListAt<global::InstallerData>(0).Count;
       public global::InstallerData GetInstaller(int index) => ListAt<global::InstallerData>(0)[index];
       public Builder SetInstaller(int index, global::InstallerData value) => SetAt(0, index, value);

@@ -1,6 +1,8 @@
 using RaltaTix.Redux;
 using System.Reactive.Linq;
 using BrasaNo.Common.Interfaces;
+using BrasaNo.Common.Logger;
+using BrasaNo.Common.Utilities;
 using BrasaNo.ViewModel.Application;
 using BrasaNo.ViewModel.StreamingTv;
 using BrasaNo.ViewModel.Tuner;
@@ -47,7 +49,10 @@ namespace BrasaNo.ViewModel
 
             container.RegisterSingleton<IOperationsHandler, OperationsHandler>();
 
-            container.RegisterSingleton<ISCRProcessor>(() => new ISCRProcessor("00000000-0000-0000-0000-000000000000", null, "https://gateway.example/"));
+            container.RegisterSingleton<ISCRProcessor>(() => new ISCRProcessor("00000000-0000-0000-0000-000000000000", null, Utility.GetSetting("GatewayUrl", "https://gateway.example/")));
+
+            container.RegisterSingleton<INumberResolver, NumberResolver>();
+            container.Register(typeof(ILogger<>), typeof(CloudLogger<>));
 
             return container.WithHttpSettings()
                             .WithViewModels()

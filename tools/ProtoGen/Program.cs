@@ -245,7 +245,7 @@ static class Program {
         string list = "ListAt<" + t + ">(" + i + ")";
         string common = "public scg::IList<" + t + "> " + p + "List => " + list + ";\n{0}public int " + p + "Count => " + list + ".Count;\n{0}public " + t + " Get" + p + "(int index) => " + list + "[index];\n";
         sb.Append(i2 + string.Format(common, i2));
-        b.Append(i3 + string.Format(common, i3));
+        b.Append(i3 + string.Format(common.Replace("scg::IList<", "pbc::IPopsicleList<"), i3));
         b.Append(i3 + "public Builder Set" + p + "(int index, " + t + " value) => SetAt(" + i + ", index, value);\n");
         b.Append(i3 + "public Builder Add" + p + "(" + t + " value) => AddAt(" + i + ", value);\n");
         b.Append(i3 + "public Builder AddRange" + p + "(scg::IEnumerable<" + t + "> values) => AddRangeAt(" + i + ", values);\n");
@@ -311,7 +311,7 @@ static class Program {
         M(p + "List", "public scg::IList<" + t + "> " + p + "List { get { return " + v + "; } }");
         M(p + "Count", "public int " + p + "Count { get { return " + v + ".Count; } }");
         M("Get" + p, "public " + t + " Get" + p + "(int index) { return " + v + "[index]; }");
-        B(p + "List", "public scg::IList<" + t + "> " + p + "List { get { return PrepareBuilder().result." + v + "; } }");
+        B(p + "List", "public pbc::IPopsicleList<" + t + "> " + p + "List { get { return PrepareBuilder().result." + v + "; } }");
         B(p + "Count", "public int " + p + "Count { get { return result." + p + "Count; } }");
         B("Get" + p, "public " + t + " Get" + p + "(int index) { return result.Get" + p + "(index); }");
         B("Set" + p, "public Builder Set" + p + "(int index, " + t + " value) { pb::ThrowHelper.ThrowIfNull(value, \"value\"); PrepareBuilder(); result." + v + "[index] = value; return this; }");

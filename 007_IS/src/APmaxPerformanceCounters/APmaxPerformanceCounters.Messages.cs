@@ -11,7 +11,7 @@ namespace APmaxPerformanceCounters {
     public int CpuCountersTypeCount => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0).Count;
     public global::APmaxPerformanceCounters.CpuCountersType GetCpuCountersType(int index) => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<PBQueryAdminCpu, Builder> {
-      public scg::IList<global::APmaxPerformanceCounters.CpuCountersType> CpuCountersTypeList => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0);
+      public pbc::IPopsicleList<global::APmaxPerformanceCounters.CpuCountersType> CpuCountersTypeList => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0);
       public int CpuCountersTypeCount => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0).Count;
       public global::APmaxPerformanceCounters.CpuCountersType GetCpuCountersType(int index) => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0)[index];
       public Builder SetCpuCountersType(int index, global::APmaxPerformanceCounters.CpuCountersType value) => SetAt(0, index, value);
@@ -26,7 +26,7 @@ namespace APmaxPerformanceCounters {
     public int CpuCountersTypeCount => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0).Count;
     public global::APmaxPerformanceCounters.CpuCountersType GetCpuCountersType(int index) => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<PBQueryCallProcessingCpu, Builder> {
-      public scg::IList<global::APmaxPerformanceCounters.CpuCountersType> CpuCountersTypeList => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0);
+      public pbc::IPopsicleList<global::APmaxPerformanceCounters.CpuCountersType> CpuCountersTypeList => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0);
       public int CpuCountersTypeCount => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0).Count;
       public global::APmaxPerformanceCounters.CpuCountersType GetCpuCountersType(int index) => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0)[index];
       public Builder SetCpuCountersType(int index, global::APmaxPerformanceCounters.CpuCountersType value) => SetAt(0, index, value);
@@ -41,7 +41,7 @@ namespace APmaxPerformanceCounters {
     public int CpuCountersTypeCount => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0).Count;
     public global::APmaxPerformanceCounters.CpuCountersType GetCpuCountersType(int index) => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<PBQueryDspCpu, Builder> {
-      public scg::IList<global::APmaxPerformanceCounters.CpuCountersType> CpuCountersTypeList => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0);
+      public pbc::IPopsicleList<global::APmaxPerformanceCounters.CpuCountersType> CpuCountersTypeList => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0);
       public int CpuCountersTypeCount => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0).Count;
       public global::APmaxPerformanceCounters.CpuCountersType GetCpuCountersType(int index) => ListAt<global::APmaxPerformanceCounters.CpuCountersType>(0)[index];
       public Builder SetCpuCountersType(int index, global::APmaxPerformanceCounters.CpuCountersType value) => SetAt(0, index, value);
@@ -62,7 +62,7 @@ namespace APmaxPerformanceCounters {
       public global::APmaxPerformanceCounters.ProcessType ProcessType { get => At<global::APmaxPerformanceCounters.ProcessType>(0); set => SetAt(0, value); }
       public Builder SetProcessType(global::APmaxPerformanceCounters.ProcessType value) => SetAt(0, value);
       public Builder ClearProcessType() => ClearAt(0);
-      public scg::IList<string> ProcessNameList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> ProcessNameList => ListAt<string>(1);
       public int ProcessNameCount => ListAt<string>(1).Count;
       public string GetProcessName(int index) => ListAt<string>(1)[index];
       public Builder SetProcessName(int index, string value) => SetAt(1, index, value);
@@ -83,7 +83,7 @@ namespace APmaxPerformanceCounters {
       public global::APmaxPerformanceCounters.ProcessType ProcessType { get => At<global::APmaxPerformanceCounters.ProcessType>(0); set => SetAt(0, value); }
       public Builder SetProcessType(global::APmaxPerformanceCounters.ProcessType value) => SetAt(0, value);
       public Builder ClearProcessType() => ClearAt(0);
-      public scg::IList<string> ProcessNameList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> ProcessNameList => ListAt<string>(1);
       public int ProcessNameCount => ListAt<string>(1).Count;
       public string GetProcessName(int index) => ListAt<string>(1)[index];
       public Builder SetProcessName(int index, string value) => SetAt(1, index, value);
@@ -104,7 +104,7 @@ namespace APmaxPerformanceCounters {
       public global::APmaxPerformanceCounters.ProcessType ProcessType { get => At<global::APmaxPerformanceCounters.ProcessType>(0); set => SetAt(0, value); }
       public Builder SetProcessType(global::APmaxPerformanceCounters.ProcessType value) => SetAt(0, value);
       public Builder ClearProcessType() => ClearAt(0);
-      public scg::IList<string> ProcessNameList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> ProcessNameList => ListAt<string>(1);
       public int ProcessNameCount => ListAt<string>(1).Count;
       public string GetProcessName(int index) => ListAt<string>(1)[index];
       public Builder SetProcessName(int index, string value) => SetAt(1, index, value);
@@ -420,14 +420,14 @@ namespace APmaxPerformanceCounters {
       public ulong CurrentTime { get => At<ulong>(0); set => SetAt(0, value); }
       public Builder SetCurrentTime(ulong value) => SetAt(0, value);
       public Builder ClearCurrentTime() => ClearAt(0);
-      public scg::IList<global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuMemory> DspCpuMemoryList => ListAt<global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuMemory>(1);
+      public pbc::IPopsicleList<global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuMemory> DspCpuMemoryList => ListAt<global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuMemory>(1);
       public int DspCpuMemoryCount => ListAt<global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuMemory>(1).Count;
       public global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuMemory GetDspCpuMemory(int index) => ListAt<global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuMemory>(1)[index];
       public Builder SetDspCpuMemory(int index, global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuMemory value) => SetAt(1, index, value);
       public Builder AddDspCpuMemory(global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuMemory value) => AddAt(1, value);
       public Builder AddRangeDspCpuMemory(scg::IEnumerable<global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuMemory> values) => AddRangeAt(1, values);
       public Builder ClearDspCpuMemory() => ClearAt(1);
-      public scg::IList<global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuTime> DspCpuTimeList => ListAt<global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuTime>(2);
+      public pbc::IPopsicleList<global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuTime> DspCpuTimeList => ListAt<global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuTime>(2);
       public int DspCpuTimeCount => ListAt<global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuTime>(2).Count;
       public global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuTime GetDspCpuTime(int index) => ListAt<global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuTime>(2)[index];
       public Builder SetDspCpuTime(int index, global::APmaxPerformanceCounters.PBQueryDspCpuResponse.Types.PBDspCpuTime value) => SetAt(2, index, value);
@@ -485,7 +485,7 @@ namespace APmaxPerformanceCounters {
       public ulong CurrentTime { get => At<ulong>(0); set => SetAt(0, value); }
       public Builder SetCurrentTime(ulong value) => SetAt(0, value);
       public Builder ClearCurrentTime() => ClearAt(0);
-      public scg::IList<global::APmaxPerformanceCounters.PBQueryAdminProcessReponse.Types.PBAdminProcess> AdminProcessList => ListAt<global::APmaxPerformanceCounters.PBQueryAdminProcessReponse.Types.PBAdminProcess>(1);
+      public pbc::IPopsicleList<global::APmaxPerformanceCounters.PBQueryAdminProcessReponse.Types.PBAdminProcess> AdminProcessList => ListAt<global::APmaxPerformanceCounters.PBQueryAdminProcessReponse.Types.PBAdminProcess>(1);
       public int AdminProcessCount => ListAt<global::APmaxPerformanceCounters.PBQueryAdminProcessReponse.Types.PBAdminProcess>(1).Count;
       public global::APmaxPerformanceCounters.PBQueryAdminProcessReponse.Types.PBAdminProcess GetAdminProcess(int index) => ListAt<global::APmaxPerformanceCounters.PBQueryAdminProcessReponse.Types.PBAdminProcess>(1)[index];
       public Builder SetAdminProcess(int index, global::APmaxPerformanceCounters.PBQueryAdminProcessReponse.Types.PBAdminProcess value) => SetAt(1, index, value);
@@ -549,7 +549,7 @@ namespace APmaxPerformanceCounters {
       public ulong CurrentTime { get => At<ulong>(0); set => SetAt(0, value); }
       public Builder SetCurrentTime(ulong value) => SetAt(0, value);
       public Builder ClearCurrentTime() => ClearAt(0);
-      public scg::IList<global::APmaxPerformanceCounters.PBQueryCallProcessingProcessReponse.Types.PBCallProcessingProcess> CallProcessingProcessList => ListAt<global::APmaxPerformanceCounters.PBQueryCallProcessingProcessReponse.Types.PBCallProcessingProcess>(1);
+      public pbc::IPopsicleList<global::APmaxPerformanceCounters.PBQueryCallProcessingProcessReponse.Types.PBCallProcessingProcess> CallProcessingProcessList => ListAt<global::APmaxPerformanceCounters.PBQueryCallProcessingProcessReponse.Types.PBCallProcessingProcess>(1);
       public int CallProcessingProcessCount => ListAt<global::APmaxPerformanceCounters.PBQueryCallProcessingProcessReponse.Types.PBCallProcessingProcess>(1).Count;
       public global::APmaxPerformanceCounters.PBQueryCallProcessingProcessReponse.Types.PBCallProcessingProcess GetCallProcessingProcess(int index) => ListAt<global::APmaxPerformanceCounters.PBQueryCallProcessingProcessReponse.Types.PBCallProcessingProcess>(1)[index];
       public Builder SetCallProcessingProcess(int index, global::APmaxPerformanceCounters.PBQueryCallProcessingProcessReponse.Types.PBCallProcessingProcess value) => SetAt(1, index, value);
@@ -601,7 +601,7 @@ namespace APmaxPerformanceCounters {
       public ulong CurrentTime { get => At<ulong>(0); set => SetAt(0, value); }
       public Builder SetCurrentTime(ulong value) => SetAt(0, value);
       public Builder ClearCurrentTime() => ClearAt(0);
-      public scg::IList<global::APmaxPerformanceCounters.PBQueryDspProcessResponse.Types.PBDspProcess> DspProcessList => ListAt<global::APmaxPerformanceCounters.PBQueryDspProcessResponse.Types.PBDspProcess>(1);
+      public pbc::IPopsicleList<global::APmaxPerformanceCounters.PBQueryDspProcessResponse.Types.PBDspProcess> DspProcessList => ListAt<global::APmaxPerformanceCounters.PBQueryDspProcessResponse.Types.PBDspProcess>(1);
       public int DspProcessCount => ListAt<global::APmaxPerformanceCounters.PBQueryDspProcessResponse.Types.PBDspProcess>(1).Count;
       public global::APmaxPerformanceCounters.PBQueryDspProcessResponse.Types.PBDspProcess GetDspProcess(int index) => ListAt<global::APmaxPerformanceCounters.PBQueryDspProcessResponse.Types.PBDspProcess>(1)[index];
       public Builder SetDspProcess(int index, global::APmaxPerformanceCounters.PBQueryDspProcessResponse.Types.PBDspProcess value) => SetAt(1, index, value);
@@ -638,7 +638,7 @@ namespace APmaxPerformanceCounters {
       }
     }
     public sealed partial class Builder : pb::GeneratedBuilder<PBPerformanceCountersCommand, Builder> {
-      public scg::IList<global::APmaxPerformanceCounters.PBPerformanceCountersCommand.Types.CommandType> CommandList => ListAt<global::APmaxPerformanceCounters.PBPerformanceCountersCommand.Types.CommandType>(0);
+      public pbc::IPopsicleList<global::APmaxPerformanceCounters.PBPerformanceCountersCommand.Types.CommandType> CommandList => ListAt<global::APmaxPerformanceCounters.PBPerformanceCountersCommand.Types.CommandType>(0);
       public int CommandCount => ListAt<global::APmaxPerformanceCounters.PBPerformanceCountersCommand.Types.CommandType>(0).Count;
       public global::APmaxPerformanceCounters.PBPerformanceCountersCommand.Types.CommandType GetCommand(int index) => ListAt<global::APmaxPerformanceCounters.PBPerformanceCountersCommand.Types.CommandType>(0)[index];
       public Builder SetCommand(int index, global::APmaxPerformanceCounters.PBPerformanceCountersCommand.Types.CommandType value) => SetAt(0, index, value);

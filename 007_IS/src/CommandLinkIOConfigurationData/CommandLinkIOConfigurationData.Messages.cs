@@ -19,7 +19,7 @@ namespace CommandLinkIOConfigurationData {
       public string GeneralServiceAddress { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetGeneralServiceAddress(string value) => SetAt(0, value);
       public Builder ClearGeneralServiceAddress() => ClearAt(0);
-      public scg::IList<global::CommandLinkIOConfigurationData.CommandLinkSubscriberService> SubscriberServiceList => ListAt<global::CommandLinkIOConfigurationData.CommandLinkSubscriberService>(1);
+      public pbc::IPopsicleList<global::CommandLinkIOConfigurationData.CommandLinkSubscriberService> SubscriberServiceList => ListAt<global::CommandLinkIOConfigurationData.CommandLinkSubscriberService>(1);
       public int SubscriberServiceCount => ListAt<global::CommandLinkIOConfigurationData.CommandLinkSubscriberService>(1).Count;
       public global::CommandLinkIOConfigurationData.CommandLinkSubscriberService GetSubscriberService(int index) => ListAt<global::CommandLinkIOConfigurationData.CommandLinkSubscriberService>(1)[index];
       public Builder SetSubscriberService(int index, global::CommandLinkIOConfigurationData.CommandLinkSubscriberService value) => SetAt(1, index, value);
@@ -70,7 +70,7 @@ namespace CommandLinkIOConfigurationData {
       public global::CommandLinkIOConfigurationData.UsedIndexStatus LatestUsedUnitIndexStatus { get => At<global::CommandLinkIOConfigurationData.UsedIndexStatus>(5); set => SetAt(5, value); }
       public Builder SetLatestUsedUnitIndexStatus(global::CommandLinkIOConfigurationData.UsedIndexStatus value) => SetAt(5, value);
       public Builder ClearLatestUsedUnitIndexStatus() => ClearAt(5);
-      public scg::IList<global::CommandLinkIOConfigurationData.APmaxUnit> APmaxUnitsList => ListAt<global::CommandLinkIOConfigurationData.APmaxUnit>(6);
+      public pbc::IPopsicleList<global::CommandLinkIOConfigurationData.APmaxUnit> APmaxUnitsList => ListAt<global::CommandLinkIOConfigurationData.APmaxUnit>(6);
       public int APmaxUnitsCount => ListAt<global::CommandLinkIOConfigurationData.APmaxUnit>(6).Count;
       public global::CommandLinkIOConfigurationData.APmaxUnit GetAPmaxUnits(int index) => ListAt<global::CommandLinkIOConfigurationData.APmaxUnit>(6)[index];
       public Builder SetAPmaxUnits(int index, global::CommandLinkIOConfigurationData.APmaxUnit value) => SetAt(6, index, value);
@@ -115,7 +115,7 @@ namespace CommandLinkIOConfigurationData {
       public global::CommandLinkIOConfigurationData.UsedIndexStatus LatestUsedDSPIndexStatus { get => At<global::CommandLinkIOConfigurationData.UsedIndexStatus>(4); set => SetAt(4, value); }
       public Builder SetLatestUsedDSPIndexStatus(global::CommandLinkIOConfigurationData.UsedIndexStatus value) => SetAt(4, value);
       public Builder ClearLatestUsedDSPIndexStatus() => ClearAt(4);
-      public scg::IList<global::CommandLinkIOConfigurationData.APmaxDSPAddress> DSPsList => ListAt<global::CommandLinkIOConfigurationData.APmaxDSPAddress>(5);
+      public pbc::IPopsicleList<global::CommandLinkIOConfigurationData.APmaxDSPAddress> DSPsList => ListAt<global::CommandLinkIOConfigurationData.APmaxDSPAddress>(5);
       public int DSPsCount => ListAt<global::CommandLinkIOConfigurationData.APmaxDSPAddress>(5).Count;
       public global::CommandLinkIOConfigurationData.APmaxDSPAddress GetDSPs(int index) => ListAt<global::CommandLinkIOConfigurationData.APmaxDSPAddress>(5)[index];
       public Builder SetDSPs(int index, global::CommandLinkIOConfigurationData.APmaxDSPAddress value) => SetAt(5, index, value);

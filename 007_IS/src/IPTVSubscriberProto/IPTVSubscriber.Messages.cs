@@ -80,7 +80,7 @@ namespace IPTVSubscriberProto {
       }
     }
     public sealed partial class Builder : pb::GeneratedBuilder<WebStbData, Builder> {
-      public scg::IList<global::IPTVSubscriberProto.WebStbData.Types.SetTopBoxInfo> StblistList => ListAt<global::IPTVSubscriberProto.WebStbData.Types.SetTopBoxInfo>(0);
+      public pbc::IPopsicleList<global::IPTVSubscriberProto.WebStbData.Types.SetTopBoxInfo> StblistList => ListAt<global::IPTVSubscriberProto.WebStbData.Types.SetTopBoxInfo>(0);
       public int StblistCount => ListAt<global::IPTVSubscriberProto.WebStbData.Types.SetTopBoxInfo>(0).Count;
       public global::IPTVSubscriberProto.WebStbData.Types.SetTopBoxInfo GetStblist(int index) => ListAt<global::IPTVSubscriberProto.WebStbData.Types.SetTopBoxInfo>(0)[index];
       public Builder SetStblist(int index, global::IPTVSubscriberProto.WebStbData.Types.SetTopBoxInfo value) => SetAt(0, index, value);

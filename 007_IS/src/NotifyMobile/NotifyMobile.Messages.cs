@@ -422,7 +422,7 @@ namespace NotifyMobile {
       public int Number { get => At<int>(0); set => SetAt(0, value); }
       public Builder SetNumber(int value) => SetAt(0, value);
       public Builder ClearNumber() => ClearAt(0);
-      public scg::IList<global::NotifyMobile.PhonebookEntry> EntriesList => ListAt<global::NotifyMobile.PhonebookEntry>(1);
+      public pbc::IPopsicleList<global::NotifyMobile.PhonebookEntry> EntriesList => ListAt<global::NotifyMobile.PhonebookEntry>(1);
       public int EntriesCount => ListAt<global::NotifyMobile.PhonebookEntry>(1).Count;
       public global::NotifyMobile.PhonebookEntry GetEntries(int index) => ListAt<global::NotifyMobile.PhonebookEntry>(1)[index];
       public Builder SetEntries(int index, global::NotifyMobile.PhonebookEntry value) => SetAt(1, index, value);
@@ -443,7 +443,7 @@ namespace NotifyMobile {
       public int Number { get => At<int>(0); set => SetAt(0, value); }
       public Builder SetNumber(int value) => SetAt(0, value);
       public Builder ClearNumber() => ClearAt(0);
-      public scg::IList<global::NotifyMobile.PhonebookEntry> EntriesList => ListAt<global::NotifyMobile.PhonebookEntry>(1);
+      public pbc::IPopsicleList<global::NotifyMobile.PhonebookEntry> EntriesList => ListAt<global::NotifyMobile.PhonebookEntry>(1);
       public int EntriesCount => ListAt<global::NotifyMobile.PhonebookEntry>(1).Count;
       public global::NotifyMobile.PhonebookEntry GetEntries(int index) => ListAt<global::NotifyMobile.PhonebookEntry>(1)[index];
       public Builder SetEntries(int index, global::NotifyMobile.PhonebookEntry value) => SetAt(1, index, value);
@@ -657,7 +657,7 @@ namespace NotifyMobile {
       public int Number { get => At<int>(0); set => SetAt(0, value); }
       public Builder SetNumber(int value) => SetAt(0, value);
       public Builder ClearNumber() => ClearAt(0);
-      public scg::IList<global::NotifyMobile.PhonebookEntry> EntriesList => ListAt<global::NotifyMobile.PhonebookEntry>(1);
+      public pbc::IPopsicleList<global::NotifyMobile.PhonebookEntry> EntriesList => ListAt<global::NotifyMobile.PhonebookEntry>(1);
       public int EntriesCount => ListAt<global::NotifyMobile.PhonebookEntry>(1).Count;
       public global::NotifyMobile.PhonebookEntry GetEntries(int index) => ListAt<global::NotifyMobile.PhonebookEntry>(1)[index];
       public Builder SetEntries(int index, global::NotifyMobile.PhonebookEntry value) => SetAt(1, index, value);
@@ -678,7 +678,7 @@ namespace NotifyMobile {
       public int Number { get => At<int>(0); set => SetAt(0, value); }
       public Builder SetNumber(int value) => SetAt(0, value);
       public Builder ClearNumber() => ClearAt(0);
-      public scg::IList<global::NotifyMobile.PhonebookEntry> EntriesList => ListAt<global::NotifyMobile.PhonebookEntry>(1);
+      public pbc::IPopsicleList<global::NotifyMobile.PhonebookEntry> EntriesList => ListAt<global::NotifyMobile.PhonebookEntry>(1);
       public int EntriesCount => ListAt<global::NotifyMobile.PhonebookEntry>(1).Count;
       public global::NotifyMobile.PhonebookEntry GetEntries(int index) => ListAt<global::NotifyMobile.PhonebookEntry>(1)[index];
       public Builder SetEntries(int index, global::NotifyMobile.PhonebookEntry value) => SetAt(1, index, value);
@@ -891,7 +891,7 @@ namespace NotifyMobile {
     public int PhonebooksCount => ListAt<global::NotifyMobile.Phonebook>(0).Count;
     public global::NotifyMobile.Phonebook GetPhonebooks(int index) => ListAt<global::NotifyMobile.Phonebook>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<PhonebookGetAllResponse, Builder> {
-      public scg::IList<global::NotifyMobile.Phonebook> PhonebooksList => ListAt<global::NotifyMobile.Phonebook>(0);
+      public pbc::IPopsicleList<global::NotifyMobile.Phonebook> PhonebooksList => ListAt<global::NotifyMobile.Phonebook>(0);
       public int PhonebooksCount => ListAt<global::NotifyMobile.Phonebook>(0).Count;
       public global::NotifyMobile.Phonebook GetPhonebooks(int index) => ListAt<global::NotifyMobile.Phonebook>(0)[index];
       public Builder SetPhonebooks(int index, global::NotifyMobile.Phonebook value) => SetAt(0, index, value);
@@ -906,7 +906,7 @@ namespace NotifyMobile {
     public int PhonebookEntriesCount => ListAt<global::NotifyMobile.PhonebookEntry>(0).Count;
     public global::NotifyMobile.PhonebookEntry GetPhonebookEntries(int index) => ListAt<global::NotifyMobile.PhonebookEntry>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<PhonebookGetResponse, Builder> {
-      public scg::IList<global::NotifyMobile.PhonebookEntry> PhonebookEntriesList => ListAt<global::NotifyMobile.PhonebookEntry>(0);
+      public pbc::IPopsicleList<global::NotifyMobile.PhonebookEntry> PhonebookEntriesList => ListAt<global::NotifyMobile.PhonebookEntry>(0);
       public int PhonebookEntriesCount => ListAt<global::NotifyMobile.PhonebookEntry>(0).Count;
       public global::NotifyMobile.PhonebookEntry GetPhonebookEntries(int index) => ListAt<global::NotifyMobile.PhonebookEntry>(0)[index];
       public Builder SetPhonebookEntries(int index, global::NotifyMobile.PhonebookEntry value) => SetAt(0, index, value);
@@ -921,7 +921,7 @@ namespace NotifyMobile {
     public int AnnouncementsCount => ListAt<global::NotifyMobile.Announcement>(0).Count;
     public global::NotifyMobile.Announcement GetAnnouncements(int index) => ListAt<global::NotifyMobile.Announcement>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<AnnouncementGetAllResponse, Builder> {
-      public scg::IList<global::NotifyMobile.Announcement> AnnouncementsList => ListAt<global::NotifyMobile.Announcement>(0);
+      public pbc::IPopsicleList<global::NotifyMobile.Announcement> AnnouncementsList => ListAt<global::NotifyMobile.Announcement>(0);
       public int AnnouncementsCount => ListAt<global::NotifyMobile.Announcement>(0).Count;
       public global::NotifyMobile.Announcement GetAnnouncements(int index) => ListAt<global::NotifyMobile.Announcement>(0)[index];
       public Builder SetAnnouncements(int index, global::NotifyMobile.Announcement value) => SetAt(0, index, value);
@@ -1002,7 +1002,7 @@ namespace NotifyMobile {
       }
     }
     public sealed partial class Builder : pb::GeneratedBuilder<JobGetAllResponse, Builder> {
-      public scg::IList<global::NotifyMobile.JobGetAllResponse.Types.JobShortVersion> JobsList => ListAt<global::NotifyMobile.JobGetAllResponse.Types.JobShortVersion>(0);
+      public pbc::IPopsicleList<global::NotifyMobile.JobGetAllResponse.Types.JobShortVersion> JobsList => ListAt<global::NotifyMobile.JobGetAllResponse.Types.JobShortVersion>(0);
       public int JobsCount => ListAt<global::NotifyMobile.JobGetAllResponse.Types.JobShortVersion>(0).Count;
       public global::NotifyMobile.JobGetAllResponse.Types.JobShortVersion GetJobs(int index) => ListAt<global::NotifyMobile.JobGetAllResponse.Types.JobShortVersion>(0)[index];
       public Builder SetJobs(int index, global::NotifyMobile.JobGetAllResponse.Types.JobShortVersion value) => SetAt(0, index, value);
@@ -1104,7 +1104,7 @@ namespace NotifyMobile {
       }
     }
     public sealed partial class Builder : pb::GeneratedBuilder<JobGetCallStatusResponse, Builder> {
-      public scg::IList<global::NotifyMobile.JobGetCallStatusResponse.Types.CallStatus> StatusList => ListAt<global::NotifyMobile.JobGetCallStatusResponse.Types.CallStatus>(0);
+      public pbc::IPopsicleList<global::NotifyMobile.JobGetCallStatusResponse.Types.CallStatus> StatusList => ListAt<global::NotifyMobile.JobGetCallStatusResponse.Types.CallStatus>(0);
       public int StatusCount => ListAt<global::NotifyMobile.JobGetCallStatusResponse.Types.CallStatus>(0).Count;
       public global::NotifyMobile.JobGetCallStatusResponse.Types.CallStatus GetStatus(int index) => ListAt<global::NotifyMobile.JobGetCallStatusResponse.Types.CallStatus>(0)[index];
       public Builder SetStatus(int index, global::NotifyMobile.JobGetCallStatusResponse.Types.CallStatus value) => SetAt(0, index, value);
@@ -1138,7 +1138,7 @@ namespace NotifyMobile {
       }
     }
     public sealed partial class Builder : pb::GeneratedBuilder<JobExceptionsGetResponse, Builder> {
-      public scg::IList<global::NotifyMobile.JobExceptionsGetResponse.Types.ExceptionsEntry> ExceptionsList => ListAt<global::NotifyMobile.JobExceptionsGetResponse.Types.ExceptionsEntry>(0);
+      public pbc::IPopsicleList<global::NotifyMobile.JobExceptionsGetResponse.Types.ExceptionsEntry> ExceptionsList => ListAt<global::NotifyMobile.JobExceptionsGetResponse.Types.ExceptionsEntry>(0);
       public int ExceptionsCount => ListAt<global::NotifyMobile.JobExceptionsGetResponse.Types.ExceptionsEntry>(0).Count;
       public global::NotifyMobile.JobExceptionsGetResponse.Types.ExceptionsEntry GetExceptions(int index) => ListAt<global::NotifyMobile.JobExceptionsGetResponse.Types.ExceptionsEntry>(0)[index];
       public Builder SetExceptions(int index, global::NotifyMobile.JobExceptionsGetResponse.Types.ExceptionsEntry value) => SetAt(0, index, value);

@@ -168,14 +168,14 @@ namespace SubscriberService {
       public string SubscriberId { get => At<string>(2); set => SetAt(2, value); }
       public Builder SetSubscriberId(string value) => SetAt(2, value);
       public Builder ClearSubscriberId() => ClearAt(2);
-      public scg::IList<global::SubscriberService.ServiceInfo> ServiceList => ListAt<global::SubscriberService.ServiceInfo>(3);
+      public pbc::IPopsicleList<global::SubscriberService.ServiceInfo> ServiceList => ListAt<global::SubscriberService.ServiceInfo>(3);
       public int ServiceCount => ListAt<global::SubscriberService.ServiceInfo>(3).Count;
       public global::SubscriberService.ServiceInfo GetService(int index) => ListAt<global::SubscriberService.ServiceInfo>(3)[index];
       public Builder SetService(int index, global::SubscriberService.ServiceInfo value) => SetAt(3, index, value);
       public Builder AddService(global::SubscriberService.ServiceInfo value) => AddAt(3, value);
       public Builder AddRangeService(scg::IEnumerable<global::SubscriberService.ServiceInfo> values) => AddRangeAt(3, values);
       public Builder ClearService() => ClearAt(3);
-      public scg::IList<string> PhonenumberList => ListAt<string>(4);
+      public pbc::IPopsicleList<string> PhonenumberList => ListAt<string>(4);
       public int PhonenumberCount => ListAt<string>(4).Count;
       public string GetPhonenumber(int index) => ListAt<string>(4)[index];
       public Builder SetPhonenumber(int index, string value) => SetAt(4, index, value);
@@ -196,7 +196,7 @@ namespace SubscriberService {
       public string SubscriberId { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetSubscriberId(string value) => SetAt(0, value);
       public Builder ClearSubscriberId() => ClearAt(0);
-      public scg::IList<string> PhonenumberList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> PhonenumberList => ListAt<string>(1);
       public int PhonenumberCount => ListAt<string>(1).Count;
       public string GetPhonenumber(int index) => ListAt<string>(1)[index];
       public Builder SetPhonenumber(int index, string value) => SetAt(1, index, value);
@@ -217,7 +217,7 @@ namespace SubscriberService {
       public string SubscriberId { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetSubscriberId(string value) => SetAt(0, value);
       public Builder ClearSubscriberId() => ClearAt(0);
-      public scg::IList<string> PhonenumberList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> PhonenumberList => ListAt<string>(1);
       public int PhonenumberCount => ListAt<string>(1).Count;
       public string GetPhonenumber(int index) => ListAt<string>(1)[index];
       public Builder SetPhonenumber(int index, string value) => SetAt(1, index, value);
@@ -275,7 +275,7 @@ namespace SubscriberService {
       public string Token { get => At<string>(2); set => SetAt(2, value); }
       public Builder SetToken(string value) => SetAt(2, value);
       public Builder ClearToken() => ClearAt(2);
-      public scg::IList<global::SubscriberService.ServiceInfo> ServiceList => ListAt<global::SubscriberService.ServiceInfo>(3);
+      public pbc::IPopsicleList<global::SubscriberService.ServiceInfo> ServiceList => ListAt<global::SubscriberService.ServiceInfo>(3);
       public int ServiceCount => ListAt<global::SubscriberService.ServiceInfo>(3).Count;
       public global::SubscriberService.ServiceInfo GetService(int index) => ListAt<global::SubscriberService.ServiceInfo>(3)[index];
       public Builder SetService(int index, global::SubscriberService.ServiceInfo value) => SetAt(3, index, value);
@@ -423,7 +423,7 @@ namespace SubscriberService {
       public bool Configuser { get => At<bool>(9); set => SetAt(9, value); }
       public Builder SetConfiguser(bool value) => SetAt(9, value);
       public Builder ClearConfiguser() => ClearAt(9);
-      public scg::IList<global::SubscriberService.AdminServiceInfo> ServicesList => ListAt<global::SubscriberService.AdminServiceInfo>(10);
+      public pbc::IPopsicleList<global::SubscriberService.AdminServiceInfo> ServicesList => ListAt<global::SubscriberService.AdminServiceInfo>(10);
       public int ServicesCount => ListAt<global::SubscriberService.AdminServiceInfo>(10).Count;
       public global::SubscriberService.AdminServiceInfo GetServices(int index) => ListAt<global::SubscriberService.AdminServiceInfo>(10)[index];
       public Builder SetServices(int index, global::SubscriberService.AdminServiceInfo value) => SetAt(10, index, value);
@@ -514,7 +514,7 @@ namespace SubscriberService {
       public string Subscriberid { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetSubscriberid(string value) => SetAt(0, value);
       public Builder ClearSubscriberid() => ClearAt(0);
-      public scg::IList<string> ServiceList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> ServiceList => ListAt<string>(1);
       public int ServiceCount => ListAt<string>(1).Count;
       public string GetService(int index) => ListAt<string>(1)[index];
       public Builder SetService(int index, string value) => SetAt(1, index, value);
@@ -535,7 +535,7 @@ namespace SubscriberService {
       public string Subscriberid { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetSubscriberid(string value) => SetAt(0, value);
       public Builder ClearSubscriberid() => ClearAt(0);
-      public scg::IList<global::SubscriberService.AdminServiceInfo> ServiceList => ListAt<global::SubscriberService.AdminServiceInfo>(1);
+      public pbc::IPopsicleList<global::SubscriberService.AdminServiceInfo> ServiceList => ListAt<global::SubscriberService.AdminServiceInfo>(1);
       public int ServiceCount => ListAt<global::SubscriberService.AdminServiceInfo>(1).Count;
       public global::SubscriberService.AdminServiceInfo GetService(int index) => ListAt<global::SubscriberService.AdminServiceInfo>(1)[index];
       public Builder SetService(int index, global::SubscriberService.AdminServiceInfo value) => SetAt(1, index, value);
@@ -573,7 +573,7 @@ namespace SubscriberService {
     public int PackageCount => ListAt<global::SubscriberService.packageMsg>(0).Count;
     public global::SubscriberService.packageMsg GetPackage(int index) => ListAt<global::SubscriberService.packageMsg>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<InstalledPackages, Builder> {
-      public scg::IList<global::SubscriberService.packageMsg> PackageList => ListAt<global::SubscriberService.packageMsg>(0);
+      public pbc::IPopsicleList<global::SubscriberService.packageMsg> PackageList => ListAt<global::SubscriberService.packageMsg>(0);
       public int PackageCount => ListAt<global::SubscriberService.packageMsg>(0).Count;
       public global::SubscriberService.packageMsg GetPackage(int index) => ListAt<global::SubscriberService.packageMsg>(0)[index];
       public Builder SetPackage(int index, global::SubscriberService.packageMsg value) => SetAt(0, index, value);
@@ -754,14 +754,14 @@ namespace SubscriberService {
       public string Password { get => At<string>(2); set => SetAt(2, value); }
       public Builder SetPassword(string value) => SetAt(2, value);
       public Builder ClearPassword() => ClearAt(2);
-      public scg::IList<global::SubscriberService.ServiceInfo> ServicerecordList => ListAt<global::SubscriberService.ServiceInfo>(3);
+      public pbc::IPopsicleList<global::SubscriberService.ServiceInfo> ServicerecordList => ListAt<global::SubscriberService.ServiceInfo>(3);
       public int ServicerecordCount => ListAt<global::SubscriberService.ServiceInfo>(3).Count;
       public global::SubscriberService.ServiceInfo GetServicerecord(int index) => ListAt<global::SubscriberService.ServiceInfo>(3)[index];
       public Builder SetServicerecord(int index, global::SubscriberService.ServiceInfo value) => SetAt(3, index, value);
       public Builder AddServicerecord(global::SubscriberService.ServiceInfo value) => AddAt(3, value);
       public Builder AddRangeServicerecord(scg::IEnumerable<global::SubscriberService.ServiceInfo> values) => AddRangeAt(3, values);
       public Builder ClearServicerecord() => ClearAt(3);
-      public scg::IList<string> PhonenumberList => ListAt<string>(4);
+      public pbc::IPopsicleList<string> PhonenumberList => ListAt<string>(4);
       public int PhonenumberCount => ListAt<string>(4).Count;
       public string GetPhonenumber(int index) => ListAt<string>(4)[index];
       public Builder SetPhonenumber(int index, string value) => SetAt(4, index, value);

@@ -106,14 +106,14 @@ namespace SysConfigService {
       public global::SysConfigService.pbSysConfigResponse.Types.Status Status { get => At<global::SysConfigService.pbSysConfigResponse.Types.Status>(0); set => SetAt(0, value); }
       public Builder SetStatus(global::SysConfigService.pbSysConfigResponse.Types.Status value) => SetAt(0, value);
       public Builder ClearStatus() => ClearAt(0);
-      public scg::IList<global::SysConfigService.pbSysConfigResponse.Types.DspAddress> DspAddressesList => ListAt<global::SysConfigService.pbSysConfigResponse.Types.DspAddress>(1);
+      public pbc::IPopsicleList<global::SysConfigService.pbSysConfigResponse.Types.DspAddress> DspAddressesList => ListAt<global::SysConfigService.pbSysConfigResponse.Types.DspAddress>(1);
       public int DspAddressesCount => ListAt<global::SysConfigService.pbSysConfigResponse.Types.DspAddress>(1).Count;
       public global::SysConfigService.pbSysConfigResponse.Types.DspAddress GetDspAddresses(int index) => ListAt<global::SysConfigService.pbSysConfigResponse.Types.DspAddress>(1)[index];
       public Builder SetDspAddresses(int index, global::SysConfigService.pbSysConfigResponse.Types.DspAddress value) => SetAt(1, index, value);
       public Builder AddDspAddresses(global::SysConfigService.pbSysConfigResponse.Types.DspAddress value) => AddAt(1, value);
       public Builder AddRangeDspAddresses(scg::IEnumerable<global::SysConfigService.pbSysConfigResponse.Types.DspAddress> values) => AddRangeAt(1, values);
       public Builder ClearDspAddresses() => ClearAt(1);
-      public scg::IList<global::SysConfigService.pbSysConfigResponse.Types.Package> PackagesList => ListAt<global::SysConfigService.pbSysConfigResponse.Types.Package>(2);
+      public pbc::IPopsicleList<global::SysConfigService.pbSysConfigResponse.Types.Package> PackagesList => ListAt<global::SysConfigService.pbSysConfigResponse.Types.Package>(2);
       public int PackagesCount => ListAt<global::SysConfigService.pbSysConfigResponse.Types.Package>(2).Count;
       public global::SysConfigService.pbSysConfigResponse.Types.Package GetPackages(int index) => ListAt<global::SysConfigService.pbSysConfigResponse.Types.Package>(2)[index];
       public Builder SetPackages(int index, global::SysConfigService.pbSysConfigResponse.Types.Package value) => SetAt(2, index, value);

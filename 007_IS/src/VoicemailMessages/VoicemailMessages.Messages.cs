@@ -128,7 +128,7 @@ namespace VoicemailMessages {
       public string MessageID { get => At<string>(1); set => SetAt(1, value); }
       public Builder SetMessageID(string value) => SetAt(1, value);
       public Builder ClearMessageID() => ClearAt(1);
-      public scg::IList<global::VoicemailMessages.QueryOptions> QueryoptionList => ListAt<global::VoicemailMessages.QueryOptions>(2);
+      public pbc::IPopsicleList<global::VoicemailMessages.QueryOptions> QueryoptionList => ListAt<global::VoicemailMessages.QueryOptions>(2);
       public int QueryoptionCount => ListAt<global::VoicemailMessages.QueryOptions>(2).Count;
       public global::VoicemailMessages.QueryOptions GetQueryoption(int index) => ListAt<global::VoicemailMessages.QueryOptions>(2)[index];
       public Builder SetQueryoption(int index, global::VoicemailMessages.QueryOptions value) => SetAt(2, index, value);
@@ -149,7 +149,7 @@ namespace VoicemailMessages {
       public string MailboxID { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetMailboxID(string value) => SetAt(0, value);
       public Builder ClearMailboxID() => ClearAt(0);
-      public scg::IList<global::VoicemailMessages.QueryOptions> QueryoptionList => ListAt<global::VoicemailMessages.QueryOptions>(1);
+      public pbc::IPopsicleList<global::VoicemailMessages.QueryOptions> QueryoptionList => ListAt<global::VoicemailMessages.QueryOptions>(1);
       public int QueryoptionCount => ListAt<global::VoicemailMessages.QueryOptions>(1).Count;
       public global::VoicemailMessages.QueryOptions GetQueryoption(int index) => ListAt<global::VoicemailMessages.QueryOptions>(1)[index];
       public Builder SetQueryoption(int index, global::VoicemailMessages.QueryOptions value) => SetAt(1, index, value);
@@ -176,7 +176,7 @@ namespace VoicemailMessages {
       public uint DeliveryTime { get => At<uint>(1); set => SetAt(1, value); }
       public Builder SetDeliveryTime(uint value) => SetAt(1, value);
       public Builder ClearDeliveryTime() => ClearAt(1);
-      public scg::IList<global::VoicemailMessages.QueryOptions> QueryoptionList => ListAt<global::VoicemailMessages.QueryOptions>(2);
+      public pbc::IPopsicleList<global::VoicemailMessages.QueryOptions> QueryoptionList => ListAt<global::VoicemailMessages.QueryOptions>(2);
       public int QueryoptionCount => ListAt<global::VoicemailMessages.QueryOptions>(2).Count;
       public global::VoicemailMessages.QueryOptions GetQueryoption(int index) => ListAt<global::VoicemailMessages.QueryOptions>(2)[index];
       public Builder SetQueryoption(int index, global::VoicemailMessages.QueryOptions value) => SetAt(2, index, value);
@@ -201,7 +201,7 @@ namespace VoicemailMessages {
       public string MailboxID { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetMailboxID(string value) => SetAt(0, value);
       public Builder ClearMailboxID() => ClearAt(0);
-      public scg::IList<global::VoicemailMessages.PBMessageInfo> MessageList => ListAt<global::VoicemailMessages.PBMessageInfo>(1);
+      public pbc::IPopsicleList<global::VoicemailMessages.PBMessageInfo> MessageList => ListAt<global::VoicemailMessages.PBMessageInfo>(1);
       public int MessageCount => ListAt<global::VoicemailMessages.PBMessageInfo>(1).Count;
       public global::VoicemailMessages.PBMessageInfo GetMessage(int index) => ListAt<global::VoicemailMessages.PBMessageInfo>(1)[index];
       public Builder SetMessage(int index, global::VoicemailMessages.PBMessageInfo value) => SetAt(1, index, value);
@@ -230,7 +230,7 @@ namespace VoicemailMessages {
       public string MailboxID { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetMailboxID(string value) => SetAt(0, value);
       public Builder ClearMailboxID() => ClearAt(0);
-      public scg::IList<string> MessageIDList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> MessageIDList => ListAt<string>(1);
       public int MessageIDCount => ListAt<string>(1).Count;
       public string GetMessageID(int index) => ListAt<string>(1)[index];
       public Builder SetMessageID(int index, string value) => SetAt(1, index, value);
@@ -251,7 +251,7 @@ namespace VoicemailMessages {
       public string MailboxID { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetMailboxID(string value) => SetAt(0, value);
       public Builder ClearMailboxID() => ClearAt(0);
-      public scg::IList<string> MessageIDList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> MessageIDList => ListAt<string>(1);
       public int MessageIDCount => ListAt<string>(1).Count;
       public string GetMessageID(int index) => ListAt<string>(1)[index];
       public Builder SetMessageID(int index, string value) => SetAt(1, index, value);
@@ -274,7 +274,7 @@ namespace VoicemailMessages {
       public string MailboxID { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetMailboxID(string value) => SetAt(0, value);
       public Builder ClearMailboxID() => ClearAt(0);
-      public scg::IList<string> MessageIDList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> MessageIDList => ListAt<string>(1);
       public int MessageIDCount => ListAt<string>(1).Count;
       public string GetMessageID(int index) => ListAt<string>(1)[index];
       public Builder SetMessageID(int index, string value) => SetAt(1, index, value);
@@ -301,7 +301,7 @@ namespace VoicemailMessages {
       public string MailboxID { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetMailboxID(string value) => SetAt(0, value);
       public Builder ClearMailboxID() => ClearAt(0);
-      public scg::IList<string> MessageIDList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> MessageIDList => ListAt<string>(1);
       public int MessageIDCount => ListAt<string>(1).Count;
       public string GetMessageID(int index) => ListAt<string>(1)[index];
       public Builder SetMessageID(int index, string value) => SetAt(1, index, value);
@@ -586,7 +586,7 @@ namespace VoicemailMessages {
       public global::VoicemailMessages.PBTemporaryGreeting TemporaryGreeting { get => At<global::VoicemailMessages.PBTemporaryGreeting>(2); set => SetAt(2, value); }
       public Builder SetTemporaryGreeting(global::VoicemailMessages.PBTemporaryGreeting value) => SetAt(2, value);
       public Builder ClearTemporaryGreeting() => ClearAt(2);
-      public scg::IList<global::VoicemailMessages.PBGreeting> GreetingList => ListAt<global::VoicemailMessages.PBGreeting>(3);
+      public pbc::IPopsicleList<global::VoicemailMessages.PBGreeting> GreetingList => ListAt<global::VoicemailMessages.PBGreeting>(3);
       public int GreetingCount => ListAt<global::VoicemailMessages.PBGreeting>(3).Count;
       public global::VoicemailMessages.PBGreeting GetGreeting(int index) => ListAt<global::VoicemailMessages.PBGreeting>(3)[index];
       public Builder SetGreeting(int index, global::VoicemailMessages.PBGreeting value) => SetAt(3, index, value);
@@ -658,7 +658,7 @@ namespace VoicemailMessages {
     public int MailboxInfoCount => ListAt<global::VoicemailMessages.PBMailboxInfo>(0).Count;
     public global::VoicemailMessages.PBMailboxInfo GetMailboxInfo(int index) => ListAt<global::VoicemailMessages.PBMailboxInfo>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<PBUpdateDeviceResponse, Builder> {
-      public scg::IList<global::VoicemailMessages.PBMailboxInfo> MailboxInfoList => ListAt<global::VoicemailMessages.PBMailboxInfo>(0);
+      public pbc::IPopsicleList<global::VoicemailMessages.PBMailboxInfo> MailboxInfoList => ListAt<global::VoicemailMessages.PBMailboxInfo>(0);
       public int MailboxInfoCount => ListAt<global::VoicemailMessages.PBMailboxInfo>(0).Count;
       public global::VoicemailMessages.PBMailboxInfo GetMailboxInfo(int index) => ListAt<global::VoicemailMessages.PBMailboxInfo>(0)[index];
       public Builder SetMailboxInfo(int index, global::VoicemailMessages.PBMailboxInfo value) => SetAt(0, index, value);
@@ -679,7 +679,7 @@ namespace VoicemailMessages {
       public string MailboxID { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetMailboxID(string value) => SetAt(0, value);
       public Builder ClearMailboxID() => ClearAt(0);
-      public scg::IList<global::VoicemailMessages.PBMessageInfo> TestmessagedataList => ListAt<global::VoicemailMessages.PBMessageInfo>(1);
+      public pbc::IPopsicleList<global::VoicemailMessages.PBMessageInfo> TestmessagedataList => ListAt<global::VoicemailMessages.PBMessageInfo>(1);
       public int TestmessagedataCount => ListAt<global::VoicemailMessages.PBMessageInfo>(1).Count;
       public global::VoicemailMessages.PBMessageInfo GetTestmessagedata(int index) => ListAt<global::VoicemailMessages.PBMessageInfo>(1)[index];
       public Builder SetTestmessagedata(int index, global::VoicemailMessages.PBMessageInfo value) => SetAt(1, index, value);
@@ -742,7 +742,7 @@ namespace VoicemailMessages {
       }
     }
     public sealed partial class Builder : pb::GeneratedBuilder<PBMailboxCommand, Builder> {
-      public scg::IList<global::VoicemailMessages.PBMailboxCommand.Types.CommandType> CommandList => ListAt<global::VoicemailMessages.PBMailboxCommand.Types.CommandType>(0);
+      public pbc::IPopsicleList<global::VoicemailMessages.PBMailboxCommand.Types.CommandType> CommandList => ListAt<global::VoicemailMessages.PBMailboxCommand.Types.CommandType>(0);
       public int CommandCount => ListAt<global::VoicemailMessages.PBMailboxCommand.Types.CommandType>(0).Count;
       public global::VoicemailMessages.PBMailboxCommand.Types.CommandType GetCommand(int index) => ListAt<global::VoicemailMessages.PBMailboxCommand.Types.CommandType>(0)[index];
       public Builder SetCommand(int index, global::VoicemailMessages.PBMailboxCommand.Types.CommandType value) => SetAt(0, index, value);

@@ -124,14 +124,14 @@ namespace iptvprovisioning {
       public uint Index { get => At<uint>(3); set => SetAt(3, value); }
       public Builder SetIndex(uint value) => SetAt(3, value);
       public Builder ClearIndex() => ClearAt(3);
-      public scg::IList<global::iptvprovisioning.ChannelPackageMessage> ChannelList => ListAt<global::iptvprovisioning.ChannelPackageMessage>(4);
+      public pbc::IPopsicleList<global::iptvprovisioning.ChannelPackageMessage> ChannelList => ListAt<global::iptvprovisioning.ChannelPackageMessage>(4);
       public int ChannelCount => ListAt<global::iptvprovisioning.ChannelPackageMessage>(4).Count;
       public global::iptvprovisioning.ChannelPackageMessage GetChannel(int index) => ListAt<global::iptvprovisioning.ChannelPackageMessage>(4)[index];
       public Builder SetChannel(int index, global::iptvprovisioning.ChannelPackageMessage value) => SetAt(4, index, value);
       public Builder AddChannel(global::iptvprovisioning.ChannelPackageMessage value) => AddAt(4, value);
       public Builder AddRangeChannel(scg::IEnumerable<global::iptvprovisioning.ChannelPackageMessage> values) => AddRangeAt(4, values);
       public Builder ClearChannel() => ClearAt(4);
-      public scg::IList<global::iptvprovisioning.CountyMsg> CountyList => ListAt<global::iptvprovisioning.CountyMsg>(5);
+      public pbc::IPopsicleList<global::iptvprovisioning.CountyMsg> CountyList => ListAt<global::iptvprovisioning.CountyMsg>(5);
       public int CountyCount => ListAt<global::iptvprovisioning.CountyMsg>(5).Count;
       public global::iptvprovisioning.CountyMsg GetCounty(int index) => ListAt<global::iptvprovisioning.CountyMsg>(5)[index];
       public Builder SetCounty(int index, global::iptvprovisioning.CountyMsg value) => SetAt(5, index, value);
@@ -148,7 +148,7 @@ namespace iptvprovisioning {
     public bool HasError => HasAt(1);
     public string Error => At<string>(1);
     public sealed partial class Builder : pb::GeneratedBuilder<ChannelLineupResponse, Builder> {
-      public scg::IList<global::iptvprovisioning.ServiceArea> AreaList => ListAt<global::iptvprovisioning.ServiceArea>(0);
+      public pbc::IPopsicleList<global::iptvprovisioning.ServiceArea> AreaList => ListAt<global::iptvprovisioning.ServiceArea>(0);
       public int AreaCount => ListAt<global::iptvprovisioning.ServiceArea>(0).Count;
       public global::iptvprovisioning.ServiceArea GetArea(int index) => ListAt<global::iptvprovisioning.ServiceArea>(0)[index];
       public Builder SetArea(int index, global::iptvprovisioning.ServiceArea value) => SetAt(0, index, value);
@@ -394,14 +394,14 @@ namespace iptvprovisioning {
       public uint MaxSimultaneousRecordings { get => At<uint>(34); set => SetAt(34, value); }
       public Builder SetMaxSimultaneousRecordings(uint value) => SetAt(34, value);
       public Builder ClearMaxSimultaneousRecordings() => ClearAt(34);
-      public scg::IList<string> CallerIDPhoneList => ListAt<string>(35);
+      public pbc::IPopsicleList<string> CallerIDPhoneList => ListAt<string>(35);
       public int CallerIDPhoneCount => ListAt<string>(35).Count;
       public string GetCallerIDPhone(int index) => ListAt<string>(35)[index];
       public Builder SetCallerIDPhone(int index, string value) => SetAt(35, index, value);
       public Builder AddCallerIDPhone(string value) => AddAt(35, value);
       public Builder AddRangeCallerIDPhone(scg::IEnumerable<string> values) => AddRangeAt(35, values);
       public Builder ClearCallerIDPhone() => ClearAt(35);
-      public scg::IList<string> ExcludedChannelPackageList => ListAt<string>(36);
+      public pbc::IPopsicleList<string> ExcludedChannelPackageList => ListAt<string>(36);
       public int ExcludedChannelPackageCount => ListAt<string>(36).Count;
       public string GetExcludedChannelPackage(int index) => ListAt<string>(36)[index];
       public Builder SetExcludedChannelPackage(int index, string value) => SetAt(36, index, value);
@@ -595,14 +595,14 @@ namespace iptvprovisioning {
       public bool AdultChannelsActiveChanged { get => At<bool>(19); set => SetAt(19, value); }
       public Builder SetAdultChannelsActiveChanged(bool value) => SetAt(19, value);
       public Builder ClearAdultChannelsActiveChanged() => ClearAt(19);
-      public scg::IList<global::iptvprovisioning.SetTopBoxMessage> SetTopBoxList => ListAt<global::iptvprovisioning.SetTopBoxMessage>(20);
+      public pbc::IPopsicleList<global::iptvprovisioning.SetTopBoxMessage> SetTopBoxList => ListAt<global::iptvprovisioning.SetTopBoxMessage>(20);
       public int SetTopBoxCount => ListAt<global::iptvprovisioning.SetTopBoxMessage>(20).Count;
       public global::iptvprovisioning.SetTopBoxMessage GetSetTopBox(int index) => ListAt<global::iptvprovisioning.SetTopBoxMessage>(20)[index];
       public Builder SetSetTopBox(int index, global::iptvprovisioning.SetTopBoxMessage value) => SetAt(20, index, value);
       public Builder AddSetTopBox(global::iptvprovisioning.SetTopBoxMessage value) => AddAt(20, value);
       public Builder AddRangeSetTopBox(scg::IEnumerable<global::iptvprovisioning.SetTopBoxMessage> values) => AddRangeAt(20, values);
       public Builder ClearSetTopBox() => ClearAt(20);
-      public scg::IList<string> ChannelPackageList => ListAt<string>(21);
+      public pbc::IPopsicleList<string> ChannelPackageList => ListAt<string>(21);
       public int ChannelPackageCount => ListAt<string>(21).Count;
       public string GetChannelPackage(int index) => ListAt<string>(21)[index];
       public Builder SetChannelPackage(int index, string value) => SetAt(21, index, value);
@@ -613,21 +613,21 @@ namespace iptvprovisioning {
       public string Name { get => At<string>(22); set => SetAt(22, value); }
       public Builder SetName(string value) => SetAt(22, value);
       public Builder ClearName() => ClearAt(22);
-      public scg::IList<uint> AlacartChannelList => ListAt<uint>(23);
+      public pbc::IPopsicleList<uint> AlacartChannelList => ListAt<uint>(23);
       public int AlacartChannelCount => ListAt<uint>(23).Count;
       public uint GetAlacartChannel(int index) => ListAt<uint>(23)[index];
       public Builder SetAlacartChannel(int index, uint value) => SetAt(23, index, value);
       public Builder AddAlacartChannel(uint value) => AddAt(23, value);
       public Builder AddRangeAlacartChannel(scg::IEnumerable<uint> values) => AddRangeAt(23, values);
       public Builder ClearAlacartChannel() => ClearAt(23);
-      public scg::IList<global::iptvprovisioning.ServiceMessage> ServiceList => ListAt<global::iptvprovisioning.ServiceMessage>(24);
+      public pbc::IPopsicleList<global::iptvprovisioning.ServiceMessage> ServiceList => ListAt<global::iptvprovisioning.ServiceMessage>(24);
       public int ServiceCount => ListAt<global::iptvprovisioning.ServiceMessage>(24).Count;
       public global::iptvprovisioning.ServiceMessage GetService(int index) => ListAt<global::iptvprovisioning.ServiceMessage>(24)[index];
       public Builder SetService(int index, global::iptvprovisioning.ServiceMessage value) => SetAt(24, index, value);
       public Builder AddService(global::iptvprovisioning.ServiceMessage value) => AddAt(24, value);
       public Builder AddRangeService(scg::IEnumerable<global::iptvprovisioning.ServiceMessage> values) => AddRangeAt(24, values);
       public Builder ClearService() => ClearAt(24);
-      public scg::IList<global::iptvprovisioning.FavoritesMessage> FavoriteList => ListAt<global::iptvprovisioning.FavoritesMessage>(25);
+      public pbc::IPopsicleList<global::iptvprovisioning.FavoritesMessage> FavoriteList => ListAt<global::iptvprovisioning.FavoritesMessage>(25);
       public int FavoriteCount => ListAt<global::iptvprovisioning.FavoritesMessage>(25).Count;
       public global::iptvprovisioning.FavoritesMessage GetFavorite(int index) => ListAt<global::iptvprovisioning.FavoritesMessage>(25)[index];
       public Builder SetFavorite(int index, global::iptvprovisioning.FavoritesMessage value) => SetAt(25, index, value);
@@ -666,7 +666,7 @@ namespace iptvprovisioning {
       public uint MaxAllowedDevices { get => At<uint>(33); set => SetAt(33, value); }
       public Builder SetMaxAllowedDevices(uint value) => SetAt(33, value);
       public Builder ClearMaxAllowedDevices() => ClearAt(33);
-      public scg::IList<global::iptvprovisioning.Device> ExternalDevicesList => ListAt<global::iptvprovisioning.Device>(34);
+      public pbc::IPopsicleList<global::iptvprovisioning.Device> ExternalDevicesList => ListAt<global::iptvprovisioning.Device>(34);
       public int ExternalDevicesCount => ListAt<global::iptvprovisioning.Device>(34).Count;
       public global::iptvprovisioning.Device GetExternalDevices(int index) => ListAt<global::iptvprovisioning.Device>(34)[index];
       public Builder SetExternalDevices(int index, global::iptvprovisioning.Device value) => SetAt(34, index, value);
@@ -764,7 +764,7 @@ namespace iptvprovisioning {
       public string AccountNumber { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetAccountNumber(string value) => SetAt(0, value);
       public Builder ClearAccountNumber() => ClearAt(0);
-      public scg::IList<string> IpaddressList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> IpaddressList => ListAt<string>(1);
       public int IpaddressCount => ListAt<string>(1).Count;
       public string GetIpaddress(int index) => ListAt<string>(1)[index];
       public Builder SetIpaddress(int index, string value) => SetAt(1, index, value);
@@ -976,21 +976,21 @@ namespace iptvprovisioning {
       public global::iptvprovisioning.ForceDeleteMsg DeleteInfo { get => At<global::iptvprovisioning.ForceDeleteMsg>(4); set => SetAt(4, value); }
       public Builder SetDeleteInfo(global::iptvprovisioning.ForceDeleteMsg value) => SetAt(4, value);
       public Builder ClearDeleteInfo() => ClearAt(4);
-      public scg::IList<global::iptvprovisioning.IptvFeatureMsg> IptvfeaturesList => ListAt<global::iptvprovisioning.IptvFeatureMsg>(5);
+      public pbc::IPopsicleList<global::iptvprovisioning.IptvFeatureMsg> IptvfeaturesList => ListAt<global::iptvprovisioning.IptvFeatureMsg>(5);
       public int IptvfeaturesCount => ListAt<global::iptvprovisioning.IptvFeatureMsg>(5).Count;
       public global::iptvprovisioning.IptvFeatureMsg GetIptvfeatures(int index) => ListAt<global::iptvprovisioning.IptvFeatureMsg>(5)[index];
       public Builder SetIptvfeatures(int index, global::iptvprovisioning.IptvFeatureMsg value) => SetAt(5, index, value);
       public Builder AddIptvfeatures(global::iptvprovisioning.IptvFeatureMsg value) => AddAt(5, value);
       public Builder AddRangeIptvfeatures(scg::IEnumerable<global::iptvprovisioning.IptvFeatureMsg> values) => AddRangeAt(5, values);
       public Builder ClearIptvfeatures() => ClearAt(5);
-      public scg::IList<string> StbmacaddressList => ListAt<string>(6);
+      public pbc::IPopsicleList<string> StbmacaddressList => ListAt<string>(6);
       public int StbmacaddressCount => ListAt<string>(6).Count;
       public string GetStbmacaddress(int index) => ListAt<string>(6)[index];
       public Builder SetStbmacaddress(int index, string value) => SetAt(6, index, value);
       public Builder AddStbmacaddress(string value) => AddAt(6, value);
       public Builder AddRangeStbmacaddress(scg::IEnumerable<string> values) => AddRangeAt(6, values);
       public Builder ClearStbmacaddress() => ClearAt(6);
-      public scg::IList<global::iptvprovisioning.AuthStbResponse> AuthorizeResponseList => ListAt<global::iptvprovisioning.AuthStbResponse>(7);
+      public pbc::IPopsicleList<global::iptvprovisioning.AuthStbResponse> AuthorizeResponseList => ListAt<global::iptvprovisioning.AuthStbResponse>(7);
       public int AuthorizeResponseCount => ListAt<global::iptvprovisioning.AuthStbResponse>(7).Count;
       public global::iptvprovisioning.AuthStbResponse GetAuthorizeResponse(int index) => ListAt<global::iptvprovisioning.AuthStbResponse>(7)[index];
       public Builder SetAuthorizeResponse(int index, global::iptvprovisioning.AuthStbResponse value) => SetAt(7, index, value);
@@ -1001,7 +1001,7 @@ namespace iptvprovisioning {
       public global::iptvprovisioning.PingSTBData PingData { get => At<global::iptvprovisioning.PingSTBData>(8); set => SetAt(8, value); }
       public Builder SetPingData(global::iptvprovisioning.PingSTBData value) => SetAt(8, value);
       public Builder ClearPingData() => ClearAt(8);
-      public scg::IList<global::iptvprovisioning.PingResponseData> PingResponseList => ListAt<global::iptvprovisioning.PingResponseData>(9);
+      public pbc::IPopsicleList<global::iptvprovisioning.PingResponseData> PingResponseList => ListAt<global::iptvprovisioning.PingResponseData>(9);
       public int PingResponseCount => ListAt<global::iptvprovisioning.PingResponseData>(9).Count;
       public global::iptvprovisioning.PingResponseData GetPingResponse(int index) => ListAt<global::iptvprovisioning.PingResponseData>(9)[index];
       public Builder SetPingResponse(int index, global::iptvprovisioning.PingResponseData value) => SetAt(9, index, value);
@@ -1012,7 +1012,7 @@ namespace iptvprovisioning {
       public string SubscriberID { get => At<string>(10); set => SetAt(10, value); }
       public Builder SetSubscriberID(string value) => SetAt(10, value);
       public Builder ClearSubscriberID() => ClearAt(10);
-      public scg::IList<global::iptvprovisioning.BandwidthGroupData> BandwidthResponseList => ListAt<global::iptvprovisioning.BandwidthGroupData>(11);
+      public pbc::IPopsicleList<global::iptvprovisioning.BandwidthGroupData> BandwidthResponseList => ListAt<global::iptvprovisioning.BandwidthGroupData>(11);
       public int BandwidthResponseCount => ListAt<global::iptvprovisioning.BandwidthGroupData>(11).Count;
       public global::iptvprovisioning.BandwidthGroupData GetBandwidthResponse(int index) => ListAt<global::iptvprovisioning.BandwidthGroupData>(11)[index];
       public Builder SetBandwidthResponse(int index, global::iptvprovisioning.BandwidthGroupData value) => SetAt(11, index, value);
@@ -1023,7 +1023,7 @@ namespace iptvprovisioning {
       public global::iptvprovisioning.ChannelLineupResponse Lineup { get => At<global::iptvprovisioning.ChannelLineupResponse>(12); set => SetAt(12, value); }
       public Builder SetLineup(global::iptvprovisioning.ChannelLineupResponse value) => SetAt(12, value);
       public Builder ClearLineup() => ClearAt(12);
-      public scg::IList<global::iptvprovisioning.TorralixServer> TorralixServersList => ListAt<global::iptvprovisioning.TorralixServer>(13);
+      public pbc::IPopsicleList<global::iptvprovisioning.TorralixServer> TorralixServersList => ListAt<global::iptvprovisioning.TorralixServer>(13);
       public int TorralixServersCount => ListAt<global::iptvprovisioning.TorralixServer>(13).Count;
       public global::iptvprovisioning.TorralixServer GetTorralixServers(int index) => ListAt<global::iptvprovisioning.TorralixServer>(13)[index];
       public Builder SetTorralixServers(int index, global::iptvprovisioning.TorralixServer value) => SetAt(13, index, value);

@@ -83,7 +83,7 @@ namespace CLProtoMessages {
       public bool ScaleVideo { get => At<bool>(11); set => SetAt(11, value); }
       public Builder SetScaleVideo(bool value) => SetAt(11, value);
       public Builder ClearScaleVideo() => ClearAt(11);
-      public scg::IList<uint> ChannelListList => ListAt<uint>(12);
+      public pbc::IPopsicleList<uint> ChannelListList => ListAt<uint>(12);
       public int ChannelListCount => ListAt<uint>(12).Count;
       public uint GetChannelList(int index) => ListAt<uint>(12)[index];
       public Builder SetChannelList(int index, uint value) => SetAt(12, index, value);
@@ -168,7 +168,7 @@ namespace CLProtoMessages {
     public int SettingsCount => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0).Count;
     public global::CLProtoMessages.UpdateSettingsPair GetSettings(int index) => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<UpdateSettingsRequest, Builder> {
-      public scg::IList<global::CLProtoMessages.UpdateSettingsPair> SettingsList => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.UpdateSettingsPair> SettingsList => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0);
       public int SettingsCount => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0).Count;
       public global::CLProtoMessages.UpdateSettingsPair GetSettings(int index) => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0)[index];
       public Builder SetSettings(int index, global::CLProtoMessages.UpdateSettingsPair value) => SetAt(0, index, value);
@@ -325,7 +325,7 @@ namespace CLProtoMessages {
     public int SeriesRulesCount => ListAt<global::CLProtoMessages.SeriesRule>(0).Count;
     public global::CLProtoMessages.SeriesRule GetSeriesRules(int index) => ListAt<global::CLProtoMessages.SeriesRule>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetListOfSeriesRulesResponse, Builder> {
-      public scg::IList<global::CLProtoMessages.SeriesRule> SeriesRulesList => ListAt<global::CLProtoMessages.SeriesRule>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.SeriesRule> SeriesRulesList => ListAt<global::CLProtoMessages.SeriesRule>(0);
       public int SeriesRulesCount => ListAt<global::CLProtoMessages.SeriesRule>(0).Count;
       public global::CLProtoMessages.SeriesRule GetSeriesRules(int index) => ListAt<global::CLProtoMessages.SeriesRule>(0)[index];
       public Builder SetSeriesRules(int index, global::CLProtoMessages.SeriesRule value) => SetAt(0, index, value);
@@ -597,28 +597,28 @@ namespace CLProtoMessages {
     public int DeletedCount => ListAt<global::CLProtoMessages.Recording>(3).Count;
     public global::CLProtoMessages.Recording GetDeleted(int index) => ListAt<global::CLProtoMessages.Recording>(3)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetListOfRecordingsResponse, Builder> {
-      public scg::IList<global::CLProtoMessages.Recording> RecordingsList => ListAt<global::CLProtoMessages.Recording>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.Recording> RecordingsList => ListAt<global::CLProtoMessages.Recording>(0);
       public int RecordingsCount => ListAt<global::CLProtoMessages.Recording>(0).Count;
       public global::CLProtoMessages.Recording GetRecordings(int index) => ListAt<global::CLProtoMessages.Recording>(0)[index];
       public Builder SetRecordings(int index, global::CLProtoMessages.Recording value) => SetAt(0, index, value);
       public Builder AddRecordings(global::CLProtoMessages.Recording value) => AddAt(0, value);
       public Builder AddRangeRecordings(scg::IEnumerable<global::CLProtoMessages.Recording> values) => AddRangeAt(0, values);
       public Builder ClearRecordings() => ClearAt(0);
-      public scg::IList<uint> UnchangedRecordingIdsList => ListAt<uint>(1);
+      public pbc::IPopsicleList<uint> UnchangedRecordingIdsList => ListAt<uint>(1);
       public int UnchangedRecordingIdsCount => ListAt<uint>(1).Count;
       public uint GetUnchangedRecordingIds(int index) => ListAt<uint>(1)[index];
       public Builder SetUnchangedRecordingIds(int index, uint value) => SetAt(1, index, value);
       public Builder AddUnchangedRecordingIds(uint value) => AddAt(1, value);
       public Builder AddRangeUnchangedRecordingIds(scg::IEnumerable<uint> values) => AddRangeAt(1, values);
       public Builder ClearUnchangedRecordingIds() => ClearAt(1);
-      public scg::IList<global::CLProtoMessages.RecordingDetails> DetailsList => ListAt<global::CLProtoMessages.RecordingDetails>(2);
+      public pbc::IPopsicleList<global::CLProtoMessages.RecordingDetails> DetailsList => ListAt<global::CLProtoMessages.RecordingDetails>(2);
       public int DetailsCount => ListAt<global::CLProtoMessages.RecordingDetails>(2).Count;
       public global::CLProtoMessages.RecordingDetails GetDetails(int index) => ListAt<global::CLProtoMessages.RecordingDetails>(2)[index];
       public Builder SetDetails(int index, global::CLProtoMessages.RecordingDetails value) => SetAt(2, index, value);
       public Builder AddDetails(global::CLProtoMessages.RecordingDetails value) => AddAt(2, value);
       public Builder AddRangeDetails(scg::IEnumerable<global::CLProtoMessages.RecordingDetails> values) => AddRangeAt(2, values);
       public Builder ClearDetails() => ClearAt(2);
-      public scg::IList<global::CLProtoMessages.Recording> DeletedList => ListAt<global::CLProtoMessages.Recording>(3);
+      public pbc::IPopsicleList<global::CLProtoMessages.Recording> DeletedList => ListAt<global::CLProtoMessages.Recording>(3);
       public int DeletedCount => ListAt<global::CLProtoMessages.Recording>(3).Count;
       public global::CLProtoMessages.Recording GetDeleted(int index) => ListAt<global::CLProtoMessages.Recording>(3)[index];
       public Builder SetDeleted(int index, global::CLProtoMessages.Recording value) => SetAt(3, index, value);
@@ -757,7 +757,7 @@ namespace CLProtoMessages {
     public bool HasId => HasAt(1);
     public uint Id => At<uint>(1);
     public sealed partial class Builder : pb::GeneratedBuilder<AddRecordingResponse, Builder> {
-      public scg::IList<uint> ConflictRecordingIdsList => ListAt<uint>(0);
+      public pbc::IPopsicleList<uint> ConflictRecordingIdsList => ListAt<uint>(0);
       public int ConflictRecordingIdsCount => ListAt<uint>(0).Count;
       public uint GetConflictRecordingIds(int index) => ListAt<uint>(0)[index];
       public Builder SetConflictRecordingIds(int index, uint value) => SetAt(0, index, value);
@@ -931,7 +931,7 @@ namespace CLProtoMessages {
     public int PrioritiesCount => ListAt<global::CLProtoMessages.SeriesRulePriority>(0).Count;
     public global::CLProtoMessages.SeriesRulePriority GetPriorities(int index) => ListAt<global::CLProtoMessages.SeriesRulePriority>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<UpdateSeriesRulePrioritiesRequest, Builder> {
-      public scg::IList<global::CLProtoMessages.SeriesRulePriority> PrioritiesList => ListAt<global::CLProtoMessages.SeriesRulePriority>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.SeriesRulePriority> PrioritiesList => ListAt<global::CLProtoMessages.SeriesRulePriority>(0);
       public int PrioritiesCount => ListAt<global::CLProtoMessages.SeriesRulePriority>(0).Count;
       public global::CLProtoMessages.SeriesRulePriority GetPriorities(int index) => ListAt<global::CLProtoMessages.SeriesRulePriority>(0)[index];
       public Builder SetPriorities(int index, global::CLProtoMessages.SeriesRulePriority value) => SetAt(0, index, value);
@@ -1011,7 +1011,7 @@ namespace CLProtoMessages {
     public int FoldersCount => ListAt<global::CLProtoMessages.Folder>(0).Count;
     public global::CLProtoMessages.Folder GetFolders(int index) => ListAt<global::CLProtoMessages.Folder>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetListOfFoldersResponse, Builder> {
-      public scg::IList<global::CLProtoMessages.Folder> FoldersList => ListAt<global::CLProtoMessages.Folder>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.Folder> FoldersList => ListAt<global::CLProtoMessages.Folder>(0);
       public int FoldersCount => ListAt<global::CLProtoMessages.Folder>(0).Count;
       public global::CLProtoMessages.Folder GetFolders(int index) => ListAt<global::CLProtoMessages.Folder>(0)[index];
       public Builder SetFolders(int index, global::CLProtoMessages.Folder value) => SetAt(0, index, value);
@@ -1139,21 +1139,21 @@ namespace CLProtoMessages {
       public uint ServiceArea { get => At<uint>(0); set => SetAt(0, value); }
       public Builder SetServiceArea(uint value) => SetAt(0, value);
       public Builder ClearServiceArea() => ClearAt(0);
-      public scg::IList<global::CLProtoMessages.ChannelStatisticsUpdateEntry> ChannelEntriesList => ListAt<global::CLProtoMessages.ChannelStatisticsUpdateEntry>(1);
+      public pbc::IPopsicleList<global::CLProtoMessages.ChannelStatisticsUpdateEntry> ChannelEntriesList => ListAt<global::CLProtoMessages.ChannelStatisticsUpdateEntry>(1);
       public int ChannelEntriesCount => ListAt<global::CLProtoMessages.ChannelStatisticsUpdateEntry>(1).Count;
       public global::CLProtoMessages.ChannelStatisticsUpdateEntry GetChannelEntries(int index) => ListAt<global::CLProtoMessages.ChannelStatisticsUpdateEntry>(1)[index];
       public Builder SetChannelEntries(int index, global::CLProtoMessages.ChannelStatisticsUpdateEntry value) => SetAt(1, index, value);
       public Builder AddChannelEntries(global::CLProtoMessages.ChannelStatisticsUpdateEntry value) => AddAt(1, value);
       public Builder AddRangeChannelEntries(scg::IEnumerable<global::CLProtoMessages.ChannelStatisticsUpdateEntry> values) => AddRangeAt(1, values);
       public Builder ClearChannelEntries() => ClearAt(1);
-      public scg::IList<global::CLProtoMessages.RecordingStatisticsUpdateEntry> RecordingEntriesList => ListAt<global::CLProtoMessages.RecordingStatisticsUpdateEntry>(2);
+      public pbc::IPopsicleList<global::CLProtoMessages.RecordingStatisticsUpdateEntry> RecordingEntriesList => ListAt<global::CLProtoMessages.RecordingStatisticsUpdateEntry>(2);
       public int RecordingEntriesCount => ListAt<global::CLProtoMessages.RecordingStatisticsUpdateEntry>(2).Count;
       public global::CLProtoMessages.RecordingStatisticsUpdateEntry GetRecordingEntries(int index) => ListAt<global::CLProtoMessages.RecordingStatisticsUpdateEntry>(2)[index];
       public Builder SetRecordingEntries(int index, global::CLProtoMessages.RecordingStatisticsUpdateEntry value) => SetAt(2, index, value);
       public Builder AddRecordingEntries(global::CLProtoMessages.RecordingStatisticsUpdateEntry value) => AddAt(2, value);
       public Builder AddRangeRecordingEntries(scg::IEnumerable<global::CLProtoMessages.RecordingStatisticsUpdateEntry> values) => AddRangeAt(2, values);
       public Builder ClearRecordingEntries() => ClearAt(2);
-      public scg::IList<global::CLProtoMessages.SeriesRuleStatisticsUpdateEntry> SeriesRuleEntriesList => ListAt<global::CLProtoMessages.SeriesRuleStatisticsUpdateEntry>(3);
+      public pbc::IPopsicleList<global::CLProtoMessages.SeriesRuleStatisticsUpdateEntry> SeriesRuleEntriesList => ListAt<global::CLProtoMessages.SeriesRuleStatisticsUpdateEntry>(3);
       public int SeriesRuleEntriesCount => ListAt<global::CLProtoMessages.SeriesRuleStatisticsUpdateEntry>(3).Count;
       public global::CLProtoMessages.SeriesRuleStatisticsUpdateEntry GetSeriesRuleEntries(int index) => ListAt<global::CLProtoMessages.SeriesRuleStatisticsUpdateEntry>(3)[index];
       public Builder SetSeriesRuleEntries(int index, global::CLProtoMessages.SeriesRuleStatisticsUpdateEntry value) => SetAt(3, index, value);
@@ -1213,7 +1213,7 @@ namespace CLProtoMessages {
       public uint TotalViewerCount { get => At<uint>(0); set => SetAt(0, value); }
       public Builder SetTotalViewerCount(uint value) => SetAt(0, value);
       public Builder ClearTotalViewerCount() => ClearAt(0);
-      public scg::IList<global::CLProtoMessages.ChannelStatisticsEntry> EntriesList => ListAt<global::CLProtoMessages.ChannelStatisticsEntry>(1);
+      public pbc::IPopsicleList<global::CLProtoMessages.ChannelStatisticsEntry> EntriesList => ListAt<global::CLProtoMessages.ChannelStatisticsEntry>(1);
       public int EntriesCount => ListAt<global::CLProtoMessages.ChannelStatisticsEntry>(1).Count;
       public global::CLProtoMessages.ChannelStatisticsEntry GetEntries(int index) => ListAt<global::CLProtoMessages.ChannelStatisticsEntry>(1)[index];
       public Builder SetEntries(int index, global::CLProtoMessages.ChannelStatisticsEntry value) => SetAt(1, index, value);
@@ -1251,7 +1251,7 @@ namespace CLProtoMessages {
       public uint TotalViewerCount { get => At<uint>(0); set => SetAt(0, value); }
       public Builder SetTotalViewerCount(uint value) => SetAt(0, value);
       public Builder ClearTotalViewerCount() => ClearAt(0);
-      public scg::IList<global::CLProtoMessages.RecordingStatisticsEntry> EntriesList => ListAt<global::CLProtoMessages.RecordingStatisticsEntry>(1);
+      public pbc::IPopsicleList<global::CLProtoMessages.RecordingStatisticsEntry> EntriesList => ListAt<global::CLProtoMessages.RecordingStatisticsEntry>(1);
       public int EntriesCount => ListAt<global::CLProtoMessages.RecordingStatisticsEntry>(1).Count;
       public global::CLProtoMessages.RecordingStatisticsEntry GetEntries(int index) => ListAt<global::CLProtoMessages.RecordingStatisticsEntry>(1)[index];
       public Builder SetEntries(int index, global::CLProtoMessages.RecordingStatisticsEntry value) => SetAt(1, index, value);
@@ -1295,7 +1295,7 @@ namespace CLProtoMessages {
       public uint TotalViewerCount { get => At<uint>(0); set => SetAt(0, value); }
       public Builder SetTotalViewerCount(uint value) => SetAt(0, value);
       public Builder ClearTotalViewerCount() => ClearAt(0);
-      public scg::IList<global::CLProtoMessages.SeriesRuleStatisticsEntry> EntriesList => ListAt<global::CLProtoMessages.SeriesRuleStatisticsEntry>(1);
+      public pbc::IPopsicleList<global::CLProtoMessages.SeriesRuleStatisticsEntry> EntriesList => ListAt<global::CLProtoMessages.SeriesRuleStatisticsEntry>(1);
       public int EntriesCount => ListAt<global::CLProtoMessages.SeriesRuleStatisticsEntry>(1).Count;
       public global::CLProtoMessages.SeriesRuleStatisticsEntry GetEntries(int index) => ListAt<global::CLProtoMessages.SeriesRuleStatisticsEntry>(1)[index];
       public Builder SetEntries(int index, global::CLProtoMessages.SeriesRuleStatisticsEntry value) => SetAt(1, index, value);
@@ -1367,7 +1367,7 @@ namespace CLProtoMessages {
     public int UpdateRuleChannelEntriesCount => ListAt<global::CLProtoMessages.UpdateSeriesRuleChannelEntry>(0).Count;
     public global::CLProtoMessages.UpdateSeriesRuleChannelEntry GetUpdateRuleChannelEntries(int index) => ListAt<global::CLProtoMessages.UpdateSeriesRuleChannelEntry>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<UpdateSeriesRuleChannelRequest, Builder> {
-      public scg::IList<global::CLProtoMessages.UpdateSeriesRuleChannelEntry> UpdateRuleChannelEntriesList => ListAt<global::CLProtoMessages.UpdateSeriesRuleChannelEntry>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.UpdateSeriesRuleChannelEntry> UpdateRuleChannelEntriesList => ListAt<global::CLProtoMessages.UpdateSeriesRuleChannelEntry>(0);
       public int UpdateRuleChannelEntriesCount => ListAt<global::CLProtoMessages.UpdateSeriesRuleChannelEntry>(0).Count;
       public global::CLProtoMessages.UpdateSeriesRuleChannelEntry GetUpdateRuleChannelEntries(int index) => ListAt<global::CLProtoMessages.UpdateSeriesRuleChannelEntry>(0)[index];
       public Builder SetUpdateRuleChannelEntries(int index, global::CLProtoMessages.UpdateSeriesRuleChannelEntry value) => SetAt(0, index, value);
@@ -1529,7 +1529,7 @@ namespace CLProtoMessages {
       public global::CLProtoMessages.WifiApSignalInfo Signal { get => At<global::CLProtoMessages.WifiApSignalInfo>(5); set => SetAt(5, value); }
       public Builder SetSignal(global::CLProtoMessages.WifiApSignalInfo value) => SetAt(5, value);
       public Builder ClearSignal() => ClearAt(5);
-      public scg::IList<uint> SecurityModesList => ListAt<uint>(6);
+      public pbc::IPopsicleList<uint> SecurityModesList => ListAt<uint>(6);
       public int SecurityModesCount => ListAt<uint>(6).Count;
       public uint GetSecurityModes(int index) => ListAt<uint>(6)[index];
       public Builder SetSecurityModes(int index, uint value) => SetAt(6, index, value);
@@ -1540,7 +1540,7 @@ namespace CLProtoMessages {
       public uint ConfigurationState { get => At<uint>(7); set => SetAt(7, value); }
       public Builder SetConfigurationState(uint value) => SetAt(7, value);
       public Builder ClearConfigurationState() => ClearAt(7);
-      public scg::IList<uint> WpsModesList => ListAt<uint>(8);
+      public pbc::IPopsicleList<uint> WpsModesList => ListAt<uint>(8);
       public int WpsModesCount => ListAt<uint>(8).Count;
       public uint GetWpsModes(int index) => ListAt<uint>(8)[index];
       public Builder SetWpsModes(int index, uint value) => SetAt(8, index, value);
@@ -1579,7 +1579,7 @@ namespace CLProtoMessages {
       public string ScanError { get => At<string>(3); set => SetAt(3, value); }
       public Builder SetScanError(string value) => SetAt(3, value);
       public Builder ClearScanError() => ClearAt(3);
-      public scg::IList<global::CLProtoMessages.WifiApInfo> ScanResultsList => ListAt<global::CLProtoMessages.WifiApInfo>(4);
+      public pbc::IPopsicleList<global::CLProtoMessages.WifiApInfo> ScanResultsList => ListAt<global::CLProtoMessages.WifiApInfo>(4);
       public int ScanResultsCount => ListAt<global::CLProtoMessages.WifiApInfo>(4).Count;
       public global::CLProtoMessages.WifiApInfo GetScanResults(int index) => ListAt<global::CLProtoMessages.WifiApInfo>(4)[index];
       public Builder SetScanResults(int index, global::CLProtoMessages.WifiApInfo value) => SetAt(4, index, value);
@@ -1605,7 +1605,7 @@ namespace CLProtoMessages {
     public int ResultsCount => ListAt<global::CLProtoMessages.WifiApScan>(0).Count;
     public global::CLProtoMessages.WifiApScan GetResults(int index) => ListAt<global::CLProtoMessages.WifiApScan>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<ScanWifiAccessPointsResponse, Builder> {
-      public scg::IList<global::CLProtoMessages.WifiApScan> ResultsList => ListAt<global::CLProtoMessages.WifiApScan>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.WifiApScan> ResultsList => ListAt<global::CLProtoMessages.WifiApScan>(0);
       public int ResultsCount => ListAt<global::CLProtoMessages.WifiApScan>(0).Count;
       public global::CLProtoMessages.WifiApScan GetResults(int index) => ListAt<global::CLProtoMessages.WifiApScan>(0)[index];
       public Builder SetResults(int index, global::CLProtoMessages.WifiApScan value) => SetAt(0, index, value);
@@ -1884,14 +1884,14 @@ namespace CLProtoMessages {
       public global::CLProtoMessages.WifiNetworkStats RxStats { get => At<global::CLProtoMessages.WifiNetworkStats>(14); set => SetAt(14, value); }
       public Builder SetRxStats(global::CLProtoMessages.WifiNetworkStats value) => SetAt(14, value);
       public Builder ClearRxStats() => ClearAt(14);
-      public scg::IList<global::CLProtoMessages.WifiClientConnectionInfo> ClientsList => ListAt<global::CLProtoMessages.WifiClientConnectionInfo>(15);
+      public pbc::IPopsicleList<global::CLProtoMessages.WifiClientConnectionInfo> ClientsList => ListAt<global::CLProtoMessages.WifiClientConnectionInfo>(15);
       public int ClientsCount => ListAt<global::CLProtoMessages.WifiClientConnectionInfo>(15).Count;
       public global::CLProtoMessages.WifiClientConnectionInfo GetClients(int index) => ListAt<global::CLProtoMessages.WifiClientConnectionInfo>(15)[index];
       public Builder SetClients(int index, global::CLProtoMessages.WifiClientConnectionInfo value) => SetAt(15, index, value);
       public Builder AddClients(global::CLProtoMessages.WifiClientConnectionInfo value) => AddAt(15, value);
       public Builder AddRangeClients(scg::IEnumerable<global::CLProtoMessages.WifiClientConnectionInfo> values) => AddRangeAt(15, values);
       public Builder ClearClients() => ClearAt(15);
-      public scg::IList<global::CLProtoMessages.WifiApChannelChange> ChannelChangesList => ListAt<global::CLProtoMessages.WifiApChannelChange>(16);
+      public pbc::IPopsicleList<global::CLProtoMessages.WifiApChannelChange> ChannelChangesList => ListAt<global::CLProtoMessages.WifiApChannelChange>(16);
       public int ChannelChangesCount => ListAt<global::CLProtoMessages.WifiApChannelChange>(16).Count;
       public global::CLProtoMessages.WifiApChannelChange GetChannelChanges(int index) => ListAt<global::CLProtoMessages.WifiApChannelChange>(16)[index];
       public Builder SetChannelChanges(int index, global::CLProtoMessages.WifiApChannelChange value) => SetAt(16, index, value);
@@ -2046,7 +2046,7 @@ namespace CLProtoMessages {
     public int StationListCount => ListAt<global::CLProtoMessages.StationInfo>(0).Count;
     public global::CLProtoMessages.StationInfo GetStationList(int index) => ListAt<global::CLProtoMessages.StationInfo>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetListOfWeatherStationsResponse, Builder> {
-      public scg::IList<global::CLProtoMessages.StationInfo> StationListList => ListAt<global::CLProtoMessages.StationInfo>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.StationInfo> StationListList => ListAt<global::CLProtoMessages.StationInfo>(0);
       public int StationListCount => ListAt<global::CLProtoMessages.StationInfo>(0).Count;
       public global::CLProtoMessages.StationInfo GetStationList(int index) => ListAt<global::CLProtoMessages.StationInfo>(0)[index];
       public Builder SetStationList(int index, global::CLProtoMessages.StationInfo value) => SetAt(0, index, value);
@@ -2306,14 +2306,14 @@ namespace CLProtoMessages {
       public bool IsDataValid { get => At<bool>(1); set => SetAt(1, value); }
       public Builder SetIsDataValid(bool value) => SetAt(1, value);
       public Builder ClearIsDataValid() => ClearAt(1);
-      public scg::IList<global::CLProtoMessages.ForecastInfo> SevenDayForecastList => ListAt<global::CLProtoMessages.ForecastInfo>(2);
+      public pbc::IPopsicleList<global::CLProtoMessages.ForecastInfo> SevenDayForecastList => ListAt<global::CLProtoMessages.ForecastInfo>(2);
       public int SevenDayForecastCount => ListAt<global::CLProtoMessages.ForecastInfo>(2).Count;
       public global::CLProtoMessages.ForecastInfo GetSevenDayForecast(int index) => ListAt<global::CLProtoMessages.ForecastInfo>(2)[index];
       public Builder SetSevenDayForecast(int index, global::CLProtoMessages.ForecastInfo value) => SetAt(2, index, value);
       public Builder AddSevenDayForecast(global::CLProtoMessages.ForecastInfo value) => AddAt(2, value);
       public Builder AddRangeSevenDayForecast(scg::IEnumerable<global::CLProtoMessages.ForecastInfo> values) => AddRangeAt(2, values);
       public Builder ClearSevenDayForecast() => ClearAt(2);
-      public scg::IList<global::CLProtoMessages.AlertInfo> AlertsDataList => ListAt<global::CLProtoMessages.AlertInfo>(3);
+      public pbc::IPopsicleList<global::CLProtoMessages.AlertInfo> AlertsDataList => ListAt<global::CLProtoMessages.AlertInfo>(3);
       public int AlertsDataCount => ListAt<global::CLProtoMessages.AlertInfo>(3).Count;
       public global::CLProtoMessages.AlertInfo GetAlertsData(int index) => ListAt<global::CLProtoMessages.AlertInfo>(3)[index];
       public Builder SetAlertsData(int index, global::CLProtoMessages.AlertInfo value) => SetAt(3, index, value);
@@ -2368,7 +2368,7 @@ namespace CLProtoMessages {
     public int RadarInfoCount => ListAt<global::CLProtoMessages.RadarFileInfo>(0).Count;
     public global::CLProtoMessages.RadarFileInfo GetRadarInfo(int index) => ListAt<global::CLProtoMessages.RadarFileInfo>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetRadarImageResponse, Builder> {
-      public scg::IList<global::CLProtoMessages.RadarFileInfo> RadarInfoList => ListAt<global::CLProtoMessages.RadarFileInfo>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.RadarFileInfo> RadarInfoList => ListAt<global::CLProtoMessages.RadarFileInfo>(0);
       public int RadarInfoCount => ListAt<global::CLProtoMessages.RadarFileInfo>(0).Count;
       public global::CLProtoMessages.RadarFileInfo GetRadarInfo(int index) => ListAt<global::CLProtoMessages.RadarFileInfo>(0)[index];
       public Builder SetRadarInfo(int index, global::CLProtoMessages.RadarFileInfo value) => SetAt(0, index, value);
@@ -2685,7 +2685,7 @@ namespace CLProtoMessages {
     public int KeysCount => ListAt<string>(0).Count;
     public string GetKeys(int index) => ListAt<string>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetSettingsRequest, Builder> {
-      public scg::IList<string> KeysList => ListAt<string>(0);
+      public pbc::IPopsicleList<string> KeysList => ListAt<string>(0);
       public int KeysCount => ListAt<string>(0).Count;
       public string GetKeys(int index) => ListAt<string>(0)[index];
       public Builder SetKeys(int index, string value) => SetAt(0, index, value);
@@ -2700,7 +2700,7 @@ namespace CLProtoMessages {
     public int SettingsCount => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0).Count;
     public global::CLProtoMessages.UpdateSettingsPair GetSettings(int index) => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetSettingsResponse, Builder> {
-      public scg::IList<global::CLProtoMessages.UpdateSettingsPair> SettingsList => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.UpdateSettingsPair> SettingsList => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0);
       public int SettingsCount => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0).Count;
       public global::CLProtoMessages.UpdateSettingsPair GetSettings(int index) => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0)[index];
       public Builder SetSettings(int index, global::CLProtoMessages.UpdateSettingsPair value) => SetAt(0, index, value);
@@ -2715,7 +2715,7 @@ namespace CLProtoMessages {
     public int SettingsCount => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0).Count;
     public global::CLProtoMessages.UpdateSettingsPair GetSettings(int index) => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<SettingsUpdatedNotification, Builder> {
-      public scg::IList<global::CLProtoMessages.UpdateSettingsPair> SettingsList => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.UpdateSettingsPair> SettingsList => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0);
       public int SettingsCount => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0).Count;
       public global::CLProtoMessages.UpdateSettingsPair GetSettings(int index) => ListAt<global::CLProtoMessages.UpdateSettingsPair>(0)[index];
       public Builder SetSettings(int index, global::CLProtoMessages.UpdateSettingsPair value) => SetAt(0, index, value);
@@ -2735,7 +2735,7 @@ namespace CLProtoMessages {
     public int KeyCodeCount => ListAt<uint>(0).Count;
     public uint GetKeyCode(int index) => ListAt<uint>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<VirtualRemoteMessage, Builder> {
-      public scg::IList<uint> KeyCodeList => ListAt<uint>(0);
+      public pbc::IPopsicleList<uint> KeyCodeList => ListAt<uint>(0);
       public int KeyCodeCount => ListAt<uint>(0).Count;
       public uint GetKeyCode(int index) => ListAt<uint>(0)[index];
       public Builder SetKeyCode(int index, uint value) => SetAt(0, index, value);
@@ -2858,14 +2858,14 @@ namespace CLProtoMessages {
       public string TimeZone { get => At<string>(5); set => SetAt(5, value); }
       public Builder SetTimeZone(string value) => SetAt(5, value);
       public Builder ClearTimeZone() => ClearAt(5);
-      public scg::IList<global::CLProtoMessages.ChannelSubscription> ChannelSubscriptionsList => ListAt<global::CLProtoMessages.ChannelSubscription>(6);
+      public pbc::IPopsicleList<global::CLProtoMessages.ChannelSubscription> ChannelSubscriptionsList => ListAt<global::CLProtoMessages.ChannelSubscription>(6);
       public int ChannelSubscriptionsCount => ListAt<global::CLProtoMessages.ChannelSubscription>(6).Count;
       public global::CLProtoMessages.ChannelSubscription GetChannelSubscriptions(int index) => ListAt<global::CLProtoMessages.ChannelSubscription>(6)[index];
       public Builder SetChannelSubscriptions(int index, global::CLProtoMessages.ChannelSubscription value) => SetAt(6, index, value);
       public Builder AddChannelSubscriptions(global::CLProtoMessages.ChannelSubscription value) => AddAt(6, value);
       public Builder AddRangeChannelSubscriptions(scg::IEnumerable<global::CLProtoMessages.ChannelSubscription> values) => AddRangeAt(6, values);
       public Builder ClearChannelSubscriptions() => ClearAt(6);
-      public scg::IList<global::CLProtoMessages.PPVSubscription> PpvSubscriptionsList => ListAt<global::CLProtoMessages.PPVSubscription>(7);
+      public pbc::IPopsicleList<global::CLProtoMessages.PPVSubscription> PpvSubscriptionsList => ListAt<global::CLProtoMessages.PPVSubscription>(7);
       public int PpvSubscriptionsCount => ListAt<global::CLProtoMessages.PPVSubscription>(7).Count;
       public global::CLProtoMessages.PPVSubscription GetPpvSubscriptions(int index) => ListAt<global::CLProtoMessages.PPVSubscription>(7)[index];
       public Builder SetPpvSubscriptions(int index, global::CLProtoMessages.PPVSubscription value) => SetAt(7, index, value);
@@ -2876,7 +2876,7 @@ namespace CLProtoMessages {
       public bool RecordingEnabled { get => At<bool>(8); set => SetAt(8, value); }
       public Builder SetRecordingEnabled(bool value) => SetAt(8, value);
       public Builder ClearRecordingEnabled() => ClearAt(8);
-      public scg::IList<global::CLProtoMessages.ChannelSubscription> ExcludedChannelSubscriptionsList => ListAt<global::CLProtoMessages.ChannelSubscription>(9);
+      public pbc::IPopsicleList<global::CLProtoMessages.ChannelSubscription> ExcludedChannelSubscriptionsList => ListAt<global::CLProtoMessages.ChannelSubscription>(9);
       public int ExcludedChannelSubscriptionsCount => ListAt<global::CLProtoMessages.ChannelSubscription>(9).Count;
       public global::CLProtoMessages.ChannelSubscription GetExcludedChannelSubscriptions(int index) => ListAt<global::CLProtoMessages.ChannelSubscription>(9)[index];
       public Builder SetExcludedChannelSubscriptions(int index, global::CLProtoMessages.ChannelSubscription value) => SetAt(9, index, value);
@@ -2891,7 +2891,7 @@ namespace CLProtoMessages {
       public uint BandwidthGroup { get => At<uint>(11); set => SetAt(11, value); }
       public Builder SetBandwidthGroup(uint value) => SetAt(11, value);
       public Builder ClearBandwidthGroup() => ClearAt(11);
-      public scg::IList<global::CLProtoMessages.UpdateSettingsPair> AuxiliaryInfoList => ListAt<global::CLProtoMessages.UpdateSettingsPair>(12);
+      public pbc::IPopsicleList<global::CLProtoMessages.UpdateSettingsPair> AuxiliaryInfoList => ListAt<global::CLProtoMessages.UpdateSettingsPair>(12);
       public int AuxiliaryInfoCount => ListAt<global::CLProtoMessages.UpdateSettingsPair>(12).Count;
       public global::CLProtoMessages.UpdateSettingsPair GetAuxiliaryInfo(int index) => ListAt<global::CLProtoMessages.UpdateSettingsPair>(12)[index];
       public Builder SetAuxiliaryInfo(int index, global::CLProtoMessages.UpdateSettingsPair value) => SetAt(12, index, value);
@@ -3026,7 +3026,7 @@ namespace CLProtoMessages {
     public int ExcludedChannelPackagesCount => ListAt<global::CLProtoMessages.ChannelSubscription>(0).Count;
     public global::CLProtoMessages.ChannelSubscription GetExcludedChannelPackages(int index) => ListAt<global::CLProtoMessages.ChannelSubscription>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<ExcludeChannelPackageRequest, Builder> {
-      public scg::IList<global::CLProtoMessages.ChannelSubscription> ExcludedChannelPackagesList => ListAt<global::CLProtoMessages.ChannelSubscription>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.ChannelSubscription> ExcludedChannelPackagesList => ListAt<global::CLProtoMessages.ChannelSubscription>(0);
       public int ExcludedChannelPackagesCount => ListAt<global::CLProtoMessages.ChannelSubscription>(0).Count;
       public global::CLProtoMessages.ChannelSubscription GetExcludedChannelPackages(int index) => ListAt<global::CLProtoMessages.ChannelSubscription>(0)[index];
       public Builder SetExcludedChannelPackages(int index, global::CLProtoMessages.ChannelSubscription value) => SetAt(0, index, value);
@@ -3072,7 +3072,7 @@ namespace CLProtoMessages {
       public string Md5Sum { get => At<string>(2); set => SetAt(2, value); }
       public Builder SetMd5Sum(string value) => SetAt(2, value);
       public Builder ClearMd5Sum() => ClearAt(2);
-      public scg::IList<string> UrlsList => ListAt<string>(3);
+      public pbc::IPopsicleList<string> UrlsList => ListAt<string>(3);
       public int UrlsCount => ListAt<string>(3).Count;
       public string GetUrls(int index) => ListAt<string>(3)[index];
       public Builder SetUrls(int index, string value) => SetAt(3, index, value);
@@ -3109,7 +3109,7 @@ namespace CLProtoMessages {
       public uint MinorVersion { get => At<uint>(2); set => SetAt(2, value); }
       public Builder SetMinorVersion(uint value) => SetAt(2, value);
       public Builder ClearMinorVersion() => ClearAt(2);
-      public scg::IList<string> FirmwareUrlsList => ListAt<string>(3);
+      public pbc::IPopsicleList<string> FirmwareUrlsList => ListAt<string>(3);
       public int FirmwareUrlsCount => ListAt<string>(3).Count;
       public string GetFirmwareUrls(int index) => ListAt<string>(3)[index];
       public Builder SetFirmwareUrls(int index, string value) => SetAt(3, index, value);
@@ -3149,7 +3149,7 @@ namespace CLProtoMessages {
     public bool HasSoftwareInfo => HasAt(1);
     public global::CLProtoMessages.SoftwareInformation SoftwareInfo => At<global::CLProtoMessages.SoftwareInformation>(1);
     public sealed partial class Builder : pb::GeneratedBuilder<GetUpdateInformationResponse, Builder> {
-      public scg::IList<global::CLProtoMessages.DatabaseInformation> DatabaseInfoList => ListAt<global::CLProtoMessages.DatabaseInformation>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.DatabaseInformation> DatabaseInfoList => ListAt<global::CLProtoMessages.DatabaseInformation>(0);
       public int DatabaseInfoCount => ListAt<global::CLProtoMessages.DatabaseInformation>(0).Count;
       public global::CLProtoMessages.DatabaseInformation GetDatabaseInfo(int index) => ListAt<global::CLProtoMessages.DatabaseInformation>(0)[index];
       public Builder SetDatabaseInfo(int index, global::CLProtoMessages.DatabaseInformation value) => SetAt(0, index, value);
@@ -3170,7 +3170,7 @@ namespace CLProtoMessages {
     public bool HasSoftwareInfo => HasAt(1);
     public global::CLProtoMessages.SoftwareInformation SoftwareInfo => At<global::CLProtoMessages.SoftwareInformation>(1);
     public sealed partial class Builder : pb::GeneratedBuilder<UpdateInformationNotification, Builder> {
-      public scg::IList<global::CLProtoMessages.DatabaseInformation> DatabaseInfoList => ListAt<global::CLProtoMessages.DatabaseInformation>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.DatabaseInformation> DatabaseInfoList => ListAt<global::CLProtoMessages.DatabaseInformation>(0);
       public int DatabaseInfoCount => ListAt<global::CLProtoMessages.DatabaseInformation>(0).Count;
       public global::CLProtoMessages.DatabaseInformation GetDatabaseInfo(int index) => ListAt<global::CLProtoMessages.DatabaseInformation>(0)[index];
       public Builder SetDatabaseInfo(int index, global::CLProtoMessages.DatabaseInformation value) => SetAt(0, index, value);
@@ -3246,7 +3246,7 @@ namespace CLProtoMessages {
       public uint TcpDropBytes { get => At<uint>(4); set => SetAt(4, value); }
       public Builder SetTcpDropBytes(uint value) => SetAt(4, value);
       public Builder ClearTcpDropBytes() => ClearAt(4);
-      public scg::IList<global::CLProtoMessages.UdpproxyStats> UdpproxyStatsList => ListAt<global::CLProtoMessages.UdpproxyStats>(5);
+      public pbc::IPopsicleList<global::CLProtoMessages.UdpproxyStats> UdpproxyStatsList => ListAt<global::CLProtoMessages.UdpproxyStats>(5);
       public int UdpproxyStatsCount => ListAt<global::CLProtoMessages.UdpproxyStats>(5).Count;
       public global::CLProtoMessages.UdpproxyStats GetUdpproxyStats(int index) => ListAt<global::CLProtoMessages.UdpproxyStats>(5)[index];
       public Builder SetUdpproxyStats(int index, global::CLProtoMessages.UdpproxyStats value) => SetAt(5, index, value);
@@ -3261,7 +3261,7 @@ namespace CLProtoMessages {
     public int UdpproxyStatsCount => ListAt<global::CLProtoMessages.UdpxyConnectionInfo>(0).Count;
     public global::CLProtoMessages.UdpxyConnectionInfo GetUdpproxyStats(int index) => ListAt<global::CLProtoMessages.UdpxyConnectionInfo>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<UdpxyStatsResponse, Builder> {
-      public scg::IList<global::CLProtoMessages.UdpxyConnectionInfo> UdpproxyStatsList => ListAt<global::CLProtoMessages.UdpxyConnectionInfo>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.UdpxyConnectionInfo> UdpproxyStatsList => ListAt<global::CLProtoMessages.UdpxyConnectionInfo>(0);
       public int UdpproxyStatsCount => ListAt<global::CLProtoMessages.UdpxyConnectionInfo>(0).Count;
       public global::CLProtoMessages.UdpxyConnectionInfo GetUdpproxyStats(int index) => ListAt<global::CLProtoMessages.UdpxyConnectionInfo>(0)[index];
       public Builder SetUdpproxyStats(int index, global::CLProtoMessages.UdpxyConnectionInfo value) => SetAt(0, index, value);
@@ -3335,7 +3335,7 @@ namespace CLProtoMessages {
     public int PeerStbsCount => ListAt<global::CLProtoMessages.PeerStb>(0).Count;
     public global::CLProtoMessages.PeerStb GetPeerStbs(int index) => ListAt<global::CLProtoMessages.PeerStb>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<UpdatePeerListRequest, Builder> {
-      public scg::IList<global::CLProtoMessages.PeerStb> PeerStbsList => ListAt<global::CLProtoMessages.PeerStb>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.PeerStb> PeerStbsList => ListAt<global::CLProtoMessages.PeerStb>(0);
       public int PeerStbsCount => ListAt<global::CLProtoMessages.PeerStb>(0).Count;
       public global::CLProtoMessages.PeerStb GetPeerStbs(int index) => ListAt<global::CLProtoMessages.PeerStb>(0)[index];
       public Builder SetPeerStbs(int index, global::CLProtoMessages.PeerStb value) => SetAt(0, index, value);
@@ -3505,7 +3505,7 @@ namespace CLProtoMessages {
     public int NetworkInterfaceCountsCount => ListAt<global::CLProtoMessages.NetworkInterfaceCounts>(0).Count;
     public global::CLProtoMessages.NetworkInterfaceCounts GetNetworkInterfaceCounts(int index) => ListAt<global::CLProtoMessages.NetworkInterfaceCounts>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<NetworkCountsResponse, Builder> {
-      public scg::IList<global::CLProtoMessages.NetworkInterfaceCounts> NetworkInterfaceCountsList => ListAt<global::CLProtoMessages.NetworkInterfaceCounts>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.NetworkInterfaceCounts> NetworkInterfaceCountsList => ListAt<global::CLProtoMessages.NetworkInterfaceCounts>(0);
       public int NetworkInterfaceCountsCount => ListAt<global::CLProtoMessages.NetworkInterfaceCounts>(0).Count;
       public global::CLProtoMessages.NetworkInterfaceCounts GetNetworkInterfaceCounts(int index) => ListAt<global::CLProtoMessages.NetworkInterfaceCounts>(0)[index];
       public Builder SetNetworkInterfaceCounts(int index, global::CLProtoMessages.NetworkInterfaceCounts value) => SetAt(0, index, value);
@@ -3648,14 +3648,14 @@ namespace CLProtoMessages {
     public int ExcludedChannelSubscriptionsCount => ListAt<global::CLProtoMessages.ChannelSubscription>(1).Count;
     public global::CLProtoMessages.ChannelSubscription GetExcludedChannelSubscriptions(int index) => ListAt<global::CLProtoMessages.ChannelSubscription>(1)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetSubscribedChannelPackagesResponse, Builder> {
-      public scg::IList<global::CLProtoMessages.ChannelSubscription> ChannelSubscriptionsList => ListAt<global::CLProtoMessages.ChannelSubscription>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.ChannelSubscription> ChannelSubscriptionsList => ListAt<global::CLProtoMessages.ChannelSubscription>(0);
       public int ChannelSubscriptionsCount => ListAt<global::CLProtoMessages.ChannelSubscription>(0).Count;
       public global::CLProtoMessages.ChannelSubscription GetChannelSubscriptions(int index) => ListAt<global::CLProtoMessages.ChannelSubscription>(0)[index];
       public Builder SetChannelSubscriptions(int index, global::CLProtoMessages.ChannelSubscription value) => SetAt(0, index, value);
       public Builder AddChannelSubscriptions(global::CLProtoMessages.ChannelSubscription value) => AddAt(0, value);
       public Builder AddRangeChannelSubscriptions(scg::IEnumerable<global::CLProtoMessages.ChannelSubscription> values) => AddRangeAt(0, values);
       public Builder ClearChannelSubscriptions() => ClearAt(0);
-      public scg::IList<global::CLProtoMessages.ChannelSubscription> ExcludedChannelSubscriptionsList => ListAt<global::CLProtoMessages.ChannelSubscription>(1);
+      public pbc::IPopsicleList<global::CLProtoMessages.ChannelSubscription> ExcludedChannelSubscriptionsList => ListAt<global::CLProtoMessages.ChannelSubscription>(1);
       public int ExcludedChannelSubscriptionsCount => ListAt<global::CLProtoMessages.ChannelSubscription>(1).Count;
       public global::CLProtoMessages.ChannelSubscription GetExcludedChannelSubscriptions(int index) => ListAt<global::CLProtoMessages.ChannelSubscription>(1)[index];
       public Builder SetExcludedChannelSubscriptions(int index, global::CLProtoMessages.ChannelSubscription value) => SetAt(1, index, value);
@@ -3755,7 +3755,7 @@ namespace CLProtoMessages {
     public int ServerAlternateAddressesCount => ListAt<string>(15).Count;
     public string GetServerAlternateAddresses(int index) => ListAt<string>(15)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<CLSocketCounts, Builder> {
-      public scg::IList<string> ServerAddressesList => ListAt<string>(0);
+      public pbc::IPopsicleList<string> ServerAddressesList => ListAt<string>(0);
       public int ServerAddressesCount => ListAt<string>(0).Count;
       public string GetServerAddresses(int index) => ListAt<string>(0)[index];
       public Builder SetServerAddresses(int index, string value) => SetAt(0, index, value);
@@ -3810,7 +3810,7 @@ namespace CLProtoMessages {
       public long LastDisconnect { get => At<long>(12); set => SetAt(12, value); }
       public Builder SetLastDisconnect(long value) => SetAt(12, value);
       public Builder ClearLastDisconnect() => ClearAt(12);
-      public scg::IList<string> MiddlewareFailoverAddressesList => ListAt<string>(13);
+      public pbc::IPopsicleList<string> MiddlewareFailoverAddressesList => ListAt<string>(13);
       public int MiddlewareFailoverAddressesCount => ListAt<string>(13).Count;
       public string GetMiddlewareFailoverAddresses(int index) => ListAt<string>(13)[index];
       public Builder SetMiddlewareFailoverAddresses(int index, string value) => SetAt(13, index, value);
@@ -3821,7 +3821,7 @@ namespace CLProtoMessages {
       public uint ServerSystemId { get => At<uint>(14); set => SetAt(14, value); }
       public Builder SetServerSystemId(uint value) => SetAt(14, value);
       public Builder ClearServerSystemId() => ClearAt(14);
-      public scg::IList<string> ServerAlternateAddressesList => ListAt<string>(15);
+      public pbc::IPopsicleList<string> ServerAlternateAddressesList => ListAt<string>(15);
       public int ServerAlternateAddressesCount => ListAt<string>(15).Count;
       public string GetServerAlternateAddresses(int index) => ListAt<string>(15)[index];
       public Builder SetServerAlternateAddresses(int index, string value) => SetAt(15, index, value);
@@ -4173,7 +4173,7 @@ namespace CLProtoMessages {
       public long HlsBufferFullness { get => At<long>(31); set => SetAt(31, value); }
       public Builder SetHlsBufferFullness(long value) => SetAt(31, value);
       public Builder ClearHlsBufferFullness() => ClearAt(31);
-      public scg::IList<long> HlsBitratesList => ListAt<long>(32);
+      public pbc::IPopsicleList<long> HlsBitratesList => ListAt<long>(32);
       public int HlsBitratesCount => ListAt<long>(32).Count;
       public long GetHlsBitrates(int index) => ListAt<long>(32)[index];
       public Builder SetHlsBitrates(int index, long value) => SetAt(32, index, value);
@@ -4192,7 +4192,7 @@ namespace CLProtoMessages {
     public int TypesCount => ListAt<global::CLProtoMessages.StbCountsType>(0).Count;
     public global::CLProtoMessages.StbCountsType GetTypes(int index) => ListAt<global::CLProtoMessages.StbCountsType>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetStbCountsRequest, Builder> {
-      public scg::IList<global::CLProtoMessages.StbCountsType> TypesList => ListAt<global::CLProtoMessages.StbCountsType>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.StbCountsType> TypesList => ListAt<global::CLProtoMessages.StbCountsType>(0);
       public int TypesCount => ListAt<global::CLProtoMessages.StbCountsType>(0).Count;
       public global::CLProtoMessages.StbCountsType GetTypes(int index) => ListAt<global::CLProtoMessages.StbCountsType>(0)[index];
       public Builder SetTypes(int index, global::CLProtoMessages.StbCountsType value) => SetAt(0, index, value);
@@ -4220,14 +4220,14 @@ namespace CLProtoMessages {
       public global::CLProtoMessages.GeneralCounts GeneralCounts { get => At<global::CLProtoMessages.GeneralCounts>(0); set => SetAt(0, value); }
       public Builder SetGeneralCounts(global::CLProtoMessages.GeneralCounts value) => SetAt(0, value);
       public Builder ClearGeneralCounts() => ClearAt(0);
-      public scg::IList<global::CLProtoMessages.NetworkInterfaceCounts> NetworkInterfaceCountsList => ListAt<global::CLProtoMessages.NetworkInterfaceCounts>(1);
+      public pbc::IPopsicleList<global::CLProtoMessages.NetworkInterfaceCounts> NetworkInterfaceCountsList => ListAt<global::CLProtoMessages.NetworkInterfaceCounts>(1);
       public int NetworkInterfaceCountsCount => ListAt<global::CLProtoMessages.NetworkInterfaceCounts>(1).Count;
       public global::CLProtoMessages.NetworkInterfaceCounts GetNetworkInterfaceCounts(int index) => ListAt<global::CLProtoMessages.NetworkInterfaceCounts>(1)[index];
       public Builder SetNetworkInterfaceCounts(int index, global::CLProtoMessages.NetworkInterfaceCounts value) => SetAt(1, index, value);
       public Builder AddNetworkInterfaceCounts(global::CLProtoMessages.NetworkInterfaceCounts value) => AddAt(1, value);
       public Builder AddRangeNetworkInterfaceCounts(scg::IEnumerable<global::CLProtoMessages.NetworkInterfaceCounts> values) => AddRangeAt(1, values);
       public Builder ClearNetworkInterfaceCounts() => ClearAt(1);
-      public scg::IList<global::CLProtoMessages.CLSocketCounts> ClsocketCountsList => ListAt<global::CLProtoMessages.CLSocketCounts>(2);
+      public pbc::IPopsicleList<global::CLProtoMessages.CLSocketCounts> ClsocketCountsList => ListAt<global::CLProtoMessages.CLSocketCounts>(2);
       public int ClsocketCountsCount => ListAt<global::CLProtoMessages.CLSocketCounts>(2).Count;
       public global::CLProtoMessages.CLSocketCounts GetClsocketCounts(int index) => ListAt<global::CLProtoMessages.CLSocketCounts>(2)[index];
       public Builder SetClsocketCounts(int index, global::CLProtoMessages.CLSocketCounts value) => SetAt(2, index, value);
@@ -4277,7 +4277,7 @@ namespace CLProtoMessages {
     public int PeerStbsCount => ListAt<global::CLProtoMessages.PeerStb>(0).Count;
     public global::CLProtoMessages.PeerStb GetPeerStbs(int index) => ListAt<global::CLProtoMessages.PeerStb>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetPeerListResponse, Builder> {
-      public scg::IList<global::CLProtoMessages.PeerStb> PeerStbsList => ListAt<global::CLProtoMessages.PeerStb>(0);
+      public pbc::IPopsicleList<global::CLProtoMessages.PeerStb> PeerStbsList => ListAt<global::CLProtoMessages.PeerStb>(0);
       public int PeerStbsCount => ListAt<global::CLProtoMessages.PeerStb>(0).Count;
       public global::CLProtoMessages.PeerStb GetPeerStbs(int index) => ListAt<global::CLProtoMessages.PeerStb>(0)[index];
       public Builder SetPeerStbs(int index, global::CLProtoMessages.PeerStb value) => SetAt(0, index, value);

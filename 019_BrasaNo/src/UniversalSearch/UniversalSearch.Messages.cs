@@ -94,21 +94,21 @@ namespace UniversalSearch {
       public bool HighestResolutionOnly { get => At<bool>(1); set => SetAt(1, value); }
       public Builder SetHighestResolutionOnly(bool value) => SetAt(1, value);
       public Builder ClearHighestResolutionOnly() => ClearAt(1);
-      public scg::IList<global::UniversalSearch.ContentResolutions> AcceptedResolutionsList => ListAt<global::UniversalSearch.ContentResolutions>(2);
+      public pbc::IPopsicleList<global::UniversalSearch.ContentResolutions> AcceptedResolutionsList => ListAt<global::UniversalSearch.ContentResolutions>(2);
       public int AcceptedResolutionsCount => ListAt<global::UniversalSearch.ContentResolutions>(2).Count;
       public global::UniversalSearch.ContentResolutions GetAcceptedResolutions(int index) => ListAt<global::UniversalSearch.ContentResolutions>(2)[index];
       public Builder SetAcceptedResolutions(int index, global::UniversalSearch.ContentResolutions value) => SetAt(2, index, value);
       public Builder AddAcceptedResolutions(global::UniversalSearch.ContentResolutions value) => AddAt(2, value);
       public Builder AddRangeAcceptedResolutions(scg::IEnumerable<global::UniversalSearch.ContentResolutions> values) => AddRangeAt(2, values);
       public Builder ClearAcceptedResolutions() => ClearAt(2);
-      public scg::IList<global::UniversalSearch.MpaaRatings> AcceptedMpaaRatingsList => ListAt<global::UniversalSearch.MpaaRatings>(3);
+      public pbc::IPopsicleList<global::UniversalSearch.MpaaRatings> AcceptedMpaaRatingsList => ListAt<global::UniversalSearch.MpaaRatings>(3);
       public int AcceptedMpaaRatingsCount => ListAt<global::UniversalSearch.MpaaRatings>(3).Count;
       public global::UniversalSearch.MpaaRatings GetAcceptedMpaaRatings(int index) => ListAt<global::UniversalSearch.MpaaRatings>(3)[index];
       public Builder SetAcceptedMpaaRatings(int index, global::UniversalSearch.MpaaRatings value) => SetAt(3, index, value);
       public Builder AddAcceptedMpaaRatings(global::UniversalSearch.MpaaRatings value) => AddAt(3, value);
       public Builder AddRangeAcceptedMpaaRatings(scg::IEnumerable<global::UniversalSearch.MpaaRatings> values) => AddRangeAt(3, values);
       public Builder ClearAcceptedMpaaRatings() => ClearAt(3);
-      public scg::IList<global::UniversalSearch.TvRatings> AcceptedTvRatingsList => ListAt<global::UniversalSearch.TvRatings>(4);
+      public pbc::IPopsicleList<global::UniversalSearch.TvRatings> AcceptedTvRatingsList => ListAt<global::UniversalSearch.TvRatings>(4);
       public int AcceptedTvRatingsCount => ListAt<global::UniversalSearch.TvRatings>(4).Count;
       public global::UniversalSearch.TvRatings GetAcceptedTvRatings(int index) => ListAt<global::UniversalSearch.TvRatings>(4)[index];
       public Builder SetAcceptedTvRatings(int index, global::UniversalSearch.TvRatings value) => SetAt(4, index, value);
@@ -158,14 +158,14 @@ namespace UniversalSearch {
       public global::UniversalSearch.CollectionFilterLogic CollectionFilterLogic { get => At<global::UniversalSearch.CollectionFilterLogic>(1); set => SetAt(1, value); }
       public Builder SetCollectionFilterLogic(global::UniversalSearch.CollectionFilterLogic value) => SetAt(1, value);
       public Builder ClearCollectionFilterLogic() => ClearAt(1);
-      public scg::IList<global::UniversalSearch.CollectionEntry> AcceptedGenresList => ListAt<global::UniversalSearch.CollectionEntry>(2);
+      public pbc::IPopsicleList<global::UniversalSearch.CollectionEntry> AcceptedGenresList => ListAt<global::UniversalSearch.CollectionEntry>(2);
       public int AcceptedGenresCount => ListAt<global::UniversalSearch.CollectionEntry>(2).Count;
       public global::UniversalSearch.CollectionEntry GetAcceptedGenres(int index) => ListAt<global::UniversalSearch.CollectionEntry>(2)[index];
       public Builder SetAcceptedGenres(int index, global::UniversalSearch.CollectionEntry value) => SetAt(2, index, value);
       public Builder AddAcceptedGenres(global::UniversalSearch.CollectionEntry value) => AddAt(2, value);
       public Builder AddRangeAcceptedGenres(scg::IEnumerable<global::UniversalSearch.CollectionEntry> values) => AddRangeAt(2, values);
       public Builder ClearAcceptedGenres() => ClearAt(2);
-      public scg::IList<global::UniversalSearch.CollectionEntry> AcceptedCategoriesList => ListAt<global::UniversalSearch.CollectionEntry>(3);
+      public pbc::IPopsicleList<global::UniversalSearch.CollectionEntry> AcceptedCategoriesList => ListAt<global::UniversalSearch.CollectionEntry>(3);
       public int AcceptedCategoriesCount => ListAt<global::UniversalSearch.CollectionEntry>(3).Count;
       public global::UniversalSearch.CollectionEntry GetAcceptedCategories(int index) => ListAt<global::UniversalSearch.CollectionEntry>(3)[index];
       public Builder SetAcceptedCategories(int index, global::UniversalSearch.CollectionEntry value) => SetAt(3, index, value);
@@ -214,7 +214,7 @@ namespace UniversalSearch {
       public string ProgramType { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetProgramType(string value) => SetAt(0, value);
       public Builder ClearProgramType() => ClearAt(0);
-      public scg::IList<uint> FavoriteStationNumbersList => ListAt<uint>(1);
+      public pbc::IPopsicleList<uint> FavoriteStationNumbersList => ListAt<uint>(1);
       public int FavoriteStationNumbersCount => ListAt<uint>(1).Count;
       public uint GetFavoriteStationNumbers(int index) => ListAt<uint>(1)[index];
       public Builder SetFavoriteStationNumbers(int index, uint value) => SetAt(1, index, value);
@@ -329,7 +329,7 @@ namespace UniversalSearch {
       public uint DataSetId { get => At<uint>(1); set => SetAt(1, value); }
       public Builder SetDataSetId(uint value) => SetAt(1, value);
       public Builder ClearDataSetId() => ClearAt(1);
-      public scg::IList<global::UniversalSearch.CollectionEntry> CollectionsList => ListAt<global::UniversalSearch.CollectionEntry>(2);
+      public pbc::IPopsicleList<global::UniversalSearch.CollectionEntry> CollectionsList => ListAt<global::UniversalSearch.CollectionEntry>(2);
       public int CollectionsCount => ListAt<global::UniversalSearch.CollectionEntry>(2).Count;
       public global::UniversalSearch.CollectionEntry GetCollections(int index) => ListAt<global::UniversalSearch.CollectionEntry>(2)[index];
       public Builder SetCollections(int index, global::UniversalSearch.CollectionEntry value) => SetAt(2, index, value);
@@ -682,14 +682,14 @@ namespace UniversalSearch {
     public bool HasSeasonSequence => HasAt(6);
     public uint SeasonSequence => At<uint>(6);
     public sealed partial class Builder : pb::GeneratedBuilder<GuideEntryDetails, Builder> {
-      public scg::IList<global::UniversalSearch.CastEntryInfo> CastList => ListAt<global::UniversalSearch.CastEntryInfo>(0);
+      public pbc::IPopsicleList<global::UniversalSearch.CastEntryInfo> CastList => ListAt<global::UniversalSearch.CastEntryInfo>(0);
       public int CastCount => ListAt<global::UniversalSearch.CastEntryInfo>(0).Count;
       public global::UniversalSearch.CastEntryInfo GetCast(int index) => ListAt<global::UniversalSearch.CastEntryInfo>(0)[index];
       public Builder SetCast(int index, global::UniversalSearch.CastEntryInfo value) => SetAt(0, index, value);
       public Builder AddCast(global::UniversalSearch.CastEntryInfo value) => AddAt(0, value);
       public Builder AddRangeCast(scg::IEnumerable<global::UniversalSearch.CastEntryInfo> values) => AddRangeAt(0, values);
       public Builder ClearCast() => ClearAt(0);
-      public scg::IList<global::UniversalSearch.SeasonEntryInfo> SeasonsList => ListAt<global::UniversalSearch.SeasonEntryInfo>(1);
+      public pbc::IPopsicleList<global::UniversalSearch.SeasonEntryInfo> SeasonsList => ListAt<global::UniversalSearch.SeasonEntryInfo>(1);
       public int SeasonsCount => ListAt<global::UniversalSearch.SeasonEntryInfo>(1).Count;
       public global::UniversalSearch.SeasonEntryInfo GetSeasons(int index) => ListAt<global::UniversalSearch.SeasonEntryInfo>(1)[index];
       public Builder SetSeasons(int index, global::UniversalSearch.SeasonEntryInfo value) => SetAt(1, index, value);
@@ -928,28 +928,28 @@ namespace UniversalSearch {
       public uint Bandwidth { get => At<uint>(9); set => SetAt(9, value); }
       public Builder SetBandwidth(uint value) => SetAt(9, value);
       public Builder ClearBandwidth() => ClearAt(9);
-      public scg::IList<global::UniversalSearch.CollectionEntry> ActorsList => ListAt<global::UniversalSearch.CollectionEntry>(10);
+      public pbc::IPopsicleList<global::UniversalSearch.CollectionEntry> ActorsList => ListAt<global::UniversalSearch.CollectionEntry>(10);
       public int ActorsCount => ListAt<global::UniversalSearch.CollectionEntry>(10).Count;
       public global::UniversalSearch.CollectionEntry GetActors(int index) => ListAt<global::UniversalSearch.CollectionEntry>(10)[index];
       public Builder SetActors(int index, global::UniversalSearch.CollectionEntry value) => SetAt(10, index, value);
       public Builder AddActors(global::UniversalSearch.CollectionEntry value) => AddAt(10, value);
       public Builder AddRangeActors(scg::IEnumerable<global::UniversalSearch.CollectionEntry> values) => AddRangeAt(10, values);
       public Builder ClearActors() => ClearAt(10);
-      public scg::IList<global::UniversalSearch.CollectionEntry> DirectorsList => ListAt<global::UniversalSearch.CollectionEntry>(11);
+      public pbc::IPopsicleList<global::UniversalSearch.CollectionEntry> DirectorsList => ListAt<global::UniversalSearch.CollectionEntry>(11);
       public int DirectorsCount => ListAt<global::UniversalSearch.CollectionEntry>(11).Count;
       public global::UniversalSearch.CollectionEntry GetDirectors(int index) => ListAt<global::UniversalSearch.CollectionEntry>(11)[index];
       public Builder SetDirectors(int index, global::UniversalSearch.CollectionEntry value) => SetAt(11, index, value);
       public Builder AddDirectors(global::UniversalSearch.CollectionEntry value) => AddAt(11, value);
       public Builder AddRangeDirectors(scg::IEnumerable<global::UniversalSearch.CollectionEntry> values) => AddRangeAt(11, values);
       public Builder ClearDirectors() => ClearAt(11);
-      public scg::IList<global::UniversalSearch.CollectionEntry> GenresList => ListAt<global::UniversalSearch.CollectionEntry>(12);
+      public pbc::IPopsicleList<global::UniversalSearch.CollectionEntry> GenresList => ListAt<global::UniversalSearch.CollectionEntry>(12);
       public int GenresCount => ListAt<global::UniversalSearch.CollectionEntry>(12).Count;
       public global::UniversalSearch.CollectionEntry GetGenres(int index) => ListAt<global::UniversalSearch.CollectionEntry>(12)[index];
       public Builder SetGenres(int index, global::UniversalSearch.CollectionEntry value) => SetAt(12, index, value);
       public Builder AddGenres(global::UniversalSearch.CollectionEntry value) => AddAt(12, value);
       public Builder AddRangeGenres(scg::IEnumerable<global::UniversalSearch.CollectionEntry> values) => AddRangeAt(12, values);
       public Builder ClearGenres() => ClearAt(12);
-      public scg::IList<global::UniversalSearch.CollectionEntry> CategoriesList => ListAt<global::UniversalSearch.CollectionEntry>(13);
+      public pbc::IPopsicleList<global::UniversalSearch.CollectionEntry> CategoriesList => ListAt<global::UniversalSearch.CollectionEntry>(13);
       public int CategoriesCount => ListAt<global::UniversalSearch.CollectionEntry>(13).Count;
       public global::UniversalSearch.CollectionEntry GetCategories(int index) => ListAt<global::UniversalSearch.CollectionEntry>(13)[index];
       public Builder SetCategories(int index, global::UniversalSearch.CollectionEntry value) => SetAt(13, index, value);
@@ -1071,7 +1071,7 @@ namespace UniversalSearch {
       public uint TotalNumEntries { get => At<uint>(4); set => SetAt(4, value); }
       public Builder SetTotalNumEntries(uint value) => SetAt(4, value);
       public Builder ClearTotalNumEntries() => ClearAt(4);
-      public scg::IList<global::UniversalSearch.SearchResultEntry> SearchResultEntriesList => ListAt<global::UniversalSearch.SearchResultEntry>(5);
+      public pbc::IPopsicleList<global::UniversalSearch.SearchResultEntry> SearchResultEntriesList => ListAt<global::UniversalSearch.SearchResultEntry>(5);
       public int SearchResultEntriesCount => ListAt<global::UniversalSearch.SearchResultEntry>(5).Count;
       public global::UniversalSearch.SearchResultEntry GetSearchResultEntries(int index) => ListAt<global::UniversalSearch.SearchResultEntry>(5)[index];
       public Builder SetSearchResultEntries(int index, global::UniversalSearch.SearchResultEntry value) => SetAt(5, index, value);
@@ -1109,28 +1109,28 @@ namespace UniversalSearch {
       public uint ServiceAreaId { get => At<uint>(0); set => SetAt(0, value); }
       public Builder SetServiceAreaId(uint value) => SetAt(0, value);
       public Builder ClearServiceAreaId() => ClearAt(0);
-      public scg::IList<uint> SubscribedPackageIdsList => ListAt<uint>(1);
+      public pbc::IPopsicleList<uint> SubscribedPackageIdsList => ListAt<uint>(1);
       public int SubscribedPackageIdsCount => ListAt<uint>(1).Count;
       public uint GetSubscribedPackageIds(int index) => ListAt<uint>(1)[index];
       public Builder SetSubscribedPackageIds(int index, uint value) => SetAt(1, index, value);
       public Builder AddSubscribedPackageIds(uint value) => AddAt(1, value);
       public Builder AddRangeSubscribedPackageIds(scg::IEnumerable<uint> values) => AddRangeAt(1, values);
       public Builder ClearSubscribedPackageIds() => ClearAt(1);
-      public scg::IList<global::UniversalSearch.SearchRequest> RequestsList => ListAt<global::UniversalSearch.SearchRequest>(2);
+      public pbc::IPopsicleList<global::UniversalSearch.SearchRequest> RequestsList => ListAt<global::UniversalSearch.SearchRequest>(2);
       public int RequestsCount => ListAt<global::UniversalSearch.SearchRequest>(2).Count;
       public global::UniversalSearch.SearchRequest GetRequests(int index) => ListAt<global::UniversalSearch.SearchRequest>(2)[index];
       public Builder SetRequests(int index, global::UniversalSearch.SearchRequest value) => SetAt(2, index, value);
       public Builder AddRequests(global::UniversalSearch.SearchRequest value) => AddAt(2, value);
       public Builder AddRangeRequests(scg::IEnumerable<global::UniversalSearch.SearchRequest> values) => AddRangeAt(2, values);
       public Builder ClearRequests() => ClearAt(2);
-      public scg::IList<string> SubscribedPackageGuidsList => ListAt<string>(3);
+      public pbc::IPopsicleList<string> SubscribedPackageGuidsList => ListAt<string>(3);
       public int SubscribedPackageGuidsCount => ListAt<string>(3).Count;
       public string GetSubscribedPackageGuids(int index) => ListAt<string>(3)[index];
       public Builder SetSubscribedPackageGuids(int index, string value) => SetAt(3, index, value);
       public Builder AddSubscribedPackageGuids(string value) => AddAt(3, value);
       public Builder AddRangeSubscribedPackageGuids(scg::IEnumerable<string> values) => AddRangeAt(3, values);
       public Builder ClearSubscribedPackageGuids() => ClearAt(3);
-      public scg::IList<uint> SubscribedALaCarteChannelNumbersList => ListAt<uint>(4);
+      public pbc::IPopsicleList<uint> SubscribedALaCarteChannelNumbersList => ListAt<uint>(4);
       public int SubscribedALaCarteChannelNumbersCount => ListAt<uint>(4).Count;
       public uint GetSubscribedALaCarteChannelNumbers(int index) => ListAt<uint>(4)[index];
       public Builder SetSubscribedALaCarteChannelNumbers(int index, uint value) => SetAt(4, index, value);
@@ -1151,7 +1151,7 @@ namespace UniversalSearch {
       public string ErrorString { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetErrorString(string value) => SetAt(0, value);
       public Builder ClearErrorString() => ClearAt(0);
-      public scg::IList<global::UniversalSearch.SearchResult> SearchResultsList => ListAt<global::UniversalSearch.SearchResult>(1);
+      public pbc::IPopsicleList<global::UniversalSearch.SearchResult> SearchResultsList => ListAt<global::UniversalSearch.SearchResult>(1);
       public int SearchResultsCount => ListAt<global::UniversalSearch.SearchResult>(1).Count;
       public global::UniversalSearch.SearchResult GetSearchResults(int index) => ListAt<global::UniversalSearch.SearchResult>(1)[index];
       public Builder SetSearchResults(int index, global::UniversalSearch.SearchResult value) => SetAt(1, index, value);
@@ -1194,7 +1194,7 @@ namespace UniversalSearch {
     public int TypesCount => ListAt<global::UniversalSearch.CollectionType>(0).Count;
     public global::UniversalSearch.CollectionType GetTypes(int index) => ListAt<global::UniversalSearch.CollectionType>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetCollectionsRequest, Builder> {
-      public scg::IList<global::UniversalSearch.CollectionType> TypesList => ListAt<global::UniversalSearch.CollectionType>(0);
+      public pbc::IPopsicleList<global::UniversalSearch.CollectionType> TypesList => ListAt<global::UniversalSearch.CollectionType>(0);
       public int TypesCount => ListAt<global::UniversalSearch.CollectionType>(0).Count;
       public global::UniversalSearch.CollectionType GetTypes(int index) => ListAt<global::UniversalSearch.CollectionType>(0)[index];
       public Builder SetTypes(int index, global::UniversalSearch.CollectionType value) => SetAt(0, index, value);
@@ -1215,7 +1215,7 @@ namespace UniversalSearch {
       public string ErrorString { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetErrorString(string value) => SetAt(0, value);
       public Builder ClearErrorString() => ClearAt(0);
-      public scg::IList<global::UniversalSearch.CollectionList> CollectionListsList => ListAt<global::UniversalSearch.CollectionList>(1);
+      public pbc::IPopsicleList<global::UniversalSearch.CollectionList> CollectionListsList => ListAt<global::UniversalSearch.CollectionList>(1);
       public int CollectionListsCount => ListAt<global::UniversalSearch.CollectionList>(1).Count;
       public global::UniversalSearch.CollectionList GetCollectionLists(int index) => ListAt<global::UniversalSearch.CollectionList>(1)[index];
       public Builder SetCollectionLists(int index, global::UniversalSearch.CollectionList value) => SetAt(1, index, value);
@@ -1260,7 +1260,7 @@ namespace UniversalSearch {
       public uint DataSetId { get => At<uint>(0); set => SetAt(0, value); }
       public Builder SetDataSetId(uint value) => SetAt(0, value);
       public Builder ClearDataSetId() => ClearAt(0);
-      public scg::IList<global::UniversalSearch.CollectionEntry> CategoryBreadcrumbsList => ListAt<global::UniversalSearch.CollectionEntry>(1);
+      public pbc::IPopsicleList<global::UniversalSearch.CollectionEntry> CategoryBreadcrumbsList => ListAt<global::UniversalSearch.CollectionEntry>(1);
       public int CategoryBreadcrumbsCount => ListAt<global::UniversalSearch.CollectionEntry>(1).Count;
       public global::UniversalSearch.CollectionEntry GetCategoryBreadcrumbs(int index) => ListAt<global::UniversalSearch.CollectionEntry>(1)[index];
       public Builder SetCategoryBreadcrumbs(int index, global::UniversalSearch.CollectionEntry value) => SetAt(1, index, value);
@@ -1279,14 +1279,14 @@ namespace UniversalSearch {
       public uint ServiceAreaId { get => At<uint>(4); set => SetAt(4, value); }
       public Builder SetServiceAreaId(uint value) => SetAt(4, value);
       public Builder ClearServiceAreaId() => ClearAt(4);
-      public scg::IList<uint> SubscribedPackageIdsList => ListAt<uint>(5);
+      public pbc::IPopsicleList<uint> SubscribedPackageIdsList => ListAt<uint>(5);
       public int SubscribedPackageIdsCount => ListAt<uint>(5).Count;
       public uint GetSubscribedPackageIds(int index) => ListAt<uint>(5)[index];
       public Builder SetSubscribedPackageIds(int index, uint value) => SetAt(5, index, value);
       public Builder AddSubscribedPackageIds(uint value) => AddAt(5, value);
       public Builder AddRangeSubscribedPackageIds(scg::IEnumerable<uint> values) => AddRangeAt(5, values);
       public Builder ClearSubscribedPackageIds() => ClearAt(5);
-      public scg::IList<global::UniversalSearch.ContentResolutions> AcceptedResolutionsList => ListAt<global::UniversalSearch.ContentResolutions>(6);
+      public pbc::IPopsicleList<global::UniversalSearch.ContentResolutions> AcceptedResolutionsList => ListAt<global::UniversalSearch.ContentResolutions>(6);
       public int AcceptedResolutionsCount => ListAt<global::UniversalSearch.ContentResolutions>(6).Count;
       public global::UniversalSearch.ContentResolutions GetAcceptedResolutions(int index) => ListAt<global::UniversalSearch.ContentResolutions>(6)[index];
       public Builder SetAcceptedResolutions(int index, global::UniversalSearch.ContentResolutions value) => SetAt(6, index, value);
@@ -1297,14 +1297,14 @@ namespace UniversalSearch {
       public bool ExcludeAdultContent { get => At<bool>(7); set => SetAt(7, value); }
       public Builder SetExcludeAdultContent(bool value) => SetAt(7, value);
       public Builder ClearExcludeAdultContent() => ClearAt(7);
-      public scg::IList<string> SubscribedPackageGuidsList => ListAt<string>(8);
+      public pbc::IPopsicleList<string> SubscribedPackageGuidsList => ListAt<string>(8);
       public int SubscribedPackageGuidsCount => ListAt<string>(8).Count;
       public string GetSubscribedPackageGuids(int index) => ListAt<string>(8)[index];
       public Builder SetSubscribedPackageGuids(int index, string value) => SetAt(8, index, value);
       public Builder AddSubscribedPackageGuids(string value) => AddAt(8, value);
       public Builder AddRangeSubscribedPackageGuids(scg::IEnumerable<string> values) => AddRangeAt(8, values);
       public Builder ClearSubscribedPackageGuids() => ClearAt(8);
-      public scg::IList<uint> SubscribedALaCarteChannelNumbersList => ListAt<uint>(9);
+      public pbc::IPopsicleList<uint> SubscribedALaCarteChannelNumbersList => ListAt<uint>(9);
       public int SubscribedALaCarteChannelNumbersCount => ListAt<uint>(9).Count;
       public uint GetSubscribedALaCarteChannelNumbers(int index) => ListAt<uint>(9)[index];
       public Builder SetSubscribedALaCarteChannelNumbers(int index, uint value) => SetAt(9, index, value);
@@ -1345,21 +1345,21 @@ namespace UniversalSearch {
       public string ErrorString { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetErrorString(string value) => SetAt(0, value);
       public Builder ClearErrorString() => ClearAt(0);
-      public scg::IList<global::UniversalSearch.CollectionEntry> CategoryBreadcrumbsList => ListAt<global::UniversalSearch.CollectionEntry>(1);
+      public pbc::IPopsicleList<global::UniversalSearch.CollectionEntry> CategoryBreadcrumbsList => ListAt<global::UniversalSearch.CollectionEntry>(1);
       public int CategoryBreadcrumbsCount => ListAt<global::UniversalSearch.CollectionEntry>(1).Count;
       public global::UniversalSearch.CollectionEntry GetCategoryBreadcrumbs(int index) => ListAt<global::UniversalSearch.CollectionEntry>(1)[index];
       public Builder SetCategoryBreadcrumbs(int index, global::UniversalSearch.CollectionEntry value) => SetAt(1, index, value);
       public Builder AddCategoryBreadcrumbs(global::UniversalSearch.CollectionEntry value) => AddAt(1, value);
       public Builder AddRangeCategoryBreadcrumbs(scg::IEnumerable<global::UniversalSearch.CollectionEntry> values) => AddRangeAt(1, values);
       public Builder ClearCategoryBreadcrumbs() => ClearAt(1);
-      public scg::IList<global::UniversalSearch.GroupEntryInfo> CategoriesList => ListAt<global::UniversalSearch.GroupEntryInfo>(2);
+      public pbc::IPopsicleList<global::UniversalSearch.GroupEntryInfo> CategoriesList => ListAt<global::UniversalSearch.GroupEntryInfo>(2);
       public int CategoriesCount => ListAt<global::UniversalSearch.GroupEntryInfo>(2).Count;
       public global::UniversalSearch.GroupEntryInfo GetCategories(int index) => ListAt<global::UniversalSearch.GroupEntryInfo>(2)[index];
       public Builder SetCategories(int index, global::UniversalSearch.GroupEntryInfo value) => SetAt(2, index, value);
       public Builder AddCategories(global::UniversalSearch.GroupEntryInfo value) => AddAt(2, value);
       public Builder AddRangeCategories(scg::IEnumerable<global::UniversalSearch.GroupEntryInfo> values) => AddRangeAt(2, values);
       public Builder ClearCategories() => ClearAt(2);
-      public scg::IList<global::UniversalSearch.VodEntryInfo> TitlesList => ListAt<global::UniversalSearch.VodEntryInfo>(3);
+      public pbc::IPopsicleList<global::UniversalSearch.VodEntryInfo> TitlesList => ListAt<global::UniversalSearch.VodEntryInfo>(3);
       public int TitlesCount => ListAt<global::UniversalSearch.VodEntryInfo>(3).Count;
       public global::UniversalSearch.VodEntryInfo GetTitles(int index) => ListAt<global::UniversalSearch.VodEntryInfo>(3)[index];
       public Builder SetTitles(int index, global::UniversalSearch.VodEntryInfo value) => SetAt(3, index, value);
@@ -1422,21 +1422,21 @@ namespace UniversalSearch {
       public uint ServiceAreaId { get => At<uint>(4); set => SetAt(4, value); }
       public Builder SetServiceAreaId(uint value) => SetAt(4, value);
       public Builder ClearServiceAreaId() => ClearAt(4);
-      public scg::IList<uint> SubscribedPackageIdsList => ListAt<uint>(5);
+      public pbc::IPopsicleList<uint> SubscribedPackageIdsList => ListAt<uint>(5);
       public int SubscribedPackageIdsCount => ListAt<uint>(5).Count;
       public uint GetSubscribedPackageIds(int index) => ListAt<uint>(5)[index];
       public Builder SetSubscribedPackageIds(int index, uint value) => SetAt(5, index, value);
       public Builder AddSubscribedPackageIds(uint value) => AddAt(5, value);
       public Builder AddRangeSubscribedPackageIds(scg::IEnumerable<uint> values) => AddRangeAt(5, values);
       public Builder ClearSubscribedPackageIds() => ClearAt(5);
-      public scg::IList<string> SubscribedPackageGuidsList => ListAt<string>(6);
+      public pbc::IPopsicleList<string> SubscribedPackageGuidsList => ListAt<string>(6);
       public int SubscribedPackageGuidsCount => ListAt<string>(6).Count;
       public string GetSubscribedPackageGuids(int index) => ListAt<string>(6)[index];
       public Builder SetSubscribedPackageGuids(int index, string value) => SetAt(6, index, value);
       public Builder AddSubscribedPackageGuids(string value) => AddAt(6, value);
       public Builder AddRangeSubscribedPackageGuids(scg::IEnumerable<string> values) => AddRangeAt(6, values);
       public Builder ClearSubscribedPackageGuids() => ClearAt(6);
-      public scg::IList<uint> SubscribedALaCarteChannelNumbersList => ListAt<uint>(7);
+      public pbc::IPopsicleList<uint> SubscribedALaCarteChannelNumbersList => ListAt<uint>(7);
       public int SubscribedALaCarteChannelNumbersCount => ListAt<uint>(7).Count;
       public uint GetSubscribedALaCarteChannelNumbers(int index) => ListAt<uint>(7)[index];
       public Builder SetSubscribedALaCarteChannelNumbers(int index, uint value) => SetAt(7, index, value);
@@ -1523,7 +1523,7 @@ namespace UniversalSearch {
       public uint DataSetId { get => At<uint>(0); set => SetAt(0, value); }
       public Builder SetDataSetId(uint value) => SetAt(0, value);
       public Builder ClearDataSetId() => ClearAt(0);
-      public scg::IList<global::UniversalSearch.VodTitleKey> KeysList => ListAt<global::UniversalSearch.VodTitleKey>(1);
+      public pbc::IPopsicleList<global::UniversalSearch.VodTitleKey> KeysList => ListAt<global::UniversalSearch.VodTitleKey>(1);
       public int KeysCount => ListAt<global::UniversalSearch.VodTitleKey>(1).Count;
       public global::UniversalSearch.VodTitleKey GetKeys(int index) => ListAt<global::UniversalSearch.VodTitleKey>(1)[index];
       public Builder SetKeys(int index, global::UniversalSearch.VodTitleKey value) => SetAt(1, index, value);
@@ -1534,28 +1534,28 @@ namespace UniversalSearch {
       public uint ServiceAreaId { get => At<uint>(2); set => SetAt(2, value); }
       public Builder SetServiceAreaId(uint value) => SetAt(2, value);
       public Builder ClearServiceAreaId() => ClearAt(2);
-      public scg::IList<uint> SubscribedPackageIdsList => ListAt<uint>(3);
+      public pbc::IPopsicleList<uint> SubscribedPackageIdsList => ListAt<uint>(3);
       public int SubscribedPackageIdsCount => ListAt<uint>(3).Count;
       public uint GetSubscribedPackageIds(int index) => ListAt<uint>(3)[index];
       public Builder SetSubscribedPackageIds(int index, uint value) => SetAt(3, index, value);
       public Builder AddSubscribedPackageIds(uint value) => AddAt(3, value);
       public Builder AddRangeSubscribedPackageIds(scg::IEnumerable<uint> values) => AddRangeAt(3, values);
       public Builder ClearSubscribedPackageIds() => ClearAt(3);
-      public scg::IList<global::UniversalSearch.ContentResolutions> AcceptedResolutionsList => ListAt<global::UniversalSearch.ContentResolutions>(4);
+      public pbc::IPopsicleList<global::UniversalSearch.ContentResolutions> AcceptedResolutionsList => ListAt<global::UniversalSearch.ContentResolutions>(4);
       public int AcceptedResolutionsCount => ListAt<global::UniversalSearch.ContentResolutions>(4).Count;
       public global::UniversalSearch.ContentResolutions GetAcceptedResolutions(int index) => ListAt<global::UniversalSearch.ContentResolutions>(4)[index];
       public Builder SetAcceptedResolutions(int index, global::UniversalSearch.ContentResolutions value) => SetAt(4, index, value);
       public Builder AddAcceptedResolutions(global::UniversalSearch.ContentResolutions value) => AddAt(4, value);
       public Builder AddRangeAcceptedResolutions(scg::IEnumerable<global::UniversalSearch.ContentResolutions> values) => AddRangeAt(4, values);
       public Builder ClearAcceptedResolutions() => ClearAt(4);
-      public scg::IList<string> SubscribedPackageGuidsList => ListAt<string>(5);
+      public pbc::IPopsicleList<string> SubscribedPackageGuidsList => ListAt<string>(5);
       public int SubscribedPackageGuidsCount => ListAt<string>(5).Count;
       public string GetSubscribedPackageGuids(int index) => ListAt<string>(5)[index];
       public Builder SetSubscribedPackageGuids(int index, string value) => SetAt(5, index, value);
       public Builder AddSubscribedPackageGuids(string value) => AddAt(5, value);
       public Builder AddRangeSubscribedPackageGuids(scg::IEnumerable<string> values) => AddRangeAt(5, values);
       public Builder ClearSubscribedPackageGuids() => ClearAt(5);
-      public scg::IList<uint> SubscribedALaCarteChannelNumbersList => ListAt<uint>(6);
+      public pbc::IPopsicleList<uint> SubscribedALaCarteChannelNumbersList => ListAt<uint>(6);
       public int SubscribedALaCarteChannelNumbersCount => ListAt<uint>(6).Count;
       public uint GetSubscribedALaCarteChannelNumbers(int index) => ListAt<uint>(6)[index];
       public Builder SetSubscribedALaCarteChannelNumbers(int index, uint value) => SetAt(6, index, value);
@@ -1581,7 +1581,7 @@ namespace UniversalSearch {
       public string ErrorString { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetErrorString(string value) => SetAt(0, value);
       public Builder ClearErrorString() => ClearAt(0);
-      public scg::IList<global::UniversalSearch.VodEntryInfo> VodEntryList => ListAt<global::UniversalSearch.VodEntryInfo>(1);
+      public pbc::IPopsicleList<global::UniversalSearch.VodEntryInfo> VodEntryList => ListAt<global::UniversalSearch.VodEntryInfo>(1);
       public int VodEntryCount => ListAt<global::UniversalSearch.VodEntryInfo>(1).Count;
       public global::UniversalSearch.VodEntryInfo GetVodEntry(int index) => ListAt<global::UniversalSearch.VodEntryInfo>(1)[index];
       public Builder SetVodEntry(int index, global::UniversalSearch.VodEntryInfo value) => SetAt(1, index, value);
@@ -1592,7 +1592,7 @@ namespace UniversalSearch {
       public uint DataSetId { get => At<uint>(2); set => SetAt(2, value); }
       public Builder SetDataSetId(uint value) => SetAt(2, value);
       public Builder ClearDataSetId() => ClearAt(2);
-      public scg::IList<global::UniversalSearch.VodTitleKey> UnknownKeysList => ListAt<global::UniversalSearch.VodTitleKey>(3);
+      public pbc::IPopsicleList<global::UniversalSearch.VodTitleKey> UnknownKeysList => ListAt<global::UniversalSearch.VodTitleKey>(3);
       public int UnknownKeysCount => ListAt<global::UniversalSearch.VodTitleKey>(3).Count;
       public global::UniversalSearch.VodTitleKey GetUnknownKeys(int index) => ListAt<global::UniversalSearch.VodTitleKey>(3)[index];
       public Builder SetUnknownKeys(int index, global::UniversalSearch.VodTitleKey value) => SetAt(3, index, value);
@@ -1629,7 +1629,7 @@ namespace UniversalSearch {
       public uint ServiceAreaId { get => At<uint>(0); set => SetAt(0, value); }
       public Builder SetServiceAreaId(uint value) => SetAt(0, value);
       public Builder ClearServiceAreaId() => ClearAt(0);
-      public scg::IList<uint> ChannelNumbersList => ListAt<uint>(1);
+      public pbc::IPopsicleList<uint> ChannelNumbersList => ListAt<uint>(1);
       public int ChannelNumbersCount => ListAt<uint>(1).Count;
       public uint GetChannelNumbers(int index) => ListAt<uint>(1)[index];
       public Builder SetChannelNumbers(int index, uint value) => SetAt(1, index, value);
@@ -1648,7 +1648,7 @@ namespace UniversalSearch {
       public string ServiceAreaGuid { get => At<string>(4); set => SetAt(4, value); }
       public Builder SetServiceAreaGuid(string value) => SetAt(4, value);
       public Builder ClearServiceAreaGuid() => ClearAt(4);
-      public scg::IList<uint> GuideProviderStnIdsList => ListAt<uint>(5);
+      public pbc::IPopsicleList<uint> GuideProviderStnIdsList => ListAt<uint>(5);
       public int GuideProviderStnIdsCount => ListAt<uint>(5).Count;
       public uint GetGuideProviderStnIds(int index) => ListAt<uint>(5)[index];
       public Builder SetGuideProviderStnIds(int index, uint value) => SetAt(5, index, value);
@@ -1663,7 +1663,7 @@ namespace UniversalSearch {
       public bool LiveOnly { get => At<bool>(7); set => SetAt(7, value); }
       public Builder SetLiveOnly(bool value) => SetAt(7, value);
       public Builder ClearLiveOnly() => ClearAt(7);
-      public scg::IList<string> ProgramTypesList => ListAt<string>(8);
+      public pbc::IPopsicleList<string> ProgramTypesList => ListAt<string>(8);
       public int ProgramTypesCount => ListAt<string>(8).Count;
       public string GetProgramTypes(int index) => ListAt<string>(8)[index];
       public Builder SetProgramTypes(int index, string value) => SetAt(8, index, value);
@@ -1686,7 +1686,7 @@ namespace UniversalSearch {
       public uint ChannelNumber { get => At<uint>(0); set => SetAt(0, value); }
       public Builder SetChannelNumber(uint value) => SetAt(0, value);
       public Builder ClearChannelNumber() => ClearAt(0);
-      public scg::IList<global::UniversalSearch.GuideEntryInfo> ScheduleEntriesList => ListAt<global::UniversalSearch.GuideEntryInfo>(1);
+      public pbc::IPopsicleList<global::UniversalSearch.GuideEntryInfo> ScheduleEntriesList => ListAt<global::UniversalSearch.GuideEntryInfo>(1);
       public int ScheduleEntriesCount => ListAt<global::UniversalSearch.GuideEntryInfo>(1).Count;
       public global::UniversalSearch.GuideEntryInfo GetScheduleEntries(int index) => ListAt<global::UniversalSearch.GuideEntryInfo>(1)[index];
       public Builder SetScheduleEntries(int index, global::UniversalSearch.GuideEntryInfo value) => SetAt(1, index, value);
@@ -1711,7 +1711,7 @@ namespace UniversalSearch {
       public string ErrorString { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetErrorString(string value) => SetAt(0, value);
       public Builder ClearErrorString() => ClearAt(0);
-      public scg::IList<global::UniversalSearch.GuideChannelScheduleEntry> GuideScheduleEntriesList => ListAt<global::UniversalSearch.GuideChannelScheduleEntry>(1);
+      public pbc::IPopsicleList<global::UniversalSearch.GuideChannelScheduleEntry> GuideScheduleEntriesList => ListAt<global::UniversalSearch.GuideChannelScheduleEntry>(1);
       public int GuideScheduleEntriesCount => ListAt<global::UniversalSearch.GuideChannelScheduleEntry>(1).Count;
       public global::UniversalSearch.GuideChannelScheduleEntry GetGuideScheduleEntries(int index) => ListAt<global::UniversalSearch.GuideChannelScheduleEntry>(1)[index];
       public Builder SetGuideScheduleEntries(int index, global::UniversalSearch.GuideChannelScheduleEntry value) => SetAt(1, index, value);

@@ -14,7 +14,7 @@ using System.Linq;
 using System.Reactive.Linq;
 using IS.Redux.Navigation;
 using BrasaNo.ViewModel.Base;
-using BrasaNo.ViewModel.Tuner.Redux.SelectSetTopBox;
+using static BrasaNo.ViewModel.Tuner.Redux.SelectSetTopBox;
 
 namespace BrasaNo.ViewModel.Account
 {

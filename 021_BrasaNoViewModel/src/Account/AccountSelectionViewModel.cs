@@ -16,10 +16,7 @@ using BrasaNo.ViewModel.Base;
 using BrasaNo.ViewModel.DeviceCodes;
 using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Models;
-using BrasaNo.ViewModel.Provider.Redux;
-using BrasaNo.ViewModel.Session.Redux;
 using BrasaNo.ViewModel.Settings.Redux;
-using BrasaNo.ViewModel.TokenLogin.Redux;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
 

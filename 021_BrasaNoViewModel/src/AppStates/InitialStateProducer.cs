@@ -3,7 +3,7 @@ using RaltaTix.Redux;
 using IS.Essentials;
 using IS.Redux.Navigation.Navigation;
 using BrasaNo.Common;
-using BrasaNo.ViewModel.Settings.Redux.SaveTheme;
+using static BrasaNo.ViewModel.Settings.Redux.SaveTheme;
 using SimpleInjector;
 using System.Collections.Immutable;
 
@@ -32,10 +32,10 @@ namespace BrasaNo.ViewModel.AppStates
             return new AppState(accountState: AccountState.Empty,
                                 addDeviceState: AddDeviceState.Empty,
                                 upsertRecordingState: UpsertRecordingState.Empty,
-                                applicationState: new ApplicationState(isProcessing: false,
-                                                                       connected: false,
-                                                                       applicationName: AppInfo.Name,
-                                                                       applicationVersion: AppVersionInfo.CurrentVersion,
+                                applicationState: new ApplicationState(useHapticFeedback: true,
+                                                                       useHdPlus: false,
+                                                                       appName: AppInfo.Name,
+                                                                       appVersion: AppVersionInfo.CurrentVersion,
                                                                        deviceName: string.Empty,
                                                                        guideHoursDisplayed: 4,
                                                                        rememberLastPage: false,
@@ -43,11 +43,11 @@ namespace BrasaNo.ViewModel.AppStates
                                                                        rememberGuideFilterFlags: false,
                                                                        guideFilters: GuideFilterFlags.None,
                                                                        theme: Theme.Light,
-                                                                       subscriberAccounts: ImmutableList<Databases.BrasaNoContext.Models.SubscriberAccount>.Empty,
-                                                                       groupRecordings: false,
+                                                                       accounts: ImmutableList<Databases.BrasaNoContext.Models.SubscriberAccount>.Empty,
+                                                                       accountLoaded: false,
                                                                        allowPictureInPicture: false,
-                                                                       inactivityTimeout: InactivityTimeout.TwoMinutes,
-                                                                       useHapticFeedback: true),
+                                                                       timeoutSetting: InactivityTimeout.TwoMinutes,
+                                                                       groupRecordings: false),
 
                                 currentTunerInformationState: CurrentTunerInformationState.Empty,
                                 folderState: FolderState.Empty,

@@ -1,6 +1,5 @@
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Guide.Channel.Models;
-using BrasaNo.Common.Models;
 using BrasaNo.Common.Interfaces;
 using BrasaNo.Common;
 using BrasaNo.ViewModel.Recordings.Models;

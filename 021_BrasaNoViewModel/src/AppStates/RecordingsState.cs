@@ -54,7 +54,7 @@ namespace BrasaNo.ViewModel.AppStates
 				ImmutableDictionary<string, ImmutableList<SeriesRuleModel>>.Empty,
 				false,
 				DateTime.MinValue,
-				new DiskSpaceModel(null),
+				new DiskSpaceModel(),
                 new RecordingCollectionModel()
 				);
 

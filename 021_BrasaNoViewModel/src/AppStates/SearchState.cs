@@ -5,8 +5,6 @@ using BrasaNo.ViewModel.Recordings.Wrappers;
 using BrasaNo.ViewModel.Search;
 using BrasaNo.ViewModel.Search.Wrappers;
 using UniversalSearch;
-using RecordingEntryInfo = BrasaNo.ViewModel.Recordings.Wrappers.RecordingEntryInfo;
-
 namespace BrasaNo.ViewModel.AppStates
 {
 	/// <summary>

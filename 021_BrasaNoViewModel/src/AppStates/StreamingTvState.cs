@@ -1,7 +1,6 @@
 using BrasaNo.Common.Interfaces;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.StreamingTv.Models;
-using BrasaNo.ViewModel.Subtitles;
 using BrasaNo.ViewModel.Vod;
 
 namespace BrasaNo.ViewModel.AppStates

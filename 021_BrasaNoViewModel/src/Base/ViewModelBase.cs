@@ -33,7 +33,7 @@ namespace BrasaNo.ViewModel.Base
 
 			ServiceAreaId = Store
 				.Project(i => i.AccountState.ServiceAreaInfo.Id)
-				.ToReadOnlyReactivePropertySlim(0)
+				.ToReadOnlyReactivePropertySlim(0u)
 				.AddTo(Disposables);
 
 			ServiceAreaGuid = Store

@@ -4,8 +4,6 @@ using System.Text.RegularExpressions;
 using IS.Redux.Navigation;
 using BrasaNo.Common.Languages;
 using BrasaNo.ViewModel.AppStates;
-using BrasaNo.ViewModel.ApplicationStates;
-using BrasaNo.ViewModel.SetTopBoxes;
 
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
@@ -13,9 +11,8 @@ using Reactive.Bindings.Extensions;
 using RaltaTix.Redux;
 
 using BrasaNo.ViewModel.Base;
-using BrasaNo.ViewModel.DeviceCodes.Redux.ClearAddDeviceState;
+using static BrasaNo.ViewModel.DeviceCodes.Redux.ClearAddDeviceState;
 using BrasaNo.ViewModel.Models;
-using BrasaNo.ViewModel.Networks;
 
 namespace BrasaNo.ViewModel.DeviceCodes
 {
@@ -71,7 +68,7 @@ namespace BrasaNo.ViewModel.DeviceCodes
 
             PairCommand = this.CreateCommand(() =>
                 {
-                    Logger.Output.WriteLine("Signing In");
+                    BrasaNo.Common.Logger.Output.WriteLine("Signing In");
 
                     if (RequirePassphrase.Value)
                     {

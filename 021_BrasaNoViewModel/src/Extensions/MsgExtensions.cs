@@ -3,9 +3,7 @@ using System.Reactive.Linq;
 using RaltaTix.ManageBrasaNo;
 using RaltaTix.Redux;
 using BrasaNo.ViewModel.AppStates;
-using BrasaNo.ViewModel.Loading;
 using UniversalSearch;
-using UserInterface = BrasaNo.Common.UserInterface;
 
 namespace BrasaNo.ViewModel.Extensions
 {

@@ -1,21 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Hermes.Exceptions.Packages;
-using Hermes.Server.Responses.Packages;
-using RaltaTix.Extensions;
 using RaltaTix.ManageBrasaNo;
 using RaltaTix.Redux;
-using IS.AppBasesVM.Functional;
-using IS.AppBasesVM.Functional.JobModels;
-using IS.AppBasesVM.Functional.PackagesQueueing;
-using IS.ContentLibrary.Server.Responses;
 using IS.ErrorHandling.Interfaces;
 using BrasaNo.Common;
 using BrasaNo.Common.Extensions;
 using BrasaNo.Protos;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Models;
+using PackageInformationProto = BrasaNo.Protos.PackageInformationProto;
 
 namespace BrasaNo.ViewModel.Extensions
 {

@@ -4,7 +4,6 @@ using BrasaNo.Common.Extensions;
 using BrasaNo.Common.Interfaces;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Guide.Channel.Models;
-using BrasaNo.ViewModel.Guide.Program.Models;
 using BrasaNo.ViewModel.Recordings.Models;
 using UniversalSearch;
 using Program = BrasaNo.ViewModel.Databases.UserDataContext.Models.Program;
@@ -17,7 +16,7 @@ namespace BrasaNo.ViewModel.Extensions
         /// A null guide entry gives Program.Empty. A missing channel gives an empty id and channel
         /// number 0, which a later lookup by channel will not match.
         /// </summary>
-        public static IProgram ToProgram(this UniversalSearch.GuideEntryInfo guideEntryInfo, ChannelModel channel)
+        public static IProgram ToProgram(this global::UniversalSearch.GuideEntryInfo guideEntryInfo, ChannelModel channel)
         {
             return guideEntryInfo is null
                 ? Program.Empty
@@ -38,7 +37,7 @@ namespace BrasaNo.ViewModel.Extensions
                     guideEntryInfo.AirDateTime.ToDateTime(),
                     guideEntryInfo.EndDateTime.ToDateTime(),
                     guideEntryInfo.ContentResolution,
-                    guideEntryInfo.TvRating,
+                    (TvRatingEnum)guideEntryInfo.TvRating,
                     (RestartTvOptions)guideEntryInfo.RestartTvOptions,
                     guideEntryInfo.IsBlackedOut,
                     guideEntryInfo.BlackOutReason,
@@ -70,7 +69,7 @@ namespace BrasaNo.ViewModel.Extensions
                 default,
                 default,
                 0,
-                groupEntryInfo.MaxTvRating,
+                (TvRatingEnum)groupEntryInfo.MaxTvRating,
                 0,
                 false,
                 "",

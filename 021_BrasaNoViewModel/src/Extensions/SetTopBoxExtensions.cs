@@ -7,6 +7,7 @@ using BrasaNo.Protos;
 using BrasaNo.ViewModel.Databases.UserDataContext;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using static BrasaNo.Common.Extensions.StringExtensions;
+using IptvSubscriberSettingsProto = BrasaNo.Protos.IptvSubscriberSettingsProto;
 
 namespace BrasaNo.ViewModel.Extensions
 {

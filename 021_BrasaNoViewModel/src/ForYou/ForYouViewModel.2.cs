@@ -20,6 +20,7 @@ using BrasaNo.Protos;
 using System.Reactive.Threading.Tasks;
 using CLProtoMessages;
 using UniversalSearch;
+using StbQueryMessagesProto = BrasaNo.Protos.StbQueryMessagesProto;
 
 namespace BrasaNo.ViewModel.ForYou
 {
@@ -31,7 +32,7 @@ namespace BrasaNo.ViewModel.ForYou
         /// logged and yields whatever was collected so far rather than throwing. An empty channel
         /// list or start after end returns an empty list.
         /// </summary>
-        private async Task<List<Program>> GetUniversalGuideData(List<ChannelModel> channels, long startTime, long endTime, bool? newOnly, bool? liveOnly, string programType, CancellationToken cancellationToken)
+        private async Task<List<Program>> GetUniversalGuideData(List<ChannelModel> channels, long startTime, long endTime, bool? newOnly = null, bool? liveOnly = null, string programType = null, CancellationToken cancellationToken = default)
         {
             List<Program> programs = [];
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using IS.Functional.Options;
 using IS.Protobuf;
 using RaltaTix.Redux;
 using BrasaNo.Common;
@@ -14,24 +13,16 @@ using BrasaNo.Common.Logger;
 using BrasaNo.Common.Utilities;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Base;
-using BrasaNo.ViewModel.Guide.Channel.Logic;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Guide.ProgramDetails.Redux;
-using BrasaNo.ViewModel.Guide.ShowDetails.Logic;
-using BrasaNo.ViewModel.Guide.ShowDetails.Redux;
-using BrasaNo.ViewModel.Guide.ShowDetails.VM;
-using BrasaNo.ViewModel.Guide.ShowDetails.VmMsgs;
 using BrasaNo.ViewModel.Recordings;
 using BrasaNo.ViewModel.Recordings.Folders.Models;
 using BrasaNo.ViewModel.Recordings.Models;
-using BrasaNo.Common.Utilities.PfcMessageHelper;
 using System.Collections.Immutable;
-using BrasaNo.Protos.GuideItemDetailsProto;
 using BrasaNo.Protos.StbQueryMessagesProto;
 using BrasaNo.ViewModel.Utilities.CommandLink;
 using BrasaNo.ViewModel.Extensions;
 using BrasaNo.ViewModel.Interfaces;
-using BrasaNo.ViewModel.Recordings.VmMsgs;
 using BrasaNo.ViewModel.StreamingTv.Models;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using UniversalSearch;
@@ -191,7 +182,7 @@ namespace BrasaNo.ViewModel.ForYou
                     // Matching is by episode GUID data and episode number across all folders; the
                     // first match replaces the item's recording so details show the stored copy.
                     var rec = recordingDictionary.SelectMany(i => i.Value).FirstOrDefault(j =>
-                                      j.EpisodeGuidData == recording.EpisodeGuidData && j.EpisodeNumber == recording.EpisodeNumber);
+                                      j.ProgramNumber == recording.ProgramNumber && j.EpisodeNumber == recording.EpisodeNumber);
                     if (rec != null)
                         recording = rec;
                 }

@@ -43,7 +43,7 @@ namespace BrasaNo.ViewModel.ForYou
                         CLProtoMessages.GetChannelStatisticsResponse response = null;
                         try
                         {
-                            Logger.Log(Logger.EventType.Information, $"Downloading Channel Stats for: {account.ServiceAreaInfo.Id}");
+                            Logger.Log(BrasaNo.Common.Logger.EventType.Information, $"Downloading Channel Stats for: {account.ServiceAreaInfo.Id}");
                             var request = new CLProtoMessagesAPI.Builder()
                             {
                                 GetChannelStatisticsRequest = new GetChannelStatisticsRequest.Builder()
@@ -57,12 +57,12 @@ namespace BrasaNo.ViewModel.ForYou
                             // the null checks below turn that into empty lists.
                             response = proto?.GetChannelStatisticsResponse;
 
-                            Logger.Log(Logger.EventType.Information,
+                            Logger.Log(BrasaNo.Common.Logger.EventType.Information,
                                 $"Downloaded Stats: {response?.ChannelStatistics?.EntriesCount}, {response?.RecordingStatistics?.EntriesCount}, {response?.SeriesRuleStatistics?.EntriesCount}");
                         }
                         catch (Exception e)
                         {
-                            Logger.Log(Logger.EventType.Error, "Download Channel Stats Error: {0}", e.Message);
+                            Logger.Log(BrasaNo.Common.Logger.EventType.Error, "Download Channel Stats Error: {0}", e.Message);
                         }
 
                         // These assignments run even when the download threw or returned null. In
@@ -79,7 +79,7 @@ namespace BrasaNo.ViewModel.ForYou
                 {
                     // Catches failures from the account lookup, such as cancellation, and from
                     // storing the results.
-                    Logger.Log(Logger.EventType.Error, "Load Program Data Error: {0}", e.Message);
+                    Logger.Log(BrasaNo.Common.Logger.EventType.Error, "Load Program Data Error: {0}", e.Message);
                 }
                 finally
                 {

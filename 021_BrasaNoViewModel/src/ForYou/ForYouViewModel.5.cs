@@ -10,22 +10,16 @@ using RaltaTix.Redux;
 using IS.Redux.Navigation;
 using BrasaNo.Common;
 using BrasaNo.Common.Logger;
-using BrasaNo.Common.ModelInterfaces.EPGRProviders;
 using BrasaNo.Common.Utilities;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Base;
-using BrasaNo.ViewModel.Data;
-using BrasaNo.ViewModel.Data.Import;
 using BrasaNo.ViewModel.Databases.ImageContext.Models;
-using BrasaNo.ViewModel.Databases.SearchContext;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Helpers;
-using BrasaNo.ViewModel.ImageStore;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.Redux;
-using BrasaNo.ViewModel.Schedule;
 using Xamarin.Forms;
 
 namespace BrasaNo.ViewModel.ForYou {
@@ -35,7 +29,7 @@ namespace BrasaNo.ViewModel.ForYou {
         /// check. Errors are logged, never rethrown, so callers only see the result through OnData
         /// and IsRefreshing.
         /// </summary>
-        public async Task GetForYouData(bool force) {
+        public async Task GetForYouData(bool force = false) {
             // Only one refresh runs at a time; a caller that cannot get the throttler within the
             // default web timeout gives up silently instead of queueing another load.
             if (!await forYouThrottler.WaitAsync(WebHelper.DefaultTimeout).ConfigureAwait(false)) {
@@ -133,47 +127,47 @@ namespace BrasaNo.ViewModel.ForYou {
                 // Each group is filled only from a lookup that completed successfully; a failed
                 // lookup gives that group null programs instead of failing the whole refresh.
                 var currentMovies = new ForYouCollection(
-                    type: ForYouCollection.ForYouTypes.Movies,
-                    address: accountData.GetExternalAddress(true),
-                    favoriteChannels: favoriteChannels,
-                    stationLogos: imagestoreData.StationLogos,
-                    programs: moviesTask?.IsCompletedSuccessfully == true ? moviesTask.Result?.Where(p => p.OnNow())?.Take(MaxListSize) : null);
+                    forYouType: ForYouCollection.ForYouTypes.CurrentMovies,
+                    hostAddress: accountData.GetExternalAddress(true),
+                    channels: favoriteChannels,
+                    logos: imagestoreData.StationLogos,
+                    programs: moviesTask?.IsCompletedSuccessfully == true ? moviesTask.Result?.Where(p => p.CurrentlyAiring)?.Take(MaxListSize) : null);
                 var upcomingMovies = new ForYouCollection(
-                    type: ForYouCollection.ForYouTypes.UpComingMovies,
-                    address: accountData.GetExternalAddress(true),
-                    favoriteChannels: favoriteChannels,
-                    stationLogos: imagestoreData.StationLogos,
-                    programs: moviesTask?.IsCompletedSuccessfully == true ? moviesTask.Result?.Where(p => !p.OnNow())?.Take(MaxListSize) : null);
+                    forYouType: ForYouCollection.ForYouTypes.UpcomingMovies,
+                    hostAddress: accountData.GetExternalAddress(true),
+                    channels: favoriteChannels,
+                    logos: imagestoreData.StationLogos,
+                    programs: moviesTask?.IsCompletedSuccessfully == true ? moviesTask.Result?.Where(p => !p.CurrentlyAiring)?.Take(MaxListSize) : null);
                 var livePrograms = new ForYouCollection(
-                    type: ForYouCollection.ForYouTypes.LivePrograms,
-                    address: accountData.GetExternalAddress(true),
-                    favoriteChannels: favoriteChannels,
-                    stationLogos: imagestoreData.StationLogos,
+                    forYouType: ForYouCollection.ForYouTypes.LivePrograms,
+                    hostAddress: accountData.GetExternalAddress(true),
+                    channels: favoriteChannels,
+                    logos: imagestoreData.StationLogos,
                     programs: liveEventTask?.IsCompletedSuccessfully == true ? liveEventTask.Result?.Take(MaxListSize) : null);
                 var favorites = new ForYouCollection(
-                    type: ForYouCollection.ForYouTypes.Favorites,
-                    address: accountData.GetExternalAddress(true),
-                    favoriteChannels: favoriteChannels,
-                    stationLogos: imagestoreData.StationLogos,
+                    forYouType: ForYouCollection.ForYouTypes.FavoriteChannels,
+                    hostAddress: accountData.GetExternalAddress(true),
+                    channels: favoriteChannels,
+                    logos: imagestoreData.StationLogos,
                     programs: favoriteTask?.IsCompletedSuccessfully == true ? favoriteTask.Result?.Take(MaxListSize) : null);
                 var nowPlaying = new ForYouCollection(
-                    type: ForYouCollection.ForYouTypes.OnNow,
-                    address: accountData.GetExternalAddress(true),
-                    favoriteChannels: favoriteChannels,
-                    stationLogos: imagestoreData.StationLogos,
+                    forYouType: ForYouCollection.ForYouTypes.NowPlaying,
+                    hostAddress: accountData.GetExternalAddress(true),
+                    channels: favoriteChannels,
+                    logos: imagestoreData.StationLogos,
                     programs: onNowTask?.IsCompletedSuccessfully == true ? onNowTask.Result?.Take(MaxListSize) : null);
                 var popularPrograms = new ForYouCollection(
-                    type: ForYouCollection.ForYouTypes.PopularPrograms,
-                    address: accountData.GetExternalAddress(true),
-                    favoriteChannels: favoriteChannels,
-                    stationLogos: imagestoreData.StationLogos,
+                    forYouType: ForYouCollection.ForYouTypes.PopularPrograms,
+                    hostAddress: accountData.GetExternalAddress(true),
+                    channels: favoriteChannels,
+                    logos: imagestoreData.StationLogos,
                     programs: popularProgramsTask?.IsCompletedSuccessfully == true ? popularProgramsTask.Result?.Take(MaxListSize) : null);
                 var recentRecordings = new ForYouCollection(
-                    type: ForYouCollection.ForYouTypes.RecentRecording,
-                    address: accountData.GetExternalAddress(true),
-                    favoriteChannels: favoriteChannels,
-                    stationLogos: imagestoreData.StationLogos,
-                    programs: recordingsTask?.IsCompletedSuccessfully == true ? recordingsTask.Result?.Take(MaxListSize) : null);
+                    forYouType: ForYouCollection.ForYouTypes.RecentRecordings,
+                    hostAddress: accountData.GetExternalAddress(true),
+                    channels: favoriteChannels,
+                    logos: imagestoreData.StationLogos,
+                    recordings: recordingsTask?.IsCompletedSuccessfully == true ? recordingsTask.Result?.Take(MaxListSize) : null);
                 // OnData runs on the main thread because it updates bound collections; it is
                 // awaited so Data is populated before the reload time is computed from it.
                 await Device.InvokeOnMainThreadAsync(() => {
@@ -214,6 +208,16 @@ namespace BrasaNo.ViewModel.ForYou {
                 // Released in finally so an early return or exception never leaves the throttler
                 // held and blocks all later refreshes.
                 forYouThrottler.Release();
+            }
+        }
+
+        /// <summary>
+        /// Shows the new collections in place of the old ones.
+        /// </summary>
+        private void OnData(Tuple<ForYouCollection[]> data) {
+            Data.Clear();
+            foreach (var collection in data.Item1) {
+                Data.Add(collection);
             }
         }
 

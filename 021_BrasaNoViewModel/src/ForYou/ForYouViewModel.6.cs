@@ -1,64 +1,30 @@
 using Humanizer;
 using IS.Redux.Navigation;
-using Plugin.Connectivity.Abstractions;
 using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Linq;
+using System.Reactive.Linq;
+using System.Reactive.Threading.Tasks;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using CLProtoMessages = CommandLink.BrasaNoProtoMessages;
 using Task = System.Threading.Tasks.Task;
-using CommandLink;
 using BrasaNo.Common.Logger;
-using BrasaNo.Common.Net.Socket;
 using BrasaNo.Common.Utilities;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Base;
-using BrasaNo.ViewModel.Customizations.Colors;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
-using BrasaNo.ViewModel.DevicePlaybacks.Models;
-using BrasaNo.ViewModel.Favorites.FavoriteFolders.Models;
-using BrasaNo.ViewModel.Favorites.Criteria;
-using BrasaNo.ViewModel.Favorites.FavoriteFolders;
-using BrasaNo.ViewModel.Features.Enums;
 using BrasaNo.ViewModel.Guide;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Interfaces;
-using BrasaNo.ViewModel.Recordings.Actions;
 using BrasaNo.ViewModel.Recordings.Folders;
 using BrasaNo.ViewModel.Recordings.Folders.Models;
 using BrasaNo.ViewModel.Recordings.Models;
-using BrasaNo.ViewModel.Recordings.RecordingChannels.Models;
-using BrasaNo.ViewModel.Recordings.StorageInformations.Models;
-using BrasaNo.ViewModel.Searches.Channels;
-using BrasaNo.ViewModel.Searches.Programs;
-using BrasaNo.ViewModel.Searches.Recordings;
-using BrasaNo.ViewModel.Searches.Watches;
-using BrasaNo.ViewModel.Services.Responses;
-using BrasaNo.ViewModel.SetTopBoxes;
-using BrasaNo.ViewModel.SetTopBoxes.Booting;
-using BrasaNo.ViewModel.SetTopBoxes.Enums;
 using BrasaNo.ViewModel.Utilities;
-using BrasaNo.ViewModel.ViewModels.ContextMenu;
-using BrasaNo.ViewModel.ViewModels.ProcessingTray;
-using BrasaNo.ViewModel.ViewModels.Search;
-using BrasaNo.ViewModel.Watches.Models;
-using BrasaNo.ViewModel.AppManager;
 using BrasaNo.ViewModel.Extensions;
-using BrasaNo.ViewModel.Features.FragmentPager;
-using BrasaNo.ViewModel.Features.NavigationBusy;
-using BrasaNo.ViewModel.Guide.Filtering;
-using BrasaNo.ViewModel.ViewModels.ProcessingTray.Status;
-using BrasaNo.ViewModel.Recordings.RecordingChannels;
-using BrasaNo.ViewModel.Guide.Watches;
-using BrasaNo.ViewModel.Features.RecordingIndicators;
-using BrasaNo.ViewModel.Features.DevicePlaybacks;
-using BrasaNo.ViewModel.Features.Downloads;
 using BrasaNo.ViewModel.Guide.Channel;
-using BrasaNo.ViewModel.Searches;
 
 namespace BrasaNo.ViewModel.ForYou
 {
@@ -152,7 +118,7 @@ namespace BrasaNo.ViewModel.ForYou
             return programs;
         }
 
-        private async Task<List<Program>> GetOnMyChannelsPrograms(List<ChannelModel> channels, CancellationToken cancellationToken)
+        private async Task<List<Program>> GetPrograms(List<ChannelModel> channels, CancellationToken cancellationToken)
         {
             List<Program> programs = null;
 
@@ -226,7 +192,7 @@ namespace BrasaNo.ViewModel.ForYou
             return programs;
         }
 
-        private async Task<List<Program>> GetPopularPrograms(List<ChannelModel> channels, CancellationToken cancellationToken)
+        private async Task<List<Program>> GetProgramsOnPopularChannels(List<ChannelModel> channels, CancellationToken cancellationToken)
         {
             List<Program> programs = null;
 
@@ -238,7 +204,7 @@ namespace BrasaNo.ViewModel.ForYou
             {
                 // Statistics are refreshed before ChannelStatistics is read below, and
                 // cancellation is checked again afterwards because this await can be slow.
-                await GetChannelStats(cancellationToken);
+                await DownloadChannelStats(cancellationToken);
 
                 if (cancellationToken.IsCancellationRequested) return programs;
 
@@ -321,97 +287,14 @@ namespace BrasaNo.ViewModel.ForYou
             return programs;
         }
 
-        private async Task<List<RecordingModel>> GetRecentRecordings(AccountState accountState, List<ChannelModel> channels, CancellationToken cancellationToken)
+        /// <summary>
+        /// The recent recordings of the recordings already in the store that can be watched on
+        /// the given channels.
+        /// </summary>
+        private async Task<List<RecordingModel>> GetRecordings(List<ChannelModel> channels, AccountState accountState, CancellationToken cancellationToken)
         {
-            List<RecordingModel> recordings = null;
-
-            if (cancellationToken.IsCancellationRequested) return recordings;
-
-            Logger.Log(EventType.Information, $"Downloading Recent Recordings");
-
-            try
-            {
-                var setTopBoxes = SetTopBoxDataContext.GetSetTopBoxes();
-                var folderGuideState = FolderDataContext.GetFoldersFromDataStore(setTopBoxes,
-                    updateIfNeeded: false,
-                    ignoreRecordingCheck: true);
-
-                // Both tasks are awaited together, so the .Result reads below are already complete
-                // and do not block.
-                await Task.WhenAll(setTopBoxes, folderGuideState);
-
-                var getResults = new List<Task<GetRecordingsResponse>>();
-
-                var nowEpoch = Utility.GetCurrentEpoch();
-                // The window covers the last 24 hours. For example, with now = 1,000,000, the
-                // start is 1,000,000 - 86,400 = 913,600.
-                var yesterdayEpoch = nowEpoch - Constants.Epoch.SECONDS_IN_DAY;
-
-                foreach (var state in folderGuideState.Result.Values)
-                {
-                    foreach (var pair in state)
-                    {
-                        // Only the first folder of each entry is queried. Entries without a folder
-                        // contribute nothing.
-                        var folder = pair.Value.FolderPerSetTopBox.FirstOrDefault();
-
-                        if (folder != null)
-                        {
-                            // DataStoreMode.Cache is passed, and no skip or take is given, so
-                            // every recording in the window is requested for each folder.
-                            getResults.Add(RecordingsDataContext.GetRecordings(
-                                accountState,
-                                folder,
-                                skip: null,
-                                take: null,
-                                nkey: null,
-                                startEpoch: yesterdayEpoch,
-                                endEpoch: nowEpoch,
-                                connectionRetryCount: null,
-                                dataStoreMode: DataStoreMode.Cache,
-                                cancellationToken: cancellationToken
-                            ));
-                        }
-                    }
-                }
-
-                // If any single request faults, WhenAll throws. The outer catch then returns null,
-                // and results from the folders that did succeed are dropped.
-                await Task.WhenAll(getResults);
-
-                List<RecordingModel> getModels = new List<RecordingModel>();
-
-                foreach (var result in getResults)
-                {
-                    var state = result.Result;
-                    // Success is compared to true so that a null value counts as failure. A
-                    // response missing its folder or recordings list is skipped.
-                    if (state.Success == true && state.Folder != null && state.GetRecordingsMessage?.Recordings != null)
-                    {
-                        getModels.AddRange(RecordingsState.GetRecordingsToRecordingModelList(state.GetRecordingsMessage?.Recordings,
-                            state.Folder,
-                            clearProperties: false,
-                            setPendingDelete: null,
-                            setPendingDeleteCount: null,
-                            startIndex: null));
-                    }
-                }
-
-                ClearOldCache();
-
-                // Recordings are sorted newest first by start time.
-                recordings = getModels.OrderByDescending(r => r.StartEpoch).ToList();
-
-                // A cancellation that arrives after all fetching has finished still returns null,
-                // not the list that was built.
-                if (cancellationToken.IsCancellationRequested) return null;
-            }
-            catch (Exception ex)
-            {
-                Logger.Log(EventType.Error, "Unable to get Recent Recordings: {0}", ex.Message);
-            }
-
-            return recordings;
+            var recordings = await Store.Project(i => i.RecordingsState.Recordings).FirstOrDefaultAsync().ToTask(cancellationToken);
+            return GetRecentRecordings(recordings?.SelectMany(i => i.Value).ToList(), channels, accountState);
         }
     }
 }

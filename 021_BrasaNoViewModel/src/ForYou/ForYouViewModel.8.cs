@@ -1,13 +1,9 @@
 using RaltaTix.Redux;
 using BrasaNo.Common;
-using BrasaNo.Common.Enums;
 using BrasaNo.Common.Extensions;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Base;
 using BrasaNo.ViewModel.Guide.Channel.Models;
-using BrasaNo.ViewModel.Menu;
-using BrasaNo.ViewModel.Messages;
-using BrasaNo.ViewModel.Recordings.Actions.Local;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.StreamingTv.Models;
 using Reactive.Bindings.Helpers;
@@ -31,7 +27,7 @@ namespace BrasaNo.ViewModel.ForYou
         /// it has a streaming entry and CanWatchChannel accepts it for the stored remote address.
         /// Both lists keep the order of GuideDataState.Channels.
         /// </summary>
-        private async Task<Tuple<List<ChannelModel>, List<ChannelModel>>> GetChannelsTask(CancellationToken token)
+        private async Task<Tuple<List<ChannelModel>, List<ChannelModel>>> GetStreamableChannels(CancellationToken token)
         {
             var tGuideState = Store.Project(i => i.GuideDataState).FirstOrDefaultAsync().ToTask(token);
 
@@ -80,7 +76,7 @@ namespace BrasaNo.ViewModel.ForYou
         /// Variant for set-top-box viewing: when any home box is online, every subscribed channel
         /// counts and no streaming or address check applies.
         /// </summary>
-        private async Task<Tuple<List<ChannelModel>, List<ChannelModel>>> GetChannelsTask_STB(CancellationToken token)
+        private async Task<Tuple<List<ChannelModel>, List<ChannelModel>>> GetTuneableChannels(CancellationToken token)
         {
 
             var tGuideState = Store.Project(i => i.GuideDataState).FirstOrDefaultAsync().ToTask(token);

@@ -7,34 +7,15 @@ using System.Reactive.Threading.Tasks;
 using System.Threading;
 using System.Threading.Tasks;
 using CLProtoMessages;
-using RaltaTix.Extensions;
 using RaltaTix.ManageBrasaNo;
-using RaltaTix.ReactiveProperty;
 using RaltaTix.Redux;
-using RaltaTix.Redux.Navigation;
-using IS.AppBasesVM.Functional;
 using BrasaNo.Common;
-using BrasaNo.ViewModel.AccountPackages;
-using BrasaNo.ViewModel.AccountPackages.Models;
 using BrasaNo.ViewModel.Account.Models;
-using BrasaNo.ViewModel.Announcements;
-using BrasaNo.ViewModel.ARCData.Models;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Base;
-using BrasaNo.ViewModel.Favorites;
-using BrasaNo.ViewModel.Favorites.Models;
 using BrasaNo.ViewModel.Guide.Channel.Models;
-using BrasaNo.ViewModel.Guide.Program.Models;
-using BrasaNo.ViewModel.Images.Models;
 using BrasaNo.ViewModel.Interfaces;
-using BrasaNo.ViewModel.Messages;
-using BrasaNo.ViewModel.Notifications;
-using BrasaNo.ViewModel.Plugins;
-using BrasaNo.ViewModel.ProgramData;
-using BrasaNo.ViewModel.Quotes;
-using BrasaNo.ViewModel.Quotes.Messages;
 using BrasaNo.ViewModel.Recordings.Models;
-using BrasaNo.ViewModel.TvCustomization;
 using UniversalSearch;
 using GuideEntryInfo = UniversalSearch.GuideEntryInfo;
 
@@ -117,11 +98,11 @@ namespace BrasaNo.ViewModel.ForYou
 					recentRecordingsCollection?.SetItems(account.GetExternalAddress(true), streamingChannels, images.StationLogos, recentRecordings?.Take(MaxListSize));
 				}
 
-				this.Logger.Log(Logger.EventType.Verbose, "UpdateRecordings Complete");
+				this.Logger.Log(BrasaNo.Common.Logger.EventType.Verbose, "UpdateRecordings Complete");
 			}
 			catch (Exception e)
 			{
-				this.Logger.Log(Logger.EventType.Error, "For You Setup Failure: {0}", e.Message);
+				this.Logger.Log(BrasaNo.Common.Logger.EventType.Error, "For You Setup Failure: {0}", e.Message);
 			}
 			finally
 			{

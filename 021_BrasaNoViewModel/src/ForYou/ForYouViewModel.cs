@@ -21,19 +21,21 @@ using RaltaTix.Redux;
 using BrasaNo.Common.Extensions;
 using BrasaNo.Common.Interfaces;
 using BrasaNo.Common.Logger;
-using BrasaNo.ViewModel.Account.Redux.ShowAccountManagement;
+using static BrasaNo.ViewModel.Account.Redux.ShowAccountManagement;
+using BrasaNo.ViewModel.Account.Redux;
 using BrasaNo.ViewModel.AppStates;
-using BrasaNo.ViewModel.Application.Redux.ShowRemote;
+using static BrasaNo.ViewModel.Application.Redux.ShowRemote;
+using BrasaNo.ViewModel.Application.Redux;
 using BrasaNo.ViewModel.Base;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Extensions;
 using BrasaNo.ViewModel.Guide.Channel.Models;
-using BrasaNo.ViewModel.Guide.Program.Models;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Interfaces.Internal;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.StreamingTv.Models;
-using BrasaNo.ViewModel.Voice.Redux.ShowVoice;
+using static BrasaNo.ViewModel.Voice.Redux.ShowVoice;
+using BrasaNo.ViewModel.Voice.Redux;
 
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
@@ -139,7 +141,7 @@ namespace BrasaNo.ViewModel.ForYou
             {
                 if (item != null)
                 {
-                    Dispatcher.Dispatch(new ProgramDetails.MsgInit(item.Program.Program));
+                    ViewShowDetails(item);
                 }
             });
 
@@ -334,95 +336,6 @@ namespace BrasaNo.ViewModel.ForYou
         }
 
         /// <summary>
-        /// Returns the channel list from the database fetcher as it stands. Any filtering happens
-        /// in the callers.
-        /// </summary>
-        private async Task<ImmutableList<ChannelModel>> GetAllChannels()
-        {
-            ImmutableList<ChannelModel>? channels = await DbFetcher.GetChannels().ConfigureAwait(false);
-            return channels;
-        }
-
-        /// <summary>
-        /// Returns two lists. Item1 holds the channels that may be streamed now, and Item2 holds
-        /// the channels that may be tuned. Both stay empty when no EPG base URL is known.
-        /// </summary>
-        private async Task<Tuple<List<ChannelModel>, List<ChannelModel>>> GetStreamableChannels(CancellationToken token)
-        {
-            List<ChannelModel> streamableChannels = new List<ChannelModel>();
-            List<ChannelModel> tuneableChannels = new List<ChannelModel>();
-
-            if (Store.GetState().GuideDataState.EpgUrls?.Base is not null)
-            {
-                // Up to ten guide reads may run at once. The token is checked again after waiting,
-                // so a read cancelled while queued does no work.
-                await guideThrottler!.WaitAsync(token).ConfigureAwait(false);
-                try
-                {
-                    token.ThrowIfCancellationRequested();
-
-                    var account = Store.GetState().AccountState;
-                    var streamingChannels = Store.GetState().GuideDataState.StreamingChannels;
-
-                    var coll_task = await GetAllChannels().ConfigureAwait(false);
-                    foreach (var channel in coll_task)
-                    {
-                        // If cancelled partway, it returns the partial lists instead of throwing.
-                        if (token.IsCancellationRequested)
-                        {
-                            return Tuple.Create(streamableChannels, tuneableChannels);
-                        }
-
-                        // Streaming entries are matched to channels by number only. When no entry
-                        // exists, null is passed, which CanWatchChannel does not treat as a
-                        // refusal.
-                        var streamingChannel = streamingChannels.FirstOrDefault(i => i.Number == channel.Number);
-                        if (CanWatchChannel(channel, account.RemoteAddress, streamingChannel))
-                        {
-                            streamableChannels.Add(channel);
-                            tuneableChannels.Add(channel);
-                        }
-                        else if (channel.AccessControlId == uint.MaxValue)
-                        {
-                            if (!account.HasPackage("innovative-cdvr", new Version(4, 0, 5)))
-                            {
-                                tuneableChannels.Add(channel);
-                            }
-                            else if (account.RemoteAddress.InHome == "no" && account.InHomeStreamingCDvRRestricted == 0)
-                            {
-                                if (!account.HasPackage(Account.Redux.AccountPackage.StreamingCDvR, new Version(3, 3, 4)))
-                                {
-                                    tuneableChannels.Add(channel);
-                                }
-                            }
-                        }
-                        else
-                        {
-                            // A channel refused by location is still tuneable without
-                            // StreamingCDvR 3.3.4. It also counts as streamable when the viewer is
-                            // not known to be out of home, or when the restriction flag is set.
-                            if (!account.HasPackage(Account.Redux.AccountPackage.StreamingCDvR, new Version(3, 3, 4)))
-                            {
-                                tuneableChannels.Add(channel);
-
-                                if (account.RemoteAddress.InHome != "no" || account.InHomeStreamingCDvRRestricted != 0)
-                                {
-                                    streamableChannels.Add(channel);
-                                }
-                            }
-                        }
-                    }
-                }
-                finally
-                {
-                    guideThrottler.Release();
-                }
-            }
-
-            return Tuple.Create(streamableChannels, tuneableChannels);
-        }
-
-        /// <summary>
         /// Decides whether a recording may be played. Its channel must match on both number and id,
         /// unless the account has innovative-cdvr 4.0.5. Removed, Deleted and Error recordings, and
         /// recordings with playback disabled, are refused.
@@ -468,224 +381,6 @@ namespace BrasaNo.ViewModel.ForYou
             }
 
             return recording.PlaybackDisabled ? false : true;
-        }
-
-        /// <summary>
-        /// Rebuilds the suggestions. A forced run goes ahead even while hidden. With no selected
-        /// set-top box, it clears Data on the main thread and stops the refresh indicator.
-        /// </summary>
-        public async Task GetForYouData(bool force = false)
-        {
-            if (Store.GetState().AccountState.SelectedSetTopBox != null)
-            {
-                if (force || Visible)
-                {
-                    Logger.LogDebug("get for you data");
-                    // Cancels the previous run before queueing, so only the latest run keeps a
-                    // live token. Only one run executes at a time.
-                    cts?.Cancel();
-                    await forYouThrottler!.WaitAsync().ConfigureAwait(false);
-                    try
-                    {
-                        cts = new CancellationTokenSource();
-
-                        var sw = System.Diagnostics.Stopwatch.StartNew();
-                        List<Program> programs = new List<Program>();
-                        List<Recording> recorded = new List<Recording>();
-                        List<ChannelModel>? channels = null;
-
-                        // refresh for you stats every 4 hours
-                        if (!force && (Stopwatch.GetTimestamp() - LastStatsDownload) > (4 * 3600 * Stopwatch.Frequency))
-                        {
-                            await GetStats().ConfigureAwait(false);
-                        }
-
-                        // refresh entire for you guide and stats every 12 hours
-                        if (force || (Stopwatch.GetTimestamp() - NextReload) > (12 * 3600 * Stopwatch.Frequency))
-                        {
-                            Logger.LogDebug("data stale - download from stats first");
-                            var refresh = true;
-                            var token = cts.Token;
-
-                            // With no features reported by the set-top box, the stats path is
-                            // skipped and suggestions come from the guide cache below.
-                            if (Store.GetState().AccountState.FeatureState.Features.Any())
-                            {
-                                // If we have received useful tuning data from the set-top box then get stats
-                                //   otherwise parse through EPG currently in memory
-
-                                await GetStats(token).ConfigureAwait(false);
-                                // Throws OperationCanceledException when a newer run has cancelled
-                                // this one. The semaphore is still released in the finally block.
-                                token.ThrowIfCancellationRequested();
-
-                                var channelEntries = ChannelStatistics;
-                                var recordingEntries = RecordingStatistics;
-
-                                Logger.LogDebug($"stats complete - download from guide cache ({sw.ElapsedMilliseconds}ms)");
-
-                                // Channel statistics must be non-empty. The recording test only
-                                // rules out a null list, because a count is never negative.
-                                if ((channelEntries?.Count > 0) && (recordingEntries?.Count >= 0))
-                                {
-                                    if (DbFetcher is not null)
-                                    {
-                                        if (!token.IsCancellationRequested)
-                                        {
-                                            channels = (await GetAllChannels()).ToList();
-                                        }
-
-                                        if (!token.IsCancellationRequested)
-                                        {
-                                            // Overwrites the full channel list with only the
-                                            // streamable channels, so suggestions never include a
-                                            // channel that cannot be streamed.
-                                            var (streamableChannels, _) = await GetStreamableChannels(token).ConfigureAwait(false);
-                                            channels = streamableChannels;
-                                        }
-                                    }
-
-                                    Recordings = Store.GetState().RecordingsState.Recordings.SelectMany(i => i.Value).ToList();
-
-                                    sw.Stop();
-                                    Logger.LogDebug($"selecting entries ({sw.ElapsedMilliseconds}ms)");
-
-                                    if ((channels != null) && channels.Any())
-                                    {
-                                        var (list, recordingList) = SelectForYouEntries(channelEntries, recordingEntries, channels);
-                                        var (programList, recordedList) = SelectBestGuideEntries(list, recordingList, channels, Recordings!);
-                                        sw.Stop();
-                                        Logger.LogDebug($"guessing genres ({sw.ElapsedMilliseconds}ms)");
-
-                                        // The test counts all known recordings, not only the
-                                        // selected ones. So refresh stays true when recordings
-                                        // exist even though the program list is empty.
-                                        if ((programList.Count > 0) || (Recordings.Count > 0))
-                                        {
-                                            Programs = programList;
-                                            List<Recording> recordedList2 = new List<Recording>();
-                                            foreach (var item in recordedList)
-                                            {
-                                                recordedList2.Add(item);
-								            }
-                                            recorded = UpdateRecordedGenres(Programs, recordedList2);
-                                            Logger.LogDebug($"updated recorded genre fields ({sw.ElapsedMilliseconds}ms)");
-                                            Logger.LogDebug($"found {Programs.Count} entries");
-                                        }
-                                        else
-                                        {
-                                            refresh = false;
-                                        }
-                                    }
-                                    else
-                                    {
-                                        refresh = false;
-                                    }
-                                }
-                            }
-
-                            // The local programs and recorded lists are all that is checked here,
-                            // and Programs is not included. The guide-cache fallback runs whenever
-                            // the stats path yielded no recorded entries.
-                            if ((programs.Count + recorded.Count) == 0)
-                            {
-                                await CreateOffGuideBrowser().ConfigureAwait(false);
-                                Logger.LogDebug($"selecting entries from guide cache ({sw.ElapsedMilliseconds}ms)");
-
-                                programs = await GetProgramsInProgress(token).ConfigureAwait(false);
-                                token.ThrowIfCancellationRequested();
-
-                                Logger.LogDebug($"found {programs.Count} entries ({sw.ElapsedMilliseconds}ms)");
-                            }
-
-                            sw.Stop();
-                            // Only a successful refresh restarts the 12-hour wait. Otherwise the
-                            // next visible run tries again.
-                            if (refresh)
-                            {
-                                NextReload = Stopwatch.GetTimestamp();
-                                Logger.LogInformation($"{programs.Count} items updated, next reload set in 12 hours ({sw.ElapsedMilliseconds}ms)", this.ToDictionary(new { ProgramCount = programs.Count, RecordedCount = recorded.Count, sw.ElapsedMilliseconds }));
-                            }
-                            else
-                            {
-                                Logger.LogInformation($"ForYouViewModel::GetForYouData - {programs.Count} items updated, next reload set in 12 hours ({sw.ElapsedMilliseconds}ms)", this.ToDictionary(new { ProgramCount = programs.Count, RecordedCount = recorded.Count, sw.ElapsedMilliseconds }));
-                            }
-                        }
-                    }
-                    finally
-                    {
-                        forYouThrottler.Release();
-                    }
-                }
-                else
-                {
-                    Logger.LogDebug("skipping for you data since not visible");
-                }
-            }
-            else
-            {
-                if (Data != null)
-                {
-                    MainThread.BeginInvokeOnMainThread(() =>
-                    {
-                        Data.Clear();
-                    });
-                }
-
-                IsRefreshing!.Value = false;
-            }
-        }
-
-        /// <summary>
-        /// Compares the new recordings with the stored list by Id to find deleted, added and
-        /// status-changed entries. It replaces the stored list and regenerates guide entries only
-        /// for those changes. A null stored list means nothing has loaded yet, so it does nothing.
-        /// </summary>
-        private async Task UpdateRecordings(List<RecordingModel>? updatedRecordings)
-        {
-            if (Recordings != null && updatedRecordings != null)
-            {
-                // Each of these diffs compares every pair of recordings, which is O(n*m).
-                var deletedRecordings = Recordings
-                    .Where(oldRec => updatedRecordings!.All(curRec => curRec.Id != oldRec.Id))
-                    .ToList();
-
-                var addedRecordings = updatedRecordings
-                    .Where(curRec => Recordings.All(oldRec => oldRec.Id != curRec.Id))
-                    .ToList();
-
-                var modifiedRecordings = updatedRecordings
-                    .Where(curRec => Recordings.Any(oldRec =>
-                        oldRec.Id == curRec.Id &&
-                        oldRec.Status != curRec.Status))
-                    .ToList();
-
-                // Assigned only after the diffs are taken, because the diffs compare against the
-                // old list.
-                Recordings = updatedRecordings;
-
-                var processedRecordings = new List<RecordingModel>();
-                processedRecordings.AddRange(deletedRecordings);
-                processedRecordings.AddRange(addedRecordings);
-                processedRecordings.AddRange(modifiedRecordings);
-
-                if (processedRecordings?.Any() == true)
-                {
-                    var recorded = ForYouStatistics.UpdateRecordedGenres(processedRecordings);
-
-                    if (recorded?.Any() == true)
-                    {
-                        List<Program> recordedPrograms = new List<Program>();
-                        foreach (var programRecording in recorded)
-                        {
-                            var program = ProgramRecordings.Convert(programRecording);
-                            recordedPrograms.Add(program);
-                        }
-
-                        UpdateGuide(recordedPrograms);
-                    }
-                }
-            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using RaltaTix.Redux;
+using IS.Redux.Navigation;
 using BrasaNo.Common;
 using BrasaNo.Common.Extensions;
 using BrasaNo.ViewModel.AppStates;

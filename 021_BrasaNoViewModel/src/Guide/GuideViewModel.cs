@@ -17,7 +17,6 @@ using BrasaNo.ViewModel.Base;
 using BrasaNo.ViewModel.Databases.ImageContext.Models;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Extensions;
-using BrasaNo.ViewModel.Extensions.Reactive;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Guide.ProgramDetails.Redux;
 using BrasaNo.ViewModel.Guide.Redux;
@@ -28,6 +27,7 @@ using BrasaNo.ViewModel.Redux;
 using BrasaNo.ViewModel.StreamingTv.Models;
 using BrasaNo.ViewModel.Utilities;
 using BrasaNo.ViewModel.Voice.Redux;
+using IS.Redux.Navigation;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
 using ManageBrasaNoCompare = RaltaTix.ManageBrasaNo.Compare;
@@ -125,7 +125,7 @@ namespace BrasaNo.ViewModel.Guide
             // a new time moves the day to match.
             SelectedDay.Where(i => i != null).Subscribe(i =>
             {
-                SelectedTime.Value = new DateTimeWrapper(SelectedTime.Value.DateTime.SetDate(i.DateTime),
+                SelectedTime.Value = new DateTimeWrapper(i.DateTime.Date + SelectedTime.Value.DateTime.TimeOfDay,
                     "h:mm tt");
             }).AddTo(Disposables);
 
@@ -144,7 +144,7 @@ namespace BrasaNo.ViewModel.Guide
                     var (selectedDate, selectedTime) = tuple;
                     // The date comes from the day and the clock time from the time, so picking
                     // 6:30 PM on another day keeps 6:30 PM.
-                    var dt = selectedDate.DateTime.SetTime(selectedTime.DateTime);
+                    var dt = selectedDate.DateTime.Date + selectedTime.DateTime.TimeOfDay;
                     TimeModified.Value = new ModifyGuideTimeV2(Direction.None, TimeUnit.Second, 0, dt);
                 })
                 .AddTo(Disposables);
@@ -388,7 +388,7 @@ namespace BrasaNo.ViewModel.Guide
                 var modifiedTime =
                     TimeModified.Value.ModifiedDateTime;
                 var nextModifiedTime = new ModifyGuideTimeV2(
-                    increase ? Direction.Forwards : Direction.Backwards,
+                    increase ? Direction.Increase : Direction.Decrease,
                     TimeUnit.Minute,
                     30,
                     modifiedTime);
@@ -425,7 +425,7 @@ namespace BrasaNo.ViewModel.Guide
                 var modifiedTime =
                     TimeModified.Value.ModifiedDateTime;
                 var nextModifiedDay = new ModifyGuideTimeV2(
-                    increase ? Direction.Forwards : Direction.Backwards,
+                    increase ? Direction.Increase : Direction.Decrease,
                     TimeUnit.Day,
                     1,
                     modifiedTime);

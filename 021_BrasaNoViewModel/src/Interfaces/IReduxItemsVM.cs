@@ -15,4 +15,11 @@ namespace BrasaNo.ViewModel.Interfaces
         /// </summary>
         IReadOnlyReactiveProperty<IEnumerable<StateAction>> StateActions { get; }
     }
+
+    /// <summary>
+    /// A Redux view model of the given state that has items that can be taken action on
+    /// </summary>
+    public interface IReduxItemsVM<TState> : IReduxVM<TState>, IReduxItemsVM
+    {
+    }
 }

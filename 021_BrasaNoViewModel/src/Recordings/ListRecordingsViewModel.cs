@@ -11,7 +11,7 @@ using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Base;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Guide.Channel.Models;
-using BrasaNo.ViewModel.Guide.ProgramDetails.Redux.ShowProgramDetails;
+using static BrasaNo.ViewModel.Guide.ProgramDetails.Redux.ShowProgramDetails;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.Recordings.Wrappers;
 using Reactive.Bindings;

@@ -4,7 +4,7 @@ using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Base;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Guide.Channel.Models;
-using BrasaNo.ViewModel.Recordings.Redux.LoadUpsertRecording;
+using static BrasaNo.ViewModel.Recordings.Redux.LoadUpsertRecording;
 using BrasaNo.ViewModel.Recordings.Wrappers;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;

@@ -11,7 +11,7 @@ using BrasaNo.Common.Interfaces;
 using BrasaNo.Common.Logger;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Base;
-using BrasaNo.ViewModel.Guide.ProgramDetails.Redux.ShowProgramDetails;
+using static BrasaNo.ViewModel.Guide.ProgramDetails.Redux.ShowProgramDetails;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Recordings.Models;
 using Reactive.Bindings;
@@ -180,7 +180,7 @@ namespace BrasaNo.ViewModel.Recordings
             // Upcoming recordings are listed oldest first and all other types newest first; a null
             // RecordingStart sorts as smallest, so it comes first in ascending order and last in
             // descending order.
-            if (RecordingCollection?.CollectionType == Common.RecordingsCollection.RecordingTypes.Future)
+            if (RecordingCollection?.CollectionType == RecordingsCollection.RecordingTypes.Future)
             {
                 foreach (var item in RecordingCollection?.Recordings?.OrderBy(r => r?.RecordingStart) ?? Enumerable.Empty<RecordingModel>())
                 {

@@ -7,7 +7,6 @@ using BrasaNo.Common.Languages;
 
 using BrasaNo.ViewModel.Databases.ImageContext.Models;
 using BrasaNo.ViewModel.Guide.Channel.Models;
-using BrasaNo.ViewModel.Guide.ImageResolver;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.Recordings.SeriesRules.Models;
 

@@ -38,6 +38,7 @@ using Reactive.Bindings.Extensions;
 using Xamarin.Forms;
 using static BrasaNo.ViewModel.Recordings.RecordingsCollection;
 using Task = System.Threading.Tasks.Task;
+using StbQueryMessagesProto = BrasaNo.Protos.StbQueryMessagesProto;
 
 namespace BrasaNo.ViewModel.Recordings
 {
@@ -123,11 +124,11 @@ namespace BrasaNo.ViewModel.Recordings
 
             DvRs = setTopBoxes.ToReadOnlyReactiveProperty().AddTo(Disposables);
 
-            ShowAccountManagementCommand = CreateCommand(() => new Account.Redux.ShowAccountManagement.Msg());
-            ShowRemoteCommand = CreateCommand(() => new Application.Redux.ShowRemote.Msg());
-            ShowVoiceCommand = CreateCommand(() => new ShowVoice.Msg());
+            ShowAccountManagementCommand = this.CreateCommand(() => new Account.Redux.ShowAccountManagement.Msg());
+            ShowRemoteCommand = this.CreateCommand(() => new Application.Redux.ShowRemote.Msg());
+            ShowVoiceCommand = this.CreateCommand(() => new ShowVoice.Msg());
 
-            RefreshCommand = CreateCommand(() =>
+            RefreshCommand = this.CreateCommand(() =>
             {
                 // Taps that arrive while a fetch holds recordingThrottler are dropped, not queued.
                 // The running fetch already rebuilds the shelves when it finishes.
@@ -161,7 +162,7 @@ namespace BrasaNo.ViewModel.Recordings
                 }
             }).AddTo(Disposables);
 
-            GroupTappedCommand = CreateCommand<RecordingsCollection>(recordingCollection =>
+            GroupTappedCommand = this.CreateCommand<RecordingsCollection>(recordingCollection =>
             {
                 try
                 {
@@ -231,7 +232,7 @@ namespace BrasaNo.ViewModel.Recordings
                 .ToReadOnlyReactiveProperty().AddTo(Disposables);
 
 
-            DeleteRecordingCommand = CreateCommand<RecordingModel>(recording =>
+            DeleteRecordingCommand = this.CreateCommand<AppState, RecordingModel>(recording =>
             {
                 // Protected recordings are refused here with an error message, and no request is
                 // sent to the box.
@@ -255,7 +256,7 @@ namespace BrasaNo.ViewModel.Recordings
             });
 
             // Unlike delete, restore does not check the protected flag.
-            RestoreRecordingCommand = CreateCommand<RecordingModel>(recording =>
+            RestoreRecordingCommand = this.CreateCommand<AppState, RecordingModel>(recording =>
             {
                 SetTopBox dvr = DvRs.Value?.FirstOrDefault(i => i.Id == recording?.DvRId);
 
@@ -268,7 +269,7 @@ namespace BrasaNo.ViewModel.Recordings
                 return new ShowError.Msg(MessageResources.UnableToFindDvR + " " + MessageResources.RefreshAllData);
             });
 
-            DeleteRecordingGroupCommand = CreateCommand<List<RecordingModel>>(recordings =>
+            DeleteRecordingGroupCommand = this.CreateCommand<AppState, List<RecordingModel>>(recordings =>
             {
                 NextReload = Utility.GetCurrentEpoch() - 1;
                 // A group delete does no box lookup here. The whole list, all boxes and the IPTV
@@ -277,7 +278,7 @@ namespace BrasaNo.ViewModel.Recordings
                     recordings.ToImmutableList(), iptvVersionSlim.Value);
             });
 
-            DeleteSeriesRuleCommand = CreateCommand<SeriesRuleModel>(seriesRule =>
+            DeleteSeriesRuleCommand = this.CreateCommand<AppState, SeriesRuleModel>(seriesRule =>
             {
                 SetTopBox dvr = DvRs.Value?.FirstOrDefault(i => i.Id == seriesRule?.DvRId);
 
@@ -290,7 +291,7 @@ namespace BrasaNo.ViewModel.Recordings
                 return new ShowError.Msg(MessageResources.UnableToFindDvR + " " + MessageResources.RefreshAllData);
             });
 
-            DecreaseSeriesRulePriorityCommand = CreateCommand<SeriesRuleModel>(seriesRule =>
+            DecreaseSeriesRulePriorityCommand = this.CreateCommand<SeriesRuleModel>(seriesRule =>
             {
                 // A null box is passed through. UpdateSeriesRulePriorityList sorts only the
                 // in-memory rules and dispatches the box as given.
@@ -298,7 +299,7 @@ namespace BrasaNo.ViewModel.Recordings
                 UpdateSeriesRulePriorityList(dvr, seriesRule, false);
             });
 
-            IncreaseSeriesRulePriorityCommand = CreateCommand<SeriesRuleModel>(seriesRule =>
+            IncreaseSeriesRulePriorityCommand = this.CreateCommand<SeriesRuleModel>(seriesRule =>
             {
                 SetTopBox dvr = DvRs.Value?.FirstOrDefault(i => i.Id == seriesRule.DvRId);
                 UpdateSeriesRulePriorityList(dvr, seriesRule, true);

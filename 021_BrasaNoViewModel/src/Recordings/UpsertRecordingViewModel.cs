@@ -282,13 +282,13 @@ namespace BrasaNo.ViewModel.Recordings
             // channel list. In every other case this is false.
             CanRestartRecording = RecordingDvR.CombineLatest(all, store.Project(i => i.AccountState.HasRestart), store.Project(i => i.UpsertRecordingState.Channel), store.Project(i => i.GuideDataState.RestartChannels), store.Project(i => i.AccountState.ServiceAreaInfo.ProgramRestartTvControl), (selectedDvr, data, userHasRestart, channel, restartChannels, programRestartTvControl) =>
             {
-                Logger.Output.WriteLine($"Program Currently Airing {data.program?.CurrentlyAiring}");
-                Logger.Output.WriteLine($"New Recording {data.recording == null}");
-                Logger.Output.WriteLine($"Channel {channel?.Number} {channel?.Name} {channel?.Id} {channel?.GuideProviderStationId}");
-                Logger.Output.WriteLine($"New Recording {data.recording == null}");
-                Logger.Output.WriteLine($"User Has Restart {userHasRestart}");
-                Logger.Output.WriteLine("Selected DVR " + (selectedDvr?.Name ?? "None"));
-                Logger.Output.WriteLine($"Restart Channels {restartChannels?.Count()}");
+                BrasaNo.Common.Logger.Output.WriteLine($"Program Currently Airing {data.program?.CurrentlyAiring}");
+                BrasaNo.Common.Logger.Output.WriteLine($"New Recording {data.recording == null}");
+                BrasaNo.Common.Logger.Output.WriteLine($"Channel {channel?.Number} {channel?.Name} {channel?.Id} {channel?.GuideProviderStationId}");
+                BrasaNo.Common.Logger.Output.WriteLine($"New Recording {data.recording == null}");
+                BrasaNo.Common.Logger.Output.WriteLine($"User Has Restart {userHasRestart}");
+                BrasaNo.Common.Logger.Output.WriteLine("Selected DVR " + (selectedDvr?.Name ?? "None"));
+                BrasaNo.Common.Logger.Output.WriteLine($"Restart Channels {restartChannels?.Count()}");
 
                 if (data.program?.CurrentlyAiring == true && data.recording == null && selectedDvr != null && channel != null)
                 {
@@ -296,9 +296,9 @@ namespace BrasaNo.ViewModel.Recordings
 
                     if (restartChannel != null)
                     {
-                        Logger.Output.WriteLine($"Streaming Channel Restartable {restartChannel.EnableRestart}");
-                        Logger.Output.WriteLine($"Streaming Channel Disable Restart Recording {restartChannel.DisableTrickPlay.HasFlag(Common.RestartTvOptions.RecordInstantReplay)}");
-                        Logger.Output.WriteLine($"Program Restart Control {programRestartTvControl}, Program Disable Recording {data.program.RestartTvOptions.HasFlag(Common.RestartTvOptions.RecordInstantReplay)}");
+                        BrasaNo.Common.Logger.Output.WriteLine($"Streaming Channel Restartable {restartChannel.EnableRestart}");
+                        BrasaNo.Common.Logger.Output.WriteLine($"Streaming Channel Disable Restart Recording {restartChannel.DisableTrickPlay.HasFlag(Common.RestartTvOptions.RecordInstantReplay)}");
+                        BrasaNo.Common.Logger.Output.WriteLine($"Program Restart Control {programRestartTvControl}, Program Disable Recording {data.program.RestartTvOptions.HasFlag(Common.RestartTvOptions.RecordInstantReplay)}");
                         // The channel must enable restart and must not disable
                         // RecordInstantReplay. The program's own RecordInstantReplay flag only
                         // counts when the service area turns on programRestartTvControl.
@@ -308,7 +308,7 @@ namespace BrasaNo.ViewModel.Recordings
                         // is skipped and only the account and channel checks apply.
                         if (selectedDvr.Capabilities?.DvRCapabilities is { } dvr)
                         {
-                            Logger.Output.WriteLine($"DVR Capabilities {dvr.Capabilities} Has Record Restart {dvr.Capabilities.HasFlag(Common.Capabilities.DvR.Restart)}");
+                            BrasaNo.Common.Logger.Output.WriteLine($"DVR Capabilities {dvr.Capabilities} Has Record Restart {dvr.Capabilities.HasFlag(Common.Capabilities.DvR.Restart)}");
                             return userHasRestart && dvr.Capabilities.HasFlag(Common.Capabilities.DvR.Restart) && programIPCheck;
                         }
 

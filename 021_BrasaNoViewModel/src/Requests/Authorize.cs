@@ -4,14 +4,10 @@ using BrasaNo.Common;
 using BrasaNo.Common.Logger;
 using BrasaNo.Common.Utilities;
 using BrasaNo.ViewModel.Account.Models;
-using BrasaNo.ViewModel.Exceptions;
 using BrasaNo.ViewModel.Interfaces;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-
-using RaltaTix.Redux.Navigation;
-using BrasaNo.ViewModel.Constants;
 using Xamarin.Essentials;
 using System.IO;
 

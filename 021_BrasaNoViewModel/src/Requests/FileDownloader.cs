@@ -8,7 +8,6 @@ using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Timers;
-using static org.telvoro.solutions.evsavik.Cds.CmdlinkFileTransfer.Types.FileEntryMap.Types;
 
 namespace BrasaNo.ViewModel.Requests
 {
@@ -65,7 +64,7 @@ namespace BrasaNo.ViewModel.Requests
 
                 // Channel 8 with basic authorization is used here; the Encryption dependency is
                 // not used by this handler.
-                var response = await WebHelper.SendCommandLink(serverIp, 8, data, cancellationToken, setBasicAuthorization: true);
+                var response = await WebHelper.SendCommandLink(serverIp, 8, data, cancellationToken, enableAuthHeader: true);
 
                 return response;
             }

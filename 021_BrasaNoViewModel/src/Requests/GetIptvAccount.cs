@@ -78,7 +78,7 @@ namespace BrasaNo.ViewModel.Requests
                 this.Logger.Information("GetAccountDataV1 - Command Link");
                 var data = new iptvprovisioning.IptvCommand.Builder
                 {
-                    Command = iptvprovisioning.IptvCommand.Types.CommandType.GET_SUBSCRIBER,
+                    Command = iptvprovisioning.IptvCommand.Types.CommandType.GetIPTVAccount,
                     SubscriberID = request.SubscriberId
                 }.Build();
 

@@ -41,11 +41,11 @@ namespace BrasaNo.ViewModel.Requests
 
             public async Task<SubscriberServiceResponse> Handle(Request request, CancellationToken cancellationToken)
             {
-                // The command type and the filled message must agree: FIND_ADMIN_USER is paired
+                // The command type and the filled message must agree: CmdFindAdminUser is paired
                 // with FindAdminUser keyed by the subscriber id.
                 var cmd = new SubscriberService.SubscriberServiceCommand.Builder()
                 {
-                    Command = SubscriberService.SubscriberServiceCommand.Types.CommandType.FIND_ADMIN_USER,
+                    Command = SubscriberService.SubscriberServiceCommand.Types.CommandType.CmdFindAdminUser,
                     FindAdminUser = new SubscriberService.FindAdminUserQueryMessage.Builder()
                     {
                         Subscriberid = request.SubscriberId

@@ -44,7 +44,7 @@ namespace BrasaNo.ViewModel.Search
             {
                 Store.Dispatch(new Guide.ProgramDetails.Redux.ShowProgramDetails.Msg(
                     recordingResult.Channel,
-                    guideEvent: null,
+                    program: null,
                     recordingResult.Recording,
                     ServiceReferenceNumber.Value,
                     true));

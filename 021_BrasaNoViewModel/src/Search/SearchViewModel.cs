@@ -24,7 +24,6 @@ using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.Recordings.Redux;
 using BrasaNo.ViewModel.Recordings.Wrappers;
-using BrasaNo.ViewModel.Search.Models;
 using BrasaNo.ViewModel.Search.Redux;
 using BrasaNo.ViewModel.Search.Wrappers;
 using BrasaNo.ViewModel.StreamingTv.Models;
@@ -140,7 +139,7 @@ namespace BrasaNo.ViewModel.Search
 						                                          null, 
 						                                          singleRecording, 
 						                                          ServiceReferenceNumber.Value,
-						                                          truncateIds: true));
+						                                          isRecording: true));
 					}
 
 
@@ -169,19 +168,18 @@ namespace BrasaNo.ViewModel.Search
 							Store.Dispatch(new SearchVodEntryResults.Msg(pageNumber: 0,
 							                                             dataSetId: VodSearchTracker.Value.DataSetId,
 							                                             serviceAreaId: ServiceAreaId.Value,
-							                                             entry: groupResult.GroupEntry,
-							                                             subscribedChannelPackages: SubscribedChannelPackages.Value,
+							                                             groupEntry: groupResult.GroupEntry,
+							                                             subscribedPackages: SubscribedChannelPackages.Value,
 							                                             filterOptions: FilterOptions.Value));
 							break;
 
 						case SearchVodResultWrapper vodResult:
 							Store.Dispatch(new ClearSearchEntryResults.Msg());
 							Store.Dispatch(new LoadVodProgramDetails.Msg(serviceAreaId: ServiceAreaId.Value,
-							                                             vodEntry: vodResult.VodEntry,
-							                                             subscribePackageIds: SubscribedChannelPackages.Value,
-							                                             subscribedAlaCarteChannelNumbers: SubscribedAlaCarteChannels.Value,
-							                                             vodServerAddress: vodStateSlim.Value.GetVodServerAddress(accounStateSlim.Value.GetExternalAddress(true), null),
-							                                             pageNumber: 0));
+							                                             selectedVod: vodResult.VodEntry,
+							                                             subscribePackages: SubscribedChannelPackages.Value,
+							                                             subscribedAlaCarteChannels: SubscribedAlaCarteChannels.Value,
+							                                             hostAddress: vodStateSlim.Value.GetVodServerAddress(accounStateSlim.Value.GetExternalAddress(true), null)));
 							break;
 					}
 
@@ -323,10 +321,10 @@ namespace BrasaNo.ViewModel.Search
 				.Subscribe(_ => SearchForTitle(SearchTitle.Value))
 				.AddTo(Disposables);
 
-			ShowAccountManagementCommand = CreateCommand(() => new ShowAccountManagement.Msg());
-			ShowRemoteCommand = CreateCommand(() => new ShowRemote.Msg());
-			ShowSearchOptionsCommand = CreateCommand(() => new ShowSearchFilters.Msg());
-			ShowVoiceCommand = CreateCommand(() => new ShowVoice.Msg());
+			ShowAccountManagementCommand = this.CreateCommand(() => new ShowAccountManagement.Msg());
+			ShowRemoteCommand = this.CreateCommand(() => new ShowRemote.Msg());
+			ShowSearchOptionsCommand = this.CreateCommand(() => new ShowSearchFilters.Msg());
+			ShowVoiceCommand = this.CreateCommand(() => new ShowVoice.Msg());
 
 			// Loading more is allowed only while idle, with at least one result shown, and when
 			// the tracker reports a further page.
@@ -343,7 +341,7 @@ namespace BrasaNo.ViewModel.Search
 			                                                 .ToReadOnlyReactiveProperty()
 			                                                 .AddTo(Disposables);
 
-			LoadMoreGuideResultsCommand = CreateCommand(() =>
+			LoadMoreGuideResultsCommand = this.CreateCommand(() =>
 			{
 				if (GuideSearchResults.Value.Any())
 					Store.Dispatch(new SearchGuideTitle.Msg(GuideSearchTracker.Value.DataSetId,
@@ -371,7 +369,7 @@ namespace BrasaNo.ViewModel.Search
 			                                                .Replay(1)
 			                                                .RefCount();
 
-			LoadMoreVodResultsCommand = CreateCommand(() =>
+			LoadMoreVodResultsCommand = this.CreateCommand(() =>
 			{
 				if (VodSearchResults.Value.Any())
 					Store.Dispatch(new SearchVodTitle.Msg(VodSearchTracker.Value.DataSetId,
@@ -393,15 +391,15 @@ namespace BrasaNo.ViewModel.Search
 									if (setTopBox != null)
 									{
 										stateActions.Add(new StateAction(command: ShowAccountManagementCommand,
-																		 type: StateActionType.SetTopBox,
-																		 title: setTopBox.FormatName()));
+																		 stateActionType: StateActionType.SetTopBox,
+																		 text: setTopBox.FormatName()));
 
-										stateActions.Add(new StateAction(command: ShowRemoteCommand, type: StateActionType.Remote, title: ""));
+										stateActions.Add(new StateAction(command: ShowRemoteCommand, stateActionType: StateActionType.Remote, text: ""));
 									}
 
 									if (CultureInfo.CurrentUICulture?.TwoLetterISOLanguageName.Contains("en") == true)
 									{
-										stateActions.Add(new StateAction(command: ShowVoiceCommand, type: StateActionType.Voice, title: ""));
+										stateActions.Add(new StateAction(command: ShowVoiceCommand, stateActionType: StateActionType.Voice, text: ""));
 									}
 									
 

@@ -1,4 +1,3 @@
-using IS.AppBases.ViewModel.Base;
 using IS.Redux.Navigation;
 using RaltaTix.Redux;
 using Reactive.Bindings;

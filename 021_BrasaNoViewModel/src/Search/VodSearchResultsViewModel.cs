@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reactive.Linq;
 
 using IS.Redux.Navigation;
-using IS.AppBases.Model.Interfaces;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
 using UniversalSearch;
@@ -14,10 +13,10 @@ using BrasaNo.Common;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Base;
 using BrasaNo.ViewModel.Search.Wrappers;
-using BrasaNo.ViewModel.Search.Redux.LoadVodProgramDetails;
-using BrasaNo.ViewModel.Search.Redux.SearchVodEntryResults;
-using BrasaNo.ViewModel.Search.Redux.ClearSearchEntryResults;
-using BrasaNo.ViewModel.AppStates.Reducers;
+using static BrasaNo.ViewModel.Search.Redux.LoadVodProgramDetails;
+using BrasaNo.ViewModel.Search.Redux;
+using static BrasaNo.ViewModel.Search.Redux.SearchVodEntryResults;
+using static BrasaNo.ViewModel.Search.Redux.ClearSearchEntryResults;
 
 namespace BrasaNo.ViewModel.Search
 {

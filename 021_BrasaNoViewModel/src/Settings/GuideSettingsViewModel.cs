@@ -8,7 +8,7 @@ using BrasaNo.Common.Languages;
 using BrasaNo.ViewModel.Base;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Settings.Models;
-using BrasaNo.ViewModel.Settings.Redux.SaveSetTopBoxSettings;
+using static BrasaNo.ViewModel.Settings.Redux.SaveSetTopBoxSettings;
 using BrasaNo.ViewModel.Settings.Wrappers;
 using Reactive.Bindings;
 using System;

@@ -286,7 +286,7 @@ namespace BrasaNo.ViewModel.Settings
                 }
                 catch (Exception hpEx)
                 {
-                    Logger.Output.WriteLine(hpEx);
+                    BrasaNo.Common.Logger.Output.WriteLine(hpEx);
                     Store.Dispatch(new Application.Redux.ShowError.Msg("Unable to open help link. " + hpEx.Message));
                 }
             });

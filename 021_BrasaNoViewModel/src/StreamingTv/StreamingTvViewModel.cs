@@ -11,17 +11,17 @@ using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Base;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Guide.Channel.Models;
-using BrasaNo.ViewModel.Guide.Redux.GetProgramDetails;
 using BrasaNo.ViewModel.Recordings.Folders.Models;
 using BrasaNo.ViewModel.Recordings.Models;
-using BrasaNo.ViewModel.Redux.Pop;
-using BrasaNo.ViewModel.Redux.SetFocusToContent;
-using BrasaNo.ViewModel.Redux.ShowUnrestrictedContentPopups;
-using BrasaNo.ViewModel.StreamingTv.Redux.AdvanceNextStreamingProgram;
+using static BrasaNo.ViewModel.Redux.Pop;
+using BrasaNo.ViewModel.Redux;
+using static BrasaNo.ViewModel.StreamingTv.Redux.AdvanceNextStreamingProgram;
+using BrasaNo.ViewModel.StreamingTv.Redux;
 using BrasaNo.ViewModel.Utilities.Comparers;
 using BrasaNo.ViewModel.Vod;
 using Newtonsoft.Json;
 using Reactive.Bindings;
+using Reactive.Bindings.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
@@ -833,12 +833,12 @@ namespace BrasaNo.ViewModel.StreamingTv
                 }
             })).ToReadOnlyReactiveProperty().AddTo(Disposables);
             // Commands
-            AdvanceProgramCommand = CreateCommand(() => new BrasaNo.ViewModel.StreamingTv.Redux.AdvanceNextStreamingProgram.Msg(ServiceAreaGuid.Value, channelSlim.Value, programSlim.Value.EndDateTime), StreamingMode.Select(i => i == StreamingModeEnum.Restart || i == StreamingModeEnum.OnDemand));
+            AdvanceProgramCommand = this.CreateCommand(() => new BrasaNo.ViewModel.StreamingTv.Redux.AdvanceNextStreamingProgram.Msg(ServiceAreaGuid.Value, channelSlim.Value, programSlim.Value.EndDateTime), StreamingMode.Select(i => i == StreamingModeEnum.Restart || i == StreamingModeEnum.OnDemand));
 
-            PlayPauseCommand = CreateCommand(() => {
+            PlayPauseCommand = this.CreateCommand(() => {
                 IsPlaying.Value = !IsPlaying.Value;
             }, CanPause);
-            CloseCommand = CreateCommand(() =>
+            CloseCommand = this.CreateCommand(() =>
             {
                 // Pop is dispatched only once, even if close is invoked repeatedly.
                 if (!IsClosing)
@@ -846,11 +846,11 @@ namespace BrasaNo.ViewModel.StreamingTv
                 IsClosing = true;
                 IsDisposing = true;
             });
-            DisappearingCommand = CreateCommand(() =>
+            DisappearingCommand = this.CreateCommand(() =>
             {
                 IsDisposing = true;
             });
-            OnBackCommand = CreateCommand(() =>
+            OnBackCommand = this.CreateCommand(() =>
             {
             });
         }

@@ -361,7 +361,7 @@ namespace BrasaNo.ViewModel.Tuner
         .AddTo(Disposables);
 
       StarRating = programSlim
-        .MapT(program => program.StarRating)
+        .MapT(program => (double)program.StarRating)
         .IfNoneT(() => default)
         .ToReadOnlyReactiveProperty()
         .AddTo(Disposables);
@@ -529,7 +529,7 @@ namespace BrasaNo.ViewModel.Tuner
             .Map(i=> i)
             .IfNone(Program.Empty);
 
-          return new LoadUpsertRecording.Msg(ch,tp, Recording.Value);
+          return new LoadUpsertRecording.Msg(ch,tp, Recording.Value, null);
         });
 
       RecordingSelectedCommand = this.CreateCommand<AppState, CurrentlyRecordingViewCellWrapper>(recordingWrapper =>

@@ -14,10 +14,11 @@ using BrasaNo.ViewModel.Base;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Recordings.Models;
-using BrasaNo.ViewModel.Tuner.Redux.TuneToChannel;
-using BrasaNo.ViewModel.Tuner.Redux.TuneToChannel.Handler.Succeeded;
-using BrasaNo.ViewModel.Tuner.Redux.TuneToRecording;
-using BrasaNo.ViewModel.Tuner.Redux.TuneToRecording.Handler.Succeeded;
+using static BrasaNo.ViewModel.Tuner.Redux.TuneToChannel;
+using BrasaNo.ViewModel.Tuner.Redux;
+using static BrasaNo.ViewModel.Tuner.Redux.TuneToChannel.Handler.Succeeded;
+using static BrasaNo.ViewModel.Tuner.Redux.TuneToRecording;
+using static BrasaNo.ViewModel.Tuner.Redux.TuneToRecording.Handler.Succeeded;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
 

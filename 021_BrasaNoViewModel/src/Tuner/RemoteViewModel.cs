@@ -1,10 +1,7 @@
 using IS.Redux.Navigation;
 using RaltaTix.Redux;
-using RaltaTix.Redux.VM;
-using RaltaTix.Xamarin.Collections;
 using BrasaNo.Common;
 using BrasaNo.Common.Extensions;
-using BrasaNo.Common.Models.Rvu.Ide;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Base;
 using BrasaNo.ViewModel.Extensions;

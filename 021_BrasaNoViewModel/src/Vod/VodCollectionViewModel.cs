@@ -1,5 +1,4 @@
 using RaltaTix.Redux;
-using RaltaTix.Redux.Messages;
 using IS.DeviceIdentifier;
 using IS.Redux.Navigation;
 using BrasaNo.Common;
@@ -8,12 +7,10 @@ using BrasaNo.Common.Logger;
 using BrasaNo.Common.Utilities;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Base;
-using BrasaNo.ViewModel.Databases.SubscriberDb.Models;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Interfaces.Internal;
-using BrasaNo.ViewModel.Utility;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
 using System;
@@ -285,10 +282,10 @@ namespace BrasaNo.ViewModel.Vod
         /// <summary>
         /// Returns null on any failure, since errors are logged here and not rethrown.
         /// </summary>
-        async Task<UniversalSearch.GetVodListResponse> GetVodList(AccountState accountState,
+        async Task<global::UniversalSearch.GetVodListResponse> GetVodList(AccountState accountState,
             GuideDataState guideState, List<string> categoryTrail, CancellationToken cancellationToken)
         {
-            UniversalSearch.GetVodListResponse listResponse = null;
+            global::UniversalSearch.GetVodListResponse listResponse = null;
 
             try
             {
@@ -303,8 +300,7 @@ namespace BrasaNo.ViewModel.Vod
                         categoryTrail = new List<string>();
                     }
 
-                    Logger.Log(EventType.Message, $"Get {string.Join(":", categoryTrail)} VOD Library Data",
-                        null);
+                    Logger.Log(EventType.Message, $"Get {string.Join(":", categoryTrail)} VOD Library Data");
 
                     var channelNumbers = new List<uint>();
 
@@ -323,10 +319,10 @@ namespace BrasaNo.ViewModel.Vod
                     // Only the first page of up to 200 results is requested, limited to free,
                     // OTT-playable titles in 720p, 1080p or 4K. Package ids and channel numbers
                     // are de-duplicated before sending.
-                    var apiRequest = new UniversalSearch.UniversalSearchAPI.Builder()
+                    var apiRequest = new global::UniversalSearch.UniversalSearchAPI.Builder()
                     {
                         RequestId = (uint)BrasaNo.Common.Utilities.Utility.GetCurrentEpoch(0L),
-                        GetVodListRequest = new UniversalSearch.GetVodListRequest.Builder
+                        GetVodListRequest = new global::UniversalSearch.GetVodListRequest.Builder
                         {
                             DataSetId = currnetEpoch,
                             PageNumber = 0,
@@ -342,20 +338,20 @@ namespace BrasaNo.ViewModel.Vod
                             },
                             CategoryBreadcrumbsList =
                             {
-                                categoryTrail.Select(c => new UniversalSearch.CollectionEntry.Builder { Name = c }.Build()),
+                                categoryTrail.Select(c => new global::UniversalSearch.CollectionEntry.Builder { Name = c }.Build()),
                             },
                             OttPlayable = true,
                             FreeOnly = true,
                             AcceptedResolutionsList =
                             {
-                                UniversalSearch.ContentResolutions.CR_UHD_4K,
-                                UniversalSearch.ContentResolutions.CR_FHD_1080,
-                                UniversalSearch.ContentResolutions.CR_HD_720,
+                                global::UniversalSearch.ContentResolutions.CR_UHD_4K,
+                                global::UniversalSearch.ContentResolutions.CR_FHD_1080,
+                                global::UniversalSearch.ContentResolutions.CR_HD_720,
                             }
                         }.Build()
                     }.Build();
 
-                    var response = UniversalSearch.UniversalSearchResponseAPI.ParseFrom(await WebHelper.SendProtoBuf(accountState.GetExternalAddress(true) + "/UniversalSearch/Search/", apiRequest.ToByteArray(), cancellationToken, null, true, true));
+                    var response = global::UniversalSearch.UniversalSearchResponseAPI.ParseFrom(await WebHelper.SendProtoBuf(accountState.GetExternalAddress(true) + "/UniversalSearch/Search/", apiRequest.ToByteArray(), cancellationToken, null, true, true));
                     // A server error at either the outer or the list level is turned into an
                     // exception, so it is logged below and a null result is returned.
                     if(!string.IsNullOrEmpty(response?.ErrorString))
@@ -375,8 +371,7 @@ namespace BrasaNo.ViewModel.Vod
 
                     listResponse = response?.GetVodListResponse;
 
-                    Logger.Log(EventType.Message, $"Downloaded VOD Data",
-                        null);
+                    Logger.Log(EventType.Message, $"Downloaded VOD Data");
                 }
             }
             catch (Exception ex)

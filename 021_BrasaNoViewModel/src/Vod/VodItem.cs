@@ -7,6 +7,7 @@ using BrasaNo.Common;
 using BrasaNo.Common.Utilities;
 using BrasaNo.Protos;
 using BrasaNo.ViewModel.UniversalSearch;
+using IptvSubscriberSettingsProto = BrasaNo.Protos.IptvSubscriberSettingsProto;
 
 namespace BrasaNo.ViewModel.Vod
 {

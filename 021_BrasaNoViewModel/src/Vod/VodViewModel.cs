@@ -18,8 +18,10 @@ using BrasaNo.Common.Interfaces;
 using BrasaNo.Common.Logger;
 using BrasaNo.Common.Utilities;
 using BrasaNo.ViewModel.Account.Models;
-using BrasaNo.ViewModel.Account.Redux.ShowAccountManagement;
-using BrasaNo.ViewModel.Application.Redux.ShowRemote;
+using static BrasaNo.ViewModel.Account.Redux.ShowAccountManagement;
+using BrasaNo.ViewModel.Account.Redux;
+using static BrasaNo.ViewModel.Application.Redux.ShowRemote;
+using BrasaNo.ViewModel.Application.Redux;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Base;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
@@ -27,13 +29,15 @@ using BrasaNo.ViewModel.Extensions;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Interfaces.Internal;
-using BrasaNo.ViewModel.Voice.Redux.ShowVoice;
-using BrasaNo.ViewModel.Vod.Redux.LoadVodConfiguration;
-using BrasaNo.ViewModel.Vod.Redux.LoadVodConfiguration.Succeeded;
-using BrasaNo.ViewModel.Vod.Redux.LoadVodRentals;
-using BrasaNo.ViewModel.Vod.Redux.LoadVodRentals.Succeeded;
-using BrasaNo.ViewModel.Vod.Redux.ShowVodCollection;
-using BrasaNo.ViewModel.Vod.Redux.ShowVodDetails;
+using static BrasaNo.ViewModel.Voice.Redux.ShowVoice;
+using BrasaNo.ViewModel.Voice.Redux;
+using static BrasaNo.ViewModel.Vod.Redux.LoadVodConfiguration;
+using BrasaNo.ViewModel.Vod.Redux;
+using static BrasaNo.ViewModel.Vod.Redux.LoadVodConfiguration.Succeeded;
+using static BrasaNo.ViewModel.Vod.Redux.LoadVodRentals;
+using static BrasaNo.ViewModel.Vod.Redux.LoadVodRentals.Succeeded;
+using static BrasaNo.ViewModel.Vod.Redux.ShowVodCollection;
+using static BrasaNo.ViewModel.Vod.Redux.ShowVodDetails;
 using UniversalSearch;
 using IS.Redux.Navigation;
 using Reactive.Bindings;
@@ -44,7 +48,6 @@ using GetVodListRequest = UniversalSearch.GetVodListRequest;
 using GetVodTitlesRequest = UniversalSearch.GetVodTitlesRequest;
 using UniversalSearchAPI = UniversalSearch.UniversalSearchAPI;
 using UniversalSearchResponseAPI = UniversalSearch.UniversalSearchResponseAPI;
-using VodAssetType = UniversalSearch.VodAssetType;
 using BrasaNo.Protos.IptvSubscriberSettingsProto;
 using Xamarin.Forms;
 using System.Reactive.Disposables;
@@ -595,7 +598,7 @@ namespace BrasaNo.ViewModel.Vod
                                 ServiceAreaId = accountState.ServiceAreaInfo.Id,
                                 KeysList =
                                 {
-                                    vodAssets.Select(a => new UniversalSearch.VodTitleKey.Builder
+                                    vodAssets.Select(a => new global::UniversalSearch.VodTitleKey.Builder
                                     {
                                         AssetId = a.AssetId,
                                         ProviderId = a.ProviderId

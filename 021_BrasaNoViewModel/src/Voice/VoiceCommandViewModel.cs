@@ -12,7 +12,6 @@ using System.Threading.Tasks;
 using IS.Redux.Navigation;
 
 using BrasaNo.Common;
-using BrasaNo.Common.Dependency;
 using BrasaNo.Common.Extensions;
 using BrasaNo.Common.Logger;
 using BrasaNo.Common.Languages;
@@ -238,12 +237,12 @@ namespace BrasaNo.ViewModel.Voice
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
-            CancelListeningCommand = CreateCommand(CancelListening)
+            CancelListeningCommand = this.CreateCommand(CancelListening)
                 .AddTo(Disposables);
 
             // One command toggles listening: stop if a session is running, otherwise start one.
             // The start is not awaited, so the UI thread is not blocked.
-            ListeningCommand = CreateCommand(() =>
+            ListeningCommand = this.CreateCommand(() =>
                    {
                        if (_SpeechRecognition.IsListening)
                        {
@@ -251,15 +250,15 @@ namespace BrasaNo.ViewModel.Voice
                        }
                        else
                        {
-                           StartListeningAsync().Forget();
+                           _ = StartListeningAsync();
                        }
                    })
                    .AddTo(Disposables);
 
-            ShowGuideCommand = CreateCommand(() => Store.Dispatch(new ShowGuideMsg()))
+            ShowGuideCommand = this.CreateCommand(() => Store.Dispatch(new ShowGuideMsg()))
                 .AddTo(Disposables);
 
-            ShowRemoteCommand = CreateCommand(() => Store.Dispatch(new ShowRemoteMsg()))
+            ShowRemoteCommand = this.CreateCommand(() => Store.Dispatch(new ShowRemoteMsg()))
                 .AddTo(Disposables);
         }
 

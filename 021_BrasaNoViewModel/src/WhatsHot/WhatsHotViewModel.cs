@@ -13,6 +13,7 @@ using BrasaNo.ViewModel.Extensions;
 using BrasaNo.ViewModel.WhatsHot.Redux;
 using BrasaNo.ViewModel.WhatsHot.Wrappers;
 using RaltaTix.Functional;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;

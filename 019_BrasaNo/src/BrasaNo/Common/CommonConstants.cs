@@ -230,6 +230,7 @@ namespace BrasaNo.Common
         Confirmed = Apply,
         Canceled = Cancel,
         Dismissed = Cancel,
-        HardwareBack = Cancel
+        HardwareBack = Cancel,
+        ButtonPress = Apply
     }
 }

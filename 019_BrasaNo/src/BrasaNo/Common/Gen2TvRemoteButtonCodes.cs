@@ -117,6 +117,8 @@ namespace BrasaNo.Common {
         VoiceControlButton = VoiceButton,
         Def1,
         Gen2Tv,
-        Tv4
+        Tv4,
+        RD_WAKE,
+        Guideactions = Ok
     }
 }

@@ -6,6 +6,7 @@ namespace BrasaNo.Common {
         Default = 0,
         Extended = 1,
         Immediately = 2,
-        TwoMinutes
+        TwoMinutes,
+        Max = Extended
     }
 }

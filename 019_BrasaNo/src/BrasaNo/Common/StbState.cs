@@ -10,6 +10,7 @@ namespace BrasaNo.Common
         Offline = 2,
         Error = 3,
         Online = Active,
+        On = Active,
         Connected = Active,
         Running = Active,
         Idle = Active,

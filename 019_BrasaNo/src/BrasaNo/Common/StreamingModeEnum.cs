@@ -13,6 +13,6 @@ namespace BrasaNo.Common
         Recording = 2,
         Vod = 3,
         Restart = RestartTv,
-        OnDemand = Vod
+        OnDemand = 4
     }
 }

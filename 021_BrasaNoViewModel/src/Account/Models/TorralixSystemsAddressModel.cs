@@ -1,5 +1,5 @@
 using System.Net;
-using BrasaNo.ViewModel.Requests.GetTorralixServers;
+using static BrasaNo.ViewModel.Requests.GetTorralixServers;
 
 namespace BrasaNo.ViewModel.Account.Models
 {

@@ -15,7 +15,7 @@ using BrasaNo.ViewModel.Databases.BrasaNoContext.Models;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Interfaces.Internal;
 using BrasaNo.ViewModel.Models;
-using BrasaNo.ViewModel.Requests.Authorize;
+using static BrasaNo.ViewModel.Requests.Authorize;
 using Xamarin.Forms;
 using IS.DeviceIdentifier;
 using System.Collections.Immutable;

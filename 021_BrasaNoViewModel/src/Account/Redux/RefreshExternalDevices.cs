@@ -10,7 +10,7 @@ using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.DeviceCodes.Models;
 using BrasaNo.ViewModel.Extensions;
 using BrasaNo.ViewModel.Helpers;
-using BrasaNo.ViewModel.Requests.GetIptvAccount;
+using static BrasaNo.ViewModel.Requests.GetIptvAccount;
 
 namespace BrasaNo.ViewModel.Account.Redux
 {

@@ -10,18 +10,15 @@ using System.Threading;
 using System.Threading.Tasks;
 using LinkDeviceIdentifier = IS.DeviceIdentifier;
 using LinkEssentials = IS.Essentials;
-using LinkFunctional = IS.Functional;
 using Reactive.Bindings.Extensions;
 using SQLite;
 using MediatR;
-using ResultBundle = BrasaNo.Common.ResultBundle;
 using Logger = BrasaNo.Common.Logger;
 using Languages = BrasaNo.Common.Languages;
 using BrasaNo.Common;
 using BrasaNo.Common.Logger;
 using BrasaNo.Common.Utilities;
 using Newtonsoft.Json;
-using Microsoft.EntityFrameworkCore;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.DialogConfigs;
@@ -29,7 +26,6 @@ using BrasaNo.ViewModel.DialogConfigs.Results;
 using BrasaNo.ViewModel.Databases.BrasaNoContext.Models;
 using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Interfaces.Internal;
-using BrasaNo.Common.Helpers;
 using BrasaNo.ViewModel.Requests;
 using BrasaNo.ViewModel.Account.Models;
 
@@ -73,7 +69,7 @@ namespace BrasaNo.ViewModel.Account.Redux
                     Observable.FromAsync(async () =>
                     {
                         UserDialogResult<bool> result = null;
-                        if (msg.Force.IsFalse())
+                        if (!msg.Force)
                         {
                             result = await Alert.RequestConfirmationAsync
                                 (
@@ -101,7 +97,7 @@ namespace BrasaNo.ViewModel.Account.Redux
                         // removal; the deauthorize request is then sent with a null IptvVersion.
                         var version = await TryRx.TryWithRetry
                                 (
-                                    new Requests.GetIptvVersion.Request(msg.Account.TorralixAddress, true)
+                                    new ViewModel.Requests.GetIptvVersion.Request(msg.Account.TorralixAddress, true)
                                 ).MapT(response => response)
                                 .IfErrorT(_ => null)
                                 .GetAwaiter();

@@ -1,5 +1,5 @@
 using BrasaNo.Common.Languages;
-using Plugin.Connectivity.Abstractions;
+using IS.Essentials;
 using IS.ResultBundle;
 using System;
 using System.Threading;

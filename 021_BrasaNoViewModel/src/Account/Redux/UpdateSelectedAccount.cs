@@ -17,7 +17,7 @@ using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Interfaces.Internal;
 using BrasaNo.ViewModel.Models;
-using BrasaNo.ViewModel.Requests.GetIptvVersion;
+using static BrasaNo.ViewModel.Requests.GetIptvVersion;
 
 namespace BrasaNo.ViewModel.Account.Redux
 {

@@ -1,7 +1,5 @@
 using BrasaNo.ViewModel.AppStates;
 using static RaltaTix.Functional.WithExtensions;
-using IApi = RaltaTix.Redux.IApi<BrasaNo.ViewModel.AppStates.AppState>;
-using IApp = RaltaTix.Redux.IApp;
 using IMsg = RaltaTix.Redux.IMsg;
 
 namespace BrasaNo.ViewModel.Application.Redux

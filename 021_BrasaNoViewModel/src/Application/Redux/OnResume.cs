@@ -10,20 +10,20 @@ using MediatR;
 using BrasaNo.Common.Logger;
 using BrasaNo.ViewModel.Account.Redux;
 using BrasaNo.ViewModel.Account.Redux.Pre20_1;
-using BrasaNo.ViewModel.Account.Requests.GetAccountCredentials;
+using static BrasaNo.ViewModel.Account.Requests.GetAccountCredentials;
+using BrasaNo.ViewModel.Account.Requests;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Databases.BrasaNoContext.Models;
 using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Interfaces.Internal;
-using BrasaNo.ViewModel.Requests.GetIptvVersion;
-using BrasaNo.ViewModel.Settings.Redux.SaveTheme;
+using static BrasaNo.ViewModel.Requests.GetIptvVersion;
+using BrasaNo.ViewModel.Requests;
+using static BrasaNo.ViewModel.Settings.Redux.SaveTheme;
+using BrasaNo.ViewModel.Settings.Redux;
 
 using Newtonsoft.Json;
-
-using IApi = RaltaTix.Redux.IApi<BrasaNo.ViewModel.AppStates.AppState>;
 using static RaltaTix.Functional.GenExt;
-using IApp = RaltaTix.Redux.IApp;
 using IMsg = RaltaTix.Redux.IMsg;
 
 namespace BrasaNo.ViewModel.Application.Redux

@@ -11,10 +11,7 @@ using BrasaNo.ViewModel.Databases.BrasaNoContext.Models;
 using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Interfaces.Internal;
-
-using IApi = RaltaTix.Redux.IApi<BrasaNo.ViewModel.AppStates.AppState>;
 using static RaltaTix.Functional.GenExt;
-using IApp = RaltaTix.Redux.IApp;
 using IMsg = RaltaTix.Redux.IMsg;
 
 namespace BrasaNo.ViewModel.Application.Redux

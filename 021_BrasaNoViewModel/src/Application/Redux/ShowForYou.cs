@@ -4,7 +4,6 @@ using RaltaTix.Functional;
 using RaltaTix.Redux;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Extensions;
-using BrasaNo.ViewModel.FYI;
 using System.Reactive.Linq;
 
 namespace BrasaNo.ViewModel.Application.Redux

@@ -2,7 +2,6 @@ using IS.Redux.Navigation.Navigation;
 using RaltaTix.Redux;
 using RaltaTix.Functional;
 using BrasaNo.ViewModel.AppStates;
-using BrasaNo.ViewModel.Epg;
 using System.Reactive.Linq;
 using BrasaNo.ViewModel.Extensions;
 using IS.Redux.Navigation.Navigator;

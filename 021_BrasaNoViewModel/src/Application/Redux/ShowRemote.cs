@@ -4,7 +4,6 @@ using RaltaTix.Functional;
 using RaltaTix.Redux;
 using BrasaNo.ViewModel.AppStates;
 using System.Reactive.Linq;
-using BrasaNo.ViewModel.Remote;
 
 namespace BrasaNo.ViewModel.Application.Redux
 {

@@ -1,6 +1,7 @@
 using System;
 using BrasaNo.Common.Extensions;
 using BrasaNo.Protos;
+using IptvSubscriberSettingsProto = BrasaNo.Protos.IptvSubscriberSettingsProto;
 
 namespace BrasaNo.ViewModel.DeviceCodes.Models
 {

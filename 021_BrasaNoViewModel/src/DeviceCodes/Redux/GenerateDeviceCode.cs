@@ -8,10 +8,8 @@ using RaltaTix.Functional;
 using RaltaTix.Redux;
 using MediatR;
 using BrasaNo.Common;
-using BrasaNo.Common.Helpers;
 using BrasaNo.Common.Logger;
 using BrasaNo.Common.Utilities;
-using BrasaNo.Common.Web;
 using BrasaNo.Protos;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.DeviceCodes.Models;
@@ -193,7 +191,7 @@ namespace BrasaNo.ViewModel.DeviceCodes.Redux
                                   : "ap-fcgi"
                           ) + "/iptv_cgi";
 
-                var jsonResponse = await url.SendJson(
+                var jsonResponse = await WebHelper.SendJson(url,
                     getDeviceCodeModel.ToJson(),
                     cancellationToken
                     );

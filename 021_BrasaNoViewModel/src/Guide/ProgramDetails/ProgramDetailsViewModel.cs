@@ -1,8 +1,6 @@
 using CLProtoMessages;
 
-using CommandLinkProtoMessage;
 
-using TorralixProtoMessages;
 
 using RaltaTix.Functional;
 using RaltaTix.ManageBrasaNo;
@@ -10,7 +8,6 @@ using RaltaTix.Redux;
 using IS.Redux.Navigation;
 
 using BrasaNo.Common;
-using BrasaNo.Common.Enums;
 using BrasaNo.Common.Extensions;
 using BrasaNo.Common.Interfaces;
 using BrasaNo.Common.Languages;
@@ -23,7 +20,6 @@ using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Guide.ProgramDetails.Models;
 using BrasaNo.ViewModel.Guide.ProgramDetails.Redux;
 using BrasaNo.ViewModel.Guide.Redux;
-using BrasaNo.ViewModel.Guide.SearchTerms.Models;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Recordings;
 using BrasaNo.ViewModel.Recordings.Folders.Models;
@@ -63,7 +59,6 @@ using BrasaNo.ViewModel.Account.Models;
 using BrasaNo.ViewModel.Guide.ProgramDetails;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.AppStates;
-using BrasaNo.ViewModel.Databases.UserDataContext.Queries;
 using BrasaNo.ViewModel.Account.Redux;
 using BrasaNo.ViewModel.Redux;
 using BrasaNo.ViewModel.Application.Redux;
@@ -405,7 +400,7 @@ public class ProgramDetailsViewModel : ViewModelBase
     /// <value>
     /// The resolution.
     /// </value>
-    public ReadOnlyReactiveProperty<UniversalSearch.ContentResolutions> Resolution { get; }
+    public ReadOnlyReactiveProperty<global::UniversalSearch.ContentResolutions> Resolution { get; }
 
     /// <summary>
     /// Gets the TV rating.
@@ -913,7 +908,7 @@ public class ProgramDetailsViewModel : ViewModelBase
                     if (!recording.IsExpiringSoon)
                         return string.Empty;
 
-                    return $"{MessageResources.ExpiringDescription.FormatWith(recording.Options.DeleteDateTime.ToString("ddd ") + DateHelper.ToLocalizedShortTimeString(recording.Options.DeleteDateTime))}\n\n";
+                    return $"{MessageResources.ExpiringDescription.FormatWith(recording.Options.DeleteDateTime.ToString("ddd ") + recording.Options.DeleteDateTime.ToLocalizedShortTimeString())}\n\n";
                 })
                 .IfNone(string.Empty);
                 // For a recording the program description is not used even when the recording has
@@ -985,7 +980,7 @@ public class ProgramDetailsViewModel : ViewModelBase
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
-        Resolution = Program.Select(p => p?.Resolution ?? default(UniversalSearch.ContentResolutions))
+        Resolution = Program.Select(p => p?.Resolution ?? default(global::UniversalSearch.ContentResolutions))
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
@@ -1209,8 +1204,8 @@ public class ProgramDetailsViewModel : ViewModelBase
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
-        WatchOptionSelectedCommand = this.CreateCommand<WatchOption>(watchOption => watchOption.Message);
-        StartOverSelectedCommand = this.CreateCommand<WatchOption>(watchOption => watchOption.Message);
+        WatchOptionSelectedCommand = this.CreateCommand<AppState, WatchOption>(watchOption => watchOption.Message);
+        StartOverSelectedCommand = this.CreateCommand<AppState, WatchOption>(watchOption => watchOption.Message);
         FavoriteCommand = this.CreateCommand(() => new ToggleFavoriteChannel.Msg(ServiceReferenceNumber.Value, Channel.Value));
         RemoveNotificationCommand = this.CreateCommand(() => new RemoveNotification.Msg(Notification.Value));
         // Reminders are created with a fixed offset of 5 minutes, independent of

@@ -291,7 +291,7 @@ namespace BrasaNo.ViewModel.Guide.ProgramDetails
                 .AddTo(Disposables);
 
             Summary = vodEntryInfo
-                .Select(i => i.Summary)
+                .Select(i => i.Description)
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
@@ -465,17 +465,17 @@ namespace BrasaNo.ViewModel.Guide.ProgramDetails
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
-            RentCommand = CreateCommand(async () => {
+            RentCommand = this.CreateCommand(async () => {
                 await RentVodAsset();
             });
 
             // The last argument selects resume. Restart passes false and Resume passes true. Both
             // use the current rental, which is null when no active rental exists.
-            RestartCommand = CreateCommand(() => new StreamVod.Msg(SubscriberId.Value,
+            RestartCommand = this.CreateCommand(() => new StreamVod.Msg(SubscriberId.Value,
                                                               Rental.Value,
                                                               CdvrSystemAddress.Value,
                                                               false));
-            ResumeCommand = CreateCommand(() => new StreamVod.Msg(SubscriberId.Value,
+            ResumeCommand = this.CreateCommand(() => new StreamVod.Msg(SubscriberId.Value,
                                                               Rental.Value,
                                                               CdvrSystemAddress.Value,
                                                               true));
@@ -566,7 +566,7 @@ namespace BrasaNo.ViewModel.Guide.ProgramDetails
                 if (accountState != null && vodState != null)
                 {
                     var entry = vodState.VodEntryInfo;
-                    Logger.Log(EventType.RequestMade, $"Renting VOD Asset for: {accountState.ServiceReference}, {entry.AssetId}", null);
+                    Logger.Log(EventType.RequestMade, $"Renting VOD Asset for: {accountState.ServiceReference}, {entry.AssetId}");
 
                     // The device name from application state is used when it is non-empty.
                     // Otherwise the platform device name is used. The same value fills both Pcname
@@ -617,7 +617,7 @@ namespace BrasaNo.ViewModel.Guide.ProgramDetails
 
                     siteRentals.Add(rental);
 
-                    Logger.Log(EventType.Information, "Rented VOD Asset", null);
+                    Logger.Log(EventType.Information, "Rented VOD Asset");
                     
                     // The rentals are stored first, stamped with the current time, and playback
                     // then starts from the beginning (resume false) with the new rental object

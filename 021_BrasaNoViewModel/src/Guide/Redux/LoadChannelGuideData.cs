@@ -14,7 +14,7 @@ using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Extensions;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Helpers;
-using BrasaNo.ViewModel.Search.Requests.GetGuideSchedule;
+using static BrasaNo.ViewModel.Search.Requests.GetGuideSchedule;
 using UniversalSearch;
 using static RaltaTix.Functional.WithExtensions;
 

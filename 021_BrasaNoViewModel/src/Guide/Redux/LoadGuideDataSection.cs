@@ -88,10 +88,10 @@ namespace BrasaNo.ViewModel.Guide.Redux
                                         .TryWithRetry(
                                             new BrasaNo.ViewModel.Search.Requests.GetGuideSchedule.Request(
                                                 serviceAreaGuid: msg.ServiceAreaGuid,
-                                                stations: msg.Channels.Select(i => i.Number).ToImmutableList(),
+                                                channelNumbers: msg.Channels.Select(i => i.Number).ToImmutableList(),
                                                 timeRange: new TimeRange(
-                                                    start: msg.TimeWrapper.DateTime,
-                                                    end: msg.TimeWrapper.DateTime.Add(msg.TimeSpan))))
+                                                    lowerBound: msg.TimeWrapper.DateTime,
+                                                    upperBound: msg.TimeWrapper.DateTime.Add(msg.TimeSpan))))
                                         .MapT(response => response)
                                         .EmptyIfErrorT();
 

@@ -17,6 +17,7 @@ using BrasaNo.ViewModel.Recordings.Folders.Models;
 using BrasaNo.ViewModel.Recordings.Folders.Wrappers;
 using BrasaNo.ViewModel.Utilities.Comparers;
 using Reactive.Bindings;
+using Reactive.Bindings.Extensions;
 
 namespace BrasaNo.ViewModel.Recordings.Folders
 {

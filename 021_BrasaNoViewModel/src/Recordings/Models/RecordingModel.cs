@@ -5,7 +5,6 @@ using BrasaNo.Common.Extensions;
 using BrasaNo.Common.Languages;
 using BrasaNo.Common.Utilities;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
-using BrasaNo.ViewModel.Recordings.Checkers.Models;
 using BrasaNo.ViewModel.Recordings.Folders.Models;
 using System;
 using System.Collections.Immutable;
@@ -38,7 +37,7 @@ namespace BrasaNo.ViewModel.Recordings.Models
         {
             get
             {
-                if (!EpisodeTitle.IsNullOrEmpty())
+                if (!string.IsNullOrEmpty(EpisodeTitle))
                 {
                     return EpisodeTitle;
                 }
@@ -240,7 +239,7 @@ namespace BrasaNo.ViewModel.Recordings.Models
             SeriesRuleId = recording.SeriesRuleId;
             PlaybackDisabled = recording.OttDisabled;
             // An empty folder name is shown as the all-recordings label.
-            Options = new RecordingOptionsModel(recording.Options.StartDateTime.ToDateTime(), recording.Options.EndDateTime.ToDateTime(), recording.Options.AutoTune, recording.Options.ProtectedFlag, recording.Options.Viewed, recording.Options.LastPosition, (recording.Options.FolderName.IsNullOrEmpty() ? AppResources.AllRecordings : recording.Options.FolderName), recording.Options.DaysToKeep, recording.Options.DeleteDateTime.ToDateTime());
+            Options = new RecordingOptionsModel(recording.Options.StartDateTime.ToDateTime(), recording.Options.EndDateTime.ToDateTime(), recording.Options.AutoTune, recording.Options.ProtectedFlag, recording.Options.Viewed, recording.Options.LastPosition, (string.IsNullOrEmpty(recording.Options.FolderName) ? AppResources.AllRecordings : recording.Options.FolderName), recording.Options.DaysToKeep, recording.Options.DeleteDateTime.ToDateTime());
             Details = new RecordingDetailsModel(details);
             ProgramStart = ProgramStartDateTime.GetUTCSeconds();
             ProgramEnd = ProgramEndDateTime.GetUTCSeconds();

@@ -14,13 +14,13 @@ using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Recordings.Models;
-using BrasaNo.ViewModel.Recordings.Utils;
 using BrasaNo.ViewModel.Redux;
 using BrasaNo.ViewModel.Utilities.CommandLink;
 using RaltaTix.Redux;
 using System;
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
+using StbQueryMessagesProto = BrasaNo.Protos.StbQueryMessagesProto;
 
 namespace BrasaNo.ViewModel.Recordings.Redux
 {

@@ -3,7 +3,6 @@ using RaltaTix.Functional;
 using RaltaTix.Redux;
 using BrasaNo.Common.Logger;
 using BrasaNo.ViewModel.AppStates;
-using BrasaNo.ViewModel.Navigation;
 using BrasaNo.ViewModel.Redux;
 
 namespace BrasaNo.ViewModel.Recordings.Redux

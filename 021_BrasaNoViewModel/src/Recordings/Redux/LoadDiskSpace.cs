@@ -17,6 +17,7 @@ using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Recordings.Models;
 using IS.DeviceIdentifier;
+using StbQueryMessagesProto = BrasaNo.Protos.StbQueryMessagesProto;
 
 namespace BrasaNo.ViewModel.Recordings.Redux
 {

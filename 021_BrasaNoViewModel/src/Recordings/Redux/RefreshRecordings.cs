@@ -15,7 +15,6 @@ using System.Linq;
 using System.Collections.Immutable;
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
-using RaltaTix.Functional.FSharp;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Helpers;

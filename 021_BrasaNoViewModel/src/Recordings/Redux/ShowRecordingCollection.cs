@@ -1,6 +1,7 @@
 using RaltaTix.Functional;
 using RaltaTix.Redux;
 using IS.Redux.Navigation.Navigation;
+using Msgs = IS.Redux.Navigation.Navigation.Msgs;
 using BrasaNo.Common.Logger;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Recordings.Models;

@@ -17,13 +17,13 @@ using System.Threading.Tasks;
 using IS.Protobuf;
 using MediatR;
 using BrasaNo.Common.Languages;
-using BrasaNo.ViewModel.Account.Functions;
 using BrasaNo.ViewModel.Application.Redux;
 using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Utilities.CommandLink;
 using BrasaNo.Common;
 using BrasaNo.Common.Extensions;
 using BrasaNo.Protos;
+using StbQueryMessagesProto = BrasaNo.Protos.StbQueryMessagesProto;
 
 namespace BrasaNo.ViewModel.Recordings.Redux
 {

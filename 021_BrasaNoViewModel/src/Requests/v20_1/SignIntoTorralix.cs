@@ -8,6 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrasaNo.ViewModel.Interfaces;
 using IS.DeviceIdentifier;
+using SubscriberInfoProto = BrasaNo.Protos.SubscriberInfoProto;
 
 namespace BrasaNo.ViewModel.Requests.v20_1
 {
@@ -89,7 +90,7 @@ namespace BrasaNo.ViewModel.Requests.v20_1
                     }.Build(),
                 }.Build();
 
-                Logger.Output.WriteLine("Signing into TorraLix as {0}", subscriberCommand.Username);
+                BrasaNo.Common.Logger.Output.WriteLine("Signing into TorraLix as {0}", subscriberCommand.Username);
 
                 var data = await WebHelper.SendProtoBuf($"{request.ExternalAddress}/cgi-bin/subscriber_cgi", subscriberCommand.ToByteArray(), cancellationToken).ConfigureAwait(false);
 
@@ -113,7 +114,7 @@ namespace BrasaNo.ViewModel.Requests.v20_1
                     }.Build(),
                 }.Build();
 
-                Logger.Output.WriteLine("OTT Device Signing into TorraLix as {0}", subscriberCommand.Username);
+                BrasaNo.Common.Logger.Output.WriteLine("OTT Device Signing into TorraLix as {0}", subscriberCommand.Username);
 
                 var data = await WebHelper.SendProtoBuf($"{request.ExternalAddress}/cgi-bin/iptvsubscriber_cgi", subscriberCommand.ToByteArray(), cancellationToken).ConfigureAwait(false);
 

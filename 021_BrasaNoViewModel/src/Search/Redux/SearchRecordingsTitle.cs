@@ -4,24 +4,19 @@ using System.Collections.Immutable;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
-using App.Models.Immutable;
 using CLProtoMessages;
 using Humanizer;
 using RaltaTix.Functional;
 using RaltaTix.Redux;
-using RaltaTix.Redux.Navigation.Services;
 using BrasaNo.Common;
 using BrasaNo.Common.Extensions;
 using BrasaNo.ViewModel.AppStates;
-using BrasaNo.ViewModel.Export.Requests;
-using BrasaNo.ViewModel.Export.Responses;
 using BrasaNo.ViewModel.Guide.Channel;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.Recordings.Redux;
 using BrasaNo.ViewModel.Recordings.Wrappers;
-using BrasaNo.ViewModel.Search.Models;
 using SimpleInjector;
 
 namespace BrasaNo.ViewModel.Search.Redux

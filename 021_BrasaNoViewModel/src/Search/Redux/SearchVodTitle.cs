@@ -7,7 +7,7 @@ using IS.DeviceIdentifier;
 using RaltaTix.Functional;
 using RaltaTix.Redux;
 using BrasaNo.ViewModel.AppStates;
-using BrasaNo.ViewModel.Search.Requests.SearchVodGroupTitles;
+using static BrasaNo.ViewModel.Search.Requests.SearchVodGroupTitles;
 using BrasaNo.ViewModel.Helpers;
 using static RaltaTix.Functional.Prelude;
 
@@ -89,7 +89,7 @@ namespace BrasaNo.ViewModel.Search.Redux
                 => msgs.OfType<Msg>()
                     .SelectMany(msg => Observable.FromAsync(async () =>
                     {
-                        var titles = new List<UniversalSearch.SearchResultEntry>();
+                        var titles = new List<global::UniversalSearch.SearchResultEntry>();
                         // Stays at 0 when the response has no result list, so an empty or failed
                         // search reports data set 0.
                         var dataSetId = (uint)0;
@@ -135,9 +135,9 @@ namespace BrasaNo.ViewModel.Search.Redux
                     public uint PageNumber { get; }
                     public uint DataSetId { get; }
                     public string Title { get; }
-                    public ImmutableList<UniversalSearch.SearchResultEntry> Results { get; }
+                    public ImmutableList<global::UniversalSearch.SearchResultEntry> Results { get; }
 
-                    public Msg(uint pageNumber, uint dataSetId, string title, ImmutableList<UniversalSearch.SearchResultEntry> results)
+                    public Msg(uint pageNumber, uint dataSetId, string title, ImmutableList<global::UniversalSearch.SearchResultEntry> results)
                     {
                         PageNumber = pageNumber;
                         DataSetId = dataSetId;

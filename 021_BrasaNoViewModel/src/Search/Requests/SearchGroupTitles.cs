@@ -101,13 +101,13 @@ namespace BrasaNo.ViewModel.Search.Requests {
                             QueryText = groupTitle
                         }
                         .Build()
-                    })
+                    }.Build())
                     )
                     .Build();
 
                     // The whole envelope is serialised and posted in one call; the cancellation
                     // token covers both the state read and the send.
-                    return UniversalSearchResponseAPI.ParseFrom( await url.SendProtoBuf( universalSearchApiBuilder.Build().ToByteArray(), cancellationToken ) );
+                    return UniversalSearchResponseAPI.ParseFrom( await WebHelper.SendProtoBuf( url, universalSearchApiBuilder.Build().ToByteArray(), cancellationToken ) );
                 }
 
                 return null;

@@ -103,13 +103,13 @@ namespace BrasaNo.ViewModel.Search.Requests {
                             GuideProgramNumber = programNumber
                         }
                         .Build()
-                    })
+                    }.Build())
                     )
                     .Build();
 
                     // A failed send or a body that is not a valid response propagates out of the
                     // handler as an exception.
-                    return UniversalSearchResponseAPI.ParseFrom( await url.SendProtoBuf( universalSearchApiBuilder.Build().ToByteArray(), cancellationToken ) );
+                    return UniversalSearchResponseAPI.ParseFrom( await WebHelper.SendProtoBuf( url, universalSearchApiBuilder.Build().ToByteArray(), cancellationToken ) );
                 }
 
                 return null;

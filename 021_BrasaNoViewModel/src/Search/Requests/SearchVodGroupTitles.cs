@@ -95,13 +95,13 @@ namespace BrasaNo.ViewModel.Search.Requests {
                             QueryText = groupTitle
                         }
                         .Build()
-                    })
+                    }.Build())
                     )
                     .Build();
 
                     // The response bytes are parsed as one envelope holding the results of every
                     // title in the request.
-                    return UniversalSearchResponseAPI.ParseFrom( await url.SendProtoBuf( universalSearchApiBuilder.Build().ToByteArray(), cancellationToken ) );
+                    return UniversalSearchResponseAPI.ParseFrom( await WebHelper.SendProtoBuf( url, universalSearchApiBuilder.Build().ToByteArray(), cancellationToken ) );
                 }
 
                 return null;

@@ -17,7 +17,7 @@ namespace BrasaNo.ViewModel.Search.Wrappers
             GroupEntry = groupEntry;
             SearchType = searchType;
             // The rating is copied once here, so groupEntry must not be null.
-            TvRating = GroupEntry.MaxTvRating;
+            TvRating = (TvRatingEnum)GroupEntry.MaxTvRating;
         }
     }
 }

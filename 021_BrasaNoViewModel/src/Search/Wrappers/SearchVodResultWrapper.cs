@@ -16,7 +16,7 @@ namespace BrasaNo.ViewModel.Search.Wrappers
 		public SearchVodResultWrapper(VodEntryInfo vodEntry)
 		{
 			VodEntry = vodEntry;
-			TvRating = vodEntry.TvRating;
+			TvRating = (TvRatingEnum)vodEntry.TvRating;
 		}
 	}
 }

@@ -19,6 +19,7 @@ using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Settings.Models;
 using Newtonsoft.Json;
+using StbQueryMessagesProto = BrasaNo.Protos.StbQueryMessagesProto;
 
 namespace BrasaNo.ViewModel.Settings.Redux;
 

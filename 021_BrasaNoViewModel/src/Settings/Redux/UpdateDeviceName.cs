@@ -11,7 +11,7 @@ using BrasaNo.ViewModel.Extensions;
 using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Interfaces.Internal;
-using BrasaNo.ViewModel.Requests.Authorize;
+using static BrasaNo.ViewModel.Requests.Authorize;
 using BrasaNo.ViewModel.Sync;
 
 namespace BrasaNo.ViewModel.Settings.Redux

@@ -4,17 +4,15 @@ using System.Linq;
 using System.Reactive.Linq;
 using RaltaTix.Functional;
 using RaltaTix.Redux;
-using BrasaNo.Common.Constants;
 using BrasaNo.Common.Interfaces;
 using BrasaNo.Common.Languages;
 using BrasaNo.Common.Logger;
-using BrasaNo.Common.Semaphore;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Application.Redux;
 using BrasaNo.ViewModel.Extensions;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Helpers;
-using BrasaNo.ViewModel.Search.Requests.GetGuideSchedule;
+using static BrasaNo.ViewModel.Search.Requests.GetGuideSchedule;
 using static RaltaTix.Functional.Prelude;
 
 namespace BrasaNo.ViewModel.StreamingTv.Redux
@@ -61,7 +59,7 @@ namespace BrasaNo.ViewModel.StreamingTv.Redux
                 
                 // Asks for a five-minute window from the search time, so only a program on air in
                 // that window can come back.
-                return TryRx.TryWithRetry<UniversalSearch.UniversalSearchResponseAPI>(new Request(msg.ServiceAreaGuide,
+                return TryRx.TryWithRetry<global::UniversalSearch.UniversalSearchResponseAPI>(new Request(msg.ServiceAreaGuide,
                                 ImmutableList<uint>.Empty.Add(msg.Channel?.Number ?? 0),
                                 new Common.Utilities.TimeRange(searchTime, searchTime.AddMinutes(5))))
                     .MapT(responseApi =>

@@ -3,7 +3,6 @@ using System.Collections.Immutable;
 using System.Reactive.Linq;
 using RaltaTix.Functional;
 using RaltaTix.Redux;
-using BrasaNo.Common.Cache;
 using BrasaNo.Common.Interfaces;
 using BrasaNo.Common.Logger;
 using BrasaNo.ViewModel.AppStates;

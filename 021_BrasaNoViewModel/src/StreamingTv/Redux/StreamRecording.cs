@@ -2,21 +2,17 @@ using System.Collections.Immutable;
 using System.Reactive.Linq;
 using RaltaTix.Functional;
 using RaltaTix.Redux;
-using BrasaNo.Common.Constants;
 using BrasaNo.Common.Interfaces;
-using BrasaNo.Common.Legacy.Protobuf;
 using BrasaNo.Common.Logger;
-using BrasaNo.Common.Settings;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Extensions;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Interfaces;
-using BrasaNo.ViewModel.Lineups.Models;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.StreamingTv.Models;
-using static IS.Redux.Navigation.Navigation;
-using static IS.Redux.Navigation.Navigation.Msgs;
+using IS.Redux.Navigation.Navigation;
+using IS.Redux.Navigation.Navigation.Msgs;
 using static RaltaTix.Functional.Prelude;
 
 namespace BrasaNo.ViewModel.StreamingTv.Redux

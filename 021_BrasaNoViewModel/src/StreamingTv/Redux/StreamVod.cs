@@ -1,18 +1,15 @@
 using RaltaTix.Functional;
 using RaltaTix.Redux;
-using BrasaNo.Common.Constants;
 using BrasaNo.Common.Interfaces;
 using BrasaNo.Common.Logger;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.StreamingTv.Models;
 using StrmModels = BrasaNo.ViewModel.Vod.VodItem;
-using static IS.Redux.Navigation.Navigation;
-using static IS.Redux.Navigation.Navigation.Msgs;
+using IS.Redux.Navigation.Navigation;
+using IS.Redux.Navigation.Navigation.Msgs;
 using static RaltaTix.Functional.Prelude;
-using BrasaNo.Common.Settings;
 using BrasaNo.ViewModel.Guide.Channel.Models;
-using BrasaNo.Common.Legacy.Protobuf;
 using System.Collections.Immutable;
 
 namespace BrasaNo.ViewModel.StreamingTv.Redux

@@ -102,7 +102,7 @@ namespace BrasaNo.ViewModel.StreamingTv.Requests
                 // cache.
                 var xml = await WebHelper.GetXml($"{address}/ap-cgi/StreamingTVAuthentication_v2?command=Authenticate"
                                                  + $"&identifier={(string.IsNullOrEmpty(deviceId) ? DeviceIdentifier.UniqueDeviceID : deviceId)}&subscriberid={subscriberId}"
-                                                 + $"&description=BrasaNoMobileApp - {DeviceIdentifier.DeviceName}:{DeviceIdentifier.OSName}", cancellationToken, useCache: true);
+                                                 + $"&description=BrasaNoMobileApp - {DeviceIdentifier.DeviceName}:{DeviceIdentifier.OSName}", cancellationToken);
 
                 var xs = new XmlSerializer(typeof(XmlResult));
                 using TextReader tr = new StringReader(xml);

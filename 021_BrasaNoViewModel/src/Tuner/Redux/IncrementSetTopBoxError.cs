@@ -4,7 +4,6 @@ using RaltaTix.Redux;
 using BrasaNo.Common;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
-using BrasaNo.ViewModel.Sync.Redux;
 
 namespace BrasaNo.ViewModel.Tuner.Redux
 {

@@ -16,7 +16,7 @@ using BrasaNo.ViewModel.Interfaces.Internal;
 using BrasaNo.ViewModel.Recordings.Folders.Models;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.Recordings.Wrappers;
-using BrasaNo.ViewModel.Search.Requests.GetGuideSchedule;
+using static BrasaNo.ViewModel.Search.Requests.GetGuideSchedule;
 using BrasaNo.ViewModel.Tuner.Models;
 using RaltaTix.Functional;
 using RaltaTix.ManageBrasaNo;

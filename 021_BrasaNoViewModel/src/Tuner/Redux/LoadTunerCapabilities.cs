@@ -16,6 +16,7 @@ using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Tuner.Models;
 using BrasaNo.ViewModel.Utilities.CommandLink;
 using Newtonsoft.Json;
+using StbQueryMessagesProto = BrasaNo.Protos.StbQueryMessagesProto;
 
 namespace BrasaNo.ViewModel.Tuner.Redux
 {

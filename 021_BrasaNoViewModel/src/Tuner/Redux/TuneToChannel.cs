@@ -8,7 +8,6 @@ using Humanizer;
 using RaltaTix.Functional;
 using RaltaTix.ManageBrasaNo;
 using RaltaTix.Redux;
-using RaltaTix.Redux.Navigation;
 using MediatR;
 using BrasaNo.Common;
 using BrasaNo.Common.Extensions;
@@ -114,7 +113,7 @@ namespace BrasaNo.ViewModel.Tuner.Redux
                                             // asking for a parental-control PIN. The handler emits
                                             // Pending so the state keeps the box and channel for a
                                             // retry with a PIN, and no error is shown.
-                                            if (msg.Pin.IsNullOrEmpty())
+                                            if (string.IsNullOrEmpty(msg.Pin))
                                             {
                                                 return new IMsg[]
                                                 {

@@ -1,7 +1,6 @@
 using RaltaTix.Functional;
 using RaltaTix.Redux;
 using IS.DeviceIdentifier;
-using IS.Functional;
 using MediatR;
 using BrasaNo.Common;
 using BrasaNo.Common.Interfaces;
@@ -22,6 +21,7 @@ using System.Reactive.Threading.Tasks;
 using System.Threading;
 using System.Threading.Tasks;
 using UniversalSearch;
+using IptvSubscriberSettingsProto = BrasaNo.Protos.IptvSubscriberSettingsProto;
 
 namespace BrasaNo.ViewModel.Vod.Redux
 {

@@ -7,7 +7,7 @@ using BrasaNo.Common.Extensions;
 using BrasaNo.Common.Interfaces;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Extensions;
-using BrasaNo.ViewModel.Tuner.Redux.SendRemoteCodes;
+using static BrasaNo.ViewModel.Tuner.Redux.SendRemoteCodes;
 using BrasaNo.ViewModel.Voice.Interfaces;
 using BrasaNo.ViewModel.Voice.Models;
 using Humanizer;

@@ -6,7 +6,7 @@ using BrasaNo.Common.Extensions;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Extensions;
 using BrasaNo.ViewModel.Guide.Channel.Models;
-using BrasaNo.ViewModel.Search.Redux.ShowSearchAndExecute;
+using static BrasaNo.ViewModel.Search.Redux.ShowSearchAndExecute;
 using BrasaNo.ViewModel.Voice.Interfaces;
 using BrasaNo.ViewModel.Voice.Models;
 using Humanizer;

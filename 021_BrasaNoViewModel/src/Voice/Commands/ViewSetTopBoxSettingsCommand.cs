@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using BrasaNo.Common.Extensions;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Interfaces;
-using BrasaNo.ViewModel.Settings.Redux.ShowSetTopBoxSettings;
+using static BrasaNo.ViewModel.Settings.Redux.ShowSetTopBoxSettings;
 using BrasaNo.ViewModel.Voice.Interfaces;
 using BrasaNo.ViewModel.Voice.Models;
 using RaltaTix.Redux;

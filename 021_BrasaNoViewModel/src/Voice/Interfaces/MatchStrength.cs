@@ -20,6 +20,10 @@ namespace BrasaNo.ViewModel.Voice.Interfaces
         /// <summary>
         /// Full Match, but has special options in the matching (ie has all keywords)
         /// </summary>
-        FullWithOptions
+        FullWithOptions,
+        /// <summary>
+        /// More than one item matches (ie several channels)
+        /// </summary>
+        Multiple
     }
 }

@@ -9,7 +9,7 @@ using BrasaNo.ViewModel.Extensions;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Recordings.Models;
-using BrasaNo.ViewModel.Search.Requests.GetGuideSchedule;
+using static BrasaNo.ViewModel.Search.Requests.GetGuideSchedule;
 using BrasaNo.ViewModel.WhatsHot.Wrappers;
 using System;
 using System.Collections.Generic;

@@ -114,8 +114,8 @@ namespace BrasaNo.ViewModel.WhatsHot.Redux
                                         await
                                             TryRx.TryWithRetry(
                                                     new SearchProgramNumbers.Query(
-                                                        TypeFilterOption.All,
-                                                        ServiceFilterOption.All,
+                                                        0,
+                                                        0,
                                                         msg.ServiceAreaId,
                                                         msg.Channels,
                                                         msg.SubscribedChannelPackages,
@@ -162,7 +162,7 @@ namespace BrasaNo.ViewModel.WhatsHot.Redux
                                                     mostWatchedSeriesRule,
                                                     groupEntryInfoTuple.Item2,
                                                     mostWatchedChannel,
-                                                    X: multiplyBy)
+                                                    rating: multiplyBy)
                                                 {
                                                     SeriesRule = msg.SeriesRules.FindSeriesRuleByProgramNumber(mostWatchedSeriesRule.ProgramNumber),
                                                     Program = groupEntryInfoTuple.Item2.ToSkeletonProgram(
@@ -212,7 +212,7 @@ namespace BrasaNo.ViewModel.WhatsHot.Redux
                                                         result,
                                                         groupEntryInfoTuple4.Item2,
                                                         channel,
-                                                        X: xx)
+                                                        rating: xx)
                                                     {
                                                         SeriesRule = msg.SeriesRules.FindSeriesRuleByProgramNumber(result.ProgramNumber),
                                                         Program = groupEntryInfoTuple4.Item2.ToSkeletonProgram(

@@ -1,5 +1,4 @@
 using IS.AppBases.VM;
-using IS.Functional;
 using BrasaNo.Common;
 using BrasaNo.Common.Interfaces;
 using BrasaNo.ViewModel.Guide.Channel.Models;

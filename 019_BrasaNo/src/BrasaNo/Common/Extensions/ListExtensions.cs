@@ -65,6 +65,12 @@ namespace BrasaNo.Common.Extensions
             collection[indexB] = temp;
         }
 
+        public static string GetChannelNumber(this IEnumerable<Gen2TvRemoteButtonCodes> codes)
+        {
+            // The digit buttons run from Zero in order, so each digit is the code minus Zero.
+            return string.Concat(codes.Select(i => i - Gen2TvRemoteButtonCodes.Zero));
+        }
+
         public static ByteString ToByteString(this IEnumerable<byte> bytes)
         {
             // ToArray enumerates the whole sequence once before copying.

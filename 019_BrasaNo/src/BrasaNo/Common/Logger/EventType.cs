@@ -18,6 +18,7 @@ namespace BrasaNo.Common.Logger
         Message = Information,
         Normal = Information,
         Event = Information,
-        RequestMade = Information
+        RequestMade = Information,
+        Verbose = Debug
     }
 }

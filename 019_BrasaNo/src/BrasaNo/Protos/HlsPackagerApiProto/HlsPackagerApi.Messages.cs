@@ -102,7 +102,7 @@ namespace BrasaNo.Protos.HlsPackagerApiProto {
       public uint MaxSegments { get => At<uint>(5); set => SetAt(5, value); }
       public Builder SetMaxSegments(uint value) => SetAt(5, value);
       public Builder ClearMaxSegments() => ClearAt(5);
-      public scg::IList<global::BrasaNo.Protos.HlsPackagerApiProto.StreamInfo> SubStreamsList => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.StreamInfo>(6);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.HlsPackagerApiProto.StreamInfo> SubStreamsList => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.StreamInfo>(6);
       public int SubStreamsCount => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.StreamInfo>(6).Count;
       public global::BrasaNo.Protos.HlsPackagerApiProto.StreamInfo GetSubStreams(int index) => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.StreamInfo>(6)[index];
       public Builder SetSubStreams(int index, global::BrasaNo.Protos.HlsPackagerApiProto.StreamInfo value) => SetAt(6, index, value);
@@ -169,7 +169,7 @@ namespace BrasaNo.Protos.HlsPackagerApiProto {
     public bool HasError => HasAt(1);
     public string Error => At<string>(1);
     public sealed partial class Builder : pb::GeneratedBuilder<GetAllHlsPackagesResponse, Builder> {
-      public scg::IList<global::BrasaNo.Protos.HlsPackagerApiProto.HlsPackageInfo> PackagesList => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.HlsPackageInfo>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.HlsPackagerApiProto.HlsPackageInfo> PackagesList => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.HlsPackageInfo>(0);
       public int PackagesCount => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.HlsPackageInfo>(0).Count;
       public global::BrasaNo.Protos.HlsPackagerApiProto.HlsPackageInfo GetPackages(int index) => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.HlsPackageInfo>(0)[index];
       public Builder SetPackages(int index, global::BrasaNo.Protos.HlsPackagerApiProto.HlsPackageInfo value) => SetAt(0, index, value);
@@ -301,7 +301,7 @@ namespace BrasaNo.Protos.HlsPackagerApiProto {
     public bool HasError => HasAt(1);
     public string Error => At<string>(1);
     public sealed partial class Builder : pb::GeneratedBuilder<GetAllIPTVChannelsResponse, Builder> {
-      public scg::IList<global::BrasaNo.Protos.HlsPackagerApiProto.ChannelInfo> ChannelsList => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.ChannelInfo>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.HlsPackagerApiProto.ChannelInfo> ChannelsList => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.ChannelInfo>(0);
       public int ChannelsCount => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.ChannelInfo>(0).Count;
       public global::BrasaNo.Protos.HlsPackagerApiProto.ChannelInfo GetChannels(int index) => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.ChannelInfo>(0)[index];
       public Builder SetChannels(int index, global::BrasaNo.Protos.HlsPackagerApiProto.ChannelInfo value) => SetAt(0, index, value);
@@ -349,7 +349,7 @@ namespace BrasaNo.Protos.HlsPackagerApiProto {
       public string Name { get => At<string>(1); set => SetAt(1, value); }
       public Builder SetName(string value) => SetAt(1, value);
       public Builder ClearName() => ClearAt(1);
-      public scg::IList<global::BrasaNo.Protos.HlsPackagerApiProto.AllowedIpRange> IprangesList => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.AllowedIpRange>(2);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.HlsPackagerApiProto.AllowedIpRange> IprangesList => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.AllowedIpRange>(2);
       public int IprangesCount => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.AllowedIpRange>(2).Count;
       public global::BrasaNo.Protos.HlsPackagerApiProto.AllowedIpRange GetIpranges(int index) => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.AllowedIpRange>(2)[index];
       public Builder SetIpranges(int index, global::BrasaNo.Protos.HlsPackagerApiProto.AllowedIpRange value) => SetAt(2, index, value);
@@ -371,7 +371,7 @@ namespace BrasaNo.Protos.HlsPackagerApiProto {
     public bool HasError => HasAt(1);
     public string Error => At<string>(1);
     public sealed partial class Builder : pb::GeneratedBuilder<GetAllAllowedIpRangesResponse, Builder> {
-      public scg::IList<global::BrasaNo.Protos.HlsPackagerApiProto.AccessControl> AclList => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.AccessControl>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.HlsPackagerApiProto.AccessControl> AclList => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.AccessControl>(0);
       public int AclCount => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.AccessControl>(0).Count;
       public global::BrasaNo.Protos.HlsPackagerApiProto.AccessControl GetAcl(int index) => ListAt<global::BrasaNo.Protos.HlsPackagerApiProto.AccessControl>(0)[index];
       public Builder SetAcl(int index, global::BrasaNo.Protos.HlsPackagerApiProto.AccessControl value) => SetAt(0, index, value);
@@ -607,7 +607,7 @@ namespace BrasaNo.Protos.HlsPackagerApiProto {
     public bool HasError => HasAt(1);
     public string Error => At<string>(1);
     public sealed partial class Builder : pb::GeneratedBuilder<GetAllUaWhitelistResponse, Builder> {
-      public scg::IList<string> AllowedUaList => ListAt<string>(0);
+      public pbc::IPopsicleList<string> AllowedUaList => ListAt<string>(0);
       public int AllowedUaCount => ListAt<string>(0).Count;
       public string GetAllowedUa(int index) => ListAt<string>(0)[index];
       public Builder SetAllowedUa(int index, string value) => SetAt(0, index, value);

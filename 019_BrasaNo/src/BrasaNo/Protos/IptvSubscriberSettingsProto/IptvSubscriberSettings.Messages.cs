@@ -124,14 +124,14 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
       public uint Index { get => At<uint>(3); set => SetAt(3, value); }
       public Builder SetIndex(uint value) => SetAt(3, value);
       public Builder ClearIndex() => ClearAt(3);
-      public scg::IList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.channelPackageMessage> ChannelList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.channelPackageMessage>(4);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.channelPackageMessage> ChannelList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.channelPackageMessage>(4);
       public int ChannelCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.channelPackageMessage>(4).Count;
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.channelPackageMessage GetChannel(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.channelPackageMessage>(4)[index];
       public Builder SetChannel(int index, global::BrasaNo.Protos.IptvSubscriberSettingsProto.channelPackageMessage value) => SetAt(4, index, value);
       public Builder AddChannel(global::BrasaNo.Protos.IptvSubscriberSettingsProto.channelPackageMessage value) => AddAt(4, value);
       public Builder AddRangeChannel(scg::IEnumerable<global::BrasaNo.Protos.IptvSubscriberSettingsProto.channelPackageMessage> values) => AddRangeAt(4, values);
       public Builder ClearChannel() => ClearAt(4);
-      public scg::IList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.countymsg> CountyList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.countymsg>(5);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.countymsg> CountyList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.countymsg>(5);
       public int CountyCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.countymsg>(5).Count;
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.countymsg GetCounty(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.countymsg>(5)[index];
       public Builder SetCounty(int index, global::BrasaNo.Protos.IptvSubscriberSettingsProto.countymsg value) => SetAt(5, index, value);
@@ -148,7 +148,7 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
     public bool HasError => HasAt(1);
     public string Error => At<string>(1);
     public sealed partial class Builder : pb::GeneratedBuilder<channelLineupResponse, Builder> {
-      public scg::IList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.ServiceArea> AreaList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.ServiceArea>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.ServiceArea> AreaList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.ServiceArea>(0);
       public int AreaCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.ServiceArea>(0).Count;
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.ServiceArea GetArea(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.ServiceArea>(0)[index];
       public Builder SetArea(int index, global::BrasaNo.Protos.IptvSubscriberSettingsProto.ServiceArea value) => SetAt(0, index, value);
@@ -409,14 +409,14 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
       public uint MaxSimultaneousRecordings { get => At<uint>(33); set => SetAt(33, value); }
       public Builder SetMaxSimultaneousRecordings(uint value) => SetAt(33, value);
       public Builder ClearMaxSimultaneousRecordings() => ClearAt(33);
-      public scg::IList<string> CallerIDPhoneList => ListAt<string>(34);
+      public pbc::IPopsicleList<string> CallerIDPhoneList => ListAt<string>(34);
       public int CallerIDPhoneCount => ListAt<string>(34).Count;
       public string GetCallerIDPhone(int index) => ListAt<string>(34)[index];
       public Builder SetCallerIDPhone(int index, string value) => SetAt(34, index, value);
       public Builder AddCallerIDPhone(string value) => AddAt(34, value);
       public Builder AddRangeCallerIDPhone(scg::IEnumerable<string> values) => AddRangeAt(34, values);
       public Builder ClearCallerIDPhone() => ClearAt(34);
-      public scg::IList<string> ExcludedChannelPackageList => ListAt<string>(35);
+      public pbc::IPopsicleList<string> ExcludedChannelPackageList => ListAt<string>(35);
       public int ExcludedChannelPackageCount => ListAt<string>(35).Count;
       public string GetExcludedChannelPackage(int index) => ListAt<string>(35)[index];
       public Builder SetExcludedChannelPackage(int index, string value) => SetAt(35, index, value);
@@ -443,14 +443,14 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
       public string Wifimacaddress2 { get => At<string>(40); set => SetAt(40, value); }
       public Builder SetWifimacaddress2(string value) => SetAt(40, value);
       public Builder ClearWifimacaddress2() => ClearAt(40);
-      public scg::IList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.extrasetting> ExtrasettingsList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.extrasetting>(41);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.extrasetting> ExtrasettingsList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.extrasetting>(41);
       public int ExtrasettingsCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.extrasetting>(41).Count;
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.extrasetting GetExtrasettings(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.extrasetting>(41)[index];
       public Builder SetExtrasettings(int index, global::BrasaNo.Protos.IptvSubscriberSettingsProto.extrasetting value) => SetAt(41, index, value);
       public Builder AddExtrasettings(global::BrasaNo.Protos.IptvSubscriberSettingsProto.extrasetting value) => AddAt(41, value);
       public Builder AddRangeExtrasettings(scg::IEnumerable<global::BrasaNo.Protos.IptvSubscriberSettingsProto.extrasetting> values) => AddRangeAt(41, values);
       public Builder ClearExtrasettings() => ClearAt(41);
-      public scg::IList<string> ExcludedalacartechannelList => ListAt<string>(42);
+      public pbc::IPopsicleList<string> ExcludedalacartechannelList => ListAt<string>(42);
       public int ExcludedalacartechannelCount => ListAt<string>(42).Count;
       public string GetExcludedalacartechannel(int index) => ListAt<string>(42)[index];
       public Builder SetExcludedalacartechannel(int index, string value) => SetAt(42, index, value);
@@ -681,35 +681,35 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
       public bool AdultChannelsActiveChanged { get => At<bool>(15); set => SetAt(15, value); }
       public Builder SetAdultChannelsActiveChanged(bool value) => SetAt(15, value);
       public Builder ClearAdultChannelsActiveChanged() => ClearAt(15);
-      public scg::IList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.settopboxmessage> SetTopBoxList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.settopboxmessage>(16);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.settopboxmessage> SetTopBoxList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.settopboxmessage>(16);
       public int SetTopBoxCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.settopboxmessage>(16).Count;
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.settopboxmessage GetSetTopBox(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.settopboxmessage>(16)[index];
       public Builder SetSetTopBox(int index, global::BrasaNo.Protos.IptvSubscriberSettingsProto.settopboxmessage value) => SetAt(16, index, value);
       public Builder AddSetTopBox(global::BrasaNo.Protos.IptvSubscriberSettingsProto.settopboxmessage value) => AddAt(16, value);
       public Builder AddRangeSetTopBox(scg::IEnumerable<global::BrasaNo.Protos.IptvSubscriberSettingsProto.settopboxmessage> values) => AddRangeAt(16, values);
       public Builder ClearSetTopBox() => ClearAt(16);
-      public scg::IList<string> ChannelPackageList => ListAt<string>(17);
+      public pbc::IPopsicleList<string> ChannelPackageList => ListAt<string>(17);
       public int ChannelPackageCount => ListAt<string>(17).Count;
       public string GetChannelPackage(int index) => ListAt<string>(17)[index];
       public Builder SetChannelPackage(int index, string value) => SetAt(17, index, value);
       public Builder AddChannelPackage(string value) => AddAt(17, value);
       public Builder AddRangeChannelPackage(scg::IEnumerable<string> values) => AddRangeAt(17, values);
       public Builder ClearChannelPackage() => ClearAt(17);
-      public scg::IList<string> AlacartchannelList => ListAt<string>(18);
+      public pbc::IPopsicleList<string> AlacartchannelList => ListAt<string>(18);
       public int AlacartchannelCount => ListAt<string>(18).Count;
       public string GetAlacartchannel(int index) => ListAt<string>(18)[index];
       public Builder SetAlacartchannel(int index, string value) => SetAt(18, index, value);
       public Builder AddAlacartchannel(string value) => AddAt(18, value);
       public Builder AddRangeAlacartchannel(scg::IEnumerable<string> values) => AddRangeAt(18, values);
       public Builder ClearAlacartchannel() => ClearAt(18);
-      public scg::IList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.serviceMessage> ServiceList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.serviceMessage>(19);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.serviceMessage> ServiceList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.serviceMessage>(19);
       public int ServiceCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.serviceMessage>(19).Count;
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.serviceMessage GetService(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.serviceMessage>(19)[index];
       public Builder SetService(int index, global::BrasaNo.Protos.IptvSubscriberSettingsProto.serviceMessage value) => SetAt(19, index, value);
       public Builder AddService(global::BrasaNo.Protos.IptvSubscriberSettingsProto.serviceMessage value) => AddAt(19, value);
       public Builder AddRangeService(scg::IEnumerable<global::BrasaNo.Protos.IptvSubscriberSettingsProto.serviceMessage> values) => AddRangeAt(19, values);
       public Builder ClearService() => ClearAt(19);
-      public scg::IList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.favoritesMessage> FavoriteList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.favoritesMessage>(20);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.favoritesMessage> FavoriteList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.favoritesMessage>(20);
       public int FavoriteCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.favoritesMessage>(20).Count;
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.favoritesMessage GetFavorite(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.favoritesMessage>(20)[index];
       public Builder SetFavorite(int index, global::BrasaNo.Protos.IptvSubscriberSettingsProto.favoritesMessage value) => SetAt(20, index, value);
@@ -748,7 +748,7 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
       public uint MaxAllowedDevices { get => At<uint>(28); set => SetAt(28, value); }
       public Builder SetMaxAllowedDevices(uint value) => SetAt(28, value);
       public Builder ClearMaxAllowedDevices() => ClearAt(28);
-      public scg::IList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.device> ExternalDevicesList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.device>(29);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.device> ExternalDevicesList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.device>(29);
       public int ExternalDevicesCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.device>(29).Count;
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.device GetExternalDevices(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.device>(29)[index];
       public Builder SetExternalDevices(int index, global::BrasaNo.Protos.IptvSubscriberSettingsProto.device value) => SetAt(29, index, value);
@@ -940,7 +940,7 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
     public bool HasPingcount => HasAt(2);
     public uint Pingcount => At<uint>(2);
     public sealed partial class Builder : pb::GeneratedBuilder<pingSTBData, Builder> {
-      public scg::IList<string> IpaddressList => ListAt<string>(0);
+      public pbc::IPopsicleList<string> IpaddressList => ListAt<string>(0);
       public int IpaddressCount => ListAt<string>(0).Count;
       public string GetIpaddress(int index) => ListAt<string>(0)[index];
       public Builder SetIpaddress(int index, string value) => SetAt(0, index, value);
@@ -1006,14 +1006,14 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
     public int TorralixpackagesCount => ListAt<string>(1).Count;
     public string GetTorralixpackages(int index) => ListAt<string>(1)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<CheckChannelAuthResults, Builder> {
-      public scg::IList<uint> TorralixchannelsList => ListAt<uint>(0);
+      public pbc::IPopsicleList<uint> TorralixchannelsList => ListAt<uint>(0);
       public int TorralixchannelsCount => ListAt<uint>(0).Count;
       public uint GetTorralixchannels(int index) => ListAt<uint>(0)[index];
       public Builder SetTorralixchannels(int index, uint value) => SetAt(0, index, value);
       public Builder AddTorralixchannels(uint value) => AddAt(0, value);
       public Builder AddRangeTorralixchannels(scg::IEnumerable<uint> values) => AddRangeAt(0, values);
       public Builder ClearTorralixchannels() => ClearAt(0);
-      public scg::IList<string> TorralixpackagesList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> TorralixpackagesList => ListAt<string>(1);
       public int TorralixpackagesCount => ListAt<string>(1).Count;
       public string GetTorralixpackages(int index) => ListAt<string>(1)[index];
       public Builder SetTorralixpackages(int index, string value) => SetAt(1, index, value);
@@ -1267,14 +1267,14 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
     public int TorralixpackagesCount => ListAt<string>(1).Count;
     public string GetTorralixpackages(int index) => ListAt<string>(1)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<QueryStbChannelAuthResults, Builder> {
-      public scg::IList<uint> TorralixchannelsList => ListAt<uint>(0);
+      public pbc::IPopsicleList<uint> TorralixchannelsList => ListAt<uint>(0);
       public int TorralixchannelsCount => ListAt<uint>(0).Count;
       public uint GetTorralixchannels(int index) => ListAt<uint>(0)[index];
       public Builder SetTorralixchannels(int index, uint value) => SetAt(0, index, value);
       public Builder AddTorralixchannels(uint value) => AddAt(0, value);
       public Builder AddRangeTorralixchannels(scg::IEnumerable<uint> values) => AddRangeAt(0, values);
       public Builder ClearTorralixchannels() => ClearAt(0);
-      public scg::IList<string> TorralixpackagesList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> TorralixpackagesList => ListAt<string>(1);
       public int TorralixpackagesCount => ListAt<string>(1).Count;
       public string GetTorralixpackages(int index) => ListAt<string>(1)[index];
       public Builder SetTorralixpackages(int index, string value) => SetAt(1, index, value);
@@ -1523,7 +1523,7 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
     public int PpvsubscribedeventCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.PayPerViewSubscribedEvent>(0).Count;
     public global::BrasaNo.Protos.IptvSubscriberSettingsProto.PayPerViewSubscribedEvent GetPpvsubscribedevent(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.PayPerViewSubscribedEvent>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<PpvEventSubscriptions, Builder> {
-      public scg::IList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.PayPerViewSubscribedEvent> PpvsubscribedeventList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.PayPerViewSubscribedEvent>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.PayPerViewSubscribedEvent> PpvsubscribedeventList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.PayPerViewSubscribedEvent>(0);
       public int PpvsubscribedeventCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.PayPerViewSubscribedEvent>(0).Count;
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.PayPerViewSubscribedEvent GetPpvsubscribedevent(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.PayPerViewSubscribedEvent>(0)[index];
       public Builder SetPpvsubscribedevent(int index, global::BrasaNo.Protos.IptvSubscriberSettingsProto.PayPerViewSubscribedEvent value) => SetAt(0, index, value);
@@ -1891,7 +1891,7 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
       public string Subscriberid { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetSubscriberid(string value) => SetAt(0, value);
       public Builder ClearSubscriberid() => ClearAt(0);
-      public scg::IList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile> ProfileList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile>(1);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile> ProfileList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile>(1);
       public int ProfileCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile>(1).Count;
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile GetProfile(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile>(1)[index];
       public Builder SetProfile(int index, global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile value) => SetAt(1, index, value);
@@ -1912,7 +1912,7 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
       public string Subscriberid { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetSubscriberid(string value) => SetAt(0, value);
       public Builder ClearSubscriberid() => ClearAt(0);
-      public scg::IList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile> ProfileList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile>(1);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile> ProfileList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile>(1);
       public int ProfileCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile>(1).Count;
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile GetProfile(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile>(1)[index];
       public Builder SetProfile(int index, global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile value) => SetAt(1, index, value);
@@ -2213,7 +2213,7 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
     public int MacaddressCount => ListAt<string>(0).Count;
     public string GetMacaddress(int index) => ListAt<string>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetTrialGroupStbResponse, Builder> {
-      public scg::IList<string> MacaddressList => ListAt<string>(0);
+      public pbc::IPopsicleList<string> MacaddressList => ListAt<string>(0);
       public int MacaddressCount => ListAt<string>(0).Count;
       public string GetMacaddress(int index) => ListAt<string>(0)[index];
       public Builder SetMacaddress(int index, string value) => SetAt(0, index, value);
@@ -2515,7 +2515,7 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.authStbResponse AuthorizeResp { get => At<global::BrasaNo.Protos.IptvSubscriberSettingsProto.authStbResponse>(2); set => SetAt(2, value); }
       public Builder SetAuthorizeResp(global::BrasaNo.Protos.IptvSubscriberSettingsProto.authStbResponse value) => SetAt(2, value);
       public Builder ClearAuthorizeResp() => ClearAt(2);
-      public scg::IList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.pingResponseData> PingResponseList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.pingResponseData>(3);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.pingResponseData> PingResponseList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.pingResponseData>(3);
       public int PingResponseCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.pingResponseData>(3).Count;
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.pingResponseData GetPingResponse(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.pingResponseData>(3)[index];
       public Builder SetPingResponse(int index, global::BrasaNo.Protos.IptvSubscriberSettingsProto.pingResponseData value) => SetAt(3, index, value);
@@ -2542,14 +2542,14 @@ namespace BrasaNo.Protos.IptvSubscriberSettingsProto {
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.settopboxmessage Settopboxresp { get => At<global::BrasaNo.Protos.IptvSubscriberSettingsProto.settopboxmessage>(8); set => SetAt(8, value); }
       public Builder SetSettopboxresp(global::BrasaNo.Protos.IptvSubscriberSettingsProto.settopboxmessage value) => SetAt(8, value);
       public Builder ClearSettopboxresp() => ClearAt(8);
-      public scg::IList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.VodAsset> VodassetrespList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.VodAsset>(9);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.VodAsset> VodassetrespList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.VodAsset>(9);
       public int VodassetrespCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.VodAsset>(9).Count;
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.VodAsset GetVodassetresp(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.VodAsset>(9)[index];
       public Builder SetVodassetresp(int index, global::BrasaNo.Protos.IptvSubscriberSettingsProto.VodAsset value) => SetAt(9, index, value);
       public Builder AddVodassetresp(global::BrasaNo.Protos.IptvSubscriberSettingsProto.VodAsset value) => AddAt(9, value);
       public Builder AddRangeVodassetresp(scg::IEnumerable<global::BrasaNo.Protos.IptvSubscriberSettingsProto.VodAsset> values) => AddRangeAt(9, values);
       public Builder ClearVodassetresp() => ClearAt(9);
-      public scg::IList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile> BwprofileList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile>(10);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile> BwprofileList => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile>(10);
       public int BwprofileCount => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile>(10).Count;
       public global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile GetBwprofile(int index) => ListAt<global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile>(10)[index];
       public Builder SetBwprofile(int index, global::BrasaNo.Protos.IptvSubscriberSettingsProto.BandwidthProfile value) => SetAt(10, index, value);

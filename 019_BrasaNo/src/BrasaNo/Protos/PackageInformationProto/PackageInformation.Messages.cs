@@ -86,7 +86,7 @@ namespace BrasaNo.Protos.PackageInformationProto {
     public bool HasLastAptUpdateTime => HasAt(2);
     public int LastAptUpdateTime => At<int>(2);
     public sealed partial class Builder : pb::GeneratedBuilder<GetPackagesResponse, Builder> {
-      public scg::IList<global::BrasaNo.Protos.PackageInformationProto.PackageInfo> PackagesList => ListAt<global::BrasaNo.Protos.PackageInformationProto.PackageInfo>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.PackageInformationProto.PackageInfo> PackagesList => ListAt<global::BrasaNo.Protos.PackageInformationProto.PackageInfo>(0);
       public int PackagesCount => ListAt<global::BrasaNo.Protos.PackageInformationProto.PackageInfo>(0).Count;
       public global::BrasaNo.Protos.PackageInformationProto.PackageInfo GetPackages(int index) => ListAt<global::BrasaNo.Protos.PackageInformationProto.PackageInfo>(0)[index];
       public Builder SetPackages(int index, global::BrasaNo.Protos.PackageInformationProto.PackageInfo value) => SetAt(0, index, value);
@@ -245,7 +245,7 @@ namespace BrasaNo.Protos.PackageInformationProto {
     public int PackagesCount => ListAt<string>(0).Count;
     public string GetPackages(int index) => ListAt<string>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<UpgradePackagesRequest, Builder> {
-      public scg::IList<string> PackagesList => ListAt<string>(0);
+      public pbc::IPopsicleList<string> PackagesList => ListAt<string>(0);
       public int PackagesCount => ListAt<string>(0).Count;
       public string GetPackages(int index) => ListAt<string>(0)[index];
       public Builder SetPackages(int index, string value) => SetAt(0, index, value);

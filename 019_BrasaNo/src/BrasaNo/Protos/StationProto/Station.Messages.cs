@@ -236,7 +236,7 @@ namespace BrasaNo.Protos.StationProto {
     public int StationCount => ListAt<global::BrasaNo.Protos.StationProto.StationRecord>(0).Count;
     public global::BrasaNo.Protos.StationProto.StationRecord GetStation(int index) => ListAt<global::BrasaNo.Protos.StationProto.StationRecord>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<AddOrUpdateStationRequest, Builder> {
-      public scg::IList<global::BrasaNo.Protos.StationProto.StationRecord> StationList => ListAt<global::BrasaNo.Protos.StationProto.StationRecord>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.StationProto.StationRecord> StationList => ListAt<global::BrasaNo.Protos.StationProto.StationRecord>(0);
       public int StationCount => ListAt<global::BrasaNo.Protos.StationProto.StationRecord>(0).Count;
       public global::BrasaNo.Protos.StationProto.StationRecord GetStation(int index) => ListAt<global::BrasaNo.Protos.StationProto.StationRecord>(0)[index];
       public Builder SetStation(int index, global::BrasaNo.Protos.StationProto.StationRecord value) => SetAt(0, index, value);
@@ -273,7 +273,7 @@ namespace BrasaNo.Protos.StationProto {
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::BrasaNo.Protos.StationProto.StationRecord> StationsList => ListAt<global::BrasaNo.Protos.StationProto.StationRecord>(1);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.StationProto.StationRecord> StationsList => ListAt<global::BrasaNo.Protos.StationProto.StationRecord>(1);
       public int StationsCount => ListAt<global::BrasaNo.Protos.StationProto.StationRecord>(1).Count;
       public global::BrasaNo.Protos.StationProto.StationRecord GetStations(int index) => ListAt<global::BrasaNo.Protos.StationProto.StationRecord>(1)[index];
       public Builder SetStations(int index, global::BrasaNo.Protos.StationProto.StationRecord value) => SetAt(1, index, value);
@@ -311,7 +311,7 @@ namespace BrasaNo.Protos.StationProto {
     public int StationAssociationsCount => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(0).Count;
     public global::BrasaNo.Protos.StationProto.StationAssociation GetStationAssociations(int index) => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<DeleteStationAssociationsRequest, Builder> {
-      public scg::IList<global::BrasaNo.Protos.StationProto.StationAssociation> StationAssociationsList => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.StationProto.StationAssociation> StationAssociationsList => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(0);
       public int StationAssociationsCount => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(0).Count;
       public global::BrasaNo.Protos.StationProto.StationAssociation GetStationAssociations(int index) => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(0)[index];
       public Builder SetStationAssociations(int index, global::BrasaNo.Protos.StationProto.StationAssociation value) => SetAt(0, index, value);
@@ -337,7 +337,7 @@ namespace BrasaNo.Protos.StationProto {
     public int StationAssociationsCount => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(0).Count;
     public global::BrasaNo.Protos.StationProto.StationAssociation GetStationAssociations(int index) => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<AddOrUpdateStationAssociationsRequest, Builder> {
-      public scg::IList<global::BrasaNo.Protos.StationProto.StationAssociation> StationAssociationsList => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.StationProto.StationAssociation> StationAssociationsList => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(0);
       public int StationAssociationsCount => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(0).Count;
       public global::BrasaNo.Protos.StationProto.StationAssociation GetStationAssociations(int index) => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(0)[index];
       public Builder SetStationAssociations(int index, global::BrasaNo.Protos.StationProto.StationAssociation value) => SetAt(0, index, value);
@@ -374,7 +374,7 @@ namespace BrasaNo.Protos.StationProto {
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::BrasaNo.Protos.StationProto.StationAssociation> StationAssociationsList => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(1);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.StationProto.StationAssociation> StationAssociationsList => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(1);
       public int StationAssociationsCount => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(1).Count;
       public global::BrasaNo.Protos.StationProto.StationAssociation GetStationAssociations(int index) => ListAt<global::BrasaNo.Protos.StationProto.StationAssociation>(1)[index];
       public Builder SetStationAssociations(int index, global::BrasaNo.Protos.StationProto.StationAssociation value) => SetAt(1, index, value);
@@ -515,7 +515,7 @@ namespace BrasaNo.Protos.StationProto {
       public string Error { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetError(string value) => SetAt(0, value);
       public Builder ClearError() => ClearAt(0);
-      public scg::IList<global::BrasaNo.Protos.StationProto.StationLogo> LogoList => ListAt<global::BrasaNo.Protos.StationProto.StationLogo>(1);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.StationProto.StationLogo> LogoList => ListAt<global::BrasaNo.Protos.StationProto.StationLogo>(1);
       public int LogoCount => ListAt<global::BrasaNo.Protos.StationProto.StationLogo>(1).Count;
       public global::BrasaNo.Protos.StationProto.StationLogo GetLogo(int index) => ListAt<global::BrasaNo.Protos.StationProto.StationLogo>(1)[index];
       public Builder SetLogo(int index, global::BrasaNo.Protos.StationProto.StationLogo value) => SetAt(1, index, value);

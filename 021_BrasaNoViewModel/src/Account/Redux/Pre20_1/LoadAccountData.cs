@@ -1,16 +1,16 @@
 using IS.Redux.Navigation.Navigation;
 using RaltaTix.Functional;
 using RaltaTix.Redux;
-using RaltaTix.Redux.Meta;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Extensions;
 using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Interfaces.Internal;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Databases.ImageContext;
-using BrasaNo.ViewModel.Requests.FileDownloader;
-using BrasaNo.ViewModel.Requests.GetTorralixServers;
-using BrasaNo.ViewModel.Requests.GetIptvAccount;
+using static BrasaNo.ViewModel.Requests.FileDownloader;
+using BrasaNo.ViewModel.Requests;
+using static BrasaNo.ViewModel.Requests.GetTorralixServers;
+using static BrasaNo.ViewModel.Requests.GetIptvAccount;
 using SQLite;
 using BrasaNo.ViewModel.Databases.BrasaNoContext.Models;
 using BrasaNo.ViewModel.Databases.ServiceAreaContext.Models;
@@ -101,7 +101,7 @@ namespace BrasaNo.ViewModel.Account.Redux.Pre20_1 {
                 return msgs.OfType<Msg>().WithIptvVersion(states).SelectMany(tuple => {
                     var (msg, iptvVersion) = tuple;
 
-                    Alert.Busy();
+                    Alert.Busy(true);
 
                     BrasaNo.ViewModel.Databases.BrasaNoContext.Models.DeviceConfiguration deviceConfiguration = null;
 
@@ -112,11 +112,11 @@ namespace BrasaNo.ViewModel.Account.Redux.Pre20_1 {
                     // then the service-area database file. Each stage has its own IfErrorT, so the
                     // error text and the logged reason show which stage failed. The innermost
                     // handler also catches exceptions from the local database work below.
-                    return TryRx.TryWithRetry(new Requests.GetIptvAccount.Request(msg.Account.SubscriberId, iptvVersion,
+                    return TryRx.TryWithRetry(new ViewModel.Requests.GetIptvAccount.Request(msg.Account.SubscriberId, iptvVersion,
                         deviceConfiguration.DeviceName, "", ""))
                         .MapT((Func<AccountDataModel, IObservable<IObservable<IMsg[]>>>)(accountData =>
-                                TryRx.TryWithRetry(new Requests.GetTorralixServers.Request(iptvVersion)).MapT((Func<GetTorralixServersResponseModel, IObservable<IMsg[]>>)(getServersResponse =>
-                                    TryRx.TryWithRetry(new Requests.FileDownloader.Request("/cpu2/tmp/", $"SrvArea_{accountData.ServiceAreaGuid}.db",
+                                TryRx.TryWithRetry(new ViewModel.Requests.GetTorralixServers.Request(iptvVersion)).MapT((Func<GetTorralixServersResponseModel, IObservable<IMsg[]>>)(getServersResponse =>
+                                    TryRx.TryWithRetry(new ViewModel.Requests.FileDownloader.Request("/cpu2/tmp/", $"SrvArea_{accountData.ServiceAreaGuid}.db",
                                            msg.Account.TorralixAddress)).MapT((Func<System.Byte[], IMsg[]>)(fileResponseBytes => {
                                         // The service-area index stays 1 unless the mapping table
                                         // lookup below finds a row.

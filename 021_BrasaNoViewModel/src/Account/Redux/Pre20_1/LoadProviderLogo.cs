@@ -10,7 +10,7 @@ using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Databases.ImageContext.Models;
 using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Interfaces.Internal;
-using BrasaNo.ViewModel.Requests.FileDownloader;
+using static BrasaNo.ViewModel.Requests.FileDownloader;
 using SQLite;
 
 namespace BrasaNo.ViewModel.Account.Redux.Pre20_1

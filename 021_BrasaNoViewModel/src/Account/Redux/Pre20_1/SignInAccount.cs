@@ -76,12 +76,12 @@ namespace BrasaNo.ViewModel.Account.Redux.Pre20_1
 
                                 // Authorization runs only after subscriber info succeeds, since
                                 // its response supplies the services list checked below.
-                                return TryRx.TryWithRetry(new Requests.GetSubscriberInfo.Request(msg.Account.TorralixAddress,
+                                return TryRx.TryWithRetry(new ViewModel.Requests.GetSubscriberInfo.Request(msg.Account.TorralixAddress,
                                                                                                  msg.Account.SubscriberId))
                                             .VerifyResult()
                                             .MapT(response =>
                                             {
-                                                return TryRx.TryWithRetry(new Requests.Authorize.Request(msg.Account.TorralixAddress,
+                                                return TryRx.TryWithRetry(new ViewModel.Requests.Authorize.Request(msg.Account.TorralixAddress,
                                                                                                          msg.Account.DeviceCode,
                                                                                                          msg.Account.ServiceReferenceNumber,
                                                                                                          msg.Account.SubscriberId,

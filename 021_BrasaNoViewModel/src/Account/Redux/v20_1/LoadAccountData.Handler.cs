@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reactive.Linq;
 using RaltaTix.Functional;
 using RaltaTix.Redux;
-using BrasaNo.Common.CloudMessages.Models;
 using BrasaNo.Common.Logger;
 using BrasaNo.Common.Utilities;
 using BrasaNo.ViewModel.Account.Redux.v20_1;
@@ -76,7 +75,7 @@ namespace BrasaNo.ViewModel.Account.Redux.v20_1
 
                     var iptvVersion = state.IptvVersion;
 
-                    return TryRx.TryWithRetry(new Requests.GetIptvAccount.Request(msg.Account.SubscriberId, iptvVersion, msg.DeviceName, msg.UserName, msg.Token))
+                    return TryRx.TryWithRetry(new ViewModel.Requests.GetIptvAccount.Request(msg.Account.SubscriberId, iptvVersion, msg.DeviceName, msg.UserName, msg.Token))
                         .MapT(accountData =>
                         {
                             string deviceCode = null,
@@ -204,7 +203,7 @@ namespace BrasaNo.ViewModel.Account.Redux.v20_1
                             // level.
                             return TryRx.TryWithRetry(new GetServiceAreaSettings.Request(iptvVersion, accountData.ServiceAreaID))
                                 .MapT(serviceAreaOptions => TryRx.TryWithRetry(new GetTorralixServers.Request(iptvVersion))
-                                    .MapT(getServersResponse => TryRxHelpers.VerifyResult(TryRx.TryWithRetry(new Requests.v20_1.GetServiceAreas.Request()))
+                                    .MapT(getServersResponse => TryRxHelpers.VerifyResult(TryRx.TryWithRetry(new ViewModel.Requests.v20_1.GetServiceAreas.Request()))
                                         .MapT(getServiceAreasResponse =>
                                         {
                                             var serviceAreaString = accountData.ServiceAreaGuid.ToString();

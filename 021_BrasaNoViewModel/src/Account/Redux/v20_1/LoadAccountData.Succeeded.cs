@@ -1,7 +1,6 @@
 using RaltaTix.Functional;
 using RaltaTix.Redux;
 using BrasaNo.ViewModel.AppStates;
-using BrasaNo.ViewModel.AppStates.Navigation;
 
 namespace BrasaNo.ViewModel.Account.Redux.v20_1
 {

@@ -53,7 +53,7 @@ namespace BrasaNo.ViewModel.Databases.UserDataContext.Models
 		public bool CurrentlyAiring => DateTime.Now >= AirDateTime && DateTime.Now < EndDateTime;
 		[Ignore]
 		public bool FutureProgram => DateTime.Now < AirDateTime;
-		public UniversalSearch.ContentResolutions Resolution { get; }
+		public global::UniversalSearch.ContentResolutions Resolution { get; }
 		public string TypeOfShow { get; }
 		public TvRatingEnum TvRating { get; }
 		public RestartTvOptions RestartTvOptions { get; }
@@ -86,7 +86,7 @@ namespace BrasaNo.ViewModel.Databases.UserDataContext.Models
 		public Program(bool isNew, bool isLive, bool isCloseCaptionAvailable, uint episodeNumber, uint channelNumber,
 			string channelId, uint programNumber, uint starRating, string programTitle, string episodeTitle,
 			string description, string originalAirDate, string programType, DateTime airDateTime, DateTime endDateTime,
-			UniversalSearch.ContentResolutions resolution, TvRatingEnum tvRating, RestartTvOptions restartTvOptions,
+			global::UniversalSearch.ContentResolutions resolution, TvRatingEnum tvRating, RestartTvOptions restartTvOptions,
 			bool isBlackedOut, string blackOutReason, uint guideProviderStationId, string posterAddress)
 		{
 			IsNew = isNew;

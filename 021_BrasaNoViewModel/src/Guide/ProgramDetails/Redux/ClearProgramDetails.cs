@@ -1,7 +1,6 @@
 using System.Reactive.Linq;
 using RaltaTix.Functional;
 using RaltaTix.Redux;
-using RaltaTix.Redux.Navigation;
 using BrasaNo.ViewModel.AppStates;
 
 namespace BrasaNo.ViewModel.Guide.ProgramDetails.Redux

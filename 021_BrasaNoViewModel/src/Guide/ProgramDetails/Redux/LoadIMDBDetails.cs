@@ -49,7 +49,7 @@ namespace BrasaNo.ViewModel.Guide.ProgramDetails.Redux
                     {
                         // Ratings are only requested when the server's IPTV version supports them;
                         // otherwise the message produces nothing and the state is left unchanged.
-                        if(!FeatureValidator.HasIptv21(tuple.version))
+                        if(!FeatureValidator.HasIptv21(tuple.iptvVersion))
                             return Observable.Empty<IMsg>();
 
                         // As with guide details, the request handler returns null on errors, so

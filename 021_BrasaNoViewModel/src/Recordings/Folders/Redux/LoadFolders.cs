@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Linq;
 using System.Reactive.Linq;
+using RaltaTix.Functional;
 using RaltaTix.Redux;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;

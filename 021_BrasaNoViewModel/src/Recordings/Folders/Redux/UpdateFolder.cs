@@ -7,8 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Schema;
 using IS.Protobuf;
-using IS.Protobuf.Extensions;
-using IS.Protobuf.ProtocolBuffers;
 using MediatR;
 using BrasaNo.Common;
 using BrasaNo.Common.Logger;
@@ -18,13 +16,13 @@ using BrasaNo.ViewModel.Application.Redux;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Helpers;
 using BrasaNo.ViewModel.Interfaces;
-using BrasaNo.ViewModel.Recordings.Utilities;
 using RaltaTix.Functional;
 using RaltaTix.Redux;
 using BrasaNo.ViewModel.Recordings.Folders.Models;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.Recordings.Redux;
 using BrasaNo.ViewModel.Utilities.CommandLink;
+using StbQueryMessagesProto = BrasaNo.Protos.StbQueryMessagesProto;
 
 namespace BrasaNo.ViewModel.Recordings.Folders.Redux
 {

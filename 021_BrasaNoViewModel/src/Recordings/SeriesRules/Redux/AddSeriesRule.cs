@@ -25,7 +25,6 @@ using BrasaNo.ViewModel.Redux;
 using RaltaTix.Functional;
 using RaltaTix.Redux;
 using Reactive.Bindings.Extensions;
-using Unit = RaltaTix.Functional.Unit;
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
 

@@ -3,7 +3,6 @@ namespace BrasaNo.ViewModel.Recordings.SeriesRules.Redux
     using CLProtoMessages;
     using Common;
     using Common.Logger;
-    using Common.Protos;
     using Databases.UserDataContext.Models;
     using Interfaces;
     using RaltaTix.Functional;
@@ -23,6 +22,7 @@ namespace BrasaNo.ViewModel.Recordings.SeriesRules.Redux
     using System.Threading;
     using System.Threading.Tasks;
     using Utilities.CommandLink;
+    using StbQueryMessagesProto = BrasaNo.Protos.StbQueryMessagesProto;
 
 
 

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
 using System.Collections.Immutable;
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
@@ -5,7 +8,6 @@ using System.Threading;
 using RaltaTix.Redux;
 using MediatR;
 using BrasaNo.Common;
-using BrasaNo.Common.CommandLink2;
 using BrasaNo.Common.Logger;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
@@ -139,7 +141,7 @@ public static class RefreshSeriesRules
             {
                 string? error = null;
                 var seriesRules = new List<SeriesRuleModel>();
-                var commandLinkUrl = accountState.GetExternalAddress(secureOnly: true) + "/CommandLinkHandler/STB/";
+                var commandLinkUrl = accountState.GetExternalAddress(true) + "/CommandLinkHandler/STB/";
 
                 var query = Protos.StbQueryMessagesProto.StbQueryMessage.CreateBuilder()
                                   .SetDestaddr(request.DvR.IpAddress)
@@ -182,7 +184,7 @@ public static class RefreshSeriesRules
                 CancellationToken cancellationToken)
             {
                 var seriesRules = new List<SeriesRuleModel>();
-                var commandLinkUrl = accountState.GetExternalAddress(secureOnly: true) + "/CommandLinkHandler/STB/";
+                var commandLinkUrl = accountState.GetExternalAddress(true) + "/CommandLinkHandler/STB/";
 
                 var payload = CLProtoMessages.CLProtoMessagesAPI.CreateBuilder()
                                    .SetGetListOfSeriesRulesRequest(CLProtoMessages.GetListOfSeriesRulesRequest

@@ -50,7 +50,7 @@ namespace BrasaNo.Protos.ChannelLineupProto {
         public bool HasNumdaysscheduledata => HasAt(2);
         public uint Numdaysscheduledata => At<uint>(2);
         public sealed partial class Builder : pb::GeneratedBuilder<SITransportStreamInfo, Builder> {
-          public scg::IList<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.TransportStreamAddrInfo> MstreamaddressesList => ListAt<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.TransportStreamAddrInfo>(0);
+          public pbc::IPopsicleList<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.TransportStreamAddrInfo> MstreamaddressesList => ListAt<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.TransportStreamAddrInfo>(0);
           public int MstreamaddressesCount => ListAt<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.TransportStreamAddrInfo>(0).Count;
           public global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.TransportStreamAddrInfo GetMstreamaddresses(int index) => ListAt<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.TransportStreamAddrInfo>(0)[index];
           public Builder SetMstreamaddresses(int index, global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.TransportStreamAddrInfo value) => SetAt(0, index, value);
@@ -111,14 +111,14 @@ namespace BrasaNo.Protos.ChannelLineupProto {
           public string Packagename { get => At<string>(1); set => SetAt(1, value); }
           public Builder SetPackagename(string value) => SetAt(1, value);
           public Builder ClearPackagename() => ClearAt(1);
-          public scg::IList<int> ChannelnumbersList => ListAt<int>(2);
+          public pbc::IPopsicleList<int> ChannelnumbersList => ListAt<int>(2);
           public int ChannelnumbersCount => ListAt<int>(2).Count;
           public int GetChannelnumbers(int index) => ListAt<int>(2)[index];
           public Builder SetChannelnumbers(int index, int value) => SetAt(2, index, value);
           public Builder AddChannelnumbers(int value) => AddAt(2, value);
           public Builder AddRangeChannelnumbers(scg::IEnumerable<int> values) => AddRangeAt(2, values);
           public Builder ClearChannelnumbers() => ClearAt(2);
-          public scg::IList<string> FeaturesList => ListAt<string>(3);
+          public pbc::IPopsicleList<string> FeaturesList => ListAt<string>(3);
           public int FeaturesCount => ListAt<string>(3).Count;
           public string GetFeatures(int index) => ListAt<string>(3)[index];
           public Builder SetFeatures(int index, string value) => SetAt(3, index, value);
@@ -443,7 +443,7 @@ namespace BrasaNo.Protos.ChannelLineupProto {
       }
     }
     public sealed partial class Builder : pb::GeneratedBuilder<TvStationList, Builder> {
-      public scg::IList<global::BrasaNo.Protos.ChannelLineupProto.TvStationList.Types.TvStation> TvstationsList => ListAt<global::BrasaNo.Protos.ChannelLineupProto.TvStationList.Types.TvStation>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.ChannelLineupProto.TvStationList.Types.TvStation> TvstationsList => ListAt<global::BrasaNo.Protos.ChannelLineupProto.TvStationList.Types.TvStation>(0);
       public int TvstationsCount => ListAt<global::BrasaNo.Protos.ChannelLineupProto.TvStationList.Types.TvStation>(0).Count;
       public global::BrasaNo.Protos.ChannelLineupProto.TvStationList.Types.TvStation GetTvstations(int index) => ListAt<global::BrasaNo.Protos.ChannelLineupProto.TvStationList.Types.TvStation>(0)[index];
       public Builder SetTvstations(int index, global::BrasaNo.Protos.ChannelLineupProto.TvStationList.Types.TvStation value) => SetAt(0, index, value);

@@ -499,42 +499,42 @@ namespace BrasaNo.Protos.ChannelLineupProto {
       public Builder SetServiceareadata(global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.ServiceAreaInfo value) { pb::ThrowHelper.ThrowIfNull(value, "value"); PrepareBuilder(); result.hasServiceareadata = true; result.serviceareadata_ = value; return this; }
       public Builder MergeServiceareadata(global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.ServiceAreaInfo value) { pb::ThrowHelper.ThrowIfNull(value, "value"); PrepareBuilder(); result.serviceareadata_ = result.hasServiceareadata ? global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.ServiceAreaInfo.CreateBuilder(result.Serviceareadata).MergeFrom(value).BuildPartial() : value; result.hasServiceareadata = true; return this; }
       public Builder ClearServiceareadata() { PrepareBuilder(); result.hasServiceareadata = false; result.serviceareadata_ = null; return this; }
-      public scg::IList<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.County> CountylistList { get { return PrepareBuilder().result.countylist_; } }
+      public pbc::IPopsicleList<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.County> CountylistList { get { return PrepareBuilder().result.countylist_; } }
       public int CountylistCount { get { return result.CountylistCount; } }
       public global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.County GetCountylist(int index) { return result.GetCountylist(index); }
       public Builder SetCountylist(int index, global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.County value) { pb::ThrowHelper.ThrowIfNull(value, "value"); PrepareBuilder(); result.countylist_[index] = value; return this; }
       public Builder AddCountylist(global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.County value) { pb::ThrowHelper.ThrowIfNull(value, "value"); PrepareBuilder(); result.countylist_.Add(value); return this; }
       public Builder AddRangeCountylist(scg::IEnumerable<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.County> values) { foreach (global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.County value in values) { AddCountylist(value); } return this; }
       public Builder ClearCountylist() { PrepareBuilder(); result.countylist_.Clear(); return this; }
-      public scg::IList<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.Channel> ChannellistList { get { return PrepareBuilder().result.channellist_; } }
+      public pbc::IPopsicleList<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.Channel> ChannellistList { get { return PrepareBuilder().result.channellist_; } }
       public int ChannellistCount { get { return result.ChannellistCount; } }
       public global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.Channel GetChannellist(int index) { return result.GetChannellist(index); }
       public Builder SetChannellist(int index, global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.Channel value) { pb::ThrowHelper.ThrowIfNull(value, "value"); PrepareBuilder(); result.channellist_[index] = value; return this; }
       public Builder AddChannellist(global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.Channel value) { pb::ThrowHelper.ThrowIfNull(value, "value"); PrepareBuilder(); result.channellist_.Add(value); return this; }
       public Builder AddRangeChannellist(scg::IEnumerable<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.Channel> values) { foreach (global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.Channel value in values) { AddChannellist(value); } return this; }
       public Builder ClearChannellist() { PrepareBuilder(); result.channellist_.Clear(); return this; }
-      public scg::IList<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.ChannelPackage> PackagelistList { get { return PrepareBuilder().result.packagelist_; } }
+      public pbc::IPopsicleList<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.ChannelPackage> PackagelistList { get { return PrepareBuilder().result.packagelist_; } }
       public int PackagelistCount { get { return result.PackagelistCount; } }
       public global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.ChannelPackage GetPackagelist(int index) { return result.GetPackagelist(index); }
       public Builder SetPackagelist(int index, global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.ChannelPackage value) { pb::ThrowHelper.ThrowIfNull(value, "value"); PrepareBuilder(); result.packagelist_[index] = value; return this; }
       public Builder AddPackagelist(global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.ChannelPackage value) { pb::ThrowHelper.ThrowIfNull(value, "value"); PrepareBuilder(); result.packagelist_.Add(value); return this; }
       public Builder AddRangePackagelist(scg::IEnumerable<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.ChannelPackage> values) { foreach (global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.ChannelPackage value in values) { AddPackagelist(value); } return this; }
       public Builder ClearPackagelist() { PrepareBuilder(); result.packagelist_.Clear(); return this; }
-      public scg::IList<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.SoftwareInfo> SoftwarelistList { get { return PrepareBuilder().result.softwarelist_; } }
+      public pbc::IPopsicleList<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.SoftwareInfo> SoftwarelistList { get { return PrepareBuilder().result.softwarelist_; } }
       public int SoftwarelistCount { get { return result.SoftwarelistCount; } }
       public global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.SoftwareInfo GetSoftwarelist(int index) { return result.GetSoftwarelist(index); }
       public Builder SetSoftwarelist(int index, global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.SoftwareInfo value) { pb::ThrowHelper.ThrowIfNull(value, "value"); PrepareBuilder(); result.softwarelist_[index] = value; return this; }
       public Builder AddSoftwarelist(global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.SoftwareInfo value) { pb::ThrowHelper.ThrowIfNull(value, "value"); PrepareBuilder(); result.softwarelist_.Add(value); return this; }
       public Builder AddRangeSoftwarelist(scg::IEnumerable<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.SoftwareInfo> values) { foreach (global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.SoftwareInfo value in values) { AddSoftwarelist(value); } return this; }
       public Builder ClearSoftwarelist() { PrepareBuilder(); result.softwarelist_.Clear(); return this; }
-      public scg::IList<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.CustomIniSettings> CustominilistList { get { return PrepareBuilder().result.custominilist_; } }
+      public pbc::IPopsicleList<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.CustomIniSettings> CustominilistList { get { return PrepareBuilder().result.custominilist_; } }
       public int CustominilistCount { get { return result.CustominilistCount; } }
       public global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.CustomIniSettings GetCustominilist(int index) { return result.GetCustominilist(index); }
       public Builder SetCustominilist(int index, global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.CustomIniSettings value) { pb::ThrowHelper.ThrowIfNull(value, "value"); PrepareBuilder(); result.custominilist_[index] = value; return this; }
       public Builder AddCustominilist(global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.CustomIniSettings value) { pb::ThrowHelper.ThrowIfNull(value, "value"); PrepareBuilder(); result.custominilist_.Add(value); return this; }
       public Builder AddRangeCustominilist(scg::IEnumerable<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.CustomIniSettings> values) { foreach (global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.CustomIniSettings value in values) { AddCustominilist(value); } return this; }
       public Builder ClearCustominilist() { PrepareBuilder(); result.custominilist_.Clear(); return this; }
-      public scg::IList<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.AccessControl> AccesscontrollistList { get { return PrepareBuilder().result.accesscontrollist_; } }
+      public pbc::IPopsicleList<global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.AccessControl> AccesscontrollistList { get { return PrepareBuilder().result.accesscontrollist_; } }
       public int AccesscontrollistCount { get { return result.AccesscontrollistCount; } }
       public global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.AccessControl GetAccesscontrollist(int index) { return result.GetAccesscontrollist(index); }
       public Builder SetAccesscontrollist(int index, global::BrasaNo.Protos.ChannelLineupProto.ChannelLineup.Types.AccessControl value) { pb::ThrowHelper.ThrowIfNull(value, "value"); PrepareBuilder(); result.accesscontrollist_[index] = value; return this; }

@@ -215,7 +215,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
       public string RecordedName { get => At<string>(14); set => SetAt(14, value); }
       public Builder SetRecordedName(string value) => SetAt(14, value);
       public Builder ClearRecordedName() => ClearAt(14);
-      public scg::IList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact.Types.ContactAddress> ContactAddressesList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact.Types.ContactAddress>(15);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact.Types.ContactAddress> ContactAddressesList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact.Types.ContactAddress>(15);
       public int ContactAddressesCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact.Types.ContactAddress>(15).Count;
       public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact.Types.ContactAddress GetContactAddresses(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact.Types.ContactAddress>(15)[index];
       public Builder SetContactAddresses(int index, global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact.Types.ContactAddress value) => SetAt(15, index, value);
@@ -294,7 +294,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
         public int SearchTermCount => ListAt<string>(0).Count;
         public string GetSearchTerm(int index) => ListAt<string>(0)[index];
         public sealed partial class Builder : pb::GeneratedBuilder<SearchTerms, Builder> {
-          public scg::IList<string> SearchTermList => ListAt<string>(0);
+          public pbc::IPopsicleList<string> SearchTermList => ListAt<string>(0);
           public int SearchTermCount => ListAt<string>(0).Count;
           public string GetSearchTerm(int index) => ListAt<string>(0)[index];
           public Builder SetSearchTerm(int index, string value) => SetAt(0, index, value);
@@ -309,7 +309,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
         public int AddressCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.AddressInfo>(0).Count;
         public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.AddressInfo GetAddress(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.AddressInfo>(0)[index];
         public sealed partial class Builder : pb::GeneratedBuilder<Addresses, Builder> {
-          public scg::IList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.AddressInfo> AddressList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.AddressInfo>(0);
+          public pbc::IPopsicleList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.AddressInfo> AddressList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.AddressInfo>(0);
           public int AddressCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.AddressInfo>(0).Count;
           public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.AddressInfo GetAddress(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.AddressInfo>(0)[index];
           public Builder SetAddress(int index, global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.AddressInfo value) => SetAt(0, index, value);
@@ -324,7 +324,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
         public int ServiceCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo>(0).Count;
         public global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo GetService(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo>(0)[index];
         public sealed partial class Builder : pb::GeneratedBuilder<Services, Builder> {
-          public scg::IList<global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo> ServiceList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo>(0);
+          public pbc::IPopsicleList<global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo> ServiceList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo>(0);
           public int ServiceCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo>(0).Count;
           public global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo GetService(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo>(0)[index];
           public Builder SetService(int index, global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo value) => SetAt(0, index, value);
@@ -339,7 +339,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
         public int ContactCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.ContactInfo>(0).Count;
         public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.ContactInfo GetContact(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.ContactInfo>(0)[index];
         public sealed partial class Builder : pb::GeneratedBuilder<Contacts, Builder> {
-          public scg::IList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.ContactInfo> ContactList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.ContactInfo>(0);
+          public pbc::IPopsicleList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.ContactInfo> ContactList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.ContactInfo>(0);
           public int ContactCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.ContactInfo>(0).Count;
           public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.ContactInfo GetContact(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.ContactInfo>(0)[index];
           public Builder SetContact(int index, global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.ContactInfo value) => SetAt(0, index, value);
@@ -354,7 +354,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
         public int GroupCount => ListAt<string>(0).Count;
         public string GetGroup(int index) => ListAt<string>(0)[index];
         public sealed partial class Builder : pb::GeneratedBuilder<GroupMembershipList, Builder> {
-          public scg::IList<string> GroupList => ListAt<string>(0);
+          public pbc::IPopsicleList<string> GroupList => ListAt<string>(0);
           public int GroupCount => ListAt<string>(0).Count;
           public string GetGroup(int index) => ListAt<string>(0)[index];
           public Builder SetGroup(int index, string value) => SetAt(0, index, value);
@@ -369,7 +369,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
         public int SubscriberContactGroupCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.SubscriberContactGroup>(0).Count;
         public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.SubscriberContactGroup GetSubscriberContactGroup(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.SubscriberContactGroup>(0)[index];
         public sealed partial class Builder : pb::GeneratedBuilder<ContactGroupList, Builder> {
-          public scg::IList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.SubscriberContactGroup> SubscriberContactGroupList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.SubscriberContactGroup>(0);
+          public pbc::IPopsicleList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.SubscriberContactGroup> SubscriberContactGroupList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.SubscriberContactGroup>(0);
           public int SubscriberContactGroupCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.SubscriberContactGroup>(0).Count;
           public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.SubscriberContactGroup GetSubscriberContactGroup(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.SubscriberContactGroup>(0)[index];
           public Builder SetSubscriberContactGroup(int index, global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo.Types.SubscriberContactGroup value) => SetAt(0, index, value);
@@ -384,7 +384,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
         public int InternetserviceCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo>(0).Count;
         public global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo GetInternetservice(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo>(0)[index];
         public sealed partial class Builder : pb::GeneratedBuilder<InternetServiceList, Builder> {
-          public scg::IList<global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo> InternetserviceList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo>(0);
+          public pbc::IPopsicleList<global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo> InternetserviceList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo>(0);
           public int InternetserviceCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo>(0).Count;
           public global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo GetInternetservice(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo>(0)[index];
           public Builder SetInternetservice(int index, global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo value) => SetAt(0, index, value);
@@ -401,7 +401,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
     public int SubscriberContactsCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact>(0).Count;
     public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact GetSubscriberContacts(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetSubscriberContactsResponse, Builder> {
-      public scg::IList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact> SubscriberContactsList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact> SubscriberContactsList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact>(0);
       public int SubscriberContactsCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact>(0).Count;
       public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact GetSubscriberContacts(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact>(0)[index];
       public Builder SetSubscriberContacts(int index, global::BrasaNo.Protos.SubscriberInfoProto.SubscriberContact value) => SetAt(0, index, value);
@@ -466,7 +466,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
       public string Guid { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetGuid(string value) => SetAt(0, value);
       public Builder ClearGuid() => ClearAt(0);
-      public scg::IList<global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo> ServiceInfoList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo>(1);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo> ServiceInfoList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo>(1);
       public int ServiceInfoCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo>(1).Count;
       public global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo GetServiceInfo(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo>(1)[index];
       public Builder SetServiceInfo(int index, global::BrasaNo.Protos.SubscriberInfoProto.ServiceInfo value) => SetAt(1, index, value);
@@ -487,7 +487,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
       public string Guid { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetGuid(string value) => SetAt(0, value);
       public Builder ClearGuid() => ClearAt(0);
-      public scg::IList<string> ServiceGuidList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> ServiceGuidList => ListAt<string>(1);
       public int ServiceGuidCount => ListAt<string>(1).Count;
       public string GetServiceGuid(int index) => ListAt<string>(1)[index];
       public Builder SetServiceGuid(int index, string value) => SetAt(1, index, value);
@@ -508,7 +508,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
       public string Guid { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetGuid(string value) => SetAt(0, value);
       public Builder ClearGuid() => ClearAt(0);
-      public scg::IList<global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo> ServiceInfoList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo>(1);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo> ServiceInfoList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo>(1);
       public int ServiceInfoCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo>(1).Count;
       public global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo GetServiceInfo(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo>(1)[index];
       public Builder SetServiceInfo(int index, global::BrasaNo.Protos.SubscriberInfoProto.InternetServiceInfo value) => SetAt(1, index, value);
@@ -529,7 +529,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
       public string Guid { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetGuid(string value) => SetAt(0, value);
       public Builder ClearGuid() => ClearAt(0);
-      public scg::IList<string> ServiceGuidList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> ServiceGuidList => ListAt<string>(1);
       public int ServiceGuidCount => ListAt<string>(1).Count;
       public string GetServiceGuid(int index) => ListAt<string>(1)[index];
       public Builder SetServiceGuid(int index, string value) => SetAt(1, index, value);
@@ -550,7 +550,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
       public string Guid { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetGuid(string value) => SetAt(0, value);
       public Builder ClearGuid() => ClearAt(0);
-      public scg::IList<string> ServiceInfoList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> ServiceInfoList => ListAt<string>(1);
       public int ServiceInfoCount => ListAt<string>(1).Count;
       public string GetServiceInfo(int index) => ListAt<string>(1)[index];
       public Builder SetServiceInfo(int index, string value) => SetAt(1, index, value);
@@ -571,7 +571,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
       public string Guid { get => At<string>(0); set => SetAt(0, value); }
       public Builder SetGuid(string value) => SetAt(0, value);
       public Builder ClearGuid() => ClearAt(0);
-      public scg::IList<string> ServiceGuidList => ListAt<string>(1);
+      public pbc::IPopsicleList<string> ServiceGuidList => ListAt<string>(1);
       public int ServiceGuidCount => ListAt<string>(1).Count;
       public string GetServiceGuid(int index) => ListAt<string>(1)[index];
       public Builder SetServiceGuid(int index, string value) => SetAt(1, index, value);
@@ -722,7 +722,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
     public int SubscriberCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0).Count;
     public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo GetSubscriber(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetSubscribersByAccountResponse, Builder> {
-      public scg::IList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo> SubscriberList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo> SubscriberList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0);
       public int SubscriberCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0).Count;
       public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo GetSubscriber(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0)[index];
       public Builder SetSubscriber(int index, global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo value) => SetAt(0, index, value);
@@ -754,7 +754,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
     public int SubscriberCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0).Count;
     public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo GetSubscriber(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetSubscribersByAddressRangeResponse, Builder> {
-      public scg::IList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo> SubscriberList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo> SubscriberList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0);
       public int SubscriberCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0).Count;
       public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo GetSubscriber(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0)[index];
       public Builder SetSubscriber(int index, global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo value) => SetAt(0, index, value);
@@ -786,7 +786,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
     public int SubscriberCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0).Count;
     public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo GetSubscriber(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetSubscribersByNamesRangeResponse, Builder> {
-      public scg::IList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo> SubscriberList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo> SubscriberList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0);
       public int SubscriberCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0).Count;
       public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo GetSubscriber(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0)[index];
       public Builder SetSubscriber(int index, global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo value) => SetAt(0, index, value);
@@ -812,7 +812,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
     public int SubscriberCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0).Count;
     public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo GetSubscriber(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0)[index];
     public sealed partial class Builder : pb::GeneratedBuilder<GetAdministratorsResponse, Builder> {
-      public scg::IList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo> SubscriberList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo> SubscriberList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0);
       public int SubscriberCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0).Count;
       public global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo GetSubscriber(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo>(0)[index];
       public Builder SetSubscriber(int index, global::BrasaNo.Protos.SubscriberInfoProto.SubscriberInfo value) => SetAt(0, index, value);
@@ -941,7 +941,7 @@ namespace BrasaNo.Protos.SubscriberInfoProto {
       public string EmailTemplateKey { get => At<string>(3); set => SetAt(3, value); }
       public Builder SetEmailTemplateKey(string value) => SetAt(3, value);
       public Builder ClearEmailTemplateKey() => ClearAt(3);
-      public scg::IList<global::BrasaNo.Protos.SubscriberInfoProto.KeyWordValuePair> TemplateValuesList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.KeyWordValuePair>(4);
+      public pbc::IPopsicleList<global::BrasaNo.Protos.SubscriberInfoProto.KeyWordValuePair> TemplateValuesList => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.KeyWordValuePair>(4);
       public int TemplateValuesCount => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.KeyWordValuePair>(4).Count;
       public global::BrasaNo.Protos.SubscriberInfoProto.KeyWordValuePair GetTemplateValues(int index) => ListAt<global::BrasaNo.Protos.SubscriberInfoProto.KeyWordValuePair>(4)[index];
       public Builder SetTemplateValues(int index, global::BrasaNo.Protos.SubscriberInfoProto.KeyWordValuePair value) => SetAt(4, index, value);
