@@ -97,7 +97,7 @@ namespace IS.Protobuf.FieldAccess {
       switch (Field.FieldType) {
         case FieldType.Message:
         case FieldType.Group:
-          return ElementType.GetProperty("DefaultInstance", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy).GetValue(null);
+          return (ElementType.GetProperty("DefaultInstance", BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly) ?? ElementType.BaseType.GetProperty("DefaultInstance")).GetValue(null);
         case FieldType.Enum:
           var values = Field.EnumType.Value;
           int number = text == null ? values[0].Number : values.First(v => v.Name == text).Number;

@@ -30,7 +30,7 @@ namespace IS.Protobuf {
     }
 
     public static MessageDescriptor Descriptor {
-      get { return new TBuilder().DescriptorForType; }
+      get { return DefaultInstance.DescriptorForType; }
     }
 
     internal static TMessage Create() {

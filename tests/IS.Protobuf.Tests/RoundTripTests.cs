@@ -1,6 +1,8 @@
 using System.Linq;
+using System.Reflection;
 using BrasaNo.Protos.ChannelLineupProto;
 using BrasaNo.Protos.StationProto;
+using BrasaNo.Protos.SubscriberInfoProto;
 using Xunit;
 using G = Google.Protobuf;
 
@@ -60,5 +62,24 @@ public class RoundTripTests
         Assert.Equal(7, parsed.Channelnumber);
         Assert.Equal(ChannelLineup.Types.recordingallowed_e.recordingtimeshiftonly, parsed.Recordingallowed);
         Assert.Equal(bytes, parsed.ToByteArray());
+    }
+
+    [Fact]
+    public void HandWrittenSubMessageParsesInsideCompactOne()
+    {
+        var response = new SubscriberResponse.Builder { Subscriber = new SubscriberInfo.Builder().SetName("Ann").BuildPartial() }.BuildPartial();
+        Assert.Equal("Ann", SubscriberResponse.CreateBuilder().MergeFrom(response.ToByteArray()).BuildPartial().Subscriber.Name);
+    }
+
+    [Fact]
+    public void EveryMessageClassGetsItsOwnDescriptor()
+    {
+        // The first commit's identifiers say Torralix where the embedded schema still says Innostream.
+        var wrong = new[] { typeof(SubscriberInfo), typeof(APmaxPerformanceCounters.APmaxPerformanceCounters) }
+            .SelectMany(t => t.Assembly.GetTypes())
+            .Where(t => t.BaseType is { IsGenericType: true } b && b.GetGenericTypeDefinition() == typeof(IS.Protobuf.GeneratedMessage<,>))
+            .Where(t => ((IS.Protobuf.Descriptors.MessageDescriptor)(t.GetProperty("Descriptor", BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly) ?? t.BaseType.GetProperty("Descriptor")).GetValue(null))
+                .Name.Replace("Innostream", "Torralix").Replace("InnoStream", "TorraLix") != t.Name);
+        Assert.Empty(wrong);
     }
 }
