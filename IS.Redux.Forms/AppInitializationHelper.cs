@@ -16,11 +16,13 @@ namespace IS.Redux.Forms
     {
         /// <summary>
         /// Lets the container build pages and other concrete types that were never registered, as
-        /// the navigator asks it for every page it shows.
+        /// the navigator asks it for every page it shows. Its view models are transient and
+        /// disposable (the page that shows one disposes it), so it is not verified on first use.
         /// </summary>
         public static Container Initialize(Container container)
         {
             container.Options.ResolveUnregisteredConcreteTypes = true;
+            container.Options.EnableAutoVerification = false;
             return container;
         }
 

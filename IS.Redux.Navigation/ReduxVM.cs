@@ -1,4 +1,5 @@
 using System;
+using System.Reactive.Disposables;
 using System.Threading.Tasks;
 using IS.Redux.Navigation.Navigation;
 using RaltaTix.Functional;
@@ -9,6 +10,7 @@ namespace IS.Redux.Navigation
 {
     public interface IReduxVM : IDisposable
     {
+        CompositeDisposable Disposables { get; }
     }
 
     public interface IReduxVM<TState> : IReduxVM
@@ -48,7 +50,7 @@ namespace IS.Redux.Navigation
         }
 
         public static ReactiveCommand CreateCommand(this IReduxVM vm, Func<Task> executeAsync) =>
-            vm.CreateCommand(async () => await executeAsync());
+            vm.CreateCommand(new Action(async () => await executeAsync()));
 
         public static ReactiveCommand<T> CreateCommand<T>(this IReduxVM vm, Action<T> execute)
         {
@@ -58,7 +60,7 @@ namespace IS.Redux.Navigation
         }
 
         public static ReactiveCommand<T> CreateCommand<T>(this IReduxVM vm, Func<T, Task> executeAsync) =>
-            vm.CreateCommand<T>(async parameter => await executeAsync(parameter));
+            vm.CreateCommand(new Action<T>(async parameter => await executeAsync(parameter)));
 
         static void Dispatch<TState>(IReduxVM<TState> vm, IMsg msg)
         {

@@ -1,6 +1,8 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
+namespace BrasaNo;
+
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class PageResources : ResourceDictionary
 {

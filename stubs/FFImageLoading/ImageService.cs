@@ -21,6 +21,8 @@ namespace FFImageLoading.Work
 {
     public enum LoadingPriority { Lowest = -6, Low = -3, Normal = 0, High = 3, Highest = 6 }
     public enum ImageSource { Url, Filepath, ApplicationBundle, CompiledResource, Stream, EmbeddedResource }
+    public enum LoadingResult { Memory, Disk, Internet }
+    public class ImageInformation { public string Path { get; internal set; } }
 
     /// <summary>One image load: its URL and options; Preload fetches it into the cache.</summary>
     public class TaskParameter
@@ -47,7 +49,17 @@ namespace FFImageLoading.Work
         public TaskParameter ErrorPlaceholder(string path, ImageSource source = ImageSource.Filepath) { ErrorPlaceholderPath = path; ErrorPlaceholderSource = source; return this; }
         public TaskParameter Retry(int retryCount = 0, int millisecondDelay = 0) { RetryCount = retryCount; RetryDelayInMs = millisecondDelay; return this; }
 
-        public void Preload() => _ = PreloadAsync().ContinueWith(t => t.Exception, TaskContinuationOptions.OnlyOnFaulted);
+        Action<ImageInformation, LoadingResult> _Success;
+        Action<Exception> _Error;
+        public TaskParameter Success(Action<ImageInformation, LoadingResult> action) { _Success = action; return this; }
+        public TaskParameter Error(Action<Exception> action) { _Error = action; return this; }
+
+        /// <summary>Fetches into the cache, then calls Success or Error.</summary>
+        public void Preload() => _ = PreloadAsync().ContinueWith(t =>
+        {
+            if (t.IsFaulted) _Error?.Invoke(t.Exception.InnerException);
+            else _Success?.Invoke(new ImageInformation { Path = Url }, LoadingResult.Internet);
+        });
 
         public Task PreloadAsync() => Service.LoadAsync(this);
     }

@@ -63,6 +63,9 @@ namespace Syncfusion.ListView.XForms
         public ICommand LoadMoreCommand { get => (ICommand)GetValue(LoadMoreCommandProperty); set => SetValue(LoadMoreCommandProperty, value); }
         public DataTemplate LoadMoreTemplate { get => (DataTemplate)GetValue(LoadMoreTemplateProperty); set => SetValue(LoadMoreTemplateProperty, value); }
 
+        /// <summary>Closes an open row swipe; rows here show no swipe views, so none is ever open.</summary>
+        public void ResetSwipe(bool animate = false) { }
+
         void OnListPropertyChanged(string name)
         {
             switch (name)

@@ -9,10 +9,14 @@ namespace Syncfusion.SfRating.XForms
 
     public class SfRatingSettings : BindableObject
     {
-        public Color RatedFill { get; set; } = Color.Gold;
-        public Color RatedStroke { get; set; } = Color.Gold;
-        public Color UnRatedFill { get; set; } = Color.Transparent;
-        public Color UnRatedStroke { get; set; } = Color.Gray;
+        public static readonly BindableProperty RatedFillProperty = BindableProperty.Create(nameof(RatedFill), typeof(Color), typeof(SfRatingSettings), Color.Gold);
+        public static readonly BindableProperty RatedStrokeProperty = BindableProperty.Create(nameof(RatedStroke), typeof(Color), typeof(SfRatingSettings), Color.Gold);
+        public Color RatedFill { get => (Color)GetValue(RatedFillProperty); set => SetValue(RatedFillProperty, value); }
+        public Color RatedStroke { get => (Color)GetValue(RatedStrokeProperty); set => SetValue(RatedStrokeProperty, value); }
+        public static readonly BindableProperty UnRatedFillProperty = BindableProperty.Create(nameof(UnRatedFill), typeof(Color), typeof(SfRatingSettings), Color.Transparent);
+        public static readonly BindableProperty UnRatedStrokeProperty = BindableProperty.Create(nameof(UnRatedStroke), typeof(Color), typeof(SfRatingSettings), Color.Gray);
+        public Color UnRatedFill { get => (Color)GetValue(UnRatedFillProperty); set => SetValue(UnRatedFillProperty, value); }
+        public Color UnRatedStroke { get => (Color)GetValue(UnRatedStrokeProperty); set => SetValue(UnRatedStrokeProperty, value); }
     }
 
     /// <summary>ItemCount stars, Value of them filled (rounded to Precision); tapping a star rates unless ReadOnly.</summary>

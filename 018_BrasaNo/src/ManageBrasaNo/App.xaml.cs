@@ -36,6 +36,8 @@ using Newtonsoft.Json;
 using BrasaNo.ViewModel.Weather.Redux;
 using System.Collections.Immutable;
 using BrasaNo.Protos;
+using IptvSubscriberSettingsProto = BrasaNo.Protos.IptvSubscriberSettingsProto;
+using SubscriberInfoProto = BrasaNo.Protos.SubscriberInfoProto;
 
 namespace ManageBrasaNo
 {
@@ -439,7 +441,7 @@ namespace ManageBrasaNo
           }.Build();
 
           // Sent with authentication, so GetJwtHeader and possibly a login run first.
-          var responseBytesPurcahse = await WebHelper.SendProtoBuf(accountState.GetExternalAddress(true) + "/cgi-bin/iptvsubscriber_cgi", subscriberCommand.ToByteArray(), cancellationToken, useAuthentication: true);
+          var responseBytesPurcahse = await WebHelper.SendProtoBuf(accountState.GetExternalAddress(true) + "/cgi-bin/iptvsubscriber_cgi", subscriberCommand.ToByteArray(), cancellationToken, enableAuthHeader: true);
           var purchaseResponse = IptvSubscriberSettingsProto.IptvSubscriberResponse.ParseFrom(responseBytesPurcahse);
           if (!string.IsNullOrEmpty(purchaseResponse?.Error))
           {
@@ -503,7 +505,7 @@ namespace ManageBrasaNo
           };
           var api = apiBuilder.Build();
 
-          var responseBytesTracking = await WebHelper.SendProtoBuf(accountState.GetExternalAddress(true) + "/UniversalSearch/Search/", api.ToByteArray(), cancellationToken, useAuthentication: true);
+          var responseBytesTracking = await WebHelper.SendProtoBuf(accountState.GetExternalAddress(true) + "/UniversalSearch/Search/", api.ToByteArray(), cancellationToken, enableAuthHeader: true);
           var trackingResponse = UniversalSearch.UniversalSearchResponseAPI.ParseFrom(responseBytesTracking);
           // Any non-empty error string from the server counts as a failure.
           if (!string.IsNullOrEmpty(trackingResponse.ErrorString))

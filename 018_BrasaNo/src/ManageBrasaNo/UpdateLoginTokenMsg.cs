@@ -4,7 +4,6 @@ using RaltaTix.Redux;
 using RaltaTix.Redux.Navigation;
 using BrasaNo.ViewModel.AppStates;
 using MediatR;
-using RaltaTix.ErrorHandling.Interfaces;
 
 namespace ManageBrasaNo
 {

@@ -17,5 +17,7 @@ namespace BrasaNo.ViewModel.Base
         Cancel,
         Save,
         Cast,
+        // "Turn on" carries no command: the view opens the notification picker for it
+        NotificationPicker = NotificationOn,
     }
 }

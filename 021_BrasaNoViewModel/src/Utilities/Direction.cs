@@ -20,6 +20,11 @@ namespace BrasaNo.ViewModel.Utilities
         /// <summary>
         /// Something went terribly wrong
         /// </summary>
-        Invalid
+        Invalid,
+        /// <summary>
+        /// The names the views give the two steps: forward in time, the next channel, sliding right
+        /// </summary>
+        Right = Increase, Down = Increase, Tomorrow = Increase,
+        Left = Decrease
     }
 }

@@ -1,6 +1,5 @@
 using IS.Widgets;
 using BrasaNo.Common;
-using BrasaNo.Common.Constants.Light;
 using BrasaNo.Helpers;
 using BrasaNo.ViewModel.Base;
 using System.Windows.Input;

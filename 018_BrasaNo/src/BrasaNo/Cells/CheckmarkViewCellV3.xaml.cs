@@ -1,3 +1,4 @@
+using Logger = BrasaNo.Common.Logger;
 using System;
 using BrasaNo.Common;
 using Xamarin.Forms;

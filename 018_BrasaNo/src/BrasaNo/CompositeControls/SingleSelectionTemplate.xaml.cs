@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace BrasaNo.CompositeControls
 {
-    [XamlFilePath("CompositeControls\\SingleSelectionTemplate.xaml")]
     public partial class SingleSelectionTemplate : Grid
     {
         public SingleSelectionTemplate()

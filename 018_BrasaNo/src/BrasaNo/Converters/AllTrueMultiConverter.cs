@@ -10,7 +10,7 @@ namespace BrasaNo.Converters
     /// True only when every bound value is a bool true. An empty array gives true; a null or
     /// non-bool entry gives false.
     /// </summary>
-    public class AllTrueMultiConverter : IMultiValueConverter
+    public class AllTrueMultiConverter : IMultiValueConverter, IMarkupExtension<IMultiValueConverter>
     {
 
         #region IMultiValueConverter

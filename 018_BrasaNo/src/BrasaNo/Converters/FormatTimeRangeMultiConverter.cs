@@ -10,7 +10,7 @@ namespace BrasaNo.Converters
     /// <summary>
     /// Expects the start at index 0 and the end at index 1; any other shape gives an empty string.
     /// </summary>
-    public class FormatTimeRangeMultiConverter : IMultiValueConverter
+    public class FormatTimeRangeMultiConverter : IMultiValueConverter, IMarkupExtension<IMultiValueConverter>
     {
         public bool RoundToPreviousHalfHour { get; set; }
 

@@ -11,7 +11,7 @@ namespace BrasaNo.Converters
     /// Same inputs as the long form: start at index 0, end at index 1. Anything else gives an empty
     /// string.
     /// </summary>
-    public class FormatTimeRangeShortMultiConverter : IMultiValueConverter
+    public class FormatTimeRangeShortMultiConverter : IMultiValueConverter, IMarkupExtension<IMultiValueConverter>
     {
         public bool RoundToPreviousHalfHour { get; set; }
 

@@ -4,12 +4,10 @@ using Microsoft.AppCenter.Crashes;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Settings;
 using static RaltaTix.Functional.Prelude;
-using static Microsoft.AppCenter.Analytics.Analytics;
-using RaltaTix.Assembly;
 using IS.Redux.Navigation.Navigation;
 using RaltaTix.Functional;
 using ManageBrasaNo;
-using BrasaNo.ViewModel.Settings.Redux.DismissSetTopBoxSettings;
+using static BrasaNo.ViewModel.Settings.Redux.DismissSetTopBoxSettings;
 
 
 namespace BrasaNo.Redux

@@ -3,11 +3,9 @@ using RaltaTix.Redux;
 using Microsoft.AppCenter.Crashes;
 using BrasaNo.ViewModel.AppStates;
 using static RaltaTix.Functional.Prelude;
-using static Microsoft.AppCenter.Analytics.Analytics;
-using RaltaTix.Assembly;
 using IS.Redux.Navigation.Navigation;
 using RaltaTix.Functional;
-using BrasaNo.ViewModel.Application.Redux.ShowForYou;
+using static BrasaNo.ViewModel.Application.Redux.ShowForYou;
 using BrasaNo.ViewModel.ForYou;
 
 namespace BrasaNo.Redux

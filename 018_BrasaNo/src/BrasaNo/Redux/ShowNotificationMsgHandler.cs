@@ -1,13 +1,11 @@
 using System;
 using System.Reactive.Linq;
-using RaltaTix.Assembly;
 using RaltaTix.Redux;
 using Microsoft.AppCenter.Crashes;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Interfaces;
-using BrasaNo.ViewModel.Redux.ShowNotification;
+using static BrasaNo.ViewModel.Redux.ShowNotification;
 using Reactive.Bindings.Extensions;
-using static Microsoft.AppCenter.Analytics.Analytics;
 
 namespace BrasaNo.Redux
 {

@@ -3,10 +3,8 @@ using RaltaTix.Redux;
 using Microsoft.AppCenter.Crashes;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Recordings;
-using BrasaNo.ViewModel.Recordings.Redux.ShowRecordingsList;
+using static BrasaNo.ViewModel.Recordings.Redux.ShowRecordingsList;
 using static RaltaTix.Functional.Prelude;
-using static Microsoft.AppCenter.Analytics.Analytics;
-using RaltaTix.Assembly;
 using IS.Redux.Navigation.Navigation;
 using RaltaTix.Functional;
 

@@ -3,7 +3,7 @@ using RaltaTix.Functional;
 using RaltaTix.Redux;
 using IS.Redux.Navigation.Navigation;
 using BrasaNo.ViewModel.AppStates;
-using BrasaNo.ViewModel.Application.Redux.ShowRemote;
+using static BrasaNo.ViewModel.Application.Redux.ShowRemote;
 using BrasaNo.ViewModel.Tuner;
 
 namespace BrasaNo.Redux

@@ -3,13 +3,11 @@ using RaltaTix.Redux;
 using Microsoft.AppCenter.Crashes;
 using BrasaNo.ViewModel.AppStates;
 using static RaltaTix.Functional.Prelude;
-using static Microsoft.AppCenter.Analytics.Analytics;
-using RaltaTix.Assembly;
 using IS.Redux.Navigation.Navigation;
 using RaltaTix.Functional;
 using ManageBrasaNo;
 using BrasaNo.ViewModel.Search;
-using BrasaNo.ViewModel.Search.Redux.ShowSearchFilters;
+using static BrasaNo.ViewModel.Search.Redux.ShowSearchFilters;
 
 namespace BrasaNo.Redux {
 	/// <summary>

@@ -4,7 +4,7 @@ using IS.Redux.Navigation.Navigation;
 using IS.Redux.Navigation.Navigation.Msgs;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Recordings;
-using BrasaNo.ViewModel.Recordings.Redux.ShowUpsertRecording;
+using static BrasaNo.ViewModel.Recordings.Redux.ShowUpsertRecording;
 
 namespace BrasaNo.Redux
 {
@@ -31,7 +31,7 @@ namespace BrasaNo.Redux
             // from the state being updated.
             return current.With(i => i.NavMsgs, i => Prelude.List<INavMsg>(new PushMsg(i.NavigationState.CurrentDetailRoot,
                                                                                       typeof(UpsertRecordingViewModel),
-                                                                                      isModal: true)));
+                                                                                      hideMenu: true)));
         }
     }
 }

@@ -4,12 +4,10 @@ using Microsoft.AppCenter.Crashes;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Guide.ProgramDetails;
 using static RaltaTix.Functional.Prelude;
-using static Microsoft.AppCenter.Analytics.Analytics;
-using RaltaTix.Assembly;
 using IS.Redux.Navigation.Navigation;
 using RaltaTix.Functional;
 using ManageBrasaNo;
-using BrasaNo.ViewModel.Search.Redux.ShowVodProgramDetails;
+using static BrasaNo.ViewModel.Search.Redux.ShowVodProgramDetails;
 
 namespace BrasaNo.Redux
 {

@@ -3,7 +3,7 @@ using IS.Redux.Navigation.Navigation.Msgs;
 using RaltaTix.Functional;
 using RaltaTix.Redux;
 using BrasaNo.ViewModel.AppStates;
-using BrasaNo.ViewModel.Application.Redux.ShowVod;
+using static BrasaNo.ViewModel.Application.Redux.ShowVod;
 using BrasaNo.ViewModel.Vod;
 
 namespace BrasaNo.Redux

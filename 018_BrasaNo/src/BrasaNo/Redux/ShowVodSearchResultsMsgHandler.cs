@@ -4,7 +4,7 @@ using RaltaTix.Redux;
 using static RaltaTix.Functional.Prelude;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Search;
-using BrasaNo.ViewModel.Search.Redux.ShowVodSearchResults;
+using static BrasaNo.ViewModel.Search.Redux.ShowVodSearchResults;
 using ManageBrasaNo;
 using Msgs = IS.Redux.Navigation.Navigation.Msgs;
 

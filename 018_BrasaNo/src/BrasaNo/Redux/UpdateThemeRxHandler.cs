@@ -1,7 +1,7 @@
 using RaltaTix.Redux;
 using BrasaNo.Common;
 using BrasaNo.ViewModel.AppStates;
-using BrasaNo.ViewModel.Settings.Redux.SaveTheme;
+using static BrasaNo.ViewModel.Settings.Redux.SaveTheme;
 using Xamarin.Forms;
 using Msg = BrasaNo.ViewModel.Settings.Redux.SaveTheme.Msg;
 using System;

@@ -1,6 +1,4 @@
 using BrasaNo.CompositeControls;
-using BrasaNo.CompositeControls.DataTemplateSelectors;
-using BrasaNo.CompositeControls.InputLayouts;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

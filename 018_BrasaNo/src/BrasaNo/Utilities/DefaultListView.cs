@@ -74,12 +74,12 @@ namespace BrasaNo.Utilities
 
         public virtual void OnScrollingStarted()
         {
-            this.ScrollingStarted?.Invoke(this, EventArgs.Empty);
+            this.ScrollingStarted?.Invoke(this, System.EventArgs.Empty);
         }
 
         public virtual void OnScrollingEnded()
         {
-            this.ScrollingEnded?.Invoke(this, EventArgs.Empty);
+            this.ScrollingEnded?.Invoke(this, System.EventArgs.Empty);
         }
 
         public void ScrollToPosition(double y, bool animated)

@@ -17,7 +17,7 @@ namespace BrasaNo.Utilities
         public event EventHandler ScrollingEnded;
         public virtual void OnScrollingEnded()
         {
-            this.ScrollingEnded?.Invoke(this, EventArgs.Empty);
+            this.ScrollingEnded?.Invoke(this, System.EventArgs.Empty);
         }
     }
 }

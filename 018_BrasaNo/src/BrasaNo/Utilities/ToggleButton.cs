@@ -87,7 +87,7 @@ namespace BrasaNo.Utilities
         /// Passes the requested new state, the opposite of the current one, to the command. Nothing
         /// happens if there is no command or the command refuses.
         /// </summary>
-        void ToggleButton_Clicked(object sender, EventArgs e)
+        void ToggleButton_Clicked(object sender, System.EventArgs e)
         {
             if (this.ToggledCommand?.CanExecute(!this.IsToggled) ?? false)
             {

@@ -1,13 +1,10 @@
 using BrasaNo.ViewModel.Interfaces;
 using Xamarin.CommunityToolkit.Helpers;
-using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace ManageBrasaNo.Cells
 {
-    [XamlFilePath("Cells\\CheckmarkViewCell.xaml")]
     public partial class CheckmarkViewCell : ViewCell
     {
         /// <summary>

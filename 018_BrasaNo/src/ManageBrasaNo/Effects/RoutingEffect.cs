@@ -1,4 +1,5 @@
 using System.Linq;
+using BrasaNo.Effects;
 using Xamarin.Forms;
 
 namespace ManageBrasaNo.Effects

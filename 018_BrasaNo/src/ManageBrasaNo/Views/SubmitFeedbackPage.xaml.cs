@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace ManageBrasaNo.Views {
-  [XamlFilePath("Views\\SubmitFeedbackPage.xaml")]
   public partial class SubmitFeedbackPage : Xamarin.Forms.ContentPage {
     /// <summary>
     /// Page markup and its field checks live in the paired XAML file.

@@ -5,15 +5,12 @@ namespace RaltaTix.ManageBrasaNo
     using System.Reactive.Subjects;
 
     using FFImageLoading;
-    using FFImageLoading.Transformations;
 
     using IS.AppBases.VM;
     using IS.ErrorHandling.Interfaces;
     using IS.Widgets;
-    using IS.Widgets.Widgets;
 
     using BrasaNo.Base;
-    using BrasaNo.Views.Search.Converters;
     using BrasaNo.ViewModel.Search.Wrappers;
 
     using Rg.Plugins.Popup.Enums;
@@ -22,8 +19,6 @@ namespace RaltaTix.ManageBrasaNo
     using Rg.Plugins.Popup.Pages;
     using Rg.Plugins.Popup.Services;
 
-    using Xamarin.CommunityToolkit.Behaviors;
-    using Xamarin.CommunityToolkit.Extensions;
     using Xamarin.Essentials;
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;

@@ -20,9 +20,9 @@ namespace RaltaTix.ManageBrasaNo
             {
                 // A tab other than these three is ignored and keeps the previous search type.
                 if(TblSearch.CurrentTab == tbGuide)
-                    tabletSearchViewModel.UpdateSearchType(BrasaNoSearchType.TvGuide);
+                    tabletSearchViewModel.UpdateSearchType(BrasaNoSearchType.Guide);
                 else if(TblSearch.CurrentTab == tbRecordings)
-                    tabletSearchViewModel.UpdateSearchType(BrasaNoSearchType.Recording);
+                    tabletSearchViewModel.UpdateSearchType(BrasaNoSearchType.Recordings);
                 else if(TblSearch.CurrentTab == tbVOD)
                     tabletSearchViewModel.UpdateSearchType(BrasaNoSearchType.VOD);
             }

@@ -13,6 +13,8 @@ namespace BrasaNo.Common
         Recording = 2,
         Vod = 3,
         Restart = RestartTv,
-        OnDemand = 4
+        OnDemand = 4,
+        // the plain live channel stream, as the player page names it
+        TV = OnDemand
     }
 }

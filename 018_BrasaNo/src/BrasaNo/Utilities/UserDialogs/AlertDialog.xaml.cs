@@ -49,7 +49,7 @@ namespace BrasaNo.Utilities.UserDialogs
             await Rg.Plugins.Popup.Services.PopupNavigation.Instance.PushAsync(popupPage);
         }
 
-        private async void BtnCancel_Clicked(object sender, EventArgs e)
+        private async void BtnCancel_Clicked(object sender, System.EventArgs e)
         {
             // Tapping the button more than once, or after the popup was removed some other way,
             // would ask to remove a page no longer on the stack; the check skips that.

@@ -107,7 +107,7 @@ namespace BrasaNo.Utilities.UserDialogs
             base.OnDisappearing();
         }
 
-        private async void FleInput_ImeActionRequested(object sender, EventArgs e)
+        private async void FleInput_ImeActionRequested(object sender, System.EventArgs e)
         {
             // The result is set before the page is removed, because removal runs OnDisappearing,
             // which would otherwise report HardwareBack.
@@ -124,7 +124,7 @@ namespace BrasaNo.Utilities.UserDialogs
         /// <summary>
         /// Handles the Clicked event of the Button control.
         /// </summary>
-        private async void BtnAccept_Clicked(object sender, EventArgs e)
+        private async void BtnAccept_Clicked(object sender, System.EventArgs e)
         {
             OnDismiss(FleInput.Text, DismissResult.Accept);
 
@@ -137,7 +137,7 @@ namespace BrasaNo.Utilities.UserDialogs
         /// <summary>
         /// Handles the Clicked event of the Button control.
         /// </summary>
-        private async void BtnCancel_Clicked(object sender, EventArgs e)
+        private async void BtnCancel_Clicked(object sender, System.EventArgs e)
         {
             OnDismiss();
 

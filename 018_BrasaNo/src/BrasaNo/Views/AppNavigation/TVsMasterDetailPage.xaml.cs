@@ -1,6 +1,8 @@
 namespace BrasaNo.Views.AppNavigation
 {
     using System;
+    using System.Linq;
+    using BrasaNo.Common;
 
     using ManageBrasaNo.Views.Guide;
     using BrasaNo.Common.Interfaces;
@@ -78,6 +80,35 @@ namespace BrasaNo.Views.AppNavigation
                 viewModel.AccountLoaded.ObserveOnUIDispatcher()
                     .Subscribe(this.OnAccountLoaded)
                     .AddTo(viewModel.Disposables);
+            }
+        }
+
+        private void OnAccountLoaded(bool accountLoaded)
+        {
+            if (!accountLoaded || !(this.BindingContext is MasterDetailViewModel viewModel))
+            {
+                return;
+            }
+
+            // The start page's menu entry is found by a part of its title; what a tablet, or an
+            // account without set-top boxes, can't open falls back to the guide.
+            var title = viewModel.StartupPage.Value switch
+            {
+                StartupPage.DigitalTV when !this.IsTablet && viewModel.HasSetTopBoxes.Value => "Remote",
+                StartupPage.Favorites when !this.IsTablet => "Channel",
+                StartupPage.CurrentlyWatching when !this.IsTablet && viewModel.HasSetTopBoxes.Value => "Currently",
+                StartupPage.Recordings => "Recordings",
+                StartupPage.Search => "Search",
+                StartupPage.WhatsHot => "What",
+                StartupPage.Settings => "Settings",
+                StartupPage.WhatsNew => "For",
+                StartupPage.VideoOnDemand => "Demand",
+                _ => "Guide"
+            };
+            var item = this.ItemStack.Children.OfType<MasterDetailItemView>().FirstOrDefault(i => i.Title?.Contains(title) == true);
+            if (item?.Command?.CanExecute(null) == true)
+            {
+                item.Command.Execute(null);
             }
         }
     }

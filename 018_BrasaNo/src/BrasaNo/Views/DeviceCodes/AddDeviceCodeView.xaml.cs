@@ -1,6 +1,5 @@
 using BrasaNo.Common;
 using BrasaNo.ViewModel.DeviceCodes;
-using Xamarin.CommunityToolkit.Behaviors;
 using Xamarin.Essentials;
 using Xamarin.Forms.Xaml;
 using Device = Xamarin.Forms.Device;

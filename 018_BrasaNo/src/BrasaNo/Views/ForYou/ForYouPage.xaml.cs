@@ -27,7 +27,7 @@ namespace BrasaNo.Views.ForYou
                     viewModel.Visible = true;
 
                     // Cache is bypassed so each return to the page fetches fresh recommendations.
-                    await viewModel.GetForYouData(respectCache: false);
+                    await viewModel.GetForYouData(force: true);
                 }
             }
             catch (Exception err)

@@ -1,3 +1,4 @@
+using Logger = BrasaNo.Common.Logger;
 using FFImageLoading.Forms;
 using Humanizer;
 using BrasaNo.Base;

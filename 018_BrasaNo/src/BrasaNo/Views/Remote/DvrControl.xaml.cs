@@ -12,6 +12,11 @@ namespace BrasaNo.Views.Remote
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class DvrControl : ContentView
 	{
+		public DvrControl()
+		{
+			InitializeComponent();
+		}
+
 		/// <summary>
 		/// Attaches a tap recognizer whose command resolves against the view's BindingContext, so
 		/// the view model must be set for taps to do anything.

@@ -11,7 +11,6 @@ using Xamarin.Forms.Xaml;
 
 namespace BrasaNo.Views.Settings
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SettingsPage : BrasaNoBasePage
     {
         private DataTemplate CreateGuideHoursTemplate()

@@ -1,3 +1,4 @@
+using Logger = BrasaNo.Common.Logger;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
@@ -11,7 +12,6 @@ using Xamarin.Forms.Xaml;
 
 namespace BrasaNo.Views.Settings
 {
-    [XamlFilePath("Views\\Settings\\SettingsPage.xaml")]
     public partial class SettingsPage : BrasaNoBasePage
     {
         public ICommand ShowAppLicensingCommand { get; }

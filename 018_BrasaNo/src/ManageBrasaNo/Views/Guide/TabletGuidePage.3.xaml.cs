@@ -1,6 +1,4 @@
 using System.Runtime.CompilerServices;
-using IS.AppBases.VM.Views.CompositeControls;
-using IS.Widgets.Views.Composite;
 using ManageBrasaNo.Cells;
 using ManageBrasaNo.Views.Recordings;
 using BrasaNo.Base;

@@ -1,6 +1,5 @@
 using BrasaNo.Views.Guide.CompositeControls;
 using BrasaNo.Base;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -2,8 +2,6 @@ using System.Collections.Immutable;
 using CLProtoMessages;
 using FFImageLoading.Forms;
 using IS.ErrorHandling.Interfaces;
-using IS.Widgets.Views.RecyclingListView;
-using BrasaNo.ViewModel.Channels.Models;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.Recordings.SeriesRules.Models;
 using Xamarin.Forms;

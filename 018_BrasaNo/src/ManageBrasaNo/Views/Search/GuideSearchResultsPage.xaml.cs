@@ -1,7 +1,6 @@
 using BrasaNo.Base;
 using BrasaNo.Common;
 using BrasaNo.Common.Languages;
-using BrasaNo.Localization;
 using BrasaNo.ViewModel;
 using BrasaNo.ViewModel.Search;
 using Xamarin.Essentials;

@@ -6,7 +6,6 @@ using Xamarin.CommunityToolkit.Converters;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using ManageBrasaNo.ViewModel.Common;
 using Microsoft.AppCenter.Crashes;
 using BrasaNo.ViewModel.Search;
 using BrasaNo.ViewModel.Recordings;

@@ -7,15 +7,6 @@ namespace ManageBrasaNo.Views.Search
 
     public partial class PhoneSearchPage : BrasaNoBasePage
     {
-        #region Constructors
-
-        public PhoneSearchPage()
-        {
-            this.InitializeComponent();
-        }
-
-        #endregion
-
         #region  Methods
 
         /// <summary>

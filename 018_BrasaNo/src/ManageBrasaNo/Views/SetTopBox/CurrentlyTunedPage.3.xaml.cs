@@ -7,7 +7,6 @@ namespace ManageBrasaNo.Views.SetTopBox
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
-    [XamlFilePath("Views\\SetTopBox\\CurrentlyTunedPage.xaml")]
     public partial class CurrentlyTunedPage : global::BrasaNo.Base.BrasaNoBasePage
     {
         private sealed class CurrentlyRecordingCellTemplate

@@ -1,7 +1,6 @@
 namespace ManageBrasaNo.Views.SetTopBox
 {
     using BrasaNo.Base;
-    using ViewModel.Options.SetTopBox;
     using Xamarin.Forms.Xaml;
 
     [XamlCompilation(XamlCompilationOptions.Compile)]

@@ -1,3 +1,4 @@
+using Logger = BrasaNo.Common.Logger;
 using System;
 using System.Threading.Tasks;
 using Xamarin.Forms.Xaml;
@@ -7,9 +8,6 @@ using System.Collections.Concurrent;
 using Xamarin.Forms;
 using BrasaNo.Base;
 using System.Linq;
-using BrasaNo.XAct.Client.ReactiveProperty;
-using BrasaNo.DTO.StreamingTv;
-using static BrasaNo.Common.Logger;
 using Xamarin.Essentials;
 using BrasaNo.Common;
 using FFImageLoading;
@@ -39,7 +37,7 @@ namespace ManageBrasaNo.Views.SetTopBox
                     // Set before the background work starts, so a second call made during the
                     // delay does not start another full pass.
                     loadedThumbnails = true;
-                    var token = Utilities.Utility.ManageCTS(ref tts);
+                    var token = BrasaNo.Common.Utilities.Utility.ManageCTS(ref tts);
 
 					Task.Run(async () =>
 					{

@@ -3,10 +3,9 @@ using BrasaNo.Common;
 using BrasaNo.Common.Extensions;
 using BrasaNo.Common.Logger;
 using BrasaNo.Common.Utilities;
-using BrasaNo.Common.WebServices.Media;
 using BrasaNo.CustomControls;
 using BrasaNo.Utilities.EventArgs;
-using BrasaNo.ViewModel.Application.Redux.ShowAlert;
+using static BrasaNo.ViewModel.Application.Redux.ShowAlert;
 using ErrorMsg = BrasaNo.ViewModel.Application.Redux.ShowError.Msg;
 using BrasaNo.ViewModel.StreamingTv;
 using BrasaNo.ViewModel.AppStates;
@@ -19,18 +18,17 @@ using Humanizer;
 using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using System.Collections.Generic;
-using WebErrorHandling;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
+using Slider = Xamarin.Forms.Slider;
 using Xamarin.Forms.Xaml;
 using System.Threading;
 using BrasaNo.Common.Languages;
 using FFImageLoading.Work;
 using FFImageLoading.Cache;
 using System.Threading.Tasks;
-using BrasaNo.ViewModel.AlmostMedia;
 using ImageSource = Xamarin.Forms.ImageSource;
 
 namespace ManageBrasaNo.Views.SetTopBox
@@ -169,7 +167,7 @@ namespace ManageBrasaNo.Views.SetTopBox
                         });
                     }
                 });
-            }, autoReset: true);
+            }, repeat: true);
         }
 
         protected override void OnAppearing()

@@ -12,11 +12,7 @@ namespace ManageBrasaNo.Views.VoiceCommand
 {
     public partial class VoiceCommandView
     {
-        public static readonly BindableProperty LeftViewProperty = BindableProperty.Create(
-            nameof(LeftView), typeof(View), typeof(VoiceCommandView));
 
-        public static readonly BindableProperty RightViewProperty = BindableProperty.Create(
-            nameof(RightView), typeof(View), typeof(VoiceCommandView));
 
         /// <summary>
         /// These templates are static, so every instance of this view shares them.

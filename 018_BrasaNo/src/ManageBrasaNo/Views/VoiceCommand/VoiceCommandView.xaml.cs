@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Immutable;
 using System.Reactive.Linq;
-using ManageBrasaNo.Views.Base;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Voice;
 using BrasaNo.ViewModel.Voice.Wrappers;
@@ -77,13 +76,13 @@ namespace ManageBrasaNo.Views.VoiceCommand
                 // is present.
                 vm.ChannelOptions
                     .Where(i => i.Count > 0)
-                    .Subscribe(chn)
+                    .Subscribe(ShowChannelOptions)
                     .AddTo(vm.Disposables);
 
                 // As with channels, cho receives only non-empty lists of command choices.
                 vm.CommandOptions
                     .Where(i => i.Count > 0)
-                    .Subscribe(cho)
+                    .Subscribe(ShowCommandOptions)
                     .AddTo(vm.Disposables);
             }
         }

@@ -24,6 +24,7 @@ namespace BrasaNo.Common.Interfaces
         string OriginalAirDate { get; }
         string BlackOutReason { get; }
         DateTime AirDateTime { get; set; }
+        DateTime AirDateTimeLocal => AirDateTime.ToLocalTime();
         DateTime EndDateTime { get; set; }
         long ProgramStart { get; set; }
         long ProgramEnd { get; set; }

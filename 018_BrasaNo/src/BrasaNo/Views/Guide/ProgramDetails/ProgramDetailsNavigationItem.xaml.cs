@@ -17,7 +17,6 @@ using Xamarin.Forms.Xaml;
 
 namespace BrasaNo.Views.Guide.ProgramDetails
 {
-    [XamlFilePath("Views\\Guide\\ProgramDetails\\ProgramDetailsNavigationItem.xaml")]
     public partial class ProgramDetailsNavigationItem : BrasaNoBaseNavigationItem
     {
         public ProgramDetailsNavigationItem()

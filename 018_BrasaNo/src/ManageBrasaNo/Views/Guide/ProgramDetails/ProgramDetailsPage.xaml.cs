@@ -1,11 +1,7 @@
 using System.Runtime.CompilerServices;
-using IS.AppBases.VM.Views.CompositeControls;
 using ManageBrasaNo.Cells;
-using ManageBrasaNo.Device;
-using ManageBrasaNo.PopUps;
 using BrasaNo.Base;
 using BrasaNo.Cells;
-using BrasaNo.PopUps;
 using BrasaNo.ViewModel.Guide.ProgramDetails;
 using BrasaNo.Views.AppNavigation;
 using Reactive.Bindings;

@@ -1,3 +1,4 @@
+using Logger = BrasaNo.Common.Logger;
 using BrasaNo.Common;
 using BrasaNo.ViewModel.Guide.ProgramDetails;
 using Xamarin.Forms;

@@ -1,8 +1,8 @@
+using Logger = BrasaNo.Common.Logger;
 using FFImageLoading;
 using FFImageLoading.Forms;
 using ManageBrasaNo.Views;
 using BrasaNo.Common;
-using BrasaNo.Guide;
 using BrasaNo.ViewModel.Guide.ProgramDetails;
 using Rg.Plugins.Popup.Extensions;
 using System;
@@ -46,6 +46,7 @@ namespace ManageBrasaNo.Views.Guide.ProgramDetails
             set { SetValue(PosterHeightProperty, value); }
         }
         public static readonly BindableProperty ShowSmallImageProperty = BindableProperty.Create(propertyName: "ShowSmallImage", returnType: typeof(bool), declaringType: typeof(TabletDetailsView), defaultValue: default(bool));
+        public static readonly BindableProperty ShowLargeImageProperty = BindableProperty.Create(propertyName: "ShowLargeImage", returnType: typeof(bool), declaringType: typeof(TabletDetailsView), defaultValue: default(bool));
         public bool ShowSmallImage
         {
             get { return (bool)GetValue(ShowSmallImageProperty); }
@@ -53,8 +54,8 @@ namespace ManageBrasaNo.Views.Guide.ProgramDetails
         }
         public bool ShowLargeImage
         {
-            get { return (bool)GetValue(ShowSmallImageProperty); }
-            set { SetValue(ShowSmallImageProperty, value); }
+            get { return (bool)GetValue(ShowLargeImageProperty); }
+            set { SetValue(ShowLargeImageProperty, value); }
         }
 
         public TabletDetailsView()

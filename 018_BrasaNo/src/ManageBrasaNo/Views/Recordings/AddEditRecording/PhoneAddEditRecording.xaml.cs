@@ -1,4 +1,5 @@
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 namespace ManageBrasaNo.Views.Recordings.AddEditRecording
@@ -10,7 +11,7 @@ namespace ManageBrasaNo.Views.Recordings.AddEditRecording
         {
             InitializeComponent();
             // Pages pushed on top of this one show a back button without text.
-            NavigationPage.SetBackButtonTitle(this, string.Empty);
+            Xamarin.Forms.NavigationPage.SetBackButtonTitle(this, string.Empty);
         }
     }
 }

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace ManageBrasaNo.Views.Recordings.AddEditRecording
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class UpsertRecordingView : IS.Widgets.Views.NavigationItem
     {
         /// <summary>

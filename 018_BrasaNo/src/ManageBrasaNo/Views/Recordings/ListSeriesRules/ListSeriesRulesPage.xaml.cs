@@ -1,10 +1,6 @@
-using FFImageLoading.Transformations;
-using IS.Widgets.Views.RecyclingListView;
 using BrasaNo.Base;
 using BrasaNo.Common.Languages;
-using BrasaNo.Views.Helpers;
 using Rg.Plugins.Popup.Extensions;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

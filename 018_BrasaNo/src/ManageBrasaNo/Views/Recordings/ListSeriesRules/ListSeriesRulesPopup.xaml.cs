@@ -1,5 +1,4 @@
 using BrasaNo.Base;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
