@@ -66,6 +66,8 @@ namespace Headless
         public static void Init()
         {
             if (Loop != null) return;
+            // Loads the XAML assembly, so DependencyService finds its resource loader.
+            GC.KeepAlive(typeof(Xamarin.Forms.Xaml.Extensions).Assembly);
             Loop = new UiLoop();
             Device.PlatformServices = new FormsPlatform();
             Device.Info = new HeadlessDeviceInfo();

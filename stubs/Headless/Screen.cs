@@ -74,7 +74,7 @@ namespace Headless
                     return "[entry " + (entry.Placeholder ?? entry.AutomationId ?? "") + "] = \"" + (entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? "****" : entry.Text) + "\"";
                 case Editor editor: return "[editor " + editor.Placeholder + "] = \"" + editor.Text + "\"";
                 case SearchBar search: return "[search " + search.Placeholder + "] = \"" + search.Text + "\"";
-                case Button button: return "[" + (button.Text ?? button.AutomationId ?? "button") + "]";
+                case Button button: return "[" + (button.Text ?? button.AutomationId ?? "button") + "]" + (button.IsEnabled ? "" : " (disabled)");
                 case ImageButton image: return image.AutomationId != null ? "[" + image.AutomationId + "]" : null;
                 case Switch toggle: return "<" + (toggle.IsToggled ? "on" : "off") + ">";
                 case CheckBox check: return "<" + (check.IsChecked ? "x" : " ") + ">";
@@ -144,6 +144,7 @@ namespace Headless
             if (element is ToolbarItem toolbarItem) { toolbarItem.Command?.Execute(toolbarItem.CommandParameter); ((IMenuItemController)toolbarItem).Activate(); return null; }
             if (element is ListView || element is ItemsView) return Pick(text);
             var target = Tappable(element);
+            if ((target as VisualElement ?? element as VisualElement)?.IsEnabled == false) return "\"" + line.Trim() + "\" is disabled";
             for (var e = element; target is ICommand && e != null; e = e.Parent)
                 if (e is View v && ExtraCommand(v) == target) { ((ICommand)target).Execute(v.GetValue(CommandParameterOf(v))); return null; }
             switch (target)

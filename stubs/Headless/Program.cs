@@ -1,0 +1,85 @@
+// Stand-in for the Android host (020's MainActivity): starts ManageBrasaNo.App on a headless Forms platform
+// and lets a person use it by typed commands (one a line; a file of commands can be fed on standard input).
+using System;
+using System.IO;
+using System.Threading;
+using Xamarin.Forms;
+
+namespace Headless
+{
+    public static class Program
+    {
+        const string Help = "commands: tap TEXT | type FIELD = TEXT | pick ITEM | toggle TEXT | choose PICKER = OPTION | say PHRASE | back | menu | show | wait SECONDS | sleep | resume | quit";
+
+        /// <summary>Standard output shows the screen; the app's own log goes to standard error.</summary>
+        static TextWriter Out;
+
+        public static int Main(string[] args)
+        {
+            Out = Console.Out;
+            Console.SetOut(Console.Error);
+            var dataFolder = Path.GetFullPath(args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("BRASANO_DATA") ?? "headless-data");
+            Directory.CreateDirectory(dataFolder);
+            Out.WriteLine("BrasaNo (headless), data folder " + dataFolder);
+            Out.WriteLine(Help);
+            var app = Host.Start(dataFolder);
+            var shown = Settle(null);
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                line = line.Trim();
+                if (line.Length == 0 || line.StartsWith("#")) continue;
+                Out.WriteLine("> " + line);
+                var verb = line.Split(' ')[0].ToLowerInvariant();
+                var rest = line.Substring(verb.Length).Trim();
+                if (verb == "quit") break;
+                var answer = FormsPlatform.Loop.Invoke(() => Run(app, verb, rest));
+                if (answer != null) Out.WriteLine("! " + answer);
+                shown = Settle(verb == "show" ? null : shown);
+            }
+            FormsPlatform.Loop.Invoke(() => Host.Stop(app));
+            return 0;
+        }
+
+        static string Run(Application app, string verb, string rest)
+        {
+            string Left() => rest.Split('=')[0].Trim();
+            string Right() => rest.Contains("=") ? rest.Substring(rest.IndexOf('=') + 1).Trim() : "";
+            switch (verb)
+            {
+                case "tap": Screen.ShowMenu = false; return Screen.Tap(rest);
+                case "type": return Screen.Type(Left(), Right());
+                case "pick": Screen.ShowMenu = false; return Screen.Pick(rest);
+                case "toggle": return Screen.Toggle(rest);
+                case "choose": return Screen.Choose(Left(), Right());
+                case "say": return Host.Say(rest);
+                case "menu": Screen.ShowMenu = !Screen.ShowMenu; return null;
+                case "back":
+                    if (Screen.ShowMenu) { Screen.ShowMenu = false; return null; }
+                    if (Host.PopOverlay()) return null;
+                    if (!(Screen.Current?.SendBackButtonPressed() ?? false)) Screen.Current?.Navigation.PopAsync();
+                    return null;
+                case "sleep": app.SendSleep(); return null;
+                case "resume": app.SendResume(); return null;
+                case "wait": Thread.Sleep(TimeSpan.FromSeconds(double.TryParse(rest, out double s) ? s : 1)); return null;
+                case "show": return null;
+                default: return Help;
+            }
+        }
+
+        /// <summary>Waits until the screen stops changing (the app's requests answered), then prints it if it changed.</summary>
+        static string Settle(string shown)
+        {
+            string last = null, now = null;
+            for (int quiet = 0, round = 0; quiet < 3 && round < 100; round++)
+            {
+                Thread.Sleep(200);
+                now = FormsPlatform.Loop.Invoke(() => Screen.Render()) + Host.Pending();
+                quiet = now == last ? quiet + 1 : 0;
+                last = now;
+            }
+            if (now != shown) Out.WriteLine(now);
+            return now;
+        }
+    }
+}
