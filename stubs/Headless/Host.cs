@@ -64,7 +64,12 @@ namespace Headless
             });
         }
 
-        public static void Stop(Application app) => app.SendSleep();
+        /// <summary>Stops the app as the process end does: to sleep, with no popup left over.</summary>
+        public static void Stop(Application app)
+        {
+            app.SendSleep();
+            PopupNavigation.Instance.PopAllAsync(false);
+        }
 
         public static string Say(string phrase) => _Speech.Hear(phrase) ? null : "nothing is listening";
 

@@ -23,22 +23,35 @@ namespace Headless
             Out.WriteLine("BrasaNo (headless), data folder " + dataFolder);
             Out.WriteLine(Help);
             var app = Host.Start(dataFolder);
-            var shown = Settle(null);
+            var shown = Settle();
+            Out.WriteLine(shown);
             string line;
-            while ((line = Console.ReadLine()) != null)
+            while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
             {
                 line = line.Trim();
                 if (line.Length == 0 || line.StartsWith("#")) continue;
                 Out.WriteLine("> " + line);
-                var verb = line.Split(' ')[0].ToLowerInvariant();
-                var rest = line.Substring(verb.Length).Trim();
-                if (verb == "quit") break;
-                var answer = FormsPlatform.Loop.Invoke(() => Run(app, verb, rest));
+                var answer = Command(app, line);
                 if (answer != null) Out.WriteLine("! " + answer);
-                shown = Settle(verb == "show" ? null : shown);
+                var now = Settle();
+                if (now != shown || line == "show") Out.WriteLine(now);
+                shown = now;
             }
             FormsPlatform.Loop.Invoke(() => Host.Stop(app));
             return 0;
+        }
+
+        /// <summary>Carries out one typed command on the UI loop; gives what went wrong, or null.</summary>
+        public static string Command(Application app, string line)
+        {
+            var verb = line.Split(' ')[0].ToLowerInvariant();
+            var rest = line.Substring(verb.Length).Trim();
+            if (verb == "wait")
+            {
+                Thread.Sleep(TimeSpan.FromSeconds(double.TryParse(rest, out double seconds) ? seconds : 1));
+                return null;
+            }
+            return FormsPlatform.Loop.Invoke(() => Run(app, verb, rest));
         }
 
         static string Run(Application app, string verb, string rest)
@@ -61,14 +74,13 @@ namespace Headless
                     return null;
                 case "sleep": app.SendSleep(); return null;
                 case "resume": app.SendResume(); return null;
-                case "wait": Thread.Sleep(TimeSpan.FromSeconds(double.TryParse(rest, out double s) ? s : 1)); return null;
                 case "show": return null;
                 default: return Help;
             }
         }
 
-        /// <summary>Waits until the screen stops changing (the app's requests answered), then prints it if it changed.</summary>
-        static string Settle(string shown)
+        /// <summary>Waits until the screen stops changing (the app's requests answered) and gives it.</summary>
+        public static string Settle()
         {
             string last = null, now = null;
             for (int quiet = 0, round = 0; quiet < 3 && round < 100; round++)
@@ -78,7 +90,6 @@ namespace Headless
                 quiet = now == last ? quiet + 1 : 0;
                 last = now;
             }
-            if (now != shown) Out.WriteLine(now);
             return now;
         }
     }
