@@ -23,8 +23,10 @@ namespace Headless
             Out.WriteLine("BrasaNo (headless), data folder " + dataFolder);
             Out.WriteLine(Help);
             var app = Host.Start(dataFolder);
-            var shown = Settle();
+            var shown = FormsPlatform.Loop.Invoke(() => Screen.Render());
             Out.WriteLine(shown);
+            var settled = Settle();
+            if (settled != shown) Out.WriteLine(shown = settled);
             string line;
             while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
             {
