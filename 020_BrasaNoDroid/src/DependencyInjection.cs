@@ -32,6 +32,7 @@ namespace BrasaNo.Droid
             container.RegisterSingleton<ISecureStorage, SecureStorage>();
             container.RegisterSingleton<IAppInfo, AppInfo>();
             container.RegisterSingleton<IAppVersionInfo, AppVersionInfo>();
+            container.RegisterSingleton<IDeviceInfo, DeviceInfo>();
             container.RegisterSingleton<IConnectivity, Connectivity>();
 
             DependencyService.Register<IStatusBar, StatusBar>();

@@ -292,17 +292,19 @@ namespace HeadEnd
         public Airing AiringByProgramNumber(string programNumber) => this.Guide.Where(a => a.ProgramNumber == programNumber).OrderBy(a => Math.Abs((a.Start - DateTime.UtcNow).Ticks)).FirstOrDefault();
 
         /// <summary>
-        /// Lays each station's shows end to end from midnight (UTC) of the day before today, for
-        /// GuideDays days; the episode number counts the airings of a show.
+        /// Lays each station's shows end to end from about a day before now to GuideDays days on,
+        /// each station's round of shows starting again at the current hour, so the first show of
+        /// each station is on now; the episode number counts the airings of a show.
         /// </summary>
         private void BuildGuide()
         {
             uint id = 1;
-            var first = DateTime.UtcNow.Date.AddDays(-1);
-            var last = first.AddDays(this.Data.GuideDays + 1);
+            var hour = DateTime.UtcNow.Date.AddHours(DateTime.UtcNow.Hour);
+            var last = hour.AddDays(this.Data.GuideDays);
             foreach (var schedule in this.Data.Schedule)
             {
-                var time = first;
+                var round = schedule.Shows.Sum(s => s.Minutes);
+                var time = hour.AddMinutes(-round * Math.Ceiling(24 * 60.0 / round));
                 var episodes = new Dictionary<uint, int>();
                 for (int i = 0; time < last; i++)
                 {

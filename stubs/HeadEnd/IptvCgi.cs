@@ -1,8 +1,9 @@
-// Stand-in for the operator's head-end: the JSON iptv_cgi commands (devices, device codes, streams, servers) and the streaming authentication.
+// Stand-in for the operator's head-end: the JSON iptv_cgi commands (devices, device codes, streams, servers), the channel lineup and the streaming authentication.
 using System;
 using System.Linq;
 using System.Security;
 using System.Text;
+using BrasaNo.Protos.ChannelLineupProto;
 using Newtonsoft.Json.Linq;
 
 namespace HeadEnd
@@ -34,8 +35,28 @@ namespace HeadEnd
                 case "FreeDevice": return Reply.Json(this.UseDevice(body, false));
                 case "EchoRemoteAddress": return Reply.Json(this.EchoRemoteAddress(request));
                 case "GetTorralixServersJson": return Reply.Json(new { TorralixServers = this.Servers() });
+                case "GetChannelLineup": return Reply.Bytes(this.ChannelLineup().ToByteArray());
             }
             return Reply.Json(new { Result = "Rejected", Reason = $"Unknown command {command}" });
+        }
+
+        /// <summary>
+        /// GetChannelLineup (head-ends from 19.2 to 20.1): the service area's channels, and the
+        /// packages with the channel numbers they carry.
+        /// </summary>
+        private ChannelLineup ChannelLineup()
+        {
+            var lineup = new ChannelLineup.Builder();
+            foreach (var channel in this._State.Data.Channels)
+                lineup.AddChannellist(new ChannelLineup.Types.Channel.Builder { Channelnumber = (int) channel.Number, Stationid = State.Id("station", channel.Station) }.Build());
+            foreach (var package in this._State.Data.ChannelPackages)
+            {
+                var entry = new ChannelLineup.Types.ChannelPackage.Builder { Packageid = State.Id("package", package.Id), Packagename = package.Name };
+                entry.AddRangeChannelnumbers(this._State.Data.Channels.Where(c => c.Packages.Contains(package.Id)).Select(c => (int) c.Number));
+                entry.AddRangeFeatures(package.Features);
+                lineup.AddPackagelist(entry.Build());
+            }
+            return lineup.Build();
         }
 
         private static object Refused(string reason) => new { Result = "Rejected", Reason = reason };

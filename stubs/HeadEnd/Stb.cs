@@ -34,12 +34,15 @@ namespace HeadEnd
         public Reply Handle(Request request)
         {
             var query = StbQueryMessage.ParseFrom(request.Body);
-            if (!this._State.Boxes.TryGetValue(query.Destmac ?? "", out var box))
+            // Destaddr "local" (zero MAC) asks the head-end itself, e.g. for weather.
+            if (!this._State.Boxes.TryGetValue(query.Destmac ?? "", out var box) && query.Destaddr != "local")
                 return Reply.Code(404, "Unknown set-top box");
             byte[] payload = query.Payload?.ToByteArray() ?? new byte[0];
             var api = TryParse(payload);
             byte[] answer = api != null ? this.Proto(box, api).ToByteArray() : this.Legacy(box, query.Messagetype, new Reader(payload));
-            return Reply.Bytes(new StbQueryResponse.Builder { Payload = ByteString.CopyFrom(answer) }.Build().ToByteArray(), "application/x-protobuf");
+            // A reply echoes the request's wrapper; a CLProtoMessagesAPI reply's type is the response's (request + 1).
+            var response = new StbQueryResponse.Builder { Payload = ByteString.CopyFrom(answer), Messagewrapper = query.Messagewrapper, Messagetype = api != null ? query.Messagetype + 1 : query.Messagetype };
+            return Reply.Bytes(response.Build().ToByteArray(), "application/x-protobuf");
         }
 
         /// <summary>
@@ -368,7 +371,7 @@ namespace HeadEnd
             if (api.HasGetWeatherUpdateRequest)
                 reply.GetWeatherUpdateResponse = this.Weather(api.GetWeatherUpdateRequest.LogicalStation);
             if (api.HasGetChannelStatisticsRequest)
-                reply.GetChannelStatisticsResponse = this.Statistics(box);
+                reply.GetChannelStatisticsResponse = this.Statistics(box == null ? this._State.Boxes.Values.ToList() : new List<Box> { box });
             if (api.HasUniversalSearchRequest)
             {
                 var answer = this._Search.Handle(new Request { Body = api.UniversalSearchRequest.UniversalSearchApi.ToByteArray() });
@@ -423,19 +426,19 @@ namespace HeadEnd
         }
 
         /// <summary>
-        /// What's watched and recorded on this box: channels by views, recorded programmes and
-        /// series rules.
+        /// What's watched and recorded on these boxes (all of the service area's when the head-end
+        /// is asked): channels by views, recorded programmes and series rules.
         /// </summary>
-        private GetChannelStatisticsResponse Statistics(Box box)
+        private GetChannelStatisticsResponse Statistics(List<Box> boxes)
         {
             var channels = new ChannelStatisticsMessage.Builder();
-            foreach (var entry in box.ChannelViews.OrderByDescending(v => v.Value))
+            foreach (var entry in boxes.SelectMany(b => b.ChannelViews).GroupBy(v => v.Key).OrderByDescending(v => v.Sum(e => e.Value)))
                 channels.EntriesList.Add(new ChannelStatisticsEntry.Builder { ChannelNumber = entry.Key }.Build());
             var recordings = new RecordingStatisticsMessage.Builder();
-            foreach (var recording in box.Recordings.Where(r => !r.Deleted))
+            foreach (var recording in boxes.SelectMany(b => b.Recordings).Where(r => !r.Deleted))
                 recordings.EntriesList.Add(new RecordingStatisticsEntry.Builder { ProgramId = new ProgramID.Builder { ProgramType = recording.Airing.Show.Type, ProgramNumber = recording.Airing.Show.Series, EpisodeNumber = (uint) recording.Airing.EpisodeNumber }.Build() }.Build());
             var series = new SeriesRuleStatisticsMessage.Builder();
-            foreach (var rule in box.SeriesRules)
+            foreach (var rule in boxes.SelectMany(b => b.SeriesRules))
                 series.EntriesList.Add(new SeriesRuleStatisticsEntry.Builder { ChannelNumber = rule.Channel, ProgramNumber = rule.Series }.Build());
             return new GetChannelStatisticsResponse.Builder { ChannelStatistics = channels.Build(), RecordingStatistics = recordings.Build(), SeriesRuleStatistics = series.Build() }.Build();
         }

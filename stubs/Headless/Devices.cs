@@ -44,7 +44,7 @@ namespace Headless
         public void Clear() { lock (_Values) foreach (var key in _Values.Keys.ToList()) this[key] = null; }
     }
 
-    public class HeadlessDevice : IDeviceIdentifier, IPathProvider, IAppInfo, IAppVersionInfo, IConnectivity, IStatusBar, ICasting, IPictureInPicture
+    public class HeadlessDevice : IDeviceIdentifier, IPathProvider, IAppInfo, IAppVersionInfo, IDeviceInfo, IConnectivity, IStatusBar, ICasting, IPictureInPicture
     {
         readonly string _Folder;
         readonly FileStore _Settings;
@@ -61,6 +61,13 @@ namespace Headless
         public string UniqueDeviceID => _Settings["DeviceId"];
         public string DeviceName => Environment.GetEnvironmentVariable("BRASANO_DEVICE_NAME") ?? "Headless " + Environment.MachineName;
         public string OSName => "Android";
+
+        string IDeviceInfo.Name => DeviceName;
+        public string OperatingSystemName => OSName;
+        public string OperatingSystemVersion => Environment.OSVersion.Version.ToString();
+        public string Model => "Headless";
+        public string Manufacturer => "BrasaNo";
+        public bool IsSimulated => true;
 
         public string PublicPath => Directory.CreateDirectory(Path.Combine(_Folder, "Download")).FullName;
         public string PrivatePath => _Folder;

@@ -111,7 +111,7 @@ namespace Headless
                 return new MemoryStream(await client.GetByteArrayAsync(uri, cancellationToken));
         }
 
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+        public IIsolatedStorageFile GetUserStoreForApplication() => new FolderStore();
         public void OpenUriAction(Uri uri) => Console.WriteLine("Open: " + uri);
 
         public void StartTimer(TimeSpan interval, Func<bool> callback)
@@ -139,5 +139,19 @@ namespace Headless
             public override Size ScaledScreenSize => new Size(360, 640);
             public override double ScalingFactor => 3;
         }
+    }
+
+    /// <summary>The app's own store (the image cache of UriImageSource): a folder under the temporary folder.</summary>
+    public class FolderStore : IIsolatedStorageFile
+    {
+        static readonly string Root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "brasano-store")).FullName;
+
+        static string Full(string path) => Path.Combine(Root, path);
+        public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));
+        public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Full(path)));
+        public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Full(path)));
+        public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(new DateTimeOffset(File.GetLastWriteTimeUtc(Full(path))));
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => Task.FromResult<Stream>(File.Open(Full(path), mode, access));
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream>(File.Open(Full(path), mode, access, share));
     }
 }

@@ -32,6 +32,7 @@ namespace Headless
             container.RegisterInstance<IPathProvider>(device);
             container.RegisterInstance<IAppInfo>(device);
             container.RegisterInstance<IAppVersionInfo>(device);
+            container.RegisterInstance<IDeviceInfo>(device);
             container.RegisterInstance<IConnectivity>(device);
             container.RegisterInstance<ISecureStorage>(new HeadlessSecureStorage(dataFolder));
             container.RegisterInstance<ISpeechRecognition>(_Speech = new TypedSpeech());
@@ -59,6 +60,7 @@ namespace Headless
             return FormsPlatform.Loop.Invoke(() =>
             {
                 var app = new ManageBrasaNo.App(container);
+                Player.Watch(app);
                 app.SendStart();
                 return (Application)app;
             });
@@ -80,7 +82,7 @@ namespace Headless
             return true;
         }
 
-        /// <summary>What shows under the page: reminders that fell due.</summary>
-        public static string Pending() => _Notifications?.Shown() ?? "";
+        /// <summary>What shows under the page: reminders that fell due, the player.</summary>
+        public static string Pending() => (_Notifications?.Shown() ?? "") + Player.Shown();
     }
 }

@@ -2,6 +2,7 @@
 // and lets a person use it by typed commands (one a line; a file of commands can be fed on standard input).
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Xamarin.Forms;
 
@@ -62,9 +63,9 @@ namespace Headless
             string Right() => rest.Contains("=") ? rest.Substring(rest.IndexOf('=') + 1).Trim() : "";
             switch (verb)
             {
-                case "tap": Screen.ShowMenu = false; return Screen.Tap(rest);
+                case "tap": { var answer = Screen.Tap(rest); Screen.ShowMenu = false; return answer; }
                 case "type": return Screen.Type(Left(), Right());
-                case "pick": Screen.ShowMenu = false; return Screen.Pick(rest);
+                case "pick": { var answer = Screen.Pick(rest); Screen.ShowMenu = false; return answer; }
                 case "toggle": return Screen.Toggle(rest);
                 case "choose": return Screen.Choose(Left(), Right());
                 case "say": return Host.Say(rest);
@@ -88,11 +89,25 @@ namespace Headless
             for (int quiet = 0, round = 0; quiet < 3 && round < 100; round++)
             {
                 Thread.Sleep(200);
-                now = FormsPlatform.Loop.Invoke(() => Screen.Render()) + Host.Pending();
+                now = FormsPlatform.Loop.Invoke(() => { Appear(); return Screen.Render(); }) + Host.Pending();
                 quiet = now == last ? quiet + 1 : 0;
                 last = now;
             }
             return now;
+        }
+
+        static Page Shown;
+
+        /// <summary>As a renderer does, tells the page under the popups and the menu when it appears and disappears.</summary>
+        static void Appear()
+        {
+            Page page = null;
+            for (var next = Application.Current?.MainPage; next != null; next = next.Navigation.ModalStack.Count > 0 && next.Navigation.ModalStack.Last() != next
+                ? next.Navigation.ModalStack.Last() : (next as MasterDetailPage)?.Detail ?? (next as IPageContainer<Page>)?.CurrentPage)
+                page = next;
+            if (page == Shown) return;
+            (Shown as IPageController)?.SendDisappearing();
+            ((IPageController)(Shown = page))?.SendAppearing();
         }
     }
 }

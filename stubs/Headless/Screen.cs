@@ -46,7 +46,8 @@ namespace Headless
             var page = Current;
             if (page == null) return lines;
             lines.Add(("== " + (page.Title ?? page.GetType().Name) + " (" + page.GetType().Name + ")", page));
-            foreach (var toolbarItem in page.ToolbarItems) lines.Add(("[" + toolbarItem.Text + "]", toolbarItem));
+            foreach (var toolbarItem in page.ToolbarItems) lines.Add(("[" + (string.IsNullOrEmpty(toolbarItem.Text) ? (string)toolbarItem.GetValue(AutomationProperties.NameProperty) : toolbarItem.Text) + "]", toolbarItem));
+            if (NavigationPage.GetTitleView(page) is View titleView) Walk(titleView, lines, 1);
             Walk(page, lines, 0);
             return lines;
         }
@@ -74,7 +75,7 @@ namespace Headless
                     return "[entry " + (entry.Placeholder ?? entry.AutomationId ?? "") + "] = \"" + (entry.IsPassword && !string.IsNullOrEmpty(entry.Text) ? "****" : entry.Text) + "\"";
                 case Editor editor: return "[editor " + editor.Placeholder + "] = \"" + editor.Text + "\"";
                 case SearchBar search: return "[search " + search.Placeholder + "] = \"" + search.Text + "\"";
-                case Button button: return "[" + (button.Text ?? button.AutomationId ?? "button") + "]" + (button.IsEnabled ? "" : " (disabled)");
+                case Button button: return "[" + (button.Text?.Any(char.IsLetterOrDigit) == false ? (string)button.GetValue(AutomationProperties.NameProperty) ?? button.Text : button.Text ?? button.AutomationId ?? "button") + "]" + (button.IsEnabled ? "" : " (disabled)");
                 case ImageButton image: return image.AutomationId != null ? "[" + image.AutomationId + "]" : null;
                 case Switch toggle: return "<" + (toggle.IsToggled ? "on" : "off") + ">";
                 case CheckBox check: return "<" + (check.IsChecked ? "x" : " ") + ">";
@@ -140,7 +141,7 @@ namespace Headless
         public static string Tap(string text)
         {
             var (line, element) = Find(text);
-            if (element == null) return "nothing shows \"" + text + "\"";
+            if (element == null) return text.Contains('|') ? Pick(text) : "nothing shows \"" + text + "\"";
             if (element is ToolbarItem toolbarItem) { toolbarItem.Command?.Execute(toolbarItem.CommandParameter); ((IMenuItemController)toolbarItem).Activate(); return null; }
             if (element is ListView || element is ItemsView) return Pick(text);
             var target = Tappable(element);
@@ -170,13 +171,22 @@ namespace Headless
                 var source = (list is ListView lv ? lv.ItemsSource : ((ItemsView)list).ItemsSource)?.Cast<object>().ToList();
                 if (source == null) continue;
                 var template = list is ListView l2 ? l2.ItemTemplate : ((ItemsView)list).ItemTemplate;
-                var grouped = list is ListView l3 && l3.IsGroupingEnabled;
+                var grouped = list is ListView l3 ? l3.IsGroupingEnabled : list is GroupableItemsView g && g.IsGrouped;
                 var rows = grouped
                     ? source.SelectMany((group, gi) => ((IEnumerable)group).Cast<object>().Select((item, i) => (gi, i, item)))
                     : source.Select((item, i) => (0, i, item));
                 foreach (var (groupIndex, index, item) in rows)
                 {
-                    if (ItemText(item, template, list).IndexOf(text, StringComparison.OrdinalIgnoreCase) < 0) continue;
+                    // "ROW | BUTTON": each part shows in the row, and the button named last is tapped
+                    var parts = text.Split('|').Select(t => t.Trim()).ToList();
+                    var whole = ItemText(item, template, list).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
+                    if (!whole && !parts.All(t => ItemText(item, template, list).IndexOf(t, StringComparison.OrdinalIgnoreCase) >= 0)) continue;
+                    var row = !whole ? (template is DataTemplateSelector ts ? ts.SelectTemplate(item, list) : template)?.CreateContent() : null;
+                    if (((row as ViewCell)?.View ?? row as View) is View rowView)
+                    {
+                        rowView.BindingContext = item;
+                        if (rowView.Descendants().OfType<Button>().FirstOrDefault(b => Describe(b).Contains("[" + parts.Last() + "]")) is Button button) { ((IButtonController)button).SendClicked(); return null; }
+                    }
                     if (list is ListView listView)
                     {
                         var cell = (template is DataTemplateSelector s ? s.SelectTemplate(item, listView) : template)?.CreateContent() as Cell ?? new TextCell();
@@ -193,7 +203,7 @@ namespace Headless
         /// <summary>Types into the entry whose placeholder (or current text) is given; Completed follows.</summary>
         public static string Type(string field, string text)
         {
-            var views = Current.Descendants().OfType<InputView>().Where(v => v.IsVisible).ToList();
+            var views = Current.Descendants().Concat(NavigationPage.GetTitleView(Current)?.Descendants() ?? Enumerable.Empty<Element>()).OfType<InputView>().Where(v => v.IsVisible).ToList();
             var entry = views.FirstOrDefault(v => Matches(Placeholder(v), field)) ?? views.FirstOrDefault(v => Matches(v.Text, field));
             if (entry == null && int.TryParse(field, out int n) && n > 0 && n <= views.Count) entry = views[n - 1];
             if (entry == null) return "no entry \"" + field + "\"";

@@ -68,6 +68,7 @@ namespace BrasaNo.Tests
             _Container.RegisterInstance(Fake<IDeviceIdentifier>());
             _Container.RegisterInstance(Fake<IAppInfo>());
             _Container.RegisterInstance(Fake<IAppVersionInfo>());
+            _Container.RegisterInstance(Fake<IDeviceInfo>());
             _Container.RegisterInstance(Fake<IConnectivity>());
             _Container.RegisterInstance(Fake<ISecureStorage>());
             _Container.RegisterInstance(Fake<ISpeechRecognition>());

@@ -58,7 +58,7 @@ namespace BrasaNo.ViewModel.Tests
             _Container.Options.AllowOverridingRegistrations = true;
             _Container.Options.EnableAutoVerification = false;
             _Container.RegisterInstance<IPathProvider>(_Folder);
-            foreach (var service in new[] { typeof(IAlert), typeof(IDeviceIdentifier), typeof(IAppInfo), typeof(IAppVersionInfo), typeof(ISecureStorage), typeof(IConnectivity), typeof(IDevice), typeof(INotificationHandler), typeof(ISpeechRecognition) })
+            foreach (var service in new[] { typeof(IAlert), typeof(IDeviceIdentifier), typeof(IAppInfo), typeof(IAppVersionInfo), typeof(IDeviceInfo), typeof(ISecureStorage), typeof(IConnectivity), typeof(IDevice), typeof(INotificationHandler), typeof(ISpeechRecognition) })
                 _Container.RegisterInstance(service, DispatchProxy.Create(service, typeof(Fake)));
             _Store = _Container.GetInstance<IStore<AppState>>();
             _Store.Start();

@@ -126,6 +126,9 @@ namespace ManageBrasaNo
         // device id and the JWT header callback.
         WebHelper.DeviceId = _DeviceIdentifier?.UniqueDeviceID;
         WebHelper.GetAuthenticationHeader = GetJwtHeader;
+        Output.AppInfo = this.Container.GetInstance<IS.Essentials.IAppInfo>();
+        Output.AppVersionInfo = this.Container.GetInstance<IS.Essentials.IAppVersionInfo>();
+        Output.DeviceInfo = this.Container.GetInstance<IS.Essentials.IDeviceInfo>();
         Store = this.Container.GetInstance<IStore<BrasaNo.ViewModel.AppStates.AppState>>();
 
         Store.UncaughtRxHandlerExceptions.Subscribe(rxException =>
@@ -604,7 +607,7 @@ namespace ManageBrasaNo
               var responseBytes = await BrasaNo.Common.WebHelper.SendProtoBuf(
                 accountState.GetExternalAddress(true) + "/cgi-bin/iptvsubscriber_cgi",
                 command.ToByteArray(),
-                cancellationToken).ConfigureAwait(false);
+                cancellationToken, enableAuthHeader: false).ConfigureAwait(false);
 
               var response = IptvSubscriberSettingsProto.IptvSubscriberResponse.ParseFrom(responseBytes);
               if (!string.IsNullOrEmpty(response?.Error))
@@ -635,7 +638,7 @@ namespace ManageBrasaNo
 
               Output.WriteLine("Signing into TorraLix as {0}", command.Username);
 
-              var responseBytes = await WebHelper.SendProtoBuf(accountState.GetExternalAddress(true) + "/cgi-bin/subscriber_cgi", command.ToByteArray(), cancellationToken).ConfigureAwait(false);
+              var responseBytes = await WebHelper.SendProtoBuf(accountState.GetExternalAddress(true) + "/cgi-bin/subscriber_cgi", command.ToByteArray(), cancellationToken, enableAuthHeader: false).ConfigureAwait(false);
 
               var response = SubscriberInfoProto.SubscriberResponse.ParseFrom(responseBytes);
               if (!string.IsNullOrEmpty(response?.Error))

@@ -8,7 +8,7 @@ using BrasaNo.ViewModel.Interfaces;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using Xamarin.Essentials;
+using IS.Essentials;
 using System.IO;
 
 namespace BrasaNo.ViewModel.Requests
@@ -51,10 +51,16 @@ namespace BrasaNo.ViewModel.Requests
 
             public ILogger Logger { get; }
 
-            public RequestHandler(IDeviceIdentifier deviceIdentifier, IFeatureValidator featureValidator)
+            public IDeviceInfo DeviceInfo { get; }
+
+            public IAppVersionInfo AppVersionInfo { get; }
+
+            public RequestHandler(IDeviceIdentifier deviceIdentifier, IFeatureValidator featureValidator, IDeviceInfo deviceInfo, IAppVersionInfo appVersionInfo)
             {
                 this.DeviceIdentifier = deviceIdentifier;
                 this.FeatureValidator = featureValidator;
+                this.DeviceInfo = deviceInfo;
+                this.AppVersionInfo = appVersionInfo;
                 this.Logger = new CloudLogger("Authorize");
             }
 
@@ -72,8 +78,8 @@ namespace BrasaNo.ViewModel.Requests
                         DeviceCode = request.DeviceCode,
                         DeviceId = string.IsNullOrEmpty(request?.DeviceID) ? this.DeviceIdentifier.UniqueDeviceID : request.DeviceID,
                         DeviceModel = DeviceInfo.Model,
-                        OSVersion = DeviceInfo.Version.ToString(),
-                        ApplicationVersion = AppInfo.Version.ToString(),
+                        OSVersion = DeviceInfo.OperatingSystemVersion,
+                        ApplicationVersion = AppVersionInfo.CurrentVersion,
                         DeviceName = string.IsNullOrEmpty(request?.DeviceName) ? this.DeviceIdentifier.DeviceName : request.DeviceName
                     };
 

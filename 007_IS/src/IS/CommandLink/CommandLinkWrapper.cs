@@ -84,8 +84,9 @@ namespace IS.CommandLink
         public void LocalInit()
         {
 
-            // Starts from the protobuf default. The built-in general address is used only when no
-            // saved configuration file exists; a restored file supplies its own.
+            // Starts from the protobuf default. The general address comes from the setting
+            // IS_GeneralServiceAddress only when no saved configuration file exists; a restored file
+            // supplies its own.
             _commandLinkIOConfiguration = CommandLinkIOConfigurationData.CommandLinkIOConfiguration.DefaultInstance;
             if (File.Exists(Path.Combine(_fileDirectoryPath, IOConfigFile)))
             {
@@ -94,7 +95,7 @@ namespace IS.CommandLink
             else
             {
                 var defaultSetting = CommandLinkIOConfigurationData.CommandLinkIOConfiguration.CreateBuilder(_commandLinkIOConfiguration);
-                defaultSetting.GeneralServiceAddress = "10.208.0.42";
+                defaultSetting.GeneralServiceAddress = Environment.GetEnvironmentVariable("IS_GeneralServiceAddress") ?? "";
                 _commandLinkIOConfiguration = defaultSetting.Build();
             }
             // The timeout defaults to 15000 ms, and throttling starts disabled (0). Both values

@@ -14,6 +14,7 @@ namespace BrasaNo.Common
         Connected = Active,
         Running = Active,
         Idle = Active,
+        TvImage = Active,
         Off = Offline,
         Uninitialized = Unknown,
         Busy = 4,
@@ -29,7 +30,6 @@ namespace BrasaNo.Common
         Updating,
         NotAdded,
         AllTunersRecordingCantChangeChannel,
-        SetTopBox,
-        TvImage
+        SetTopBox
     }
 }

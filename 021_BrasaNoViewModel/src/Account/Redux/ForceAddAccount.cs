@@ -128,7 +128,7 @@ namespace BrasaNo.ViewModel.Account.Redux
                                         });
 
                                     var name = 
-                                        inputResult.AlertDismiss == DismissResult.Affirmative 
+                                        inputResult.AlertDismiss != DismissResult.Affirmative 
                                         ? DateTime.Now.ToString("MM/dd/yyyy h:mm tt") 
                                         : inputResult.UserInput;
 

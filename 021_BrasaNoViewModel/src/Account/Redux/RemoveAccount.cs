@@ -243,7 +243,7 @@ namespace BrasaNo.ViewModel.Account.Redux
 
                     // The IPTV feature check picks the path: "/cgi-bin/iptv_cgi" when it passes,
                     // otherwise "/ap-fcgi/iptv_cgi".
-                    string endpoint = state.GetExternalAddress(true) + $"/{(FeatureValidator.HasIptv20(request.IptvVersion) ? "cgi-bin" : "ap-fcgi")}/iptv_cgi";
+                    string endpoint = request.TorralixUrl + $"/{(FeatureValidator.HasIptv20(request.IptvVersion) ? "cgi-bin" : "ap-fcgi")}/iptv_cgi";
 
                     // An empty or null stored DeviceId falls back to this device's identifier.
                     var data = new UnauthorizeAccountModel()

@@ -60,6 +60,14 @@ namespace BrasaNo.ViewModel.Guide.Wrappers
         public string Format { get; }
 
         public override string ToString() => DateTime.ToString(Format);
+
+        /// <summary>
+        /// Equal when they show the same date in the same format, so a day and time that set each
+        /// other settle, and a picker finds the selected entry in its list.
+        /// </summary>
+        public override bool Equals(object obj) => obj is DateTimeWrapper other && other.DateTime == DateTime && other.Format == Format;
+
+        public override int GetHashCode() => DateTime.GetHashCode();
     }
 
     public class ChannelWrapper : NotifyPropertyChangedBase

@@ -368,21 +368,21 @@ namespace BrasaNo.ViewModel.StreamingTv.Requests
             /// Shape of the V1 XML reply; each Channel element maps straight to a
             /// StreamingChannelModel without any of the filtering done for V2 and V3.
             /// </summary>
-            private class XmlResult
+            public class XmlResult
             {
                 public int Version { get; set; }
                 public string Status { get; set; }
 
                 [XmlArray("Logo")]
                 [XmlArrayItem("Url")]
-                public IEnumerable<string> LogoUrls { get; set; }
+                public string[] LogoUrls { get; set; }
 
                 [XmlArray("GuideServer")]
                 [XmlArrayItem("Url")]
-                public IEnumerable<string> GuideServerUrls { get; set; }
+                public string[] GuideServerUrls { get; set; }
 
                 [XmlElement("Channel")]
-                public IEnumerable<StreamingChannelModel> StreamingChannels { get; set; }
+                public StreamingChannelModel[] StreamingChannels { get; set; }
             }
         }
     }

@@ -8,6 +8,9 @@ using Humanizer;
 using RaltaTix.Functional;
 using RaltaTix.ManageBrasaNo;
 using RaltaTix.Redux;
+using IS.Redux.Navigation.Navigation;
+using IS.Redux.Navigation.Navigation.Msgs;
+using static RaltaTix.Functional.Prelude;
 using MediatR;
 using BrasaNo.Common;
 using BrasaNo.Common.Extensions;
@@ -244,12 +247,12 @@ namespace BrasaNo.ViewModel.Tuner.Redux
                 {
                     public AppState Handle(AppState current, Msg msg)
                     {
-                        // Stores the channel and box being tuned so a later PIN entry can resend
-                        // the same tune command.
+                        // Stores the channel and box being tuned so the PIN entry it shows can
+                        // resend the same tune command.
                         return current
                             .With(i => i.TuneSetTopBoxState.TuneSource, msg.Channel)
                             .With(i => i.TuneSetTopBoxState.SetTopBox, msg.SetTopBox)
-                            .With(i => i.NavMsgs, current.NavMsgs);
+                            .With(i => i.NavMsgs, i => List<INavMsg>(new PushMsg(i.NavigationState.CurrentDetailRoot, typeof(PinEntryViewModel))));
                     }
                 }
 

@@ -2,6 +2,9 @@ using Humanizer;
 using RaltaTix.Functional;
 using RaltaTix.ManageBrasaNo;
 using RaltaTix.Redux;
+using IS.Redux.Navigation.Navigation;
+using IS.Redux.Navigation.Navigation.Msgs;
+using static RaltaTix.Functional.Prelude;
 using IS.Protobuf;
 using MediatR;
 using BrasaNo.Protos.StbQueryMessagesProto;
@@ -198,13 +201,13 @@ namespace BrasaNo.ViewModel.Tuner.Redux
                 {
 
                     /// <summary>
-                    /// The NavMsgs line writes back its own value.
+                    /// Keeps the recording and box and shows the PIN entry.
                     /// </summary>
                     public AppState Handle(AppState current, Msg msg)
                         => current
                             .With(i => i.TuneSetTopBoxState.TuneSource, msg.Recording)
                             .With(i => i.TuneSetTopBoxState.SetTopBox, msg.SetTopBox)
-                            .With(i => i.NavMsgs, i => i.NavMsgs);
+                            .With(i => i.NavMsgs, i => List<INavMsg>(new PushMsg(i.NavigationState.CurrentDetailRoot, typeof(PinEntryViewModel))));
 
                 }
 

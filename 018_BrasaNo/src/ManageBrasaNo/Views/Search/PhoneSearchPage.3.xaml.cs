@@ -8,6 +8,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Microsoft.AppCenter.Crashes;
 using BrasaNo.ViewModel.Search;
+using BrasaNo.ViewModel.Search.Wrappers;
 using BrasaNo.ViewModel.Recordings;
 using BrasaNo.Common;
 using Microsoft.AppCenter.Analytics;
@@ -69,24 +70,37 @@ namespace ManageBrasaNo.Views.Search
             TabGuide.Content = CreateResultsView(
                 "GuideSearchResults.Value",
                 nameof(SearchViewModel.LoadMoreGuideResultsCommand),
-                "SelectedGuideItem.Value");
+                "SelectedGuideItem.Value",
+                CreateGroupResultTemplate());
 
             TabRecordings.Content = CreateResultsView(
                 "RecordingsSearchResults.Value",
                 null,
-                "SelectedRecordingItem.Value");
+                "SelectedRecordingItem.Value",
+                null);
 
             var vodResults = CreateResultsView(
                 "VodSearchResults.Value",
                 nameof(SearchViewModel.LoadMoreVodResultsCommand),
-                "SelectedVodItem.Value");
+                "SelectedVodItem.Value",
+                new VodResultTemplateSelector());
             // Only the list container is hidden when HasVod is false; the on-demand tab itself
             // stays in place.
             vodResults.SetBinding(IsVisibleProperty, "HasVod.Value");
             TabVod.Content = vodResults;
         }
 
-        private View CreateResultsView(string resultsPath, string loadMoreCommandPath, string selectedItemPath)
+        /// <summary>
+        /// On-demand results mix collections (group entries) and titles, each with its own template.
+        /// </summary>
+        private class VodResultTemplateSelector : DataTemplateSelector
+        {
+            private readonly DataTemplate _Group = CreateGroupResultTemplate(), _Vod = CreateVodResultTemplate();
+
+            protected override DataTemplate OnSelectTemplate(object item, BindableObject container) => item is SearchVodResultWrapper ? _Vod : _Group;
+        }
+
+        private View CreateResultsView(string resultsPath, string loadMoreCommandPath, string selectedItemPath, DataTemplate itemTemplate)
         {
             var noResultsLabel = new Label { HorizontalTextAlignment = TextAlignment.Center };
             noResultsLabel.SetBinding(Label.TextProperty, new Binding("SearchTitle.Value", BindingMode.TwoWay));
@@ -97,7 +111,7 @@ namespace ManageBrasaNo.Views.Search
             var busyIndicator = new ActivityIndicator();
             busyIndicator.SetBinding(ActivityIndicator.IsRunningProperty, "IsSearching.Value");
 
-            var resultsList = new CollectionView { SelectionMode = SelectionMode.Single };
+            var resultsList = new CollectionView { SelectionMode = SelectionMode.Single, ItemTemplate = itemTemplate };
             resultsList.SetBinding(ItemsView.ItemsSourceProperty, resultsPath);
             if (loadMoreCommandPath != null)
             {

@@ -3,7 +3,6 @@ using BrasaNo.Base;
 using BrasaNo.Common;
 using BrasaNo.Common.Languages;
 using BrasaNo.Converters;
-using BrasaNo.Platform;
 using BrasaNo.ViewModel.Search.Wrappers;
 using BrasaNo.Views.Search.CollectionViews.Views;
 using Xamarin.Forms;

@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 using System.Xml;
 using BrasaNo.Common.Utilities;
 using Newtonsoft.Json;
-using Xamarin.Essentials;
+using IS.Essentials;
 
 
 namespace BrasaNo.Common.Logger
@@ -27,6 +27,14 @@ namespace BrasaNo.Common.Logger
 				return _outputSingleton != null ? _outputSingleton : (_outputSingleton = new Output());
 			}
 		}
+
+		/// <summary>
+		/// The app's and the device's own details for the log header, set by the app from its
+		/// container (as it sets WebHelper.DeviceId).
+		/// </summary>
+		public static IAppInfo AppInfo { get; set; }
+		public static IAppVersionInfo AppVersionInfo { get; set; }
+		public static IDeviceInfo DeviceInfo { get; set; }
 
 		private FileStream logFileStream;
 		private long logFileLength;
@@ -559,10 +567,10 @@ namespace BrasaNo.Common.Logger
 			}
 
 			var info = $"App Name: {AppInfo.Name}\n";
-			info += $"App Version: {AppInfo.Version}\n";
-			info += $"Firmware Version: {DeviceInfo.Version}\n";
+			info += $"App Version: {AppVersionInfo.CurrentVersion}\n";
+			info += $"Firmware Version: {DeviceInfo.OperatingSystemVersion}\n";
 			info += $"Address: {logData.HostAddress}\n";
-			info += $"Make: {DeviceInfo.Platform}\n";
+			info += $"Make: {DeviceInfo.OperatingSystemName}\n";
 			info += $"Model: {DeviceInfo.Model}\n";
 			info += $"Serial: {logData.DeviceId}\n";
 

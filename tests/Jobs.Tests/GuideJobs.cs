@@ -1,0 +1,48 @@
+using System;
+using System.Linq;
+using Xunit;
+
+namespace Jobs.Tests
+{
+    public class GuideJobs
+    {
+        [Fact]
+        public void GuideMovesThroughTimeAndAProgrammeTakesAReminder()
+        {
+            using (var session = new Session())
+            {
+                var now = AccountJobs.SignIn(session);
+                Assert.Equal(8, now.Split('\n').Count(l => l.TrimStart().StartsWith("- ")));
+                Session.WaitFor(state => state.ImagesState.LogosLoaded && state.ImagesState.StationLogos.Count == 6, "the station logos");
+                Assert.NotEqual(now, session.Do("tap >"));
+                Assert.Equal(now, session.Do("tap <"));
+                for (int i = 0; i < 8; i++) session.Do("tap >");
+                var later = session.Do("show").Split('\n').First(l => l.Contains("- 2 | ")).Split('|')[1].Trim();
+                var screen = AccountJobs.Until(session, "Remind me", "pick 2 | " + later);
+                Assert.Contains(later, screen);
+                Assert.Equal(later, Session.State.ProgramDetailsState.Program?.ProgramTitle);
+                session.Do("tap Remind me");
+                Session.WaitFor(state => state.ProgramDetailsState.Notification != null, "the reminder");
+                Assert.True(Session.State.ProgramDetailsState.Notification.ProgramStartDateTime > DateTime.Now);
+                Session.WaitFor(state => state.ProgramDetailsState.ImdbRatingsInfo != null && state.ProgramDetailsState.GuideDetails.TryGetValue(out _), "details and ratings");
+            }
+        }
+
+        [Fact]
+        public void ChannelGuideShowsADayAndAFavouriteStaysAfterARestart()
+        {
+            using (var session = new Session())
+            {
+                AccountJobs.SignIn(session);
+                var screen = session.Do("menu", "tap Channel Guide");
+                Assert.Contains("2 - BRN1", screen);
+                Assert.Contains("- Harbor Street | The Tide Turns", screen);
+                session.Do("tap Favorite");
+                Session.WaitFor(state => state.GuideDataState.FavoriteChannels.Count == 1, "the favourite");
+                var favourite = Session.State.GuideDataState.FavoriteChannels.Single();
+                session.Restart();
+                Session.WaitFor(state => state.GuideDataState.FavoriteChannels.SetEquals(new[] { favourite }), "the favourite after a restart");
+            }
+        }
+}
+}
