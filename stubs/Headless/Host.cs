@@ -60,6 +60,7 @@ namespace Headless
             return FormsPlatform.Loop.Invoke(() =>
             {
                 var app = new ManageBrasaNo.App(container);
+                FirstScreen = Screen.Render();
                 Player.Watch(app);
                 app.SendStart();
                 return (Application)app;
@@ -72,6 +73,9 @@ namespace Headless
             app.SendSleep();
             PopupNavigation.Instance.PopAllAsync(false);
         }
+
+        /// <summary>What the app shows when its constructor returns, before the UI loop runs on.</summary>
+        public static string FirstScreen { get; private set; }
 
         public static string Say(string phrase) => _Speech.Hear(phrase) ? null : "nothing is listening";
 

@@ -24,7 +24,7 @@ namespace Headless
             Out.WriteLine("BrasaNo (headless), data folder " + dataFolder);
             Out.WriteLine(Help);
             var app = Host.Start(dataFolder);
-            var shown = FormsPlatform.Loop.Invoke(() => Screen.Render());
+            var shown = Host.FirstScreen;
             Out.WriteLine(shown);
             var settled = Settle();
             if (settled != shown) Out.WriteLine(shown = settled);
