@@ -167,9 +167,15 @@ namespace Headless
         public static string Pick(string text)
         {
             foreach (var list in Current.Descendants().OfType<View>().Where(v => v is ListView || v is ItemsView))
+                if (PickIn(list, text) == null) return null;
+            return "no list item shows \"" + text + "\"";
+        }
+
+        static string PickIn(View list, string text)
+        {
             {
                 var source = (list is ListView lv ? lv.ItemsSource : ((ItemsView)list).ItemsSource)?.Cast<object>().ToList();
-                if (source == null) continue;
+                if (source == null) return "no items";
                 var template = list is ListView l2 ? l2.ItemTemplate : ((ItemsView)list).ItemTemplate;
                 var grouped = list is ListView l3 ? l3.IsGroupingEnabled : list is GroupableItemsView g && g.IsGrouped;
                 var rows = grouped
@@ -186,6 +192,16 @@ namespace Headless
                     {
                         rowView.BindingContext = item;
                         if (rowView.Descendants().OfType<Button>().FirstOrDefault(b => Describe(b).Contains("[" + parts.Last() + "]")) is Button button) { ((IButtonController)button).SendClicked(); return null; }
+                    }
+                    // a collection's item answers a tap on what it shows through its own gesture, or its inner list's
+                    if (list is ItemsView && ((row ?? (template is DataTemplateSelector ts2 ? ts2.SelectTemplate(item, list) : template)?.CreateContent()) is var content) && ((content as ViewCell)?.View ?? content as View) is View itemView)
+                    {
+                        itemView.BindingContext = item;
+                        var shown = itemView.Descendants().Prepend(itemView).OfType<View>().FirstOrDefault(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any()
+                            && v.Descendants().Prepend(v).Select(Describe).Any(d => d != null && d.IndexOf(parts.Last(), StringComparison.OrdinalIgnoreCase) >= 0));
+                        if (shown != null) { shown.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(shown); return null; }
+                        foreach (var inner in itemView.Descendants().OfType<View>().Where(v => v is ListView || v is ItemsView))
+                            if (PickIn(inner, parts.Last()) == null) return null;
                     }
                     if (list is ListView listView)
                     {
