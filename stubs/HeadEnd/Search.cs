@@ -77,6 +77,8 @@ namespace HeadEnd
             return Reply.Bytes(response.Build().ToByteArray(), "application/x-protobuf");
         }
 
+        private uint TitleCount(string collection) => (uint) this._State.Data.VodTitles.Count(v => v.Collection == collection);
+
         private List<string> Collections() => this._State.Data.VodTitles.Select(v => v.Collection).Distinct().ToList();
 
         /// <summary>
@@ -170,7 +172,7 @@ namespace HeadEnd
                 string text = query.QueryText ?? "";
                 if (query.QueryType != SearchQueryType.QUERY_TYPE_GROUP)
                     foreach (var name in this.Collections().Where(c => c.Contains(text, StringComparison.OrdinalIgnoreCase) && !c.Equals(text, StringComparison.OrdinalIgnoreCase)))
-                        entries.Add(new SearchResultEntry.Builder { GroupEntry = new GroupEntryInfo.Builder { Id = (uint) this.Collections().IndexOf(name) + 1, Name = name, NumEntries = (uint) this._State.Data.VodTitles.Count(v => v.Collection == name) }.Build() }.Build());
+                        entries.Add(new SearchResultEntry.Builder { GroupEntry = new GroupEntryInfo.Builder { Id = (uint) this.Collections().IndexOf(name) + 1, Name = name, NumEntries = this.TitleCount(name), TotalNumAssets = this.TitleCount(name) }.Build() }.Build());
                 var titles = this._State.Data.VodTitles.Where(v => query.QueryType == SearchQueryType.QUERY_TYPE_GROUP
                     ? v.Collection == query.GroupName || this.Collections().IndexOf(v.Collection) + 1 == query.Id
                     : v.Title.Contains(text, StringComparison.OrdinalIgnoreCase) || v.Collection.Equals(text, StringComparison.OrdinalIgnoreCase));
@@ -236,7 +238,7 @@ namespace HeadEnd
             var crumb = request.CategoryBreadcrumbsList.LastOrDefault();
             if (crumb == null)
                 foreach (var name in this.Collections())
-                    response.CategoriesList.Add(new GroupEntryInfo.Builder { Id = (uint) this.Collections().IndexOf(name) + 1, Name = name, NumEntries = (uint) this._State.Data.VodTitles.Count(v => v.Collection == name) }.Build());
+                    response.CategoriesList.Add(new GroupEntryInfo.Builder { Id = (uint) this.Collections().IndexOf(name) + 1, Name = name, NumEntries = this.TitleCount(name), TotalNumAssets = this.TitleCount(name) }.Build());
             else
                 response.AddRangeTitles(this._State.Data.VodTitles.Where(v => v.Collection == crumb.Name && (!request.FreeOnly || v.Price == 0)).Select(this.VodEntry));
             response.AddRangeCategoryBreadcrumbs(request.CategoryBreadcrumbsList);
