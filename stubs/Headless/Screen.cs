@@ -185,8 +185,9 @@ namespace Headless
                 {
                     // "ROW | BUTTON": each part shows in the row, and the button named last is tapped
                     var parts = text.Split('|').Select(t => t.Trim()).ToList();
-                    var whole = ItemText(item, template, list).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
-                    if (!whole && !parts.All(t => ItemText(item, template, list).IndexOf(t, StringComparison.OrdinalIgnoreCase) >= 0)) continue;
+                    var itemText = ItemText(item, template, list);
+                    var whole = itemText.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
+                    if (!whole && !parts.All(t => itemText.IndexOf(t, StringComparison.OrdinalIgnoreCase) >= 0)) continue;
                     var row = !whole ? (template is DataTemplateSelector ts ? ts.SelectTemplate(item, list) : template)?.CreateContent() : null;
                     if (((row as ViewCell)?.View ?? row as View) is View rowView)
                     {
