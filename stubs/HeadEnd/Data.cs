@@ -12,6 +12,7 @@ namespace HeadEnd
     {
         public string PairingCode { get; set; }
         public SubscriberData Subscriber { get; set; }
+        public List<SubscriberData> MoreSubscribers { get; set; } = new List<SubscriberData>();
         public ServiceAreaData ServiceArea { get; set; }
         public List<PackageVersion> Packages { get; set; }
         public List<ChannelPackageData> ChannelPackages { get; set; }
@@ -39,6 +40,7 @@ namespace HeadEnd
         public bool Paid { get; set; }
         public List<uint> Packages { get; set; }
         public string LoginToken { get; set; }
+        public string PairingCode { get; set; }
     }
 
     public class ServiceAreaData
@@ -162,6 +164,7 @@ namespace HeadEnd
     public class Device
     {
         public string DeviceId { get; set; }
+        public string Subscriber { get; set; }
         public string Name { get; set; }
         public string Model { get; set; }
         public string OSVersion { get; set; }
@@ -217,6 +220,7 @@ namespace HeadEnd
         public uint? PlayingRecording { get; set; }
         public string Digits { get; set; } = "";
         public bool PoweredOn { get; set; } = true;
+        public bool ShowingGuide { get; set; }
         public List<Recording> Recordings { get; } = new List<Recording>();
         public List<SeriesRule> SeriesRules { get; } = new List<SeriesRule>();
         public List<Folder> Folders { get; } = new List<Folder>();
@@ -255,6 +259,7 @@ namespace HeadEnd
         public static State Load(string dataFile, string address)
         {
             var state = new State { Data = Read(dataFile).ToObject<HeadEndData>(), Address = address };
+            state.Data.Subscriber.PairingCode ??= state.Data.PairingCode;
             state.BuildGuide();
             foreach (var boxData in state.Data.SetTopBoxes)
                 state.Boxes[boxData.Mac] = state.BuildBox(boxData);
@@ -277,6 +282,13 @@ namespace HeadEnd
 
         public SubscriberData Subscriber => this.Data.Subscriber;
 
+        /// <summary>
+        /// The data file's subscriber and any more, each paired by its own code.
+        /// </summary>
+        public IEnumerable<SubscriberData> Subscribers => this.Data.MoreSubscribers.Prepend(this.Subscriber);
+
+        public SubscriberData SubscriberOf(string id) => this.Subscribers.FirstOrDefault(s => s.Id == id);
+
         public Version IptvVersion => Version.Parse(this.Data.Packages.First(p => p.Name == "innovative-iptvbase").Version);
 
         public StationData Station(uint id) => this.Data.Stations.FirstOrDefault(s => s.Id == id);
@@ -285,7 +297,9 @@ namespace HeadEnd
 
         public ChannelData ChannelOfStation(uint station) => this.Data.Channels.FirstOrDefault(c => c.Station == station);
 
-        public bool Subscribed(ChannelData channel) => channel.Packages.Any(p => this.Subscriber.Packages.Contains(p));
+        public bool Subscribed(ChannelData channel) => this.Subscribed(channel, this.Subscriber);
+
+        public bool Subscribed(ChannelData channel, SubscriberData subscriber) => channel.Packages.Any(p => subscriber.Packages.Contains(p));
 
         public Airing AiringAt(uint station, DateTime time) => this.Guide.FirstOrDefault(a => a.Station == station && a.Start <= time && a.End > time);
 

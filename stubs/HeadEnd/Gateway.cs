@@ -50,7 +50,7 @@ namespace HeadEnd
             string code;
             do
                 code = this._State.NewCode(length, alphabet);
-            while (this._State.PairingCodes.ContainsKey(code) || code == this._State.Data.PairingCode);
+            while (this._State.PairingCodes.ContainsKey(code) || this._State.Subscribers.Any(s => s.PairingCode == code));
             this._State.PairingCodes[code] = new PairingCode { Data = body["Data"], Expires = DateTime.UtcNow.AddSeconds(lifetime) };
             return Reply.Json(new { Code = code }, 201);
         }
@@ -73,19 +73,19 @@ namespace HeadEnd
         }
 
         /// <summary>
-        /// The data file's pairing code stands for the code a set-top box shows: its data is the
+        /// A subscriber's pairing code stands for the code its set-top box shows: its data is the
         /// box's short-code record, pointing the app at this head-end.
         /// </summary>
         private PairingCode Find(string code)
         {
             if (string.IsNullOrEmpty(code))
                 return null;
-            if (string.Equals(code, this._State.Data.PairingCode, StringComparison.OrdinalIgnoreCase))
+            var subscriber = this._State.Subscribers.FirstOrDefault(s => string.Equals(code, s.PairingCode, StringComparison.OrdinalIgnoreCase));
+            if (subscriber != null)
             {
-                var subscriber = this._State.Subscriber;
                 var box = this._State.Data.SetTopBoxes.First();
-                if (!this._State.PairingCodes.TryGetValue(this._State.Data.PairingCode, out var pairing))
-                    this._State.PairingCodes[this._State.Data.PairingCode] = pairing = new PairingCode { Expires = DateTime.MaxValue };
+                if (!this._State.PairingCodes.TryGetValue(subscriber.PairingCode, out var pairing))
+                    this._State.PairingCodes[subscriber.PairingCode] = pairing = new PairingCode { Expires = DateTime.MaxValue };
                 pairing.Data = JObject.FromObject(new
                 {
                     Subscriber = subscriber.Id,

@@ -1,5 +1,6 @@
 // Stand-in for the operator's head-end: the JSON iptv_cgi commands (devices, device codes, streams, servers), the channel lineup and the streaming authentication.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Security;
 using System.Text;
@@ -61,7 +62,9 @@ namespace HeadEnd
 
         private static object Refused(string reason) => new { Result = "Rejected", Reason = reason };
 
-        private bool IsSubscriber(JObject body) => (string) body["SubscriberID"] == this._State.Subscriber.Id;
+        private SubscriberData SubscriberOf(JObject body) => this._State.SubscriberOf((string) body["SubscriberID"]);
+
+        private static bool Owns(SubscriberData subscriber, Device device) => device != null && device.Subscriber == subscriber?.Id;
 
         /// <summary>
         /// A device is authorized by the pairing code, a device code from GetDeviceCode, or again by
@@ -69,25 +72,26 @@ namespace HeadEnd
         /// </summary>
         private object AuthorizeDevice(JObject body)
         {
-            var subscriber = this._State.Subscriber;
+            var subscriber = this.SubscriberOf(body);
             string deviceId = (string) body["DeviceID"];
             string code = (string) body["DeviceCode"];
-            if (!this.IsSubscriber(body) || (string) body["ServiceReference"] != subscriber.ServiceReference)
+            if (subscriber == null || (string) body["ServiceReference"] != subscriber.ServiceReference)
                 return Refused("Unknown subscriber");
             if (string.IsNullOrEmpty(deviceId))
                 return Refused("Missing device id");
-            bool known = this._State.Devices.ContainsKey(deviceId);
-            bool validCode = string.Equals(code, this._State.Data.PairingCode, StringComparison.OrdinalIgnoreCase)
+            bool known = Owns(subscriber, this._State.Devices.GetValueOrDefault(deviceId));
+            bool validCode = string.Equals(code, subscriber.PairingCode, StringComparison.OrdinalIgnoreCase)
                 || (code != null && this._State.DeviceCodes.TryGetValue(code, out var expires) && expires > DateTime.UtcNow);
             if (!known && !validCode)
                 return Refused("Invalid device code");
-            if (!known && this._State.Devices.Count >= subscriber.MaxDevices)
+            if (!known && this._State.Devices.Values.Count(d => Owns(subscriber, d)) >= subscriber.MaxDevices)
                 return Refused("Maximum number of devices reached");
             if (code != null)
                 this._State.DeviceCodes.Remove(code);
             this._State.Devices[deviceId] = new Device
             {
                 DeviceId = deviceId,
+                Subscriber = subscriber.Id,
                 Name = (string) body["DeviceName"],
                 Model = (string) body["DeviceModel"],
                 OSVersion = (string) body["OSVersion"],
@@ -99,9 +103,9 @@ namespace HeadEnd
 
         private object DeleteDevice(JObject body)
         {
-            if (!this.IsSubscriber(body))
+            if (this.SubscriberOf(body) is not SubscriberData subscriber)
                 return Refused("Unknown subscriber");
-            return this._State.Devices.Remove((string) body["DeviceID"] ?? "") ? new { Result = "Accepted", Reason = "", Message = "Device removed" } : Refused("Device not found");
+            return Owns(subscriber, this._State.Devices.GetValueOrDefault((string) body["DeviceID"] ?? "")) && this._State.Devices.Remove((string) body["DeviceID"]) ? new { Result = "Accepted", Reason = "", Message = "Device removed" } : Refused("Device not found");
         }
 
         /// <summary>
@@ -109,7 +113,7 @@ namespace HeadEnd
         /// </summary>
         private object GetDeviceCode(JObject body)
         {
-            if (!this.IsSubscriber(body) || (string) body["ServiceReference"] != this._State.Subscriber.ServiceReference)
+            if (this.SubscriberOf(body) is not SubscriberData subscriber || (string) body["ServiceReference"] != subscriber.ServiceReference)
                 return Refused("Unknown subscriber");
             string code = this._State.NewCode(6, "0123456789");
             this._State.DeviceCodes[code] = DateTime.UtcNow.AddMinutes(10);
@@ -121,17 +125,17 @@ namespace HeadEnd
         /// </summary>
         private object UseDevice(JObject body, bool use)
         {
-            if (!this.IsSubscriber(body))
+            if (this.SubscriberOf(body) is not SubscriberData subscriber)
                 return Refused("Unknown subscriber");
-            if (!this._State.Devices.TryGetValue((string) body["DeviceID"] ?? "", out var device))
+            if (this._State.Devices.GetValueOrDefault((string) body["DeviceID"] ?? "") is not Device device || !Owns(subscriber, device))
                 return Refused("Device not authorized");
-            if (use && !device.Streaming && this._State.Devices.Values.Count(d => d.Streaming) >= this._State.Subscriber.MaxStreams)
+            if (use && !device.Streaming && this._State.Devices.Values.Count(d => d.Streaming && Owns(subscriber, d)) >= subscriber.MaxStreams)
                 return Refused("Maximum number of streams reached");
             uint channel = (uint?) body["ChannelNumber"] ?? 0;
-            if (use && channel != 0 && (this._State.Channel(channel) is not ChannelData data || !this._State.Subscribed(data)))
+            if (use && channel != 0 && (this._State.Channel(channel) is not ChannelData data || !this._State.Subscribed(data, subscriber)))
                 return Refused("Channel not subscribed");
             device.Streaming = use;
-            return new { Result = "Accepted", Reason = "", DeviceCode = "", SubscriberID = this._State.Subscriber.Id };
+            return new { Result = "Accepted", Reason = "", DeviceCode = "", SubscriberID = subscriber.Id };
         }
 
         /// <summary>
@@ -157,11 +161,12 @@ namespace HeadEnd
         public Reply StreamingAuthentication(Request request)
         {
             var xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\"?><XmlResult><Version>2</Version>");
-            if (request.Query["subscriberid"] != this._State.Subscriber.Id)
+            var subscriber = this._State.SubscriberOf(request.Query["subscriberid"]);
+            if (subscriber == null)
                 return Reply.Text(xml.Append("<Status>Unknown subscriber</Status></XmlResult>").ToString(), "text/xml");
             xml.Append("<Status>Success</Status>");
             xml.Append($"<Logo><Url>http://{this._State.Address}/images/IPTVStationLogos/</Url></Logo><GuideServer><Url>http://{this._State.Address}/UniversalSearch/Search/</Url></GuideServer>");
-            foreach (var channel in this._State.Data.Channels.Where(c => c.Stream != null && this._State.Subscribed(c)))
+            foreach (var channel in this._State.Data.Channels.Where(c => c.Stream != null && this._State.Subscribed(c, subscriber)))
             {
                 var station = this._State.Station(channel.Station);
                 xml.Append($"<Channel Name=\"{SecurityElement.Escape(station.Name)}\" Poster=\"\" PosterPortrait=\"\" VideoStream=\"http://{this._State.Address}/vhls/{channel.Stream}/index.m3u8\" ID=\"{station.Id}\" AlternateVideoStream=\"\" ChannelNumber=\"{channel.Number}\" ChannelId=\"{channel.Number}\" />");

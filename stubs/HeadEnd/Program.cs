@@ -180,7 +180,7 @@ namespace HeadEnd
             int port = args.Length > 0 ? int.Parse(args[0]) : int.TryParse(Environment.GetEnvironmentVariable("HEADEND_PORT"), out var p) ? p : 8085;
             string dataFile = args.Length > 1 ? args[1] : Environment.GetEnvironmentVariable("HEADEND_DATA") ?? Path.Combine(AppContext.BaseDirectory, "data", "headend.json");
             using var server = new Server(dataFile, port).Start();
-            Console.WriteLine($"HeadEnd on http://{server.Address}/ from {dataFile}; pairing code {server.State.Data.PairingCode}");
+            Console.WriteLine($"HeadEnd on http://{server.Address}/ from {dataFile}; pairing codes {string.Join(", ", server.State.Subscribers.Select(s => s.PairingCode))}");
             Console.WriteLine("Press Ctrl+C to stop.");
             var stop = new System.Threading.ManualResetEventSlim();
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };

@@ -1,5 +1,6 @@
 // Stand-in for the operator's head-end: the protobuf cgi's (packages, sign-in, subscriber, service area, channels, stations, streaming, on demand).
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using BrasaNo.Protos.HlsPackagerApiProto;
 using BrasaNo.Protos.IptvSubscriberSettingsProto;
@@ -49,10 +50,10 @@ namespace HeadEnd
         public Reply Subscriber(Request request)
         {
             var command = SubscriberInfoProto.SubscriberCommand.ParseFrom(request.Body);
-            var subscriber = this._State.Subscriber;
             if (!command.HasSigninCmd)
                 return Proto(new SubscriberInfoProto.SubscriberResponse.Builder { Error = "Unsupported command" }.Build());
-            if (!string.Equals(command.SigninCmd.Username, subscriber.UserName, StringComparison.OrdinalIgnoreCase) || !string.Equals(command.SigninCmd.Hashedpassword, Gateway.Hash(subscriber.Password), StringComparison.OrdinalIgnoreCase))
+            var subscriber = this.SignIn(command.SigninCmd.Username, command.SigninCmd.Hashedpassword);
+            if (subscriber == null)
                 return Proto(new SubscriberInfoProto.SubscriberResponse.Builder { Error = "Invalid username or password" }.Build());
             var services = new SubscriberInfoProto.SubscriberInfo.Types.InternetServiceList.Builder();
             services.AddInternetservice(new SubscriberInfoProto.InternetServiceInfo.Builder { ServiceID = MobileAppService }.Build());
@@ -75,28 +76,30 @@ namespace HeadEnd
         public Reply IptvSubscriber(Request request)
         {
             var command = IptvSubscriberCommand.ParseFrom(request.Body);
-            var subscriber = this._State.Subscriber;
             var response = new IptvSubscriberResponse.Builder();
             if (command.HasDevicesignincmd)
             {
-                bool known = this._State.Devices.ContainsKey(command.Devicesignincmd.Deviceid ?? "");
+                var subscriber = this._State.SubscriberOf(this._State.Devices.GetValueOrDefault(command.Devicesignincmd.Deviceid ?? "")?.Subscriber);
+                bool known = subscriber != null;
                 if (!known)
                     response.Error = "This device is not authorized for the account";
                 response.Signinoutresp = new SignInOutResponse.Builder { Success = known, Subscriberid = known ? subscriber.Id : "", Token = known ? subscriber.LoginToken : "" }.Build();
             }
             else if (command.HasSignincmd)
             {
-                bool valid = string.Equals(command.Signincmd.Username, subscriber.UserName, StringComparison.OrdinalIgnoreCase) && string.Equals(command.Signincmd.Hashedpassword, Gateway.Hash(subscriber.Password), StringComparison.OrdinalIgnoreCase);
+                var subscriber = this.SignIn(command.Signincmd.Username, command.Signincmd.Hashedpassword);
+                bool valid = subscriber != null;
                 if (!valid)
                     response.Error = "Invalid username or password";
                 response.Signinoutresp = new SignInOutResponse.Builder { Success = valid, Subscriberid = valid ? subscriber.Id : "", Token = valid ? subscriber.LoginToken : "" }.Build();
             }
             else if (command.HasGetIptvSubscriberCmd)
             {
-                if (command.GetIptvSubscriberCmd.Subscriber != subscriber.Id)
+                var subscriber = this._State.SubscriberOf(command.GetIptvSubscriberCmd.Subscriber);
+                if (subscriber == null)
                     response.Error = "Subscriber not found";
                 else
-                    response.Iptvsubscriber = this.SubscriberRecord();
+                    response.Iptvsubscriber = this.SubscriberRecord(subscriber);
             }
             else if (command.HasGetsubscribervodassets)
                 foreach (var rental in this._State.Rentals)
@@ -114,9 +117,16 @@ namespace HeadEnd
                 return Proto(this.Purchase(command.Purchasevodrequest, response));
             else if (command.HasUpdatevodpositionreq)
             {
-                if (uint.TryParse(command.Updatevodpositionreq.Assetid, out var asset))
+                // Answered with the rental's viewing window, as the app expects.
+                uint.TryParse(command.Updatevodpositionreq.Assetid, out var asset);
+                var title = this.Data.VodTitles.FirstOrDefault(v => v.Id == asset);
+                if (title == null || !this._State.Rentals.TryGetValue(asset, out var until))
+                    response.Error = "No rental of this title";
+                else
+                {
                     this._State.VodPositions[asset] = command.Updatevodpositionreq.Position;
-                response.Genericresp = new GenericResponse.Builder { Success = true }.Build();
+                    response.Purchasevodresp = new PurchaseVodResponse.Builder { Viewingwindowstart = (uint) new DateTimeOffset(until.AddHours(-title.RentalHours)).ToUnixTimeSeconds(), Viewingwindowend = (uint) new DateTimeOffset(until).ToUnixTimeSeconds() }.Build();
+                }
             }
             else
                 response.Error = "Unsupported command";
@@ -142,9 +152,13 @@ namespace HeadEnd
             return response.Build();
         }
 
-        private iptvsubscriberMsg SubscriberRecord()
+        /// <summary>
+        /// The subscriber whose user name and hashed password these are, or null.
+        /// </summary>
+        private SubscriberData SignIn(string userName, string hashedPassword) => this._State.Subscribers.FirstOrDefault(s => string.Equals(userName, s.UserName, StringComparison.OrdinalIgnoreCase) && string.Equals(hashedPassword, Gateway.Hash(s.Password), StringComparison.OrdinalIgnoreCase));
+
+        private iptvsubscriberMsg SubscriberRecord(SubscriberData subscriber)
         {
-            var subscriber = this._State.Subscriber;
             var record = new iptvsubscriberMsg.Builder
             {
                 SubscriberID = subscriber.Id,
@@ -172,7 +186,7 @@ namespace HeadEnd
                     RatingsPIN = subscriber.ParentalPin,
                     PurchasePIN = subscriber.PurchasePin
                 }.Build());
-            foreach (var device in this._State.Devices.Values)
+            foreach (var device in this._State.Devices.Values.Where(d => d.Subscriber == subscriber.Id))
                 record.ExternalDevicesList.Add(new device.Builder
                 {
                     DeviceID = device.DeviceId,

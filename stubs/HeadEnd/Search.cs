@@ -67,9 +67,11 @@ namespace HeadEnd
             }
             if (api.HasGetVodListRequest)
                 response.GetVodListResponse = this.VodList(api.GetVodListRequest);
-            if (api.HasVodPlaybackTrackingRequest && uint.TryParse(api.VodPlaybackTrackingRequest.AssetId, out var asset))
+            if (api.HasVodPlaybackTrackingRequest)
             {
-                this._State.VodPositions[asset] = (uint) api.VodPlaybackTrackingRequest.PlayTimeS;
+                // A viewing session's figures (its play time, not the position), printed.
+                var tracking = api.VodPlaybackTrackingRequest;
+                Console.WriteLine($"VOD tracking: {tracking.AssetId} played {tracking.PlayTimeS} s, {tracking.NumPauses} pauses");
                 response.VodPlaybackTrackingRequest = VodPlaybackTrackingResponse.DefaultInstance;
             }
             if (api.HasGetServerCapabilitiesRequest)
@@ -94,7 +96,8 @@ namespace HeadEnd
             foreach (var channel in channels)
             {
                 var entry = new GuideChannelScheduleEntry.Builder { ChannelNumber = channel.Number, GuideProviderStnId = channel.Station };
-                foreach (var airing in this._State.Guide.Where(a => a.Station == channel.Station && a.End > lower && a.Start < upper && (!request.NewOnly || a.IsNew)))
+                foreach (var airing in this._State.Guide.Where(a => a.Station == channel.Station && a.End > lower && a.Start < upper && (!request.NewOnly || a.IsNew)
+                    && (!request.LiveOnly || a.Show.Type == "SP" || a.Show.Genre == "News") && (request.ProgramTypesCount == 0 || request.ProgramTypesList.Contains(a.Show.Type))))
                     entry.ScheduleEntriesList.Add(this.GuideEntry(airing, channel.Number));
                 response.GuideScheduleEntriesList.Add(entry.Build());
             }
@@ -236,11 +239,13 @@ namespace HeadEnd
         {
             var response = new GetVodListResponse.Builder { DataSetId = this._DataSetId };
             var crumb = request.CategoryBreadcrumbsList.LastOrDefault();
+            // Collections and their counts hold only the titles the request's filters let through.
+            var titles = this._State.Data.VodTitles.Where(v => !request.FreeOnly || v.Price == 0).ToList();
             if (crumb == null)
-                foreach (var name in this.Collections())
-                    response.CategoriesList.Add(new GroupEntryInfo.Builder { Id = (uint) this.Collections().IndexOf(name) + 1, Name = name, NumEntries = this.TitleCount(name), TotalNumAssets = this.TitleCount(name) }.Build());
+                foreach (var group in titles.GroupBy(v => v.Collection))
+                    response.CategoriesList.Add(new GroupEntryInfo.Builder { Id = (uint) this.Collections().IndexOf(group.Key) + 1, Name = group.Key, NumEntries = (uint) group.Count(), TotalNumAssets = (uint) group.Count() }.Build());
             else
-                response.AddRangeTitles(this._State.Data.VodTitles.Where(v => v.Collection == crumb.Name && (!request.FreeOnly || v.Price == 0)).Select(this.VodEntry));
+                response.AddRangeTitles(titles.Where(v => v.Collection == crumb.Name).Select(this.VodEntry));
             response.AddRangeCategoryBreadcrumbs(request.CategoryBreadcrumbsList);
             response.NumEntries = (uint) (response.CategoriesList.Count + response.TitlesList.Count);
             return response.Build();

@@ -103,7 +103,7 @@ namespace HeadEnd
 
         /// <summary>
         /// Remote keys: channel up/down walk the lineup, digits then OK tune, Last goes back, Power
-        /// toggles standby.
+        /// toggles standby, Guide opens the box's guide and Exit closes it.
         /// </summary>
         private void PressKeys(Box box, IEnumerable<uint> keys)
         {
@@ -127,6 +127,8 @@ namespace HeadEnd
                     this.Tune(box, box.PreviousChannel);
                 else if (key == 6)
                     box.PoweredOn = !box.PoweredOn;
+                else if (key == 45 || key == 44)
+                    box.ShowingGuide = key == 45;
             }
         }
 
@@ -192,6 +194,11 @@ namespace HeadEnd
             return folder.Id;
         }
 
+        /// <summary>
+        /// Every box lists its "all recordings" folder first: no name, id uint.MaxValue.
+        /// </summary>
+        private static readonly Folder AllRecordings = new Folder { Id = uint.MaxValue, Name = "" };
+
         private string FolderName(Box box, uint id) => box.Folders.FirstOrDefault(f => f.Id == id)?.Name ?? "";
 
         #endregion
@@ -234,7 +241,7 @@ namespace HeadEnd
             if (api.HasGetListOfFoldersRequest)
             {
                 var list = new GetListOfFoldersResponse.Builder();
-                foreach (var folder in box.Folders)
+                foreach (var folder in box.Folders.Prepend(AllRecordings))
                     list.FoldersList.Add(new CLProtoMessages.Folder.Builder { Id = folder.Id, Name = folder.Name }.Build());
                 reply.GetListOfFoldersResponse = list.Build();
             }
@@ -312,6 +319,14 @@ namespace HeadEnd
             {
                 this.DeleteRule(box, api.DeleteSeriesRuleRequest.Id);
                 reply.DeleteSeriesRuleResponse = DeleteSeriesRuleResponse.DefaultInstance;
+            }
+            if (api.HasUpdateSeriesRulePrioritiesRequest)
+            {
+                uint priority = 1;
+                foreach (var entry in api.UpdateSeriesRulePrioritiesRequest.PrioritiesList)
+                    if (box.SeriesRules.FirstOrDefault(r => r.Id == entry.Id) is SeriesRule rule)
+                        rule.Priority = priority++;
+                reply.UpdateSeriesRulePrioritiesResponse = UpdateSeriesRulePrioritiesResponse.DefaultInstance;
             }
             if (api.HasAddFolderRequest)
             {
@@ -427,19 +442,21 @@ namespace HeadEnd
 
         /// <summary>
         /// What's watched and recorded on these boxes (all of the service area's when the head-end
-        /// is asked): channels by views, recorded programmes and series rules.
+        /// is asked): channels by views (a box's current channel counts as one), recorded
+        /// programmes by recordings and series by rules, each with its count and their total.
         /// </summary>
         private GetChannelStatisticsResponse Statistics(List<Box> boxes)
         {
             var channels = new ChannelStatisticsMessage.Builder();
-            foreach (var entry in boxes.SelectMany(b => b.ChannelViews).GroupBy(v => v.Key).OrderByDescending(v => v.Sum(e => e.Value)))
-                channels.EntriesList.Add(new ChannelStatisticsEntry.Builder { ChannelNumber = entry.Key }.Build());
-            var recordings = new RecordingStatisticsMessage.Builder();
-            foreach (var recording in boxes.SelectMany(b => b.Recordings).Where(r => !r.Deleted))
-                recordings.EntriesList.Add(new RecordingStatisticsEntry.Builder { ProgramId = new ProgramID.Builder { ProgramType = recording.Airing.Show.Type, ProgramNumber = recording.Airing.Show.Series, EpisodeNumber = (uint) recording.Airing.EpisodeNumber }.Build() }.Build());
-            var series = new SeriesRuleStatisticsMessage.Builder();
-            foreach (var rule in boxes.SelectMany(b => b.SeriesRules))
-                series.EntriesList.Add(new SeriesRuleStatisticsEntry.Builder { ChannelNumber = rule.Channel, ProgramNumber = rule.Series }.Build());
+            foreach (var entry in boxes.SelectMany(b => b.ChannelViews.Append(new KeyValuePair<uint, uint>(b.Channel, 1))).GroupBy(v => v.Key, v => v.Value).OrderByDescending(v => v.Sum(e => e)))
+                channels.EntriesList.Add(new ChannelStatisticsEntry.Builder { ChannelNumber = entry.Key, ViewerCount = (uint) entry.Sum(e => e) }.Build());
+            channels.TotalViewerCount = (uint) channels.EntriesList.Sum(e => e.ViewerCount);
+            var recordings = new RecordingStatisticsMessage.Builder { TotalViewerCount = (uint) boxes.Sum(b => b.Recordings.Count(r => !r.Deleted)) };
+            foreach (var programme in boxes.SelectMany(b => b.Recordings).Where(r => !r.Deleted).GroupBy(r => r.Airing).OrderByDescending(g => g.Count()))
+                recordings.EntriesList.Add(new RecordingStatisticsEntry.Builder { ProgramId = new ProgramID.Builder { ProgramType = programme.Key.Show.Type, ProgramNumber = programme.Key.Show.Series, EpisodeNumber = programme.Key.Show.Type == "MV" ? 0 : (uint) programme.Key.EpisodeNumber }.Build(), ViewerCount = (uint) programme.Count() }.Build());
+            var series = new SeriesRuleStatisticsMessage.Builder { TotalViewerCount = (uint) boxes.Sum(b => b.SeriesRules.Count) };
+            foreach (var rules in boxes.SelectMany(b => b.SeriesRules).GroupBy(r => (r.Channel, r.Series)).OrderByDescending(g => g.Count()))
+                series.EntriesList.Add(new SeriesRuleStatisticsEntry.Builder { ChannelNumber = rules.Key.Channel, ProgramNumber = rules.Key.Series, ViewerCount = (uint) rules.Count() }.Build());
             return new GetChannelStatisticsResponse.Builder { ChannelStatistics = channels.Build(), RecordingStatistics = recordings.Build(), SeriesRuleStatistics = series.Build() }.Build();
         }
 
@@ -500,10 +517,16 @@ namespace HeadEnd
                     }
                 case PlayRecording:
                     {
+                        // The recording, the DVR holding it (none: this box), position, PIN; a locked channel's recording needs the PIN.
                         uint id = input.U32();
-                        var recording = box.Recordings.FirstOrDefault(r => r.Id == id && !r.Deleted);
+                        string dvr = input.Str();
+                        input.U32();
+                        string pin = input.Str();
+                        var recording = (dvr == "" ? box : this._State.Boxes.GetValueOrDefault(dvr))?.Recordings.FirstOrDefault(r => r.Id == id && !r.Deleted);
                         if (recording == null)
                             return Status("Recording not found");
+                        if (this._State.Channel(recording.Channel)?.Locked == true && pin != this._State.Subscriber.ParentalPin)
+                            return new Writer().U8(ActionRequired).Str("This recording is locked; enter the parental PIN").ToArray();
                         box.PlayingRecording = recording.Id;
                         return Status();
                     }
@@ -617,8 +640,8 @@ namespace HeadEnd
                     }
                 case GetFolders:
                     {
-                        var w = new Writer().U8(Success).U32((uint) box.Folders.Count);
-                        box.Folders.ForEach(f => w.U32(f.Id).Str(f.Name));
+                        var w = new Writer().U8(Success).U32((uint) box.Folders.Count + 1);
+                        box.Folders.Prepend(AllRecordings).ToList().ForEach(f => w.U32(f.Id).Str(f.Name));
                         return w.ToArray();
                     }
                 case AddFolder:

@@ -1,6 +1,7 @@
 // Stand-in for the Android host's start-up (020's MainActivity.OnCreate and DependencyInjection): builds the
 // container with the headless device services, creates ManageBrasaNo.App and runs its lifecycle.
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using BrasaNo.Common.Interfaces;
@@ -52,6 +53,9 @@ namespace Headless
         public static Application Start(string dataFolder)
         {
             Environment.SetEnvironmentVariable("BRASANO_DATA", dataFolder);
+            // A phone always has a language; a console without one (LANG=C) gets the phone's default, English.
+            if (CultureInfo.CurrentUICulture.Equals(CultureInfo.InvariantCulture))
+                CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
             FormsPlatform.Init();
             Screen.Overlays = () => PopupNavigation.Instance.PopupStack;
             Screen.ExtraCommand = v => TapFeedbackEffect.GetCommand(v);

@@ -59,6 +59,9 @@ namespace Headless
             if (element is VisualElement visual && (!visual.IsVisible || visual.Opacity == 0)) return;
             var text = Describe(element);
             if (!string.IsNullOrWhiteSpace(text)) lines.Add((new string(' ', Math.Min(depth, 8)) + text, element));
+            // a popup's navigation item has its own toolbar (e.g. Save), drawn above its content
+            if (element is IS.Widgets.Views.NavigationItem item) foreach (var toolbarItem in item.ToolbarItems) lines.Add((new string(' ', Math.Min(depth, 8)) + "[" + toolbarItem.Text + "]", toolbarItem));
+            if (element is IS.Widgets.Views.Toolbar bar) foreach (var toolbarItem in bar.RightToolbarItems) lines.Add((new string(' ', Math.Min(depth, 8)) + "[" + toolbarItem.Text + "]", toolbarItem));
             if (element is ListView list) { Items(list, lines, depth + 1); return; }
             if (element is ItemsView items) { Items(items, lines, depth + 1); return; }
             foreach (var child in element.LogicalChildren) Walk(child, lines, depth + 1);
@@ -82,7 +85,7 @@ namespace Headless
                 case Picker picker: return "(" + picker.Title + ": " + (picker.SelectedItem != null ? picker.ItemDisplayBinding == null ? picker.SelectedItem : picker.Items[picker.SelectedIndex] : "") + ")";
                 case DatePicker date: return "(" + date.Date.ToShortDateString() + ")";
                 case ActivityIndicator busy: return busy.IsRunning ? "(busy)" : null;
-                case Image img when Tappable(img) != null: return "*[" + (img.AutomationId ?? (img.Source as FileImageSource)?.File ?? "image") + "]";
+                case Image img when Tappable(img) != null: return "*[" + (img.AutomationId ?? (string)img.GetValue(AutomationProperties.NameProperty) ?? (img.Source as FileImageSource)?.File ?? "image") + "]";
                 default: return null;
             }
         }
@@ -142,7 +145,7 @@ namespace Headless
         {
             var (line, element) = Find(text);
             if (element == null) return text.Contains('|') ? Pick(text) : "nothing shows \"" + text + "\"";
-            if (element is ToolbarItem toolbarItem) { toolbarItem.Command?.Execute(toolbarItem.CommandParameter); ((IMenuItemController)toolbarItem).Activate(); return null; }
+            if (element is ToolbarItem toolbarItem) { ((IMenuItemController)toolbarItem).Activate(); return null; }
             if (element is ListView || element is ItemsView) return Pick(text);
             var target = Tappable(element);
             if ((target as VisualElement ?? element as VisualElement)?.IsEnabled == false) return "\"" + line.Trim() + "\" is disabled";
@@ -198,6 +201,7 @@ namespace Headless
                     if (list is ItemsView && ((row ?? (template is DataTemplateSelector ts2 ? ts2.SelectTemplate(item, list) : template)?.CreateContent()) is var content) && ((content as ViewCell)?.View ?? content as View) is View itemView)
                     {
                         itemView.BindingContext = item;
+                        itemView.Parent = list; // bindings to an ancestor (RelativeSource) find the page
                         var shown = itemView.Descendants().Prepend(itemView).OfType<View>().FirstOrDefault(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any()
                             && v.Descendants().Prepend(v).Select(Describe).Any(d => d != null && d.IndexOf(parts.Last(), StringComparison.OrdinalIgnoreCase) >= 0));
                         if (shown != null) { shown.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(shown); return null; }
@@ -244,7 +248,9 @@ namespace Headless
         /// <summary>Chooses an option in the picker with the given title.</summary>
         public static string Choose(string title, string option)
         {
-            var picker = Current.Descendants().OfType<Picker>().FirstOrDefault(p => Matches(p.Title, title));
+            // a picker without a title goes by the label shown above it (e.g. a text input layout's hint)
+            var picker = Current.Descendants().OfType<Picker>().FirstOrDefault(p => Matches(p.Title, title))
+                ?? Read().SkipWhile(l => !Matches(l.Text, title)).Select(l => l.Element).OfType<Picker>().FirstOrDefault();
             if (picker == null) return "no picker \"" + title + "\"";
             var index = picker.Items.ToList().FindIndex(i => Matches(i, option));
             if (index < 0) return "\"" + title + "\" has no option \"" + option + "\"";

@@ -9,9 +9,9 @@ namespace Jobs.Tests
     public class AccountJobs
     {
         /// <summary>Pairs the HeadEnd's account by the code and passphrase its set-top box shows.</summary>
-        public static string Pair(Session session, string name = "Home")
+        public static string Pair(Session session, string name = "Home", string code = null)
         {
-            var code = session.HeadEnd.State.Data.PairingCode;
+            code ??= session.HeadEnd.State.Data.PairingCode;
             session.Do("tap Add New Account", "type Login = " + code, "tap Pair Device");
             Until(session, "Account Name", "type Passphrase = " + DeviceCodeLogic.GeneratePassphrase(code), "tap Pair Device");
             return session.Do("type Account Name = " + name, "tap OK");
@@ -81,7 +81,29 @@ namespace Jobs.Tests
                 Assert.Contains("AccountSelectionPage", session.Do("tap OK"));
             }
         }
-            [Fact]
+        [Fact]
+        public void SwitchToASecondAccountAndBack()
+        {
+            using (var session = new Session())
+            {
+                SignIn(session);
+                session.Do("menu", "tap Settings");
+                session.Do("tap Sign out");
+                Pair(session, "Cabin", session.HeadEnd.State.Data.MoreSubscribers[0].PairingCode);
+                session.Do("tap Cabin");
+                Session.WaitFor(state => state.AccountState.Name == "Cabin" && state.AccountState.LoginToken == "cabin-login-token" && state.GuideDataState.SubscribedChannels.Count == 5, "Cabin's channels");
+                Assert.Contains("(Not Subscribed)", Until(session, "- 7 |", "show").Split('\n').First(l => l.Contains("- 7 |")));
+                session.Do("menu", "tap Settings");
+                Until(session, "*Home", "tap Set-top boxes");
+                session.Do("tap Home");
+                Session.WaitFor(state => state.AccountState.LoginToken == "demo-login-token" && state.GuideDataState.SubscribedChannels.Count == 7, "Home's channels");
+                session.Do("back");
+                Assert.DoesNotContain("(Not Subscribed)", Until(session, "- 7 |", "menu", "tap Guide").Split('\n').First(l => l.Contains("- 7 |")));
+                Assert.Equal(2, session.HeadEnd.State.Devices.Values.Select(d => d.Subscriber).Distinct().Count());
+            }
+        }
+
+        [Fact]
         public void RenameSignOutAndRemoveTheAccount()
         {
             using (var session = new Session())
@@ -111,7 +133,7 @@ namespace Jobs.Tests
                 session.Do("tap Headless");
                 session.Do("type Device Name = Kitchen phone", "tap OK");
                 Assert.Contains(session.HeadEnd.State.Devices.Values, d => d.Name == "Kitchen phone");
-                session.Do("tap Refresh all data");
+                Assert.Contains("(Startup page: Remote)", session.Do("tap Refresh all data", "wait 2"));
                 session.Restart();
                 Assert.Contains("PhoneRemotePage", session.Do("wait 2"));
                 var settings = Session.State.ApplicationState;
@@ -125,7 +147,7 @@ namespace Jobs.Tests
             using (var session = new Session())
             {
                 SignIn(session);
-                session.HeadEnd.State.Devices["tablet-1"] = new HeadEnd.Device { DeviceId = "tablet-1", Name = "Living room tablet", Model = "Tab", Authorized = System.DateTime.UtcNow };
+                session.HeadEnd.State.Devices["tablet-1"] = new HeadEnd.Device { DeviceId = "tablet-1", Subscriber = session.HeadEnd.State.Subscriber.Id, Name = "Living room tablet", Model = "Tab", Authorized = System.DateTime.UtcNow };
                 session.Do("menu", "tap Settings");
                 var screen = session.Do("tap Devices");
                 Assert.Contains(Assert.Single(session.HeadEnd.State.DeviceCodes.Keys), screen);

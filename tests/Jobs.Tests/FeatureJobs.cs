@@ -1,10 +1,16 @@
+using System.Collections.Generic;
+using System.Collections.Immutable;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using BrasaNo.Common;
 using BrasaNo.ViewModel.DeviceCodes;
+using BrasaNo.ViewModel.Guide.ProgramDetails;
+using BrasaNo.ViewModel.Recordings.Redux;
 using BrasaNo.ViewModel.Guide.Redux;
-using BrasaNo.ViewModel.Settings.Redux;
+using BrasaNo.ViewModel.Vod;
+using BrasaNo.ViewModel.Vod.Redux;
+using Headless;
 using Xunit;
 
 namespace Jobs.Tests
@@ -43,20 +49,63 @@ namespace Jobs.Tests
         }
 
         [Fact]
-        public void OnDemandListsCollectionsAndRentsAFreeTitle()
+        public void SearchFiltersAreSavedAndAppliedToTheGuideSearch()
+        {
+            using (var session = SignedIn())
+            {
+                session.Do("menu", "tap Search", "wait 1");
+                Assert.Contains("- Jungle Jam | ", session.Do("type 1 = Jungle", "wait 2"));
+                session.Do("tap Options");
+                session.Do("tap HD", "tap Save");
+                Session.WaitFor(s => s.SearchState.FilterOptions.FilterFlags.HasFlag(GuideFilterFlags.HighDefinition), "the filter saved");
+                // KIDZ is not an HD channel.
+                session.Do("back");
+                Assert.DoesNotContain("- Jungle Jam | ", session.Do("type 1 = Jungle Jam", "wait 2"));
+            }
+        }
+
+        [Fact]
+        public void OnDemandCollectionOpensATitleThatIsRentedPlayedAndItsPositionUploaded()
         {
             using (var session = SignedIn())
             {
                 var screen = session.Do("menu", "tap On Demand", "wait 2");
-                Assert.Contains("*New Releases", screen);
-                Assert.Contains("*Kids", screen);
                 Assert.True(Session.State.VodAppState.VodServers.Count > 0);
-                session.Do("menu", "tap Search", "wait 2", "tap On Demand");
-                session.Do("type 1 = Robo", "wait 2");
-                session.Do("pick Robo Pals Adventures");
-                session.Do("tap Rent");
-                Session.WaitFor(s => s.VodAppState.Rentals.Any(r => r.Name == "Robo Pals Adventures"), "the rental");
+                // The app lists free titles only: New Releases has none.
+                Assert.DoesNotContain("New Releases", screen);
+                Assert.Contains("- *[image] | *Robo Pals Adventures", session.Do("tap Kids", "wait 1"));
+                Assert.Contains("Extra robot episodes.", session.Do("tap Robo Pals Adventures"));
+                Assert.Contains("(player) playing http://", session.Do("tap Rent", "wait 2"));
                 Assert.True(session.HeadEnd.State.Rentals.ContainsKey(9004));
+                session.Do("back");
+                Session.WaitFor(s => session.HeadEnd.State.VodPositions.GetValueOrDefault(9004u) > 0, "the position uploaded");
+                Assert.DoesNotContain("No VOD Purchase Data", session.Do("wait 1"));
+            }
+        }
+
+        [Fact]
+        public void RentingAPricedTitleIsRefusedUntilTheSubscriberIsMarkedPaid()
+        {
+            using (var session = SignedIn())
+            {
+                var state = Session.State;
+                var entry = new UniversalSearch.VodEntryInfo.Builder { AssetKey = 9001, AssetId = "9001", ProviderId = "brasano.example", Title = "Desert Run", PriceCents = 499 }.Build();
+                ManageBrasaNo.App.Store.Dispatch(new ShowVodDetails.Msg(new VodItem(session.HeadEnd.Address, entry), state.AccountState.ServiceAreaInfo.Id, state.GuideDataState.SubscribedPackages, ImmutableList<uint>.Empty));
+                var screen = session.Do("wait 1");
+                // The app offers Rent for free titles only; its rent command is the purchase path.
+                Assert.Contains("A courier races a sandstorm.", screen);
+                Assert.DoesNotContain("[Rent]", screen);
+                var details = (VodProgramDetailsViewModel)Screen.Current.BindingContext;
+                FormsPlatform.Loop.Invoke(() => details.RentCommand.Execute());
+                Assert.Contains("Payment required", session.Do("wait 1"));
+                session.Do("back");
+                Assert.Empty(session.HeadEnd.State.Rentals);
+                new System.Net.Http.HttpClient().GetStringAsync($"http://{session.HeadEnd.Address}/headend/paid?value=true").Wait();
+                FormsPlatform.Loop.Invoke(() => details.RentCommand.Execute());
+                Session.WaitFor(s => s.VodAppState.Rentals.Any(r => r.Name == "Desert Run"), "the rental");
+                Assert.True(session.HeadEnd.State.Rentals.ContainsKey(9001));
+                Assert.Contains("(player) playing http://", session.Do("wait 1"));
+                session.Do("back");
             }
         }
 
@@ -72,13 +121,37 @@ namespace Jobs.Tests
                 var screen = session.Do("tap Watch", "tap This Device");
                 Assert.Contains("(player) playing http://" + session.HeadEnd.Address + "/vhls/brn1/", screen);
                 Assert.Contains(session.HeadEnd.State.Devices.Values, d => d.Streaming);
+                // As the page's timer does once the programme has ended.
+                var player = (BrasaNo.ViewModel.StreamingTv.StreamingTvViewModel)Screen.Current.BindingContext;
+                FormsPlatform.Loop.Invoke(() => player.AdvanceProgramCommand.Execute());
+                Session.WaitFor(s => s.StreamingTvState.Program.ProgramTitle == "Harbor Street", "the next programme");
                 session.Do("back");
                 Session.WaitFor(s => !session.HeadEnd.State.Devices.Values.Any(d => d.Streaming), "the device freed");
             }
         }
 
         [Fact]
-        public void ForYouFillsFromTheGuide()
+        public void RecordingsSearchFindsALocalRecordingAndOpensItsDetails()
+        {
+            using (var session = SignedIn())
+            {
+                var state = Session.State;
+                Session.WaitFor(s => s.SetTopBoxState.SetTopBoxes.Count == 2, "the boxes");
+                ManageBrasaNo.App.Store.Dispatch(new RefreshAllRecordingData.Msg(state.AccountState.ServiceReference, Session.State.SetTopBoxState.SetTopBoxes, state.AccountState.IptvVersion));
+                Session.WaitFor(s => s.RecordingsState.Recordings.Values.Sum(r => r.Count) > 0, "the recordings");
+                session.Do("menu", "tap Search", "wait 1");
+                session.Do("tap Recording");
+                Assert.Contains("- The Long Road Home | 1 Recording", session.Do("type 1 = Long Road", "wait 1"));
+                Assert.Contains("Two brothers cross the country", session.Do("pick The Long Road Home"));
+                // Only a cloud DVR's recordings stream to this device; a box's are watched on a box.
+                var screen = session.Do("tap Watch");
+                Assert.Contains("Living Room DVR", screen);
+                Assert.DoesNotContain("This Device", screen);
+            }
+        }
+
+        [Fact]
+        public void ForYouFillsFromTheGuideAndItsItemsOpenDetails()
         {
             using (var session = SignedIn())
             {
@@ -86,6 +159,7 @@ namespace Jobs.Tests
                 for (int i = 0; i < 10 && !screen.Contains("- Live Programs | *"); i++) screen = session.Do("wait 1");
                 Assert.Contains("*2 - BRN1 | *Morning Coffee", screen);
                 Assert.Contains("- Upcoming Movies | ", screen);
+                Assert.Contains("Program Details (ProgramDetailsPage)", session.Do("tap Morning Coffee"));
             }
         }
 
@@ -98,15 +172,17 @@ namespace Jobs.Tests
                 var listener = new TextWriterTraceListener(trace);
                 Trace.Listeners.Add(listener);
                 session.Do("menu", "tap Settings");
+                Assert.Contains("*Bug", session.Do("tap Submit feedback"));
+                session.Do("type Subject = Guide", "type Enter your comments here... = Works well", "tap Submit Feedback");
+                Session.WaitFor(s => trace.ToString().Contains("[Analytics] Feedback FeedbackType=Bug, Email=, Subject=Guide"), "the feedback event");
+                session.Do("wait 1");
                 session.Do("tap Send Log");
                 Session.WaitFor(s => session.HeadEnd.State.Logs.Any(l => l.Contains("Cause: User Initiated") && l.Contains("SubscriberID: " + s.AccountState.Id)), "the log upload");
-                ManageBrasaNo.App.Store.Dispatch(new SubmitFeedback.Msg(FeedbackType.Issue, "", "Guide", "Works well"));
-                Session.WaitFor(s => trace.ToString().Contains("[Analytics] Feedback FeedbackType=Bug, Email=, Subject=Guide"), "the feedback event");
                 Trace.Listeners.Remove(listener);
             }
         }
         [Fact]
-        public void AReminderSetInDetailsFiresThroughTheNotificationsWhenItsTimeComes()
+        public void AReminderSetInDetailsFiresWhenItsTimeComesAndCancellingRemovesIt()
         {
             using (var session = SignedIn())
             {
@@ -121,6 +197,10 @@ namespace Jobs.Tests
                 // A reminder whose time has come (its offset reaches back past now) shows at once.
                 ManageBrasaNo.App.Store.Dispatch(new UpsertNotification.Msg((short)((program.AirDateTime - System.DateTime.Now).TotalMinutes + 1), program, Session.State.AccountState.GetExternalAddress()));
                 Assert.Contains("(reminder) Harbor Street: ", session.Do("wait 2"));
+                // Cancelling it (the details' Notification off, confirmed) removes it.
+                session.Do("tap Notification off");
+                Assert.Contains("[Notification on]", session.Do("tap Delete"));
+                Assert.Null(Session.State.ProgramDetailsState.Notification);
             }
         }
     }

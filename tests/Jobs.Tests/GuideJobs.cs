@@ -29,6 +29,25 @@ namespace Jobs.Tests
         }
 
         [Fact]
+        public void HdFilterLeavesTheHdChannelsAndIsRememberedAfterARestart()
+        {
+            using (var session = new Session())
+            {
+                AccountJobs.SignIn(session);
+                Session.WaitFor(state => state.ApplicationState.AccountLoaded, "the account");
+                session.Do("tap Guide Filters");
+                var screen = session.Do("toggle HD", "tap Save");
+                Assert.Equal(6, screen.Split('\n').Count(l => l.TrimStart().StartsWith("- ")));
+                Assert.DoesNotContain("KIDZ", screen);
+                session.Do("menu", "tap Settings");
+                session.Do("toggle Remember guide filters");
+                session.Restart();
+                Session.WaitFor(state => state.GuideDataState.ProgramGuideState.FilterFlags == BrasaNo.Common.GuideFilterFlags.HD, "the remembered filter");
+                Assert.DoesNotContain("WTHR", AccountJobs.Until(session, "- 2 |", "show"));
+            }
+        }
+
+        [Fact]
         public void ChannelGuideShowsADayAndAFavouriteStaysAfterARestart()
         {
             using (var session = new Session())

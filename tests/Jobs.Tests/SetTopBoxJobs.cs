@@ -3,6 +3,7 @@ using System.Collections.Immutable;
 using System.Linq;
 using System.Threading;
 using BrasaNo.Common;
+using BrasaNo.ViewModel.Application.Redux;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Recordings.Redux;
 using BrasaNo.ViewModel.RxHandlers;
@@ -37,7 +38,7 @@ namespace Jobs.Tests
             using (var session = new Session())
             {
                 SignIn(session);
-                Session.WaitFor(s => s.SetTopBoxState.SetTopBoxes.All(b => b.Capabilities != null), "capabilities");
+                Session.WaitFor(s => s.SetTopBoxState.SetTopBoxes.All(b => b.Capabilities?.SetTopBoxInfo != null), "capabilities");
                 Dispatch(new SelectSetTopBox.Msg(Session.State.AccountState.ServiceReference, Box(Legacy)));
                 Dispatch(new SetTopBoxStateActions.Msg(true));
                 Session.WaitFor(s => s.SetTopBoxState.CurrentlyWatchingStatuses.TryGetValue(Legacy, out var w) && w.CurrentlyWatching?.ChannelNumber == 4, "what the box watches");
@@ -100,6 +101,68 @@ namespace Jobs.Tests
                     Dispatch(new DeleteRecording.Msg(box, recording, reference, boxes));
                     Session.WaitFor(s => !s.RecordingsState.Recordings[box.Id].Any(r => r.Id == recording.Id), "the recording deleted");
                 }
+            }
+        }
+
+        [Fact]
+        public void BoxSettingsLoadFromTheBoxAndSaveBack()
+        {
+            using (var session = new Session())
+            {
+                SignIn(session);
+                Session.WaitFor(s => s.SetTopBoxState.HomeSetTopBoxes.All(b => b.Capabilities?.SetTopBoxInfo != null), "capabilities");
+                Array.ForEach(new[] { "menu", "tap Settings" }, c => session.Do(c));
+                Assert.Contains("*Bedroom DVR", session.Do("tap Set-top boxes"));
+                session.Do("tap Settings");
+                Assert.Contains("(: 5 Rows)", session.Do("tap Guide Settings"));
+                session.Do("choose Number Of Rows = 4 Rows");
+                session.Do("tap Save");
+                lock (session.HeadEnd.State) Assert.Equal("4", session.HeadEnd.State.Boxes[Proto].Settings["ALREVEX_GRID_GUIDE_NUM_ROWS"]);
+            }
+        }
+
+        [Fact]
+        public void WhatsHotRanksTheBoxesChannelsRecordingsAndSeriesWithTheGuide()
+        {
+            using (var session = new Session())
+            {
+                SignIn(session);
+                Dispatch(new SendRemoteCodes.Msg(Box(Legacy), StbState.TvImage, ImmutableList.Create(Gen2TvRemoteButtonCodes.Nine)));
+                Session.WaitFor(_ => Channel(session, Legacy) == 9, "the box tuned");
+                Dispatch(new ShowWhatsHot.Msg());
+                Session.WaitFor(s => s.WhatsHotAppState.Recordings.Count == 5 && s.WhatsHotAppState.Series.Count == 2 && s.WhatsHotAppState.Channels.Count == 2, "What's Hot");
+                var top = Session.State.WhatsHotAppState.Channels[0];
+                Assert.Equal(9u, top.Channel.Number);
+                Assert.NotEmpty(top.ProgramTitle);
+                Assert.Contains("- Harbor Street", session.Do("tap Recordings"));
+            }
+        }
+
+        [Fact]
+        public void VoiceTunesSendsKeysAndSearches()
+        {
+            using (var session = new Session())
+            {
+                SignIn(session);
+                session.Do("tap Voice");
+                session.Do("say 14");
+                Session.WaitFor(_ => Channel(session, Proto) == 14, "the channel said");
+                session.Do("wait 3", "tap Listen");
+                Assert.Contains("Sending guide to Living Room DVR", session.Do("say guide"));
+                lock (session.HeadEnd.State) Assert.True(session.HeadEnd.State.Boxes[Proto].ShowingGuide);
+                session.Do("tap Listen");
+                Assert.Contains("[search ] = \"News\"", session.Do("say search news"));
+            }
+        }
+
+        [Fact]
+        public void TheRemotesNumberPadTunesTheBox()
+        {
+            using (var session = new Session())
+            {
+                SignIn(session);
+                Array.ForEach(new[] { "tap Remote", "tap 1", "tap 4" }, c => session.Do(c));
+                Session.WaitFor(_ => Channel(session, Proto) == 14, "the digits tuned");
             }
         }
 

@@ -3,8 +3,10 @@ using Xamarin.Forms;
 namespace IS.Widgets.Views
 {
     /// <summary>
-    /// Shows TrueContent while ContentSwitch is true, FalseContent otherwise.
+    /// Shows TrueContent while ContentSwitch is true, FalseContent otherwise. Content written
+    /// inside the view in XAML is its TrueContent.
     /// </summary>
+    [ContentProperty(nameof(TrueContent))]
     public class SwitchableContentView : ContentView
     {
         public static readonly BindableProperty ContentSwitchProperty =

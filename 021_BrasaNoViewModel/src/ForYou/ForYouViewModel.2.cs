@@ -287,7 +287,7 @@ namespace BrasaNo.ViewModel.ForYou
                         (p.ProgramStart <= end &&
                          p.ProgramEnd > start &&
                          p.GuideProviderStationId == channel?.GuideProviderStationId &&
-                         p.ChannelNumber == channel?.Number)).OrderBy(p => p.ProgramStart);
+                         p.ChannelNumber == channel?.Number)).OrderBy(p => p.ProgramStart).ToList();
             }
 
             return programs;

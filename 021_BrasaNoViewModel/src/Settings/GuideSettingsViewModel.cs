@@ -18,6 +18,7 @@ using System.Linq;
 using System.Reactive.Linq;
 using Reactive.Bindings.Extensions;
 using BrasaNo.ViewModel.AppStates;
+using BrasaNo.ViewModel.Interfaces;
 
 #endregion
 
@@ -28,7 +29,7 @@ namespace BrasaNo.ViewModel.Settings
     /// options list with a selected option, and only settings whose selection differs from the
     /// stored pair are offered for saving.
     /// </summary>
-    public class GuideSettingsViewModel : ViewModelBase
+    public class GuideSettingsViewModel : ViewModelBase, IReduxItemsVM<AppState>
     {
         #region command & properties
 

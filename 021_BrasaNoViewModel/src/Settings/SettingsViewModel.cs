@@ -155,7 +155,7 @@ namespace BrasaNo.ViewModel.Settings
                 {
                     // FULLGRID and FULLGUIDE are never offered as startup pages, whatever the
                     // account or device.
-                    var pages = ((StartupPage[])(Enum.GetValues(typeof(StartupPage)))).ToList().Freeze()
+                    var pages = ((StartupPage[])(Enum.GetValues(typeof(StartupPage)))).Distinct().ToList().Freeze()
                         .Where(i => i != BrasaNo.Common.StartupPage.FULLGRID && i != BrasaNo.Common.StartupPage.FULLGUIDE);
                     
                     if (isTablet)
@@ -190,6 +190,9 @@ namespace BrasaNo.ViewModel.Settings
 
                     return pages.Select(i => new StartupPageWrapper(i)).ToList();
                 })
+                // A new list only when the offered pages change: the picker drops its selection
+                // whenever its items are replaced.
+                .DistinctUntilChanged(pages => string.Join(",", pages.Select(i => i.Page)))
                 .ToReadOnlyReactivePropertySlim();
 
             StartupPages.AddTo(Disposables);

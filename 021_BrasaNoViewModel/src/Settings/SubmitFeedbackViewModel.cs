@@ -60,16 +60,16 @@ namespace BrasaNo.ViewModel.Settings
             FeedbackTypes = Observable.Return(
                     Enum.GetValues(typeof(Common.FeedbackType))
                         .Cast<Common.FeedbackType>()
+                        .Distinct()
                         .Select(i => new FeedbackTypeWrapper(i))
                         .Freeze())
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
             // Defaults to the Issue type; if that value were absent the selection would be null
-            // and submitting would throw.
-            SelectedFeedbackType = FeedbackTypes
-                .Select(i => i.FirstOrDefault(f => f.Type == Common.FeedbackType.Issue))
-                .ToReactiveProperty()
+            // and submitting would throw. Taken from FeedbackTypes' value: its source completes at
+            // once, and a completed ReadOnlyReactiveProperty gives later subscribers no value.
+            SelectedFeedbackType = new ReactiveProperty<FeedbackTypeWrapper>(FeedbackTypes.Value.FirstOrDefault(f => f.Type == Common.FeedbackType.Issue))
                 .AddTo(Disposables);
 
             // Enabled only while both subject and comments pass validation; email and the

@@ -51,7 +51,7 @@ namespace BrasaNo.Common
         DvRCapabilities = DvR,
         NetworkCapabilities = Network,
         AvailableHardware = AvailableHw,
-        Harmony = 16
+        Harmony = StbInfo | DvR | Network | AvailableHw
     }
 
     /// <summary>

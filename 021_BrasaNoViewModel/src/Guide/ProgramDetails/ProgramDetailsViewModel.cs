@@ -69,7 +69,7 @@ using WatchOption = Models.WatchOption;
 using Program = Databases.UserDataContext.Models.Program;
 using Utility = BrasaNo.Common.Utilities.Utility;
 
-public class ProgramDetailsViewModel : ViewModelBase
+public class ProgramDetailsViewModel : ViewModelBase, IReduxItemsVM<AppState>
 {
     /// <summary>
     /// Gets the state actions.

@@ -211,6 +211,7 @@ namespace BrasaNo.ViewModel.Recordings.Models
             ProgramStart = ProgramStartDateTime.GetUTCSeconds();
             ProgramEnd = ProgramEndDateTime.GetUTCSeconds();
             IptvVersion = iptvVersion;
+            GetListTitles();
         }
         internal RecordingModel(string hostAddress, CLProtoMessages.Recording recording, SetTopBox dvr, RecordingDetails details, Version iptvVersion)
         {

@@ -96,9 +96,10 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                     TryRx.TryWithRetry(new Request(msg.DvR, msg.Channel, msg.Program, msg.Folder, msg.AutoTune, msg.PaddingBefore, msg.PaddingAfter, msg.RestartRecording))
                         .MapT(response =>
                         {
-                            // Success on the response model is taken as the only signal to refresh
-                            // data and close the editor; any other outcome leaves the editor open.
-                            if (response.Success)
+                            // Success without clashes is taken as the only signal to refresh data
+                            // and close the editor; any other outcome leaves the editor open. A box
+                            // that clashes sends the clashing ids and no error.
+                            if (response.Success && !response.ConflictingRecordingIds.Any())
                             {
                                 Logger.Information($"Add recording {msg.Program.ProgramTitle} for {msg.DvR.Name} succeeded", null);
                                 return new IMsg[]

@@ -146,7 +146,7 @@ namespace BrasaNo.ViewModel.WhatsHot.Redux
 
                             // A channel must match on both guide provider station id and station
                             // number.
-                            var channel = msg.Channels.FirstOrDefault(i => i.GuideProviderStationId == resultGuideEntry.GuideProviderStationId && i.Number == resultGuideEntry.StationNumber);
+                            var channel = msg.Channels.FirstOrDefault(i => i.GuideProviderStationId == resultGuideEntry?.GuideProviderStationId && i.Number == resultGuideEntry?.StationNumber);
 
                             stationRecordingData.Add(
                                 new WhatsHotRecordingViewCellWrapper(first.ProgramId, max, group.Item2, resultGuideEntry)

@@ -77,7 +77,7 @@ namespace ManageBrasaNo.Views.Search
                 "RecordingsSearchResults.Value",
                 null,
                 "SelectedRecordingItem.Value",
-                null);
+                CreateRecordingResultTemplate());
 
             var vodResults = CreateResultsView(
                 "VodSearchResults.Value",

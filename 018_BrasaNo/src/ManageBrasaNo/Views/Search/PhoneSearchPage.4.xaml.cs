@@ -39,6 +39,27 @@ namespace ManageBrasaNo.Views.Search
             });
         }
 
+        /// <summary>
+        /// A recordings result is a series of this device's recordings, with their count (as the
+        /// page's XAML RecordingSeriesTemplate).
+        /// </summary>
+        private static DataTemplate CreateRecordingResultTemplate()
+        {
+            return new DataTemplate(() =>
+            {
+                var view = new SearchResultView();
+                view.SetBinding(SearchResultView.TitleProperty, new Binding("Title"));
+                IMarkupExtension<IValueConverter> quantityConverter = new HumanizerQuantityConverter
+                {
+                    QuantityString = AppResources.Recordings,
+                    ZeroString = AppResources.NoResults
+                };
+                view.SetBinding(SearchResultView.DescriptionProperty, new Binding("RecordingsCount", converter: quantityConverter.ProvideValue(null)));
+                view.SetBinding(SearchResultView.TvRatingProperty, new Binding("TvRating"));
+                return view;
+            });
+        }
+
         private static DataTemplate CreateVodResultTemplate()
         {
             return new DataTemplate(() =>
