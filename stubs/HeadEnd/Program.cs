@@ -101,7 +101,7 @@ namespace HeadEnd
                 Rentals = this.State.Rentals.Keys,
                 VodPositions = this.State.VodPositions,
                 Logs = this.State.Logs.Count,
-                Boxes = this.State.Boxes.Values.Select(b => new { b.Data.Mac, b.Channel, b.PlayingRecording, b.PoweredOn, Recordings = b.Recordings.Select(r => new { r.Id, r.Airing.Show.Title, r.Deleted, r.Protected, r.Folder }), SeriesRules = b.SeriesRules.Select(r => new { r.Id, r.Title, r.Priority }), Folders = b.Folders, b.Settings })
+                Boxes = this.State.Boxes.Values.Select(b => new { b.Data.Mac, b.Channel, b.PlayingRecording, b.PoweredOn, Recordings = b.Recordings.Select(r => new { r.Id, r.Airing.Show.Title, r.Deleted, r.Protected, r.Folder, r.PlayedSeconds }), SeriesRules = b.SeriesRules.Select(r => new { r.Id, r.Title, r.Priority }), Folders = b.Folders, b.Settings })
             });
         }
 

@@ -186,7 +186,8 @@ namespace HeadEnd
 
         private uint FolderId(Box box, string name)
         {
-            if (string.IsNullOrEmpty(name))
+            // The app shows (and sends back) the nameless folder under its "All Recordings" title.
+            if (string.IsNullOrEmpty(name) || name == BrasaNo.Common.Languages.AppResources.AllRecordings)
                 return 0;
             var folder = box.Folders.FirstOrDefault(f => f.Name == name);
             if (folder == null)
@@ -270,6 +271,8 @@ namespace HeadEnd
                         recording.Folder = this.FolderId(box, options.FolderName);
                     if (options.HasDaysToKeep)
                         recording.Keep = options.DaysToKeep == 0;
+                    if (options.HasLastPosition)
+                        recording.PlayedSeconds = options.LastPosition;
                 }
                 reply.UpdateRecordingResponse = UpdateRecordingResponse.DefaultInstance;
             }
@@ -442,13 +445,13 @@ namespace HeadEnd
 
         /// <summary>
         /// What's watched and recorded on these boxes (all of the service area's when the head-end
-        /// is asked): channels by views (a box's current channel counts as one), recorded
+        /// is asked): channels by views (a box's current channel counts as one; a cloud DVR's none), recorded
         /// programmes by recordings and series by rules, each with its count and their total.
         /// </summary>
         private GetChannelStatisticsResponse Statistics(List<Box> boxes)
         {
             var channels = new ChannelStatisticsMessage.Builder();
-            foreach (var entry in boxes.SelectMany(b => b.ChannelViews.Append(new KeyValuePair<uint, uint>(b.Channel, 1))).GroupBy(v => v.Key, v => v.Value).OrderByDescending(v => v.Sum(e => e)))
+            foreach (var entry in boxes.Where(b => b.Channel != 0).SelectMany(b => b.ChannelViews.Append(new KeyValuePair<uint, uint>(b.Channel, 1))).GroupBy(v => v.Key, v => v.Value).OrderByDescending(v => v.Sum(e => e)))
                 channels.EntriesList.Add(new ChannelStatisticsEntry.Builder { ChannelNumber = entry.Key, ViewerCount = (uint) entry.Sum(e => e) }.Build());
             channels.TotalViewerCount = (uint) channels.EntriesList.Sum(e => e.ViewerCount);
             var recordings = new RecordingStatisticsMessage.Builder { TotalViewerCount = (uint) boxes.Sum(b => b.Recordings.Count(r => !r.Deleted)) };

@@ -15,6 +15,7 @@ using IS.Essentials;
 using IS.FilePathProvider;
 using Rg.Plugins.Popup.Services;
 using SimpleInjector;
+using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Forms;
 
 namespace Headless
@@ -60,6 +61,7 @@ namespace Headless
             Screen.Overlays = () => PopupNavigation.Instance.PopupStack;
             Screen.ExtraCommand = v => TapFeedbackEffect.GetCommand(v);
             Screen.CommandParameterOf = v => TapFeedbackEffect.CommandParameterProperty;
+            Screen.LongPressOf = v => (TouchEffect.GetLongPressCommand(v), TouchEffect.GetLongPressCommandParameter(v));
             var container = SimpleInjectDependencies(dataFolder);
             return FormsPlatform.Loop.Invoke(() =>
             {
@@ -76,6 +78,7 @@ namespace Headless
         {
             app.SendSleep();
             PopupNavigation.Instance.PopAllAsync(false);
+            Screen.Dialogs.Clear();
         }
 
         /// <summary>What the app shows when its constructor returns, before the UI loop runs on.</summary>

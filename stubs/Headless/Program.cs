@@ -10,7 +10,7 @@ namespace Headless
 {
     public static class Program
     {
-        const string Help = "commands: tap TEXT | type FIELD = TEXT | pick ITEM | toggle TEXT | choose PICKER = OPTION | say PHRASE | back | menu | show | wait SECONDS | sleep | resume | quit";
+        const string Help = "commands: tap TEXT | hold TEXT | type FIELD = TEXT | pick ITEM | toggle TEXT | choose PICKER = OPTION | say PHRASE | back | menu | show | wait SECONDS | sleep | resume | quit";
 
         /// <summary>Standard output shows the screen; the app's own log goes to standard error.</summary>
         static TextWriter Out;
@@ -65,12 +65,14 @@ namespace Headless
             {
                 case "tap": { var answer = Screen.Tap(rest); Screen.ShowMenu = false; return answer; }
                 case "type": return Screen.Type(Left(), Right());
+                case "hold": return Screen.Hold(rest);
                 case "pick": { var answer = Screen.Pick(rest); Screen.ShowMenu = false; return answer; }
                 case "toggle": return Screen.Toggle(rest);
                 case "choose": return Screen.Choose(Left(), Right());
                 case "say": return Host.Say(rest);
                 case "menu": Screen.ShowMenu = !Screen.ShowMenu; return null;
                 case "back":
+                    if (Screen.Dialogs.Count > 0) return Screen.Answer(null);
                     if (Screen.ShowMenu) { Screen.ShowMenu = false; return null; }
                     if (Host.PopOverlay()) return null;
                     if (!(Screen.Current?.SendBackButtonPressed() ?? false)) Screen.Current?.Navigation.PopAsync();
@@ -98,13 +100,13 @@ namespace Headless
 
         static Page Shown;
 
-        /// <summary>As a renderer does, tells the page under the popups and the menu when it appears and disappears.</summary>
+        /// <summary>As a renderer does, enables the shown pages (their alerts reach the screen) and tells the page under the popups and the menu when it appears and disappears.</summary>
         static void Appear()
         {
             Page page = null;
             for (var next = Application.Current?.MainPage; next != null; next = next.Navigation.ModalStack.Count > 0 && next.Navigation.ModalStack.Last() != next
                 ? next.Navigation.ModalStack.Last() : (next as MasterDetailPage)?.Detail ?? (next as IPageContainer<Page>)?.CurrentPage)
-                page = next;
+                (page = next).IsPlatformEnabled = true;
             if (page == Shown) return;
             (Shown as IPageController)?.SendDisappearing();
             ((IPageController)(Shown = page))?.SendAppearing();

@@ -23,6 +23,24 @@ namespace Headless
 
         public static bool ShowMenu;
 
+        /// <summary>Alerts and action sheets open over the page, top last: what they show, their buttons and how a button answers.</summary>
+        public static readonly List<(string Title, string Message, string[] Buttons, Action<string> Answer)> Dialogs = new List<(string, string, string[], Action<string>)>();
+
+        static Screen()
+        {
+            // A shown (platform-enabled) page's alerts and action sheets come here, as to a device's dialogs.
+            MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.AlertArguments>(Dialogs, Page.AlertSignalName, (_, a) =>
+                Screen.Dialogs.Add((a.Title + " (alert)", a.Message, new[] { a.Accept, a.Cancel }.Where(b => b != null).ToArray(), b => a.SetResult(b != null && b == a.Accept))));
+            MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.ActionSheetArguments>(Dialogs, Page.ActionSheetSignalName, (_, a) =>
+                Screen.Dialogs.Add((a.Title + " (action sheet)", null, a.Buttons.Append(a.Destruction).Append(a.Cancel).Where(b => b != null).ToArray(), a.SetResult)));
+        }
+
+        /// <summary>Finds the long-press command a view carries and its parameter (set by the host).</summary>
+        public static Func<View, (ICommand, object)> LongPressOf = v => (null, null);
+
+        /// <summary>Set while a hold looks for the list row it is on.</summary>
+        static bool Holding;
+
         public static Page Current
         {
             get
@@ -49,6 +67,8 @@ namespace Headless
             foreach (var toolbarItem in page.ToolbarItems) lines.Add(("[" + (string.IsNullOrEmpty(toolbarItem.Text) ? (string)toolbarItem.GetValue(AutomationProperties.NameProperty) : toolbarItem.Text) + "]", toolbarItem));
             if (NavigationPage.GetTitleView(page) is View titleView) Walk(titleView, lines, 1);
             Walk(page, lines, 0);
+            foreach (var dialog in Dialogs)
+                lines.AddRange(new[] { "== " + dialog.Title.Trim(), dialog.Message, string.Concat(dialog.Buttons.Select(b => "[" + b + "]")) }.Where(t => !string.IsNullOrEmpty(t)).Select(t => (t, (Element)null)));
             return lines;
         }
 
@@ -143,6 +163,7 @@ namespace Headless
         /// <summary>Taps the first element whose text is the given one (or, failing that, contains it).</summary>
         public static string Tap(string text)
         {
+            if (Dialogs.Count > 0) return Dialogs.Last().Buttons.FirstOrDefault(b => Matches(b, text)) is string shown ? Answer(shown) : "the open dialog has no button \"" + text + "\"";
             var (line, element) = Find(text);
             if (element == null) return text.Contains('|') ? Pick(text) : "nothing shows \"" + text + "\"";
             if (element is ToolbarItem toolbarItem) { ((IMenuItemController)toolbarItem).Activate(); return null; }
@@ -161,6 +182,15 @@ namespace Headless
                     return null;
                 default: return "\"" + line.Trim() + "\" does nothing when tapped";
             }
+        }
+
+        /// <summary>Answers the dialog on top with the button, or (null) cancels it as the back key does.</summary>
+        public static string Answer(string button)
+        {
+            var dialog = Dialogs.Last();
+            Dialogs.Remove(dialog);
+            dialog.Answer(button);
+            return null;
         }
 
         /// <summary>The property holding the parameter of the command that ExtraCommand finds.</summary>
@@ -202,12 +232,14 @@ namespace Headless
                     {
                         itemView.BindingContext = item;
                         itemView.Parent = list; // bindings to an ancestor (RelativeSource) find the page
-                        var shown = itemView.Descendants().Prepend(itemView).OfType<View>().FirstOrDefault(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any()
+                        var shown = itemView.Descendants().Prepend(itemView).OfType<View>().FirstOrDefault(v => Holding ? LongPressOf(v).Item1 != null : v.GestureRecognizers.OfType<TapGestureRecognizer>().Any()
                             && v.Descendants().Prepend(v).Select(Describe).Any(d => d != null && d.IndexOf(parts.Last(), StringComparison.OrdinalIgnoreCase) >= 0));
+                        if (shown != null && Holding) { var (command, parameter) = LongPressOf(shown); command.Execute(parameter); return null; }
                         if (shown != null) { shown.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(shown); return null; }
                         foreach (var inner in itemView.Descendants().OfType<View>().Where(v => v is ListView || v is ItemsView))
                             if (PickIn(inner, parts.Last()) == null) return null;
                     }
+                    if (Holding) continue;
                     if (list is ListView listView)
                     {
                         var cell = (template is DataTemplateSelector s ? s.SelectTemplate(item, listView) : template)?.CreateContent() as Cell ?? new TextCell();
@@ -219,6 +251,15 @@ namespace Headless
                 }
             }
             return "no list item shows \"" + text + "\"";
+        }
+
+        /// <summary>Holds a finger on what shows the text (a view, or a list item's row): its long-press command runs.</summary>
+        public static string Hold(string text)
+        {
+            for (var e = Find(text).Item2; e != null && !(e is Page); e = e.Parent)
+                if (e is View v && LongPressOf(v) is var (command, parameter) && command != null) { command.Execute(parameter); return null; }
+            Holding = true;
+            try { return Pick(text) == null ? null : "nothing showing \"" + text + "\" answers a long press"; } finally { Holding = false; }
         }
 
         /// <summary>Types into the entry whose placeholder (or current text) is given; Completed follows.</summary>

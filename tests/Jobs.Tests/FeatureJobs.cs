@@ -136,7 +136,7 @@ namespace Jobs.Tests
             using (var session = SignedIn())
             {
                 var state = Session.State;
-                Session.WaitFor(s => s.SetTopBoxState.SetTopBoxes.Count == 2, "the boxes");
+                Session.WaitFor(s => s.SetTopBoxState.SetTopBoxes.Count == 3, "the boxes");
                 ManageBrasaNo.App.Store.Dispatch(new RefreshAllRecordingData.Msg(state.AccountState.ServiceReference, Session.State.SetTopBoxState.SetTopBoxes, state.AccountState.IptvVersion));
                 Session.WaitFor(s => s.RecordingsState.Recordings.Values.Sum(r => r.Count) > 0, "the recordings");
                 session.Do("menu", "tap Search", "wait 1");
@@ -147,6 +147,24 @@ namespace Jobs.Tests
                 var screen = session.Do("tap Watch");
                 Assert.Contains("Living Room DVR", screen);
                 Assert.DoesNotContain("This Device", screen);
+            }
+        }
+
+        [Fact]
+        public void ACloudRecordingPlaysOnThisDeviceAndLeavingUploadsItsPosition()
+        {
+            using (var session = SignedIn())
+            {
+                var recording = session.HeadEnd.State.Boxes["00:1A:2B:3C:4D:03"].Recordings[0];
+                AccountJobs.Until(session, "- Kitchen Rivals", "menu", "tap Recordings");
+                AccountJobs.Until(session, "[Watch]", "pick Kitchen Rivals");
+                session.Do("tap Watch");
+                var screen = session.Do("tap This Device", "wait 2");
+                Assert.Contains($"(player) playing http://{session.HeadEnd.Address}/vhls/recordings/{recording.Id}_ts.m3u8", screen);
+                Assert.Contains(" / 30:00", screen);
+                session.Do("back");
+                Session.WaitFor(_ => recording.PlayedSeconds > 0, "the position uploaded");
+                Assert.Equal(0u, recording.Folder);
             }
         }
 

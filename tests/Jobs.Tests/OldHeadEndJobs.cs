@@ -29,7 +29,7 @@ namespace Jobs.Tests
                 Assert.Equal(new Version(18, 4, 0, 0), account.IptvVersion);
                 Assert.True(File.Exists(Path.Combine(session.DataFolder, account.ServiceAreaInfo.Guid.ToString(), "ServiceArea.db")));
                 Assert.Equal(8, Session.State.GuideDataState.Channels.Count);
-                Assert.Equal(2, Session.State.SetTopBoxState.SetTopBoxes.Count);
+                Assert.Equal(3, Session.State.SetTopBoxState.SetTopBoxes.Count);
             }
         }
 

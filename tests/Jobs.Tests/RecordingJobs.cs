@@ -1,14 +1,15 @@
 using System.Linq;
 using System.Windows.Input;
+using BrasaNo.Common;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Guide.ProgramDetails.Redux;
 using BrasaNo.ViewModel.Recordings.Folders;
-using BrasaNo.ViewModel.Recordings.Folders.Wrappers;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.Recordings.SeriesRules.Models;
 using BrasaNo.ViewModel.Recordings;
 using BrasaNo.ViewModel.Recordings.Redux;
+using BrasaNo.ViewModel.RxHandlers;
 using Headless;
 using RaltaTix.Redux;
 using Xunit;
@@ -29,14 +30,14 @@ namespace Jobs.Tests
         static T Shown<T>() => (T) Screen.Current.BindingContext;
         static void Execute(ICommand command, object parameter = null) => FormsPlatform.Loop.Invoke(() => command.Execute(parameter));
 
-        /// <summary>Signs in, then refreshes every box's recordings, rules and folders as the app does after each change.</summary>
-        static void SignIn(Session session, int recordings = 5)
+        /// <summary>Signs in; once the boxes answer, the poller's next tick (sent here, not waited for) refreshes their recordings, rules and folders.</summary>
+        static void SignIn(Session session, int recordings = 6)
         {
             session.Do();
             AccountJobs.SignIn(session);
-            Session.WaitFor(s => s.SetTopBoxState.DvRs.Count == 2, "the boxes");
-            Dispatch(new RefreshAllRecordingData.Msg(Session.State.AccountState.ServiceReference, Session.State.SetTopBoxState.DvRs, Session.State.AccountState.IptvVersion));
-            Session.WaitFor(s => s.RecordingsState.Recordings.Values.Sum(r => r.Count) == recordings && s.FolderState.Folders.Count == 2, "recordings and folders");
+            Session.WaitFor(s => s.SetTopBoxState.DvRs.Count == 3 && s.SetTopBoxState.DvRs.All(b => b.IsCloud || s.SetTopBoxState.Statuses.TryGetValue(b.Id, out var v) && v.State == StbState.On), "the boxes");
+            Dispatch(new SetTopBoxStateActions.Msg(false));
+            Session.WaitFor(s => s.RecordingsState.Recordings.Values.Sum(r => r.Count) == recordings && s.FolderState.Folders.Count == 3, "recordings and folders");
         }
 
         static RecordingModel Recording(string mac, string title) => Session.State.RecordingsState.Recordings[mac].First(r => r.Title == title);
@@ -68,8 +69,7 @@ namespace Jobs.Tests
                 SignIn(session);
                 var editor = Editor(session, "WTHR");
                 FormsPlatform.Loop.Invoke(() => editor.RecordingDvR.Value = Box(Legacy));
-                // The first commit's editor binds no control to CreateCommand; it runs as a Save would.
-                Execute(editor.CreateCommand);
+                session.Do("tap Save");
                 Session.WaitFor(s => s.RecordingsState.Recordings[Legacy].Any(r => r.Title == "Weather Now"), "the new recording");
                 Assert.Contains(OnBox(session, Legacy).Recordings, r => r.Airing.Show.Title == "Weather Now");
                 Assert.Equal("Weather Now", Recording(Legacy, "Weather Now").TitleAndEpisode);
@@ -81,24 +81,25 @@ namespace Jobs.Tests
         {
             using (var session = new Session())
             {
-                SignIn(session);
+                var bedroom = OnBox(session, Legacy);
+                bedroom.Recordings.Add(new HeadEnd.Recording { Id = bedroom.NextId++, Channel = bedroom.Recordings[0].Channel, Airing = bedroom.Recordings[0].Airing });
+                SignIn(session, 7);
                 var editor = Editor(session, recording: Recording(Proto, "Harbor Street"));
                 FormsPlatform.Loop.Invoke(() => { editor.ProtectRecording.Value = true; editor.RecordingFolder.Value = editor.RecordingFolders.Value.First(f => f.Name == "Movies"); });
                 Execute(editor.UpdateCommand);
                 Session.WaitFor(s => Recording(Proto, "Harbor Street").Options.Protected && Recording(Proto, "Harbor Street").Options.FolderName == "Movies", "the recording protected and moved");
                 session.Do("wait 4", "menu", "tap Recordings");
-                var page = Shown<RecordingsViewModel>();
-                Execute(page.DeleteRecordingCommand, Recording(Proto, "Harbor Street"));
-                Assert.Contains("Recording Protected", AccountJobs.Until(session, "Protected", "show"));
+                Assert.Contains("Recording Protected", AccountJobs.Until(session, "Protected", "hold Harbor Street", "tap Yes"));
                 session.Do("tap OK");
                 var film = Recording(Proto, "The Long Road Home");
-                Execute(page.DeleteRecordingCommand, film);
+                session.Do("hold The Long Road Home", "tap Yes");
                 Session.WaitFor(s => s.RecordingsState.DeletedRecordings[Proto].Any(r => r.Id == film.Id), "the recording deleted");
-                Execute(page.RestoreRecordingCommand, film);
+                AccountJobs.Until(session, "Recently Deleted", "show");
+                session.Do("tap The Long Road Home", "tap Yes");
                 Session.WaitFor(s => s.RecordingsState.DeletedRecordings[Proto].IsEmpty && s.RecordingsState.Recordings[Proto].Count == 3, "the recording restored");
-                Execute(page.DeleteRecordingGroupCommand, Session.State.RecordingsState.Recordings[Legacy].ToList());
-                Session.WaitFor(s => s.RecordingsState.Recordings[Legacy].IsEmpty, "the group deleted");
-                Assert.Empty(OnBox(session, Legacy).Recordings);
+                session.Do("wait 4", "hold Robo Pals | 2 Recordings", "tap Yes");
+                Session.WaitFor(s => s.RecordingsState.Recordings[Legacy].All(r => r.Title != "Robo Pals"), "the group deleted");
+                Assert.DoesNotContain(bedroom.Recordings, r => r.Airing.Show.Title == "Robo Pals");
             }
         }
 
@@ -110,7 +111,7 @@ namespace Jobs.Tests
                 var box = OnBox(session, Proto);
                 foreach (var (channel, station) in new[] { (2u, 10001u), (4u, 10002u) })
                     box.Recordings.Add(new HeadEnd.Recording { Id = box.NextId++, Channel = channel, Airing = session.HeadEnd.State.AiringAt(station, System.DateTime.UtcNow) });
-                SignIn(session, 7);
+                SignIn(session, 8);
                 var editor = Editor(session, "WTHR");
                 FormsPlatform.Loop.Invoke(() => editor.RecordingDvR.Value = Box(Proto));
                 Execute(editor.CreateCommand);
@@ -139,11 +140,10 @@ namespace Jobs.Tests
                 FormsPlatform.Loop.Invoke(() => { edit.NewOnlySeries.Value = true; edit.KeepEpisodesCountSeries.Value = edit.KeepEpisodesCounts.Value[2]; });
                 Execute(edit.UpdateCommand);
                 Session.WaitFor(_ => OnBox(session, Legacy).SeriesRules.Any(r => r.Title == "Weather Now" && r.NewOnly && r.KeepAtMost == 2), "the rule edited");
-                session.Do("wait 4", "menu", "tap Recordings");
-                var page = Shown<RecordingsViewModel>();
-                Execute(page.IncreaseSeriesRulePriorityCommand, Rule(Legacy, "Weather Now"));
+                AccountJobs.Until(session, "Only New", "wait 4", "menu", "tap Recordings");
+                session.Do("hold Weather Now | Only New", "tap Up");
                 Session.WaitFor(_ => Rule(Legacy, "Weather Now").Options.Priority < Rule(Legacy, "Robo Pals").Options.Priority, "the rule moved up");
-                Execute(page.DeleteSeriesRuleCommand, Rule(Proto, "Harbor Street"));
+                session.Do("wait 4", "hold Harbor Street | All Episodes", "tap Delete");
                 Session.WaitFor(s => s.RecordingsState.SeriesRules[Proto].IsEmpty && OnBox(session, Proto).SeriesRules.Count == 0, "the rule deleted");
             }
         }
@@ -153,7 +153,7 @@ namespace Jobs.Tests
         {
             using (var session = new Session())
             {
-                foreach (var box in session.HeadEnd.State.Boxes.Values)
+                foreach (var box in session.HeadEnd.State.Boxes.Values.Where(b => b.Folders.Count > 0))
                     box.Recordings[0].Folder = box.Folders[0].Id;
                 SignIn(session);
                 AccountJobs.Until(session, "[Folders]", "menu", "tap Settings");
@@ -162,17 +162,15 @@ namespace Jobs.Tests
                 session.Do("type Folder name = Sport", "tap Save");
                 var page = Shown<FoldersViewModel>();
                 var onBox = OnBox(session, page.SelectedDvR.Value.Id);
-                FolderCellWrapper Folder(string name) { Session.WaitFor(_ => page.Folders.Value.Any(f => f.Folder.Name == name), name); return page.Folders.Value.First(f => f.Folder.Name == name); }
-                Execute(page.UpdateFolderCommand, Folder("Sport"));
-                AccountJobs.Until(session, "Folder name", "show");
+                AccountJobs.Until(session, "Sport", "show");
+                AccountJobs.Until(session, "Folder name", "tap Sport", "tap Edit");
                 session.Do("type Folder name = Football", "tap Save");
-                Execute(page.DeleteFolderCommand, Folder("Football"));
-                AccountJobs.Until(session, "[Delete]", "show");
+                AccountJobs.Until(session, "Football", "show");
+                AccountJobs.Until(session, "[Delete]", "tap Football", "tap Delete Folder");
                 session.Do("tap Delete");
                 Session.WaitFor(_ => !page.Folders.Value.Any(f => f.Folder.Name == "Football"), "the folder deleted");
                 var (folder, recording) = (onBox.Folders[0], onBox.Recordings[0]);
-                Execute(page.DeleteFolderAndRecordingsCommand, Folder(folder.Name));
-                AccountJobs.Until(session, "[Delete]", "show");
+                AccountJobs.Until(session, "[Delete]", "tap " + folder.Name, "tap Delete Folder + Recordings");
                 session.Do("tap Delete");
                 Session.WaitFor(_ => !page.Folders.Value.Any(f => f.Folder.Name == folder.Name), "the folder and its recordings deleted");
                 Assert.DoesNotContain(onBox.Folders, f => f.Name == "Football" || f.Name == folder.Name);
@@ -208,15 +206,10 @@ namespace Jobs.Tests
         {
             using (var session = new Session())
             {
-                var state = session.HeadEnd.State;
-                var cloud = new HeadEnd.BoxData { Mac = "00:1A:2B:3C:4D:03", Name = "Cloud", Ip = "127.0.0.1", Model = "InnovCloudDVR", Software = "4.0.30", Dvr = true, DiskTotalMb = 100000, Settings = new() };
-                state.Data.SetTopBoxes.Add(cloud);
-                state.Boxes[cloud.Mac] = new HeadEnd.Box { Data = cloud, Settings = cloud.Settings };
-                state.Data.Packages.Add(new HeadEnd.PackageVersion { Name = "innovative-cdvr", Version = "4.0.30.0" });
                 session.Do();
                 AccountJobs.SignIn(session);
                 Session.WaitFor(s => s.RecordingsState.DiskSpace?.Valid == true, "the disk space");
-                Assert.Contains("100%", AccountJobs.Until(session, "[Folders]", "menu", "tap Settings"));
+                Assert.Contains("99%", AccountJobs.Until(session, "[Folders]", "menu", "tap Settings"));
             }
         }
     }

@@ -29,7 +29,7 @@ namespace Jobs.Tests
         {
             session.Do();
             AccountJobs.SignIn(session);
-            Session.WaitFor(s => s.SetTopBoxState.SetTopBoxes.Count == 2 && s.SetTopBoxState.Statuses.Values.All(v => v.State == StbState.Connected), "the boxes");
+            Session.WaitFor(s => s.SetTopBoxState.SetTopBoxes.Count == 3 && s.SetTopBoxState.Statuses.Values.Count(v => v.State == StbState.Connected) == 2, "the boxes");
         }
 
         [Fact]
@@ -38,7 +38,7 @@ namespace Jobs.Tests
             using (var session = new Session())
             {
                 SignIn(session);
-                Session.WaitFor(s => s.SetTopBoxState.SetTopBoxes.All(b => b.Capabilities?.SetTopBoxInfo != null), "capabilities");
+                Session.WaitFor(s => s.SetTopBoxState.HomeSetTopBoxes.All(b => b.Capabilities?.SetTopBoxInfo != null), "capabilities");
                 Dispatch(new SelectSetTopBox.Msg(Session.State.AccountState.ServiceReference, Box(Legacy)));
                 Dispatch(new SetTopBoxStateActions.Msg(true));
                 Session.WaitFor(s => s.SetTopBoxState.CurrentlyWatchingStatuses.TryGetValue(Legacy, out var w) && w.CurrentlyWatching?.ChannelNumber == 4, "what the box watches");
@@ -94,7 +94,7 @@ namespace Jobs.Tests
                 var boxes = Session.State.SetTopBoxState.SetTopBoxes;
                 string reference = Session.State.AccountState.ServiceReference;
                 Dispatch(new RefreshAllRecordingData.Msg(reference, boxes, Session.State.AccountState.IptvVersion));
-                Session.WaitFor(s => s.RecordingsState.Recordings.Values.Sum(r => r.Count) == 5 && s.RecordingsState.SeriesRules.Count == 2, "recordings and series rules of both boxes");
+                Session.WaitFor(s => s.RecordingsState.Recordings.Values.Sum(r => r.Count) == 6 && s.RecordingsState.SeriesRules.Count == 3, "recordings and series rules of the boxes");
                 foreach (var box in boxes)
                 {
                     var recording = Session.State.RecordingsState.Recordings[box.Id].First(r => !r.Options.Protected);
@@ -130,7 +130,7 @@ namespace Jobs.Tests
                 Dispatch(new SendRemoteCodes.Msg(Box(Legacy), StbState.TvImage, ImmutableList.Create(Gen2TvRemoteButtonCodes.Nine)));
                 Session.WaitFor(_ => Channel(session, Legacy) == 9, "the box tuned");
                 Dispatch(new ShowWhatsHot.Msg());
-                Session.WaitFor(s => s.WhatsHotAppState.Recordings.Count == 5 && s.WhatsHotAppState.Series.Count == 2 && s.WhatsHotAppState.Channels.Count == 2, "What's Hot");
+                Session.WaitFor(s => s.WhatsHotAppState.Recordings.Count == 6 && s.WhatsHotAppState.Series.Count == 2 && s.WhatsHotAppState.Channels.Count == 2, "What's Hot");
                 var top = Session.State.WhatsHotAppState.Channels[0];
                 Assert.Equal(9u, top.Channel.Number);
                 Assert.NotEmpty(top.ProgramTitle);
