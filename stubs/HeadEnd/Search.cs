@@ -79,7 +79,8 @@ namespace HeadEnd
             return Reply.Bytes(response.Build().ToByteArray(), "application/x-protobuf");
         }
 
-        private uint TitleCount(string collection) => (uint) this._State.Data.VodTitles.Count(v => v.Collection == collection);
+        /// <summary>A collection, with the number of its titles given.</summary>
+        private GroupEntryInfo Group(IGrouping<string, VodTitleData> titles) => new GroupEntryInfo.Builder { Id = (uint) this.Collections().IndexOf(titles.Key) + 1, Name = titles.Key, NumEntries = (uint) titles.Count(), TotalNumAssets = (uint) titles.Count() }.Build();
 
         private List<string> Collections() => this._State.Data.VodTitles.Select(v => v.Collection).Distinct().ToList();
 
@@ -174,8 +175,8 @@ namespace HeadEnd
                 // A title search also finds the collections it names, and a collection's name finds its titles.
                 string text = query.QueryText ?? "";
                 if (query.QueryType != SearchQueryType.QUERY_TYPE_GROUP)
-                    foreach (var name in this.Collections().Where(c => c.Contains(text, StringComparison.OrdinalIgnoreCase) && !c.Equals(text, StringComparison.OrdinalIgnoreCase)))
-                        entries.Add(new SearchResultEntry.Builder { GroupEntry = new GroupEntryInfo.Builder { Id = (uint) this.Collections().IndexOf(name) + 1, Name = name, NumEntries = this.TitleCount(name), TotalNumAssets = this.TitleCount(name) }.Build() }.Build());
+                    foreach (var group in this._State.Data.VodTitles.GroupBy(v => v.Collection).Where(c => c.Key.Contains(text, StringComparison.OrdinalIgnoreCase) && !c.Key.Equals(text, StringComparison.OrdinalIgnoreCase)))
+                        entries.Add(new SearchResultEntry.Builder { GroupEntry = this.Group(group) }.Build());
                 var titles = this._State.Data.VodTitles.Where(v => query.QueryType == SearchQueryType.QUERY_TYPE_GROUP
                     ? v.Collection == query.GroupName || this.Collections().IndexOf(v.Collection) + 1 == query.Id
                     : v.Title.Contains(text, StringComparison.OrdinalIgnoreCase) || v.Collection.Equals(text, StringComparison.OrdinalIgnoreCase));
@@ -243,7 +244,7 @@ namespace HeadEnd
             var titles = this._State.Data.VodTitles.Where(v => !request.FreeOnly || v.Price == 0).ToList();
             if (crumb == null)
                 foreach (var group in titles.GroupBy(v => v.Collection))
-                    response.CategoriesList.Add(new GroupEntryInfo.Builder { Id = (uint) this.Collections().IndexOf(group.Key) + 1, Name = group.Key, NumEntries = (uint) group.Count(), TotalNumAssets = (uint) group.Count() }.Build());
+                    response.CategoriesList.Add(this.Group(group));
             else
                 response.AddRangeTitles(titles.Where(v => v.Collection == crumb.Name).Select(this.VodEntry));
             response.AddRangeCategoryBreadcrumbs(request.CategoryBreadcrumbsList);

@@ -38,9 +38,6 @@ namespace Headless
         /// <summary>Finds the long-press command a view carries and its parameter (set by the host).</summary>
         public static Func<View, (ICommand, object)> LongPressOf = v => (null, null);
 
-        /// <summary>Set while a hold looks for the list row it is on.</summary>
-        static bool Holding;
-
         public static Page Current
         {
             get
@@ -196,59 +193,57 @@ namespace Headless
         /// <summary>The property holding the parameter of the command that ExtraCommand finds.</summary>
         public static Func<View, BindableProperty> CommandParameterOf = v => null;
 
-        /// <summary>Picks a list item by its text, as a finger on the row does.</summary>
-        public static string Pick(string text)
+        /// <summary>Picks a list item by its text, as a finger on the row does (or, holding, runs its long-press command).</summary>
+        public static string Pick(string text, bool hold = false)
         {
             foreach (var list in Current.Descendants().OfType<View>().Where(v => v is ListView || v is ItemsView))
-                if (PickIn(list, text) == null) return null;
+                if (PickIn(list, text, hold) == null) return null;
             return "no list item shows \"" + text + "\"";
         }
 
-        static string PickIn(View list, string text)
+        static string PickIn(View list, string text, bool hold)
         {
+            var source = (list is ListView lv ? lv.ItemsSource : ((ItemsView)list).ItemsSource)?.Cast<object>().ToList();
+            if (source == null) return "no items";
+            var template = list is ListView l2 ? l2.ItemTemplate : ((ItemsView)list).ItemTemplate;
+            var grouped = list is ListView l3 ? l3.IsGroupingEnabled : list is GroupableItemsView g && g.IsGrouped;
+            var rows = grouped
+                ? source.SelectMany((group, gi) => ((IEnumerable)group).Cast<object>().Select((item, i) => (gi, i, item)))
+                : source.Select((item, i) => (0, i, item));
+            foreach (var (groupIndex, index, item) in rows)
             {
-                var source = (list is ListView lv ? lv.ItemsSource : ((ItemsView)list).ItemsSource)?.Cast<object>().ToList();
-                if (source == null) return "no items";
-                var template = list is ListView l2 ? l2.ItemTemplate : ((ItemsView)list).ItemTemplate;
-                var grouped = list is ListView l3 ? l3.IsGroupingEnabled : list is GroupableItemsView g && g.IsGrouped;
-                var rows = grouped
-                    ? source.SelectMany((group, gi) => ((IEnumerable)group).Cast<object>().Select((item, i) => (gi, i, item)))
-                    : source.Select((item, i) => (0, i, item));
-                foreach (var (groupIndex, index, item) in rows)
+                // "ROW | BUTTON": each part shows in the row, and the button named last is tapped
+                var parts = text.Split('|').Select(t => t.Trim()).ToList();
+                var itemText = ItemText(item, template, list);
+                var whole = itemText.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
+                if (!whole && !parts.All(t => itemText.IndexOf(t, StringComparison.OrdinalIgnoreCase) >= 0)) continue;
+                var row = !whole ? (template is DataTemplateSelector ts ? ts.SelectTemplate(item, list) : template)?.CreateContent() : null;
+                if (((row as ViewCell)?.View ?? row as View) is View rowView)
                 {
-                    // "ROW | BUTTON": each part shows in the row, and the button named last is tapped
-                    var parts = text.Split('|').Select(t => t.Trim()).ToList();
-                    var itemText = ItemText(item, template, list);
-                    var whole = itemText.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
-                    if (!whole && !parts.All(t => itemText.IndexOf(t, StringComparison.OrdinalIgnoreCase) >= 0)) continue;
-                    var row = !whole ? (template is DataTemplateSelector ts ? ts.SelectTemplate(item, list) : template)?.CreateContent() : null;
-                    if (((row as ViewCell)?.View ?? row as View) is View rowView)
-                    {
-                        rowView.BindingContext = item;
-                        if (rowView.Descendants().OfType<Button>().FirstOrDefault(b => Describe(b).Contains("[" + parts.Last() + "]")) is Button button) { ((IButtonController)button).SendClicked(); return null; }
-                    }
-                    // a collection's item answers a tap on what it shows through its own gesture, or its inner list's
-                    if (list is ItemsView && ((row ?? (template is DataTemplateSelector ts2 ? ts2.SelectTemplate(item, list) : template)?.CreateContent()) is var content) && ((content as ViewCell)?.View ?? content as View) is View itemView)
-                    {
-                        itemView.BindingContext = item;
-                        itemView.Parent = list; // bindings to an ancestor (RelativeSource) find the page
-                        var shown = itemView.Descendants().Prepend(itemView).OfType<View>().FirstOrDefault(v => Holding ? LongPressOf(v).Item1 != null : v.GestureRecognizers.OfType<TapGestureRecognizer>().Any()
-                            && v.Descendants().Prepend(v).Select(Describe).Any(d => d != null && d.IndexOf(parts.Last(), StringComparison.OrdinalIgnoreCase) >= 0));
-                        if (shown != null && Holding) { var (command, parameter) = LongPressOf(shown); command.Execute(parameter); return null; }
-                        if (shown != null) { shown.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(shown); return null; }
-                        foreach (var inner in itemView.Descendants().OfType<View>().Where(v => v is ListView || v is ItemsView))
-                            if (PickIn(inner, parts.Last()) == null) return null;
-                    }
-                    if (Holding) continue;
-                    if (list is ListView listView)
-                    {
-                        var cell = (template is DataTemplateSelector s ? s.SelectTemplate(item, listView) : template)?.CreateContent() as Cell ?? new TextCell();
-                        cell.BindingContext = item;
-                        if (grouped) listView.NotifyRowTapped(groupIndex, index, cell); else listView.NotifyRowTapped(index, cell);
-                    }
-                    else if (list is SelectableItemsView selectable) selectable.SelectedItem = item;
-                    return null;
+                    rowView.BindingContext = item;
+                    if (rowView.Descendants().OfType<Button>().FirstOrDefault(b => Describe(b).Contains("[" + parts.Last() + "]")) is Button button) { ((IButtonController)button).SendClicked(); return null; }
                 }
+                // a collection's item answers a tap on what it shows through its own gesture, or its inner list's
+                if (list is ItemsView && ((row ?? (template is DataTemplateSelector ts2 ? ts2.SelectTemplate(item, list) : template)?.CreateContent()) is var content) && ((content as ViewCell)?.View ?? content as View) is View itemView)
+                {
+                    itemView.BindingContext = item;
+                    itemView.Parent = list; // bindings to an ancestor (RelativeSource) find the page
+                    var shown = itemView.Descendants().Prepend(itemView).OfType<View>().FirstOrDefault(v => hold ? LongPressOf(v).Item1 != null : v.GestureRecognizers.OfType<TapGestureRecognizer>().Any()
+                        && v.Descendants().Prepend(v).Select(Describe).Any(d => d != null && d.IndexOf(parts.Last(), StringComparison.OrdinalIgnoreCase) >= 0));
+                    if (shown != null && hold) { var (command, parameter) = LongPressOf(shown); command.Execute(parameter); return null; }
+                    if (shown != null) { shown.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(shown); return null; }
+                    foreach (var inner in itemView.Descendants().OfType<View>().Where(v => v is ListView || v is ItemsView))
+                        if (PickIn(inner, parts.Last(), hold) == null) return null;
+                }
+                if (hold) continue;
+                if (list is ListView listView)
+                {
+                    var cell = (template is DataTemplateSelector s ? s.SelectTemplate(item, listView) : template)?.CreateContent() as Cell ?? new TextCell();
+                    cell.BindingContext = item;
+                    if (grouped) listView.NotifyRowTapped(groupIndex, index, cell); else listView.NotifyRowTapped(index, cell);
+                }
+                else if (list is SelectableItemsView selectable) selectable.SelectedItem = item;
+                return null;
             }
             return "no list item shows \"" + text + "\"";
         }
@@ -258,8 +253,7 @@ namespace Headless
         {
             for (var e = Find(text).Item2; e != null && !(e is Page); e = e.Parent)
                 if (e is View v && LongPressOf(v) is var (command, parameter) && command != null) { command.Execute(parameter); return null; }
-            Holding = true;
-            try { return Pick(text) == null ? null : "nothing showing \"" + text + "\" answers a long press"; } finally { Holding = false; }
+            return Pick(text, true) == null ? null : "nothing showing \"" + text + "\" answers a long press";
         }
 
         /// <summary>Types into the entry whose placeholder (or current text) is given; Completed follows.</summary>

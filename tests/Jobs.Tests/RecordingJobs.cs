@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows.Input;
 using BrasaNo.Common;
-using BrasaNo.ViewModel.Databases.UserDataContext.Models;
 using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Guide.ProgramDetails.Redux;
 using BrasaNo.ViewModel.Recordings.Folders;
@@ -11,8 +10,8 @@ using BrasaNo.ViewModel.Recordings;
 using BrasaNo.ViewModel.Recordings.Redux;
 using BrasaNo.ViewModel.RxHandlers;
 using Headless;
-using RaltaTix.Redux;
 using Xunit;
+using static Jobs.Tests.SetTopBoxJobs;
 
 namespace Jobs.Tests
 {
@@ -22,11 +21,7 @@ namespace Jobs.Tests
     /// </summary>
     public class RecordingJobs
     {
-        const string Proto = "00:1A:2B:3C:4D:01", Legacy = "00:1A:2B:3C:4D:02";
-
-        static SetTopBox Box(string mac) => Session.State.SetTopBoxState.SetTopBoxes.Single(b => b.Id == mac);
         static HeadEnd.Box OnBox(Session session, string mac) => session.HeadEnd.State.Boxes[mac];
-        static void Dispatch(IMsg msg) => ManageBrasaNo.App.Store.Dispatch(msg);
         static T Shown<T>() => (T) Screen.Current.BindingContext;
         static void Execute(ICommand command, object parameter = null) => FormsPlatform.Loop.Invoke(() => command.Execute(parameter));
 

@@ -19,10 +19,10 @@ namespace Jobs.Tests
     /// </summary>
     public class SetTopBoxJobs
     {
-        const string Proto = "00:1A:2B:3C:4D:01", Legacy = "00:1A:2B:3C:4D:02";
+        internal const string Proto = "00:1A:2B:3C:4D:01", Legacy = "00:1A:2B:3C:4D:02";
 
-        static SetTopBox Box(string mac) => Session.State.SetTopBoxState.SetTopBoxes.Single(b => b.Id == mac);
-        static void Dispatch(IMsg msg) => ManageBrasaNo.App.Store.Dispatch(msg);
+        internal static SetTopBox Box(string mac) => Session.State.SetTopBoxState.SetTopBoxes.Single(b => b.Id == mac);
+        internal static void Dispatch(IMsg msg) => ManageBrasaNo.App.Store.Dispatch(msg);
         static uint Channel(Session session, string mac) { lock (session.HeadEnd.State) return session.HeadEnd.State.Boxes[mac].Channel; }
 
         static void SignIn(Session session)
