@@ -19,7 +19,6 @@ namespace IS.Protobuf {
     private static readonly ExtensionRegistry empty = new ExtensionRegistry();
     private ExtensionRegistry() { }
     public static ExtensionRegistry Empty { get { return empty; } }
-    public static ExtensionRegistry CreateInstance() { return new ExtensionRegistry(); }
   }
 
   public class InvalidProtocolBufferException : IOException {

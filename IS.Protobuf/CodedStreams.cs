@@ -87,15 +87,12 @@ namespace IS.Protobuf {
       return gp.CodedOutputStream.ComputeTagSize(fieldNumber) + gp.CodedOutputStream.ComputeLengthSize(size) + size;
     }
     public static int ComputeStringSize(int fieldNumber, string value) { return gp.CodedOutputStream.ComputeTagSize(fieldNumber) + gp.CodedOutputStream.ComputeStringSize(value); }
-    public static int ComputeBytesSize(int fieldNumber, ByteString value) { return gp.CodedOutputStream.ComputeTagSize(fieldNumber) + gp.CodedOutputStream.ComputeLengthSize(value.Length) + value.Length; }
     public static int ComputeBoolSize(int fieldNumber, bool value) { return gp.CodedOutputStream.ComputeTagSize(fieldNumber) + 1; }
     public static int ComputeInt32Size(int fieldNumber, int value) { return gp.CodedOutputStream.ComputeTagSize(fieldNumber) + gp.CodedOutputStream.ComputeInt32Size(value); }
     public static int ComputeUInt32Size(int fieldNumber, uint value) { return gp.CodedOutputStream.ComputeTagSize(fieldNumber) + gp.CodedOutputStream.ComputeUInt32Size(value); }
     public static int ComputeInt64Size(int fieldNumber, long value) { return gp.CodedOutputStream.ComputeTagSize(fieldNumber) + gp.CodedOutputStream.ComputeInt64Size(value); }
     public static int ComputeUInt64Size(int fieldNumber, ulong value) { return gp.CodedOutputStream.ComputeTagSize(fieldNumber) + gp.CodedOutputStream.ComputeUInt64Size(value); }
     public static int ComputeEnumSize(int fieldNumber, int value) { return gp.CodedOutputStream.ComputeTagSize(fieldNumber) + gp.CodedOutputStream.ComputeEnumSize(value); }
-    public static int ComputeDoubleSize(int fieldNumber, double value) { return gp.CodedOutputStream.ComputeTagSize(fieldNumber) + 8; }
-    public static int ComputeFloatSize(int fieldNumber, float value) { return gp.CodedOutputStream.ComputeTagSize(fieldNumber) + 4; }
   }
 
   public static class WireFormat {

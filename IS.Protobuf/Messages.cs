@@ -81,13 +81,6 @@ namespace IS.Protobuf {
       codedOutput.Flush();
     }
 
-    public void WriteDelimitedTo(Stream output) {
-      CodedOutputStream codedOutput = CodedOutputStream.CreateInstance(output);
-      codedOutput.g.WriteLength(SerializedSize);
-      WriteTo(codedOutput);
-      codedOutput.Flush();
-    }
-
     public byte[] ToByteArray() {
       MemoryStream stream = new MemoryStream();
       WriteTo(stream);

@@ -39,17 +39,15 @@ namespace IS.Redux.Navigation.Navigation.Msgs
 
     public class PushMsg : INavMsg
     {
-        /// <param name="hideMenu">Kept with the message; the navigator shows no menu of its own.</param>
+        /// <param name="hideMenu">Not read: the navigator shows no menu of its own.</param>
         public PushMsg(Type root, Type viewModel, bool hideMenu = false)
         {
             Root = root;
             ViewModel = viewModel;
-            HideMenu = hideMenu;
         }
 
         public Type Root { get; }
         public Type ViewModel { get; }
-        public bool HideMenu { get; }
 
         public Task Navigate(IFormsReduxNavigator navigator) => navigator.PushAsync(Root, ViewModel);
     }
@@ -105,15 +103,13 @@ namespace IS.Redux.Navigation.Navigation.Msgs
 
     public class PushPopupMsg : INavMsg
     {
-        /// <param name="animated">Kept with the message; popups here are shown without animation.</param>
+        /// <param name="animated">Not read: popups here are shown without animation.</param>
         public PushPopupMsg(Type viewModel, bool animated)
         {
             ViewModel = viewModel;
-            Animated = animated;
         }
 
         public Type ViewModel { get; }
-        public bool Animated { get; }
 
         public Task Navigate(IFormsReduxNavigator navigator) => navigator.PushAsync(typeof(PushPopupMsg), ViewModel);
     }

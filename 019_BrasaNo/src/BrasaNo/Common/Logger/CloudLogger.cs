@@ -234,29 +234,6 @@ namespace BrasaNo.Common.Logger
 		}
 
 		/// <summary>
-		///     Logs the specified debug information to the Trace
-		/// </summary>
-		public static void LogDebug(this ILogger logger, string message)
-		{
-			logger.Debug(message);
-		}
-
-		/// <summary>
-		///     Logs the specified information, with extra properties when given, to the Trace
-		/// </summary>
-		public static void LogInformation(this ILogger logger, string message, IDictionary<string, string> properties = null)
-		{
-			if (properties == null)
-			{
-				logger.Information(message);
-			}
-			else
-			{
-				logger.LogCustomEvent(EventType.Information.ToString(), new Dictionary<string, string>(properties) { ["Message"] = message });
-			}
-		}
-
-		/// <summary>
 		///     Logs the specified information to the Trace
 		/// </summary>
 		/// <param name="logger">The logger</param>
