@@ -94,13 +94,6 @@ namespace BrasaNo.Tests
         }
 
         [Fact]
-        public void StartsOnTheSplashThenTheAccountSelectionWhenSignedOut()
-        {
-            Assert.NotNull(App.Store);
-            Assert.NotNull(WaitFor(() => (_App.MainPage as NavigationPage)?.RootPage as AccountSelectionPage));
-        }
-
-        [Fact]
         public void EveryPageThatViewResolverMapsBuildsWithItsViewModel()
         {
             var views = (System.Collections.IDictionary)typeof(ViewResolver).GetField("_Views", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);

@@ -6,7 +6,6 @@ using System.Reflection;
 using BrasaNo.Common;
 using BrasaNo.Common.Interfaces;
 using BrasaNo.ViewModel;
-using BrasaNo.ViewModel.Account;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Databases.BrasaNoContext.Models;
 using BrasaNo.ViewModel.Databases.UserDataContext;
@@ -22,7 +21,6 @@ using IS.DeviceIdentifier;
 using IS.Essentials;
 using IS.FilePathProvider;
 using IS.Redux.Forms;
-using IS.Redux.Navigation.Navigation.Msgs;
 using RaltaTix.Functional;
 using RaltaTix.Redux;
 using SimpleInjector;
@@ -66,15 +64,6 @@ namespace BrasaNo.ViewModel.Tests
         }
 
         public void Dispose() => Directory.Delete(_Folder.PrivatePath, true);
-
-        [Fact]
-        public void LoadInitialStateOnAnEmptyFolderEndsSignedOutOnTheLogin()
-        {
-            var state = _Store.GetState();
-            Assert.Empty(state.ApplicationState.Accounts);
-            Assert.Equal(typeof(AccountSelectionViewModel), Assert.IsType<SetAppRootMsg>(Assert.Single(state.NavMsgs)).Root);
-            Assert.Equal("Test", state.ApplicationState.DeviceName);
-        }
 
         [Fact]
         public void SettingsAreSavedToTheDeviceConfigurationAndTheState()

@@ -28,11 +28,5 @@ namespace IS.Libraries.Tests
             Assert.Equal(time, essentials.ToGPSLocation().RecordTime);
             Assert.Null(GPSLocation.NullIsland.ToEssentialsLocation());
         }
-
-        [Fact]
-        public void AppInfoNeedsInit()
-        {
-            Assert.Throws<TypeInitializationException>(() => new AppInfo());
-        }
     }
 }

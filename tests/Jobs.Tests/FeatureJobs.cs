@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using BrasaNo.Common;
-using BrasaNo.ViewModel.DeviceCodes;
 using BrasaNo.ViewModel.Guide.ProgramDetails;
 using BrasaNo.ViewModel.Recordings.Redux;
 using BrasaNo.ViewModel.Guide.Redux;
@@ -18,15 +17,11 @@ namespace Jobs.Tests
     /// <summary>Search, on demand, streaming, For You, feedback and logs, reminders, from a signed-in start.</summary>
     public class FeatureJobs
     {
-        /// <summary>Pairs the app with the HeadEnd's code as a person does, picks the account and waits for the guide.</summary>
+        /// <summary>Signs in as AccountJobs does and waits for the guide.</summary>
         static Session SignedIn()
         {
             var session = new Session();
-            var code = session.HeadEnd.State.Data.PairingCode;
-            session.Do("tap Add New Account", "type Login = " + code, "tap Pair Device");
-            session.Do("type Passphrase = " + DeviceCodeLogic.GeneratePassphrase(code), "tap Pair Device");
-            session.Do("type Account Name = Home", "tap OK");
-            session.Do("tap Home");
+            AccountJobs.SignIn(session);
             Session.WaitFor(s => s.GuideDataState.Channels.Count > 0, "the guide");
             return session;
         }

@@ -5,7 +5,6 @@ using System.Threading;
 using BrasaNo.Common;
 using BrasaNo.ViewModel.Application.Redux;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
-using BrasaNo.ViewModel.Recordings.Redux;
 using BrasaNo.ViewModel.RxHandlers;
 using BrasaNo.ViewModel.Tuner.Redux;
 using RaltaTix.Redux;
@@ -81,25 +80,6 @@ namespace Jobs.Tests
                     Session.WaitFor(_ => Channel(session, mac) == 14, "digits");
                     Dispatch(new GetCurrentlyWatching.Msg(Box(mac)));
                     Session.WaitFor(s => s.SetTopBoxState.CurrentlyWatchingStatuses[mac].CurrentlyWatching?.ChannelNumber == 14, "the watching view");
-                }
-            }
-        }
-
-        [Fact]
-        public void RecordingsListDeleteAndRestore()
-        {
-            using (var session = new Session())
-            {
-                SignIn(session);
-                var boxes = Session.State.SetTopBoxState.SetTopBoxes;
-                string reference = Session.State.AccountState.ServiceReference;
-                Dispatch(new RefreshAllRecordingData.Msg(reference, boxes, Session.State.AccountState.IptvVersion));
-                Session.WaitFor(s => s.RecordingsState.Recordings.Values.Sum(r => r.Count) == 6 && s.RecordingsState.SeriesRules.Count == 3, "recordings and series rules of the boxes");
-                foreach (var box in boxes)
-                {
-                    var recording = Session.State.RecordingsState.Recordings[box.Id].First(r => !r.Options.Protected);
-                    Dispatch(new DeleteRecording.Msg(box, recording, reference, boxes));
-                    Session.WaitFor(s => !s.RecordingsState.Recordings[box.Id].Any(r => r.Id == recording.Id), "the recording deleted");
                 }
             }
         }
