@@ -38,8 +38,7 @@ namespace RaltaTix.Functional
         /// <summary>
         /// As IfNoneT, but the value for None may be null.
         /// </summary>
-        public static IObservable<T> IfNoneUnsafeT<T>(this IObservable<Option<T>> source, Func<T> none) =>
-            source.Select(option => option.TryGetValue(out var value) ? value : none());
+        public static IObservable<T> IfNoneUnsafeT<T>(this IObservable<Option<T>> source, Func<T> none) => source.IfNoneT(none);
 
         public static Lst<T> Freeze<T>(this IEnumerable<T> items) => Lst<T>.Empty.AddRange(items);
 

@@ -42,7 +42,8 @@ namespace BrasaNo.ViewModel.Tests
         public string PrivatePath { get; } = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "vm" + Guid.NewGuid().ToString("N"))).FullName;
     }
 
-    public class ViewModelTests : IDisposable
+    /// <summary>Each test on a new data folder, left behind as the job tests leave theirs: the store's background work may still write to it.</summary>
+    public class ViewModelTests
     {
         readonly TempFolder _Folder = new TempFolder();
         readonly Container _Container;
@@ -62,8 +63,6 @@ namespace BrasaNo.ViewModel.Tests
             _Store.Start();
             _Store.Dispatch(new LoadInitialState.Msg());
         }
-
-        public void Dispose() => Directory.Delete(_Folder.PrivatePath, true);
 
         [Fact]
         public void SettingsAreSavedToTheDeviceConfigurationAndTheState()

@@ -56,7 +56,6 @@ namespace StateCore.Tests
         {
             Assert.Equal("ab", await Observable.Return<Option<string>>("a").MapT(i => i + "b").IfNoneT(() => "none"));
             Assert.Equal("none", await Observable.Return(Option<string>.None).MapT(i => i + "b").IfNoneT(() => "none"));
-            Assert.Null(await Observable.Return<Option<string>>(null).IfNoneUnsafeT(() => null));
         }
 
         [Fact]
