@@ -1,5 +1,9 @@
 using System;
+using System.Collections;
 using System.Linq;
+using FFImageLoading.Forms;
+using Headless;
+using Xamarin.Forms;
 using Xunit;
 
 namespace Jobs.Tests
@@ -63,5 +67,35 @@ namespace Jobs.Tests
                 Session.WaitFor(state => state.GuideDataState.FavoriteChannels.SetEquals(new[] { favourite }), "the favourite after a restart");
             }
         }
-}
+
+        /// <summary>The guide's list, and its rows shown as a renderer shows them (each row appears).</summary>
+        static ListView ShowRows() => FormsPlatform.Loop.Invoke(() =>
+        {
+            var list = Screen.Current.Descendants().OfType<ListView>().Single();
+            foreach (var row in ((IEnumerable)list.ItemsSource).Cast<IEnumerable>().SelectMany(group => group.Cast<object>()))
+                list.SendCellAppearing(new ViewCell { BindingContext = row });
+            return list;
+        });
+
+        [Fact]
+        public void PhoneGuideRowsFetchTheirLogosAndAProgrammeOpensAgainAfterBack()
+        {
+            using (var session = new Session())
+            {
+                Assert.Contains("- 2 | ", AccountJobs.SignIn(session));
+                Session.WaitFor(state => state.ImagesState.LogosLoaded && state.ImagesState.StationLogos.Count == 6, "the station logos");
+                var list = ShowRows();
+                var groups = ((IEnumerable)list.ItemsSource).Cast<object>().ToList();
+                Assert.Equal("2", FormsPlatform.Loop.Invoke(() => Screen.ItemText(groups[0], list.GroupHeaderTemplate, list)).Trim());
+                Session.WaitFor(state => state.ImagesState.StationLogos.All(logo => logo.LogoBytes != null), "the logos fetched");
+                var screen = session.Do("wait 3");
+                // A row with its logo shows the logo in place of the call sign.
+                Assert.DoesNotContain("BRN1", screen);
+                var row = screen.Split('\n').First(l => l.Contains("- 4 | ")).Trim().Substring(2);
+                Assert.Contains("ProgramDetailsPage", session.Do("pick " + row));
+                session.Do("back");
+                Assert.Contains("ProgramDetailsPage", session.Do("pick " + row));
+            }
+        }
+    }
 }
