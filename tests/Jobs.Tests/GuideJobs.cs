@@ -97,5 +97,22 @@ namespace Jobs.Tests
                 Assert.Contains("ProgramDetailsPage", session.Do("pick " + row));
             }
         }
+
+        [Fact]
+        public void ProgramDetailsShowTheChannelImageFirstAiredDateRatingAndCast()
+        {
+            using (var session = new Session())
+            {
+                var screen = AccountJobs.SignIn(session);
+                for (int i = 0; i < 8 && !screen.Contains("- 11 | Night Signal"); i++)
+                    screen = session.Do("tap >");
+                screen = AccountJobs.Until(session, "Mia Stone", "pick 11 | Night Signal");
+                Assert.Contains("First Aired January 1 2021", screen);
+                Assert.Matches(@"\n\s*\d+(\.\d)? / 10\n", screen);
+                Assert.Contains("Mia Stone", screen);
+                var images = FormsPlatform.Loop.Invoke(() => Screen.Current.Descendants().OfType<CachedImage>().Select(i => (i.Source as UriImageSource)?.Uri.ToString()).ToList());
+                Assert.Contains(images, uri => uri != null && uri.EndsWith("/images/IPTVStationLogos/" + Session.State.ImagesState.StationLogos.Single(l => l.GuideProviderStationId == 10005).FileName));
+            }
+        }
     }
 }

@@ -418,6 +418,11 @@ public class ProgramDetailsViewModel : ViewModelBase, IReduxItemsVM<AppState>
     /// </value>
     public ReadOnlyReactiveProperty<RecordingModel?> Recording { get; }
 
+    /// <summary>
+    /// Gets the guide details (cast, seasons), null until loaded.
+    /// </summary>
+    public IReadOnlyReactiveProperty<GuideEntryModel?> GuideDetails { get; }
+
     private ReadOnlyReactivePropertySlim<Program?> Program { get; }
 
     private ReadOnlyReactivePropertySlim<SearchFilterOptions?> FilterOptions { get; }
@@ -520,7 +525,7 @@ public class ProgramDetailsViewModel : ViewModelBase, IReduxItemsVM<AppState>
                 .Replay(1)
                 .RefCount();
 
-        var guideDetailsSlim = Store.Project(i => i.ProgramDetailsState.GuideDetails)
+        GuideDetails = Store.Project(i => i.ProgramDetailsState.GuideDetails)
                 .Replay(1)
                 .RefCount()
                 .MapT<GuideEntryModel?, GuideEntryModel?>(i => i)
@@ -898,7 +903,7 @@ public class ProgramDetailsViewModel : ViewModelBase, IReduxItemsVM<AppState>
         // the first-aired date for repeats whose original air date parses.
         Description = Program.CombineLatest(
             recordingSlim,
-            guideDetailsSlim,
+            GuideDetails,
             (program, recordingOption, details) =>
             {
                 var description = string.Empty;
