@@ -82,8 +82,11 @@ namespace Jobs.Tests
         {
             using (var session = new Session())
             {
-                Assert.Contains("- 2 | ", AccountJobs.SignIn(session));
+                AccountJobs.SignIn(session);
+                AccountJobs.Until(session, "- 2 |", "show");
                 Session.WaitFor(state => state.ImagesState.LogosLoaded && state.ImagesState.StationLogos.Count == 6, "the station logos");
+                // Rows built before the logo list arrived carry no logo until the guide is built again.
+                session.Do("tap >", "tap <");
                 var list = ShowRows();
                 var groups = ((IEnumerable)list.ItemsSource).Cast<object>().ToList();
                 Assert.Equal("2", FormsPlatform.Loop.Invoke(() => Screen.ItemText(groups[0], list.GroupHeaderTemplate, list)).Trim());
@@ -103,7 +106,8 @@ namespace Jobs.Tests
         {
             using (var session = new Session())
             {
-                var screen = AccountJobs.SignIn(session);
+                AccountJobs.SignIn(session);
+                var screen = AccountJobs.Until(session, "- 2 |", "show");
                 for (int i = 0; i < 8 && !screen.Contains("- 11 | Night Signal"); i++)
                     screen = session.Do("tap >");
                 screen = AccountJobs.Until(session, "Mia Stone", "pick 11 | Night Signal");
@@ -112,6 +116,24 @@ namespace Jobs.Tests
                 Assert.Contains("Mia Stone", screen);
                 var images = FormsPlatform.Loop.Invoke(() => Screen.Current.Descendants().OfType<CachedImage>().Select(i => (i.Source as UriImageSource)?.Uri.ToString()).ToList());
                 Assert.Contains(images, uri => uri != null && uri.EndsWith("/images/IPTVStationLogos/" + Session.State.ImagesState.StationLogos.Single(l => l.GuideProviderStationId == 10005).FileName));
+            }
+        }
+
+        [Fact]
+        public void OnDemandDetailsShowTheRatingAsItsImage()
+        {
+            using (var session = new Session())
+            {
+                AccountJobs.SignIn(session);
+                AccountJobs.Until(session, "Kids", "menu", "tap On Demand");
+                AccountJobs.Until(session, "Robo Pals Adventures", "tap Kids");
+                var screen = session.Do("tap Robo Pals Adventures");
+                Assert.Contains("Extra robot episodes.", screen);
+                Assert.DoesNotContain("ic_tvy.png", screen);
+                Assert.Contains("ic_tvy.png", FormsPlatform.Loop.Invoke(() => Screen.Current.Descendants().OfType<Image>().Select(i => (i.Source as FileImageSource)?.File).ToList()));
+                session.Do("tap Rent", "wait 2", "back");
+                screen = session.Do("tap Robo Pals Adventures");
+                Assert.Contains("[Watch]", screen);
             }
         }
     }
