@@ -15,7 +15,8 @@ namespace Jobs.Tests
         {
             using (var session = new Session())
             {
-                var now = AccountJobs.SignIn(session);
+                AccountJobs.SignIn(session);
+                var now = AccountJobs.Until(session, "- 2 |", "show");
                 Assert.Equal(8, now.Split('\n').Count(l => l.TrimStart().StartsWith("- ")));
                 Session.WaitFor(state => state.ImagesState.LogosLoaded && state.ImagesState.StationLogos.Count == 6, "the station logos");
                 Assert.NotEqual(now, session.Do("tap >"));
