@@ -1,5 +1,9 @@
 using System;
+using System.Collections;
 using System.Linq;
+using FFImageLoading.Forms;
+using Headless;
+using Xamarin.Forms;
 using Xunit;
 
 namespace Jobs.Tests
@@ -11,7 +15,8 @@ namespace Jobs.Tests
         {
             using (var session = new Session())
             {
-                var now = AccountJobs.SignIn(session);
+                AccountJobs.SignIn(session);
+                var now = AccountJobs.Until(session, "- 2 |", "show");
                 Assert.Equal(8, now.Split('\n').Count(l => l.TrimStart().StartsWith("- ")));
                 Session.WaitFor(state => state.ImagesState.LogosLoaded && state.ImagesState.StationLogos.Count == 6, "the station logos");
                 Assert.NotEqual(now, session.Do("tap >"));
@@ -63,5 +68,74 @@ namespace Jobs.Tests
                 Session.WaitFor(state => state.GuideDataState.FavoriteChannels.SetEquals(new[] { favourite }), "the favourite after a restart");
             }
         }
-}
+
+        /// <summary>The guide's list, and its rows shown as a renderer shows them (each row appears).</summary>
+        static ListView ShowRows() => FormsPlatform.Loop.Invoke(() =>
+        {
+            var list = Screen.Current.Descendants().OfType<ListView>().Single();
+            foreach (var row in ((IEnumerable)list.ItemsSource).Cast<IEnumerable>().SelectMany(group => group.Cast<object>()))
+                list.SendCellAppearing(new ViewCell { BindingContext = row });
+            return list;
+        });
+
+        [Fact]
+        public void PhoneGuideRowsFetchTheirLogosAndAProgrammeOpensAgainAfterBack()
+        {
+            using (var session = new Session())
+            {
+                AccountJobs.SignIn(session);
+                AccountJobs.Until(session, "- 2 |", "show");
+                Session.WaitFor(state => state.ImagesState.LogosLoaded && state.ImagesState.StationLogos.Count == 6, "the station logos");
+                // Rows built before the logo list arrived carry no logo until the guide is built again.
+                session.Do("tap >", "tap <");
+                var list = ShowRows();
+                var groups = ((IEnumerable)list.ItemsSource).Cast<object>().ToList();
+                Assert.Equal("2", FormsPlatform.Loop.Invoke(() => Screen.ItemText(groups[0], list.GroupHeaderTemplate, list)).Trim());
+                Session.WaitFor(state => state.ImagesState.StationLogos.All(logo => logo.LogoBytes != null), "the logos fetched");
+                var screen = session.Do("wait 3");
+                // A row with its logo shows the logo in place of the call sign.
+                Assert.DoesNotContain("BRN1", screen);
+                var row = screen.Split('\n').First(l => l.Contains("- 4 | ")).Trim().Substring(2);
+                Assert.Contains("ProgramDetailsPage", session.Do("pick " + row));
+                session.Do("back");
+                Assert.Contains("ProgramDetailsPage", session.Do("pick " + row));
+            }
+        }
+
+        [Fact]
+        public void ProgramDetailsShowTheChannelImageFirstAiredDateRatingAndCast()
+        {
+            using (var session = new Session())
+            {
+                AccountJobs.SignIn(session);
+                var screen = AccountJobs.Until(session, "- 2 |", "show");
+                for (int i = 0; i < 8 && !screen.Contains("- 11 | Night Signal"); i++)
+                    screen = session.Do("tap >");
+                screen = AccountJobs.Until(session, "Mia Stone", "pick 11 | Night Signal");
+                Assert.Contains("First Aired January 1 2021", screen);
+                Assert.Matches(@"\n\s*\d+(\.\d)? / 10\n", screen);
+                Assert.Contains("Mia Stone", screen);
+                var images = FormsPlatform.Loop.Invoke(() => Screen.Current.Descendants().OfType<CachedImage>().Select(i => (i.Source as UriImageSource)?.Uri.ToString()).ToList());
+                Assert.Contains(images, uri => uri != null && uri.EndsWith("/images/IPTVStationLogos/" + Session.State.ImagesState.StationLogos.Single(l => l.GuideProviderStationId == 10005).FileName));
+            }
+        }
+
+        [Fact]
+        public void OnDemandDetailsShowTheRatingAsItsImage()
+        {
+            using (var session = new Session())
+            {
+                AccountJobs.SignIn(session);
+                AccountJobs.Until(session, "Kids", "menu", "tap On Demand");
+                AccountJobs.Until(session, "Robo Pals Adventures", "tap Kids");
+                var screen = session.Do("tap Robo Pals Adventures");
+                Assert.Contains("Extra robot episodes.", screen);
+                Assert.DoesNotContain("ic_tvy.png", screen);
+                Assert.Contains("ic_tvy.png", FormsPlatform.Loop.Invoke(() => Screen.Current.Descendants().OfType<Image>().Select(i => (i.Source as FileImageSource)?.File).ToList()));
+                session.Do("tap Rent", "wait 2", "back");
+                screen = session.Do("tap Robo Pals Adventures");
+                Assert.Contains("[Watch]", screen);
+            }
+        }
+    }
 }
