@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using BrasaNo.ViewModel.DeviceCodes;
@@ -95,6 +96,11 @@ namespace Jobs.Tests
                 Assert.Contains("(Not Subscribed)", Until(session, "- 7 |", "show").Split('\n').First(l => l.Contains("- 7 |")));
                 session.Do("menu", "tap Settings");
                 Until(session, "*Home", "tap Set-top boxes");
+                var boxSettings = session.Do("tap Settings");
+                Assert.Contains("SetTopBoxSettingsPage", boxSettings);
+                Assert.DoesNotContain("AccountManagementPopupPage", boxSettings);
+                Assert.Contains("== SettingsPage", session.Do("back"));
+                session.Do("tap Set-top boxes");
                 session.Do("tap Home");
                 Session.WaitFor(state => state.AccountState.LoginToken == "demo-login-token" && state.GuideDataState.SubscribedChannels.Count == 7, "Home's channels");
                 session.Do("back");
@@ -112,6 +118,8 @@ namespace Jobs.Tests
                 session.Do("menu", "tap Settings");
                 session.Do("tap Home");
                 Assert.Contains("[Beach house]", session.Do("type Account Name = Beach house", "tap OK"));
+                Session.WaitFor(state => state.SetTopBoxState.HomeSetTopBoxes.Count > 0, "the boxes");
+                Array.ForEach(new[] { "tap Set-top boxes", "tap Settings", "back" }, c => session.Do(c));
                 Assert.Contains("*Beach house", session.Do("tap Sign out"));
                 Assert.Equal("Beach house", Assert.Single(Session.State.ApplicationState.Accounts).Name);
                 session.Do("tap Delete");

@@ -13,7 +13,8 @@ using static BrasaNo.ViewModel.Settings.Redux.ShowSetTopBoxSettings;
 namespace BrasaNo.Redux
 {
     /// <summary>
-    /// Set-top box settings push as a page on phones only.
+    /// Set-top box settings push as a page on phones only, in place of any popup (account
+    /// management) that asked for them.
     /// </summary>
     public static class ShowSetTopBoxSettingsHandler
     {
@@ -27,7 +28,7 @@ namespace BrasaNo.Redux
 				App.IsValidTablet
 					? current
 					: current.With(i => i.NavMsgs, i =>
-	                    List<INavMsg>(new PushMsg(i.NavigationState.CurrentDetailRoot,typeof(SetTopBoxSettingsViewModel), true)));
+	                    ReduxNavigator.Instance.Popup.PopAll().GetMsgs().Add(new PushMsg(i.NavigationState.CurrentDetailRoot,typeof(SetTopBoxSettingsViewModel), true)));
         }
     }
 }

@@ -75,7 +75,7 @@ namespace ManageBrasaNo.Views.SetTopBox
                 vm.Store.Msgs.OfType<ShowSetTopBoxSettings.Msg>()
                     .Subscribe(async _ =>
                     {
-                        var SetTopBoxSettingsVM = App.Current.Container.GetInstance<SetTopBoxSettingsViewModel>();
+                        var SetTopBoxSettingsVM = App.Current.Container.GetInstance<SetTopBoxSettingsViewModel>().AddTo(vm.Disposables);
                         var view = new BrasaNo.Views.Settings.SetTopBoxSettingsView();
                         await NavLayout.CurrentItem.PushAsync(new BrasaNoBaseNavigationItem
                         {
@@ -89,7 +89,7 @@ namespace ManageBrasaNo.Views.SetTopBox
                 vm.Store.Msgs.OfType<ShowGuideSettings.Msg>()
                     .Subscribe(async _ =>
                     {
-                        var GuideSettingsVM = App.Current.Container.GetInstance<GuideSettingsViewModel>();
+                        var GuideSettingsVM = App.Current.Container.GetInstance<GuideSettingsViewModel>().AddTo(vm.Disposables);
                         var view = new BrasaNo.Views.Settings.GuideSettingsView();
                         await NavLayout.CurrentItem.PushAsync(new BrasaNoBaseNavigationItem
                         {
@@ -103,7 +103,7 @@ namespace ManageBrasaNo.Views.SetTopBox
                 vm.Store.Msgs.OfType<ShowRecordingSettings.Msg>()
                     .Subscribe(async _ =>
                     {
-                        var RecordingsVM = App.Current.Container.GetInstance<RecordingSettingsViewModel>();
+                        var RecordingsVM = App.Current.Container.GetInstance<RecordingSettingsViewModel>().AddTo(vm.Disposables);
                         var view = new BrasaNo.Views.Settings.RecordingSettingsView();
                         await NavLayout.CurrentItem.PushAsync(new BrasaNoBaseNavigationItem
                         {
@@ -117,7 +117,7 @@ namespace ManageBrasaNo.Views.SetTopBox
                 vm.Store.Msgs.OfType<ShowDisplaySettings.Msg>()
                     .Subscribe(async _ =>
                     {
-                        var DisplayVM = App.Current.Container.GetInstance<DisplaySettingsViewModel>();
+                        var DisplayVM = App.Current.Container.GetInstance<DisplaySettingsViewModel>().AddTo(vm.Disposables);
                         var view = new BrasaNo.Views.Settings.DisplaySettingsView();
                         await NavLayout.CurrentItem.PushAsync(new BrasaNoBaseNavigationItem
                         {
