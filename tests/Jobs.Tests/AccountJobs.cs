@@ -117,6 +117,7 @@ namespace Jobs.Tests
                 SignIn(session);
                 session.Do("menu", "tap Settings");
                 session.Do("tap Home");
+                Assert.Contains("[OK] (disabled)", session.Do("type Account Name = "));
                 Assert.Contains("[Beach house]", session.Do("type Account Name = Beach house", "tap OK"));
                 Session.WaitFor(state => state.SetTopBoxState.HomeSetTopBoxes.Count > 0, "the boxes");
                 Array.ForEach(new[] { "tap Set-top boxes", "tap Settings", "back" }, c => session.Do(c));
