@@ -136,9 +136,10 @@ namespace Jobs.Tests
             using (var session = new Session())
             {
                 SignIn(session);
+                Session.WaitFor(state => state.ApplicationState.AccountLoaded, "the account");
                 session.Do("menu", "tap Settings");
                 session.Do("choose Theme = Dark", "choose Guide hours = 2 hours", "toggle HD+", "toggle Haptic feedback",
-                    "toggle Remember guide filters", "choose Startup page = Remote");
+                    "toggle Remember guide filters", "choose Startup page = Remote", "choose Inactivity = Extended");
                 session.Do("tap Headless");
                 session.Do("type Device Name = Kitchen phone", "tap OK");
                 Assert.Contains(session.HeadEnd.State.Devices.Values, d => d.Name == "Kitchen phone");
@@ -147,6 +148,7 @@ namespace Jobs.Tests
                 Assert.Contains("PhoneRemotePage", session.Do("wait 2"));
                 var settings = Session.State.ApplicationState;
                 Assert.Equal(("Dark", 2, true, false, true, "Kitchen phone"), (settings.Theme.ToString(), settings.GuideHoursDisplayed, settings.UseHdPlus, settings.UseHapticFeedback, settings.RememberGuideFilterFlags, settings.DeviceName));
+                Assert.Contains("(Inactivity: Extended)", session.Do("menu", "tap Settings"));
             }
         }
 

@@ -135,6 +135,7 @@ namespace BrasaNo.ViewModel.AppStates
                                   .With(i => i.ApplicationState.StartupPage, msg.Configuration.StartupPage)
                                   .With(i => i.ApplicationState.AllowPictureInPicture, msg.Configuration.AllowPictureInPicture)
                                   .With(i => i.ApplicationState.GroupRecordings, msg.Configuration.GroupRecordings)
+                                  .With(i => i.ApplicationState.TimeoutSetting, msg.Configuration.TimeoutSetting)
                                   .With(i => i.GuideDataState.ProgramGuideState.FilterFlags, msg.Configuration.GuideFilterFlags);
                 }
             }
