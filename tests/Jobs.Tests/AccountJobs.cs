@@ -131,6 +131,32 @@ namespace Jobs.Tests
         }
 
         [Fact]
+        public void ManageAccountsShowsEachBoxsStatusAndTicksTheSelectedOne()
+        {
+            using (var session = new Session())
+            {
+                SignIn(session);
+                Session.WaitFor(state => state.ApplicationState.AccountLoaded && state.SetTopBoxState.HomeSetTopBoxes.Count == 2, "the boxes");
+                session.Do("menu", "tap Settings");
+                // the status icon above each box's name, the tick (DoneIcon) under the selected one's
+                string[] Around(string screen, string box)
+                {
+                    var lines = screen.Split('\n').Select(l => l.Trim()).ToList();
+                    var at = lines.IndexOf("*" + box);
+                    return new[] { lines[at - 1], lines[at + 1] == "*\ue876" ? "ticked" : "" };
+                }
+                var screen = session.Do("tap Set-top boxes");
+                Assert.Equal(new[] { "*[image]", "" }, Around(screen, "Bedroom DVR"));
+                Assert.Equal(new[] { "*[image]", "ticked" }, Around(screen, "Living Room DVR"));
+                session.Do("tap Bedroom DVR");
+                screen = session.Do("tap Set-top boxes");
+                Assert.Equal(new[] { "*[image]", "ticked" }, Around(screen, "Bedroom DVR"));
+                Assert.Equal(new[] { "*[image]", "" }, Around(screen, "Living Room DVR"));
+                Assert.Equal("00:1A:2B:3C:4D:02", Session.State.SetTopBoxState.SelectedSetTopBoxId);
+            }
+        }
+
+        [Fact]
         public void SettingsSurviveARestart()
         {
             using (var session = new Session())
