@@ -157,6 +157,22 @@ namespace Jobs.Tests
         }
 
         [Fact]
+        public void FoldersPickerNamesTheRecorders()
+        {
+            using (var session = new Session())
+            {
+                SignIn(session);
+                Session.WaitFor(state => state.ApplicationState.AccountLoaded, "the account");
+                Until(session, "[Folders]", "menu", "tap Settings");
+                Assert.Contains("*Living Room DVR", Until(session, "DVR", "tap Folders"));
+                var picker = session.Do("tap Living Room DVR");
+                Assert.Contains("- Bedroom DVR", picker);
+                Assert.Contains("- Cloud DVR", picker);
+                Assert.Contains("*Bedroom DVR", session.Do("pick Bedroom DVR"));
+            }
+        }
+
+        [Fact]
         public void SettingsSurviveARestart()
         {
             using (var session = new Session())

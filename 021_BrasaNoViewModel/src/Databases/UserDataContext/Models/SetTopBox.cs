@@ -52,5 +52,10 @@ namespace BrasaNo.ViewModel.Databases.UserDataContext.Models
 
 		[Ignore]
 		public SetTopBoxCapabilitiesModel Capabilities { get; set; }
+
+		/// <summary>
+		/// The name, as a picker of boxes shows one (the folders page's DVR picker and its items).
+		/// </summary>
+		public override string ToString() => Name;
 	}
 }
