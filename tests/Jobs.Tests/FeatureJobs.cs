@@ -192,7 +192,7 @@ namespace Jobs.Tests
                 session.Do("menu", "tap Settings");
                 Assert.Contains("*Bug", session.Do("tap Submit feedback"));
                 session.Do("type Subject = Guide", "type Enter your comments here... = Works well", "tap Submit Feedback");
-                Session.WaitFor(s => trace.ToString().Contains("[Analytics] Feedback FeedbackType=Bug, Email=, Subject=Guide"), "the feedback event");
+                Session.WaitFor(s => trace.ToString().Contains("[Analytics] Feedback FeedbackType=Bug, Email=, Subject=Guide, Comments=Works well,"), "the feedback event");
                 session.Do("wait 1");
                 session.Do("tap Send Log");
                 Session.WaitFor(s => session.HeadEnd.State.Logs.Any(l => l.Contains("Cause: User Initiated") && l.Contains("SubscriberID: " + s.AccountState.Id)), "the log upload");

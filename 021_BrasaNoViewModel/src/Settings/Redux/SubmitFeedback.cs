@@ -67,6 +67,7 @@ public static class SubmitFeedback
                             {"FeedbackType", msg.FeedbackType.ToString()},
                             {"Email", msg.Email},
                             {"Subject", msg.Subject},
+                            {"Comments", msg.Comments},
                             {"TorralixUrl", state.AccountState.TorralixUrl},
                             {"ServiceReference", state.AccountState.ServiceReference},
                             {"HasIptv", state.AccountState.HasIptv.ToString()},
