@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using BrasaNo.ViewModel.DeviceCodes;
@@ -95,6 +96,11 @@ namespace Jobs.Tests
                 Assert.Contains("(Not Subscribed)", Until(session, "- 7 |", "show").Split('\n').First(l => l.Contains("- 7 |")));
                 session.Do("menu", "tap Settings");
                 Until(session, "*Home", "tap Set-top boxes");
+                var boxSettings = session.Do("tap Settings");
+                Assert.Contains("SetTopBoxSettingsPage", boxSettings);
+                Assert.DoesNotContain("AccountManagementPopupPage", boxSettings);
+                Assert.Contains("== SettingsPage", session.Do("back"));
+                session.Do("tap Set-top boxes");
                 session.Do("tap Home");
                 Session.WaitFor(state => state.AccountState.LoginToken == "demo-login-token" && state.GuideDataState.SubscribedChannels.Count == 7, "Home's channels");
                 session.Do("back");
@@ -111,7 +117,10 @@ namespace Jobs.Tests
                 SignIn(session);
                 session.Do("menu", "tap Settings");
                 session.Do("tap Home");
+                Assert.Contains("[OK] (disabled)", session.Do("type Account Name = "));
                 Assert.Contains("[Beach house]", session.Do("type Account Name = Beach house", "tap OK"));
+                Session.WaitFor(state => state.SetTopBoxState.HomeSetTopBoxes.Count > 0, "the boxes");
+                Array.ForEach(new[] { "tap Set-top boxes", "tap Settings", "back" }, c => session.Do(c));
                 Assert.Contains("*Beach house", session.Do("tap Sign out"));
                 Assert.Equal("Beach house", Assert.Single(Session.State.ApplicationState.Accounts).Name);
                 session.Do("tap Delete");
@@ -122,14 +131,57 @@ namespace Jobs.Tests
         }
 
         [Fact]
+        public void ManageAccountsShowsEachBoxsStatusAndTicksTheSelectedOne()
+        {
+            using (var session = new Session())
+            {
+                SignIn(session);
+                Session.WaitFor(state => state.ApplicationState.AccountLoaded && state.SetTopBoxState.HomeSetTopBoxes.Count == 2, "the boxes");
+                session.Do("menu", "tap Settings");
+                // the status icon above each box's name, the tick (DoneIcon) under the selected one's
+                string[] Around(string screen, string box)
+                {
+                    var lines = screen.Split('\n').Select(l => l.Trim()).ToList();
+                    var at = lines.IndexOf("*" + box);
+                    return new[] { lines[at - 1], lines[at + 1] == "*\ue876" ? "ticked" : "" };
+                }
+                var screen = session.Do("tap Set-top boxes");
+                Assert.Equal(new[] { "*[image]", "" }, Around(screen, "Bedroom DVR"));
+                Assert.Equal(new[] { "*[image]", "ticked" }, Around(screen, "Living Room DVR"));
+                session.Do("tap Bedroom DVR");
+                screen = session.Do("tap Set-top boxes");
+                Assert.Equal(new[] { "*[image]", "ticked" }, Around(screen, "Bedroom DVR"));
+                Assert.Equal(new[] { "*[image]", "" }, Around(screen, "Living Room DVR"));
+                Assert.Equal("00:1A:2B:3C:4D:02", Session.State.SetTopBoxState.SelectedSetTopBoxId);
+            }
+        }
+
+        [Fact]
+        public void FoldersPickerNamesTheRecorders()
+        {
+            using (var session = new Session())
+            {
+                SignIn(session);
+                Session.WaitFor(state => state.ApplicationState.AccountLoaded, "the account");
+                Until(session, "[Folders]", "menu", "tap Settings");
+                Assert.Contains("*Living Room DVR", Until(session, "DVR", "tap Folders"));
+                var picker = session.Do("tap Living Room DVR");
+                Assert.Contains("- Bedroom DVR", picker);
+                Assert.Contains("- Cloud DVR", picker);
+                Assert.Contains("*Bedroom DVR", session.Do("pick Bedroom DVR"));
+            }
+        }
+
+        [Fact]
         public void SettingsSurviveARestart()
         {
             using (var session = new Session())
             {
                 SignIn(session);
+                Session.WaitFor(state => state.ApplicationState.AccountLoaded, "the account");
                 session.Do("menu", "tap Settings");
                 session.Do("choose Theme = Dark", "choose Guide hours = 2 hours", "toggle HD+", "toggle Haptic feedback",
-                    "toggle Remember guide filters", "choose Startup page = Remote");
+                    "toggle Remember guide filters", "choose Startup page = Remote", "choose Inactivity = Extended");
                 session.Do("tap Headless");
                 session.Do("type Device Name = Kitchen phone", "tap OK");
                 Assert.Contains(session.HeadEnd.State.Devices.Values, d => d.Name == "Kitchen phone");
@@ -138,6 +190,7 @@ namespace Jobs.Tests
                 Assert.Contains("PhoneRemotePage", session.Do("wait 2"));
                 var settings = Session.State.ApplicationState;
                 Assert.Equal(("Dark", 2, true, false, true, "Kitchen phone"), (settings.Theme.ToString(), settings.GuideHoursDisplayed, settings.UseHdPlus, settings.UseHapticFeedback, settings.RememberGuideFilterFlags, settings.DeviceName));
+                Assert.Contains("(Inactivity: Extended)", session.Do("menu", "tap Settings"));
             }
         }
 
