@@ -51,17 +51,17 @@ namespace HeadEnd
         private byte[] FindAdminUser(byte[] payload)
         {
             var command = SubscriberService.SubscriberServiceCommand.ParseFrom(payload);
-            var subscriber = this._State.Subscriber;
             var response = new SubscriberService.SubscriberServiceResponse.Builder();
             if (command.HasLogin)
             {
-                bool valid = string.Equals(command.Login.Username, subscriber.UserName, StringComparison.OrdinalIgnoreCase) && string.Equals(command.Login.Hashedpassword, Gateway.Hash(subscriber.Password), StringComparison.OrdinalIgnoreCase);
+                var subscriber = this._State.SignIn(command.Login.Username, command.Login.Hashedpassword);
+                bool valid = subscriber != null;
                 var signIn = new SubscriberService.SignInOutResponse.Builder { Success = valid, Subscriberid = valid ? subscriber.Id : "", Token = valid ? subscriber.LoginToken : "", Error = valid ? "" : "Invalid username or password" };
                 if (valid)
                     signIn.ServiceList.Add(new SubscriberService.ServiceInfo.Builder { Service = "234938eb-0f82-4c99-aac5-04708805f25f", SystemId = this._State.Data.ServiceArea.Guid, IpAddress = this._State.Address }.Build());
                 response.Signin = signIn.Build();
             }
-            else if (command.FindAdminUser?.Subscriberid != subscriber.Id)
+            else if (this._State.SubscriberOf(command.FindAdminUser?.Subscriberid) is not SubscriberData subscriber)
                 response.Error = "Subscriber not found";
             else
             {
@@ -75,27 +75,27 @@ namespace HeadEnd
         private byte[] GetSubscriber(byte[] payload)
         {
             var command = iptvprovisioning.IptvCommand.ParseFrom(payload);
-            var subscriber = this._State.Subscriber;
+            var subscriber = this._State.SubscriberOf(command.SubscriberID);
             var response = new iptvprovisioning.IptvCommand.Builder { Command = command.Command, SubscriberID = command.SubscriberID };
-            if (command.SubscriberID != subscriber.Id)
+            if (subscriber == null)
                 response.Error = "Subscriber not found";
             else
             {
                 var record = new iptvprovisioning.IptvsubscriberMsg.Builder
                 {
                     SubscriberID = subscriber.Id, AccountNumber = subscriber.ServiceReference, AccountDesc = subscriber.Name, Name = subscriber.Name, Active = true,
-                    ServiceAreaID = this._State.Data.ServiceArea.Guid, MaxAllowedStbs = (uint) this._State.Data.SetTopBoxes.Count, MaxAllowedDevices = (uint) subscriber.MaxDevices,
+                    ServiceAreaID = this._State.Data.ServiceArea.Guid, MaxAllowedStbs = (uint) subscriber.SetTopBoxes.Count, MaxAllowedDevices = (uint) subscriber.MaxDevices,
                     PurchasePIN = subscriber.PurchasePin, RatingPIN = subscriber.ParentalPin
                 };
                 foreach (var package in subscriber.Packages)
                     record.ChannelPackageList.Add(State.Id("package", package));
-                foreach (var box in this._State.Data.SetTopBoxes)
+                foreach (var box in subscriber.SetTopBoxes)
                     record.SetTopBoxList.Add(new iptvprovisioning.SetTopBoxMessage.Builder
                     {
                         Macaddress = box.Mac, Ipaddress = box.Ip, Stbmodel = box.Model, Stblocation = box.Name, StbName = box.Name, Serialnumber = box.Mac.Replace(":", ""), Authorized = true,
                         WholeHomeGroup = subscriber.WholeHomeGroup, RecordingAllowed = box.Dvr ? 1u : 0u, MaxSimultaneousRecordings = 2
                     }.Build());
-                foreach (var device in this._State.Devices.Values)
+                foreach (var device in this._State.Devices.Values.Where(d => d.Subscriber == subscriber.Id))
                     record.ExternalDevicesList.Add(new iptvprovisioning.Device.Builder { DeviceID = device.DeviceId, DeviceName = device.Name ?? "", DeviceModelInfo = device.Model ?? "", OSVersion = device.OSVersion ?? "", ApplicationVersion = device.ApplicationVersion ?? "", LastAccessTime = (uint) new DateTimeOffset(device.Authorized).ToUnixTimeSeconds(), WholeHomeGroup = subscriber.WholeHomeGroup }.Build());
                 response.Subscriber = record.Build();
             }

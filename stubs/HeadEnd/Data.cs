@@ -20,7 +20,6 @@ namespace HeadEnd
         public List<ChannelData> Channels { get; set; }
         public int GuideDays { get; set; } = 3;
         public List<ScheduleData> Schedule { get; set; }
-        public List<BoxData> SetTopBoxes { get; set; }
         public List<VodTitleData> VodTitles { get; set; }
         public List<WeatherStationData> WeatherStations { get; set; }
     }
@@ -37,10 +36,21 @@ namespace HeadEnd
         public uint WholeHomeGroup { get; set; }
         public string ParentalPin { get; set; }
         public string PurchasePin { get; set; }
-        public bool Paid { get; set; }
         public List<uint> Packages { get; set; }
         public string LoginToken { get; set; }
         public string PairingCode { get; set; }
+        public List<BoxData> SetTopBoxes { get; set; }
+
+        /// <summary>
+        /// Kept by requests, never read from the data file: paid only when a test says so
+        /// (headend/paid), the rentals (title, end of the viewing window) and play positions.
+        /// </summary>
+        [JsonIgnore]
+        public bool Paid { get; set; }
+        [JsonIgnore]
+        public Dictionary<uint, DateTime> Rentals { get; } = new Dictionary<uint, DateTime>();
+        [JsonIgnore]
+        public Dictionary<uint, uint> VodPositions { get; } = new Dictionary<uint, uint>();
     }
 
     public class ServiceAreaData
@@ -210,11 +220,12 @@ namespace HeadEnd
 
     /// <summary>
     /// A set-top box and what it keeps: the tuned channel, recordings, series rules, folders and
-    /// settings. Requests change it.
+    /// settings. Requests change it; its subscriber's packages and PIN hold for it.
     /// </summary>
     public class Box
     {
         public BoxData Data { get; set; }
+        public SubscriberData Subscriber { get; set; }
         public uint Channel { get; set; }
         public uint PreviousChannel { get; set; }
         public uint? PlayingRecording { get; set; }
@@ -251,8 +262,6 @@ namespace HeadEnd
         public Dictionary<string, PairingCode> PairingCodes { get; } = new Dictionary<string, PairingCode>();
         public Dictionary<string, JToken> Storage { get; } = new Dictionary<string, JToken>();
         public Dictionary<string, Box> Boxes { get; } = new Dictionary<string, Box>(StringComparer.OrdinalIgnoreCase);
-        public Dictionary<uint, DateTime> Rentals { get; } = new Dictionary<uint, DateTime>();
-        public Dictionary<uint, uint> VodPositions { get; } = new Dictionary<uint, uint>();
         public List<string> Logs { get; } = new List<string>();
         public Random Random { get; } = new Random();
 
@@ -261,8 +270,9 @@ namespace HeadEnd
             var state = new State { Data = Read(dataFile).ToObject<HeadEndData>(), Address = address };
             state.Data.Subscriber.PairingCode ??= state.Data.PairingCode;
             state.BuildGuide();
-            foreach (var boxData in state.Data.SetTopBoxes)
-                state.Boxes[boxData.Mac] = state.BuildBox(boxData);
+            foreach (var subscriber in state.Subscribers)
+                foreach (var boxData in subscriber.SetTopBoxes)
+                    state.Boxes[boxData.Mac] = state.BuildBox(boxData, subscriber);
             return state;
         }
 
@@ -289,6 +299,13 @@ namespace HeadEnd
 
         public SubscriberData SubscriberOf(string id) => this.Subscribers.FirstOrDefault(s => s.Id == id);
 
+        public SubscriberData SubscriberByToken(string token) => this.Subscribers.FirstOrDefault(s => s.LoginToken == token);
+
+        /// <summary>
+        /// The subscriber whose user name and hashed password these are, or null.
+        /// </summary>
+        public SubscriberData SignIn(string userName, string hashedPassword) => this.Subscribers.FirstOrDefault(s => string.Equals(userName, s.UserName, StringComparison.OrdinalIgnoreCase) && string.Equals(hashedPassword, Gateway.Hash(s.Password), StringComparison.OrdinalIgnoreCase));
+
         public Version IptvVersion => Version.Parse(this.Data.Packages.First(p => p.Name == "innovative-iptvbase").Version);
 
         public StationData Station(uint id) => this.Data.Stations.FirstOrDefault(s => s.Id == id);
@@ -296,8 +313,6 @@ namespace HeadEnd
         public ChannelData Channel(uint number) => this.Data.Channels.FirstOrDefault(c => c.Number == number);
 
         public ChannelData ChannelOfStation(uint station) => this.Data.Channels.FirstOrDefault(c => c.Station == station);
-
-        public bool Subscribed(ChannelData channel) => this.Subscribed(channel, this.Subscriber);
 
         public bool Subscribed(ChannelData channel, SubscriberData subscriber) => channel.Packages.Any(p => subscriber.Packages.Contains(p));
 
@@ -334,9 +349,9 @@ namespace HeadEnd
         /// A box starts with its folders, series rules and the last past airing of each title named
         /// in its recordings.
         /// </summary>
-        private Box BuildBox(BoxData data)
+        private Box BuildBox(BoxData data, SubscriberData subscriber)
         {
-            var box = new Box { Data = data, Channel = data.Channel, PreviousChannel = data.Channel, Settings = new Dictionary<string, string>(data.Settings) };
+            var box = new Box { Data = data, Subscriber = subscriber, Channel = data.Channel, PreviousChannel = data.Channel, Settings = new Dictionary<string, string>(data.Settings) };
             foreach (var name in data.Folders)
                 box.Folders.Add(new Folder { Id = box.NextId++, Name = name });
             foreach (var title in data.SeriesRules)

@@ -83,7 +83,7 @@ namespace HeadEnd
             var subscriber = this._State.Subscribers.FirstOrDefault(s => string.Equals(code, s.PairingCode, StringComparison.OrdinalIgnoreCase));
             if (subscriber != null)
             {
-                var box = this._State.Data.SetTopBoxes.First();
+                var box = subscriber.SetTopBoxes.First();
                 if (!this._State.PairingCodes.TryGetValue(subscriber.PairingCode, out var pairing))
                     this._State.PairingCodes[subscriber.PairingCode] = pairing = new PairingCode { Expires = DateTime.MaxValue };
                 pairing.Data = JObject.FromObject(new

@@ -87,21 +87,20 @@ namespace HeadEnd
         }
 
         /// <summary>
-        /// headend/state: what requests have changed, for tests to check; headend/paid?value=true
-        /// marks the subscriber as paying (renting is refused until then).
+        /// headend/state: what requests have changed, for tests to check;
+        /// headend/paid?subscriber=ID&amp;value=true marks that subscriber as paying (renting is refused
+        /// until then), value=false as not.
         /// </summary>
         private Reply Control(Request request)
         {
-            if (request.Path.StartsWith("/headend/paid"))
-                this.State.Subscriber.Paid = request.Query["value"] != "false";
+            if (request.Path.StartsWith("/headend/paid") && this.State.SubscriberOf(request.Query["subscriber"]) is SubscriberData subscriber)
+                subscriber.Paid = request.Query["value"] == "true";
             return Reply.Json(new
             {
-                this.State.Subscriber.Paid,
+                Subscribers = this.State.Subscribers.Select(s => new { s.Id, s.Paid, Rentals = s.Rentals.Keys, s.VodPositions }),
                 Devices = this.State.Devices.Values,
-                Rentals = this.State.Rentals.Keys,
-                VodPositions = this.State.VodPositions,
                 Logs = this.State.Logs.Count,
-                Boxes = this.State.Boxes.Values.Select(b => new { b.Data.Mac, b.Channel, b.PlayingRecording, b.PoweredOn, Recordings = b.Recordings.Select(r => new { r.Id, r.Airing.Show.Title, r.Deleted, r.Protected, r.Folder, r.PlayedSeconds }), SeriesRules = b.SeriesRules.Select(r => new { r.Id, r.Title, r.Priority }), Folders = b.Folders, b.Settings })
+                Boxes = this.State.Boxes.Values.Select(b => new { b.Data.Mac, Subscriber = b.Subscriber.Id, b.Channel, b.PlayingRecording, b.PoweredOn, Recordings = b.Recordings.Select(r => new { r.Id, r.Airing.Show.Title, r.Deleted, r.Protected, r.Folder, r.PlayedSeconds }), SeriesRules = b.SeriesRules.Select(r => new { r.Id, r.Title, r.Priority }), Folders = b.Folders, b.Settings })
             });
         }
 

@@ -52,7 +52,7 @@ namespace HeadEnd
             var command = SubscriberInfoProto.SubscriberCommand.ParseFrom(request.Body);
             if (!command.HasSigninCmd)
                 return Proto(new SubscriberInfoProto.SubscriberResponse.Builder { Error = "Unsupported command" }.Build());
-            var subscriber = this.SignIn(command.SigninCmd.Username, command.SigninCmd.Hashedpassword);
+            var subscriber = this._State.SignIn(command.SigninCmd.Username, command.SigninCmd.Hashedpassword);
             if (subscriber == null)
                 return Proto(new SubscriberInfoProto.SubscriberResponse.Builder { Error = "Invalid username or password" }.Build());
             var services = new SubscriberInfoProto.SubscriberInfo.Types.InternetServiceList.Builder();
@@ -87,7 +87,7 @@ namespace HeadEnd
             }
             else if (command.HasSignincmd)
             {
-                var subscriber = this.SignIn(command.Signincmd.Username, command.Signincmd.Hashedpassword);
+                var subscriber = this._State.SignIn(command.Signincmd.Username, command.Signincmd.Hashedpassword);
                 bool valid = subscriber != null;
                 if (!valid)
                     response.Error = "Invalid username or password";
@@ -102,29 +102,36 @@ namespace HeadEnd
                     response.Iptvsubscriber = this.SubscriberRecord(subscriber);
             }
             else if (command.HasGetsubscribervodassets)
-                foreach (var rental in this._State.Rentals)
-                {
-                    var title = this.Data.VodTitles.First(v => v.Id == rental.Key);
-                    var start = rental.Value.AddHours(-title.RentalHours);
-                    response.VodassetrespList.Add(new VodAsset.Builder
+            {
+                var subscriber = this._State.SubscriberOf(command.Getsubscribervodassets.Subscriberid);
+                if (subscriber == null)
+                    response.Error = "Subscriber not found";
+                else
+                    foreach (var rental in subscriber.Rentals)
                     {
-                        Providerid = "brasano.example", Assetid = title.Id.ToString(), Title = title.Title, Rating = title.Rating, Price = (uint) Math.Round(title.Price * 100),
-                        Licensestarttime = (uint) new DateTimeOffset(start).ToUnixTimeSeconds(), Licenseendtime = (uint) new DateTimeOffset(rental.Value).ToUnixTimeSeconds(),
-                        Purchasedate = (uint) new DateTimeOffset(start).ToUnixTimeSeconds(), State = 1, Lastviewedposition = this._State.VodPositions.TryGetValue(title.Id, out var position) ? position : 0
-                    }.Build());
-                }
+                        var title = this.Data.VodTitles.First(v => v.Id == rental.Key);
+                        var start = rental.Value.AddHours(-title.RentalHours);
+                        response.VodassetrespList.Add(new VodAsset.Builder
+                        {
+                            Providerid = "brasano.example", Assetid = title.Id.ToString(), Title = title.Title, Rating = title.Rating, Price = (uint) Math.Round(title.Price * 100),
+                            Licensestarttime = (uint) new DateTimeOffset(start).ToUnixTimeSeconds(), Licenseendtime = (uint) new DateTimeOffset(rental.Value).ToUnixTimeSeconds(),
+                            Purchasedate = (uint) new DateTimeOffset(start).ToUnixTimeSeconds(), State = 1, Lastviewedposition = subscriber.VodPositions.TryGetValue(title.Id, out var position) ? position : 0
+                        }.Build());
+                    }
+            }
             else if (command.HasPurchasevodrequest)
-                return Proto(this.Purchase(command.Purchasevodrequest, response));
+                return Proto(this.Purchase(this._State.SubscriberByToken(command.Token), command.Purchasevodrequest, response));
             else if (command.HasUpdatevodpositionreq)
             {
-                // Answered with the rental's viewing window, as the app expects.
+                // The rental of the subscriber the token names, answered with its viewing window, as the app expects.
+                var subscriber = this._State.SubscriberByToken(command.Token);
                 uint.TryParse(command.Updatevodpositionreq.Assetid, out var asset);
                 var title = this.Data.VodTitles.FirstOrDefault(v => v.Id == asset);
-                if (title == null || !this._State.Rentals.TryGetValue(asset, out var until))
+                if (title == null || subscriber?.Rentals.TryGetValue(asset, out var until) != true)
                     response.Error = "No rental of this title";
                 else
                 {
-                    this._State.VodPositions[asset] = command.Updatevodpositionreq.Position;
+                    subscriber.VodPositions[asset] = command.Updatevodpositionreq.Position;
                     response.Purchasevodresp = new PurchaseVodResponse.Builder { Viewingwindowstart = (uint) new DateTimeOffset(until.AddHours(-title.RentalHours)).ToUnixTimeSeconds(), Viewingwindowend = (uint) new DateTimeOffset(until).ToUnixTimeSeconds() }.Build();
                 }
             }
@@ -134,28 +141,25 @@ namespace HeadEnd
         }
 
         /// <summary>
-        /// Renting is billing: refused while the subscriber is not marked paid.
+        /// Renting is billing: refused while the subscriber (the command's token) is not marked paid.
         /// </summary>
-        private IptvSubscriberResponse Purchase(PurchaseVodRequest purchase, IptvSubscriberResponse.Builder response)
+        private IptvSubscriberResponse Purchase(SubscriberData subscriber, PurchaseVodRequest purchase, IptvSubscriberResponse.Builder response)
         {
             var title = this.Data.VodTitles.FirstOrDefault(v => v.Id.ToString() == purchase.Assetid);
-            if (title == null)
+            if (subscriber == null)
+                response.Error = "Subscriber not found";
+            else if (title == null)
                 response.Error = "Unknown title";
-            else if (title.Price > 0 && !this._State.Subscriber.Paid)
+            else if (title.Price > 0 && !subscriber.Paid)
                 response.Error = "Payment required: the account has no payment method on file";
             else
             {
                 var start = DateTime.UtcNow;
-                this._State.Rentals[title.Id] = start.AddHours(title.RentalHours);
-                response.Purchasevodresp = new PurchaseVodResponse.Builder { Viewingwindowstart = (uint) new DateTimeOffset(start).ToUnixTimeSeconds(), Viewingwindowend = (uint) new DateTimeOffset(this._State.Rentals[title.Id]).ToUnixTimeSeconds() }.Build();
+                subscriber.Rentals[title.Id] = start.AddHours(title.RentalHours);
+                response.Purchasevodresp = new PurchaseVodResponse.Builder { Viewingwindowstart = (uint) new DateTimeOffset(start).ToUnixTimeSeconds(), Viewingwindowend = (uint) new DateTimeOffset(subscriber.Rentals[title.Id]).ToUnixTimeSeconds() }.Build();
             }
             return response.Build();
         }
-
-        /// <summary>
-        /// The subscriber whose user name and hashed password these are, or null.
-        /// </summary>
-        private SubscriberData SignIn(string userName, string hashedPassword) => this._State.Subscribers.FirstOrDefault(s => string.Equals(userName, s.UserName, StringComparison.OrdinalIgnoreCase) && string.Equals(hashedPassword, Gateway.Hash(s.Password), StringComparison.OrdinalIgnoreCase));
 
         private iptvsubscriberMsg SubscriberRecord(SubscriberData subscriber)
         {
@@ -166,12 +170,12 @@ namespace HeadEnd
                 Description = subscriber.Name,
                 Active = true,
                 ServiceAreaID = this.ServiceAreaId,
-                MaxAllowedStbs = (uint) this.Data.SetTopBoxes.Count,
+                MaxAllowedStbs = (uint) subscriber.SetTopBoxes.Count,
                 MaxAllowedDevices = (uint) subscriber.MaxDevices
             };
             foreach (var package in subscriber.Packages)
                 record.ChannelPackageList.Add(State.Id("package", package));
-            foreach (var box in this.Data.SetTopBoxes)
+            foreach (var box in subscriber.SetTopBoxes)
                 record.SetTopBoxList.Add(new settopboxmessage.Builder
                 {
                     Macaddress = box.Mac,

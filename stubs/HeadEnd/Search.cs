@@ -287,7 +287,8 @@ namespace HeadEnd
                 MaximumViewingLengthSeconds = (uint) title.RentalHours * 3600,
                 Bandwidth = 8000,
                 IsClosedCaptioning = true,
-                IsSubscribed = title.Price == 0 || this._State.Rentals.TryGetValue(title.Id, out var until) && until > DateTime.UtcNow,
+                // A free title is in the subscription; a priced one is rented (the subscriber's rentals), which a details request naming no subscriber does not tell.
+                IsSubscribed = title.Price == 0,
                 IsOttPlayable = true,
                 IsSaPlayable = true
             };

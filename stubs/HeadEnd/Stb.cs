@@ -82,18 +82,19 @@ namespace HeadEnd
         }
 
         /// <summary>
-        /// Tunes unless the channel is unknown, not subscribed, or locked without the right PIN.
+        /// Tunes unless the channel is unknown, not subscribed, or locked without the right PIN
+        /// (the box's subscriber's packages and PIN).
         /// </summary>
         private (TuneOutcome Result, string Error) TuneTo(Box box, uint channelNumber, string pin)
         {
             var channel = this._State.Channel(channelNumber);
             if (channel == null)
                 return (TuneOutcome.InvalidChannel, $"Channel {channelNumber} does not exist");
-            if (!this._State.Subscribed(channel))
+            if (!this._State.Subscribed(channel, box.Subscriber))
                 return (TuneOutcome.NotSubscribed, $"Channel {channelNumber} is not subscribed");
             if (channel.Locked && string.IsNullOrEmpty(pin))
                 return (TuneOutcome.Locked, "This channel is locked; enter the parental PIN");
-            if (channel.Locked && pin != this._State.Subscriber.ParentalPin)
+            if (channel.Locked && pin != box.Subscriber.ParentalPin)
                 return (TuneOutcome.InvalidPin, "Invalid PIN");
             this.Tune(box, channelNumber);
             return (TuneOutcome.Ok, null);
@@ -107,7 +108,7 @@ namespace HeadEnd
         /// </summary>
         private void PressKeys(Box box, IEnumerable<uint> keys)
         {
-            var numbers = this._State.Data.Channels.Where(this._State.Subscribed).Select(c => c.Number).OrderBy(n => n).ToList();
+            var numbers = this._State.Data.Channels.Where(c => this._State.Subscribed(c, box.Subscriber)).Select(c => c.Number).OrderBy(n => n).ToList();
             foreach (var key in keys)
             {
                 int index = numbers.IndexOf(box.Channel);
@@ -134,7 +135,7 @@ namespace HeadEnd
 
         private void EnterDigits(Box box)
         {
-            if (uint.TryParse(box.Digits, out var number) && this._State.Channel(number) is ChannelData channel && !channel.Locked && this._State.Subscribed(channel))
+            if (uint.TryParse(box.Digits, out var number) && this._State.Channel(number) is ChannelData channel && !channel.Locked && this._State.Subscribed(channel, box.Subscriber))
                 this.Tune(box, number);
             box.Digits = "";
         }
@@ -520,15 +521,15 @@ namespace HeadEnd
                     }
                 case PlayRecording:
                     {
-                        // The recording, the DVR holding it (none: this box), position, PIN; a locked channel's recording needs the PIN.
+                        // The recording, the DVR holding it (none: this box; another of the subscriber's), position, PIN; a locked channel's recording needs the PIN.
                         uint id = input.U32();
                         string dvr = input.Str();
                         input.U32();
                         string pin = input.Str();
-                        var recording = (dvr == "" ? box : this._State.Boxes.GetValueOrDefault(dvr))?.Recordings.FirstOrDefault(r => r.Id == id && !r.Deleted);
+                        var recording = (dvr == "" ? box : this._State.Boxes.GetValueOrDefault(dvr) is Box other && other.Subscriber == box.Subscriber ? other : null)?.Recordings.FirstOrDefault(r => r.Id == id && !r.Deleted);
                         if (recording == null)
                             return Status("Recording not found");
-                        if (this._State.Channel(recording.Channel)?.Locked == true && pin != this._State.Subscriber.ParentalPin)
+                        if (this._State.Channel(recording.Channel)?.Locked == true && pin != box.Subscriber.ParentalPin)
                             return new Writer().U8(ActionRequired).Str("This recording is locked; enter the parental PIN").ToArray();
                         box.PlayingRecording = recording.Id;
                         return Status();

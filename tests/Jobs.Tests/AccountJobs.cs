@@ -91,7 +91,7 @@ namespace Jobs.Tests
                 session.Do("tap Sign out");
                 Pair(session, "Cabin", session.HeadEnd.State.Data.MoreSubscribers[0].PairingCode);
                 session.Do("tap Cabin");
-                Session.WaitFor(state => state.AccountState.Name == "Cabin" && state.AccountState.LoginToken == "cabin-login-token" && state.GuideDataState.SubscribedChannels.Count == 5, "Cabin's channels");
+                Session.WaitFor(state => state.AccountState.Name == "Cabin" && state.AccountState.LoginToken == "cabin-login-token" && state.GuideDataState.SubscribedChannels.Count == 6, "Cabin's channels");
                 Assert.Contains("(Not Subscribed)", Until(session, "- 7 |", "show").Split('\n').First(l => l.Contains("- 7 |")));
                 session.Do("menu", "tap Settings");
                 Until(session, "*Home", "tap Set-top boxes");

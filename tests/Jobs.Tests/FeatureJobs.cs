@@ -76,9 +76,9 @@ namespace Jobs.Tests
                 Assert.Contains("- *[image] | *Robo Pals Adventures", session.Do("tap Kids", "wait 1"));
                 Assert.Contains("Extra robot episodes.", session.Do("tap Robo Pals Adventures"));
                 Assert.Contains("(player) playing http://", session.Do("tap Rent", "wait 2"));
-                Assert.True(session.HeadEnd.State.Rentals.ContainsKey(9004));
+                Assert.True(session.HeadEnd.State.Subscriber.Rentals.ContainsKey(9004));
                 session.Do("back");
-                Session.WaitFor(s => session.HeadEnd.State.VodPositions.GetValueOrDefault(9004u) > 0, "the position uploaded");
+                Session.WaitFor(s => session.HeadEnd.State.Subscriber.VodPositions.GetValueOrDefault(9004u) > 0, "the position uploaded");
                 Assert.DoesNotContain("No VOD Purchase Data", session.Do("wait 1"));
             }
         }
@@ -99,11 +99,11 @@ namespace Jobs.Tests
                 FormsPlatform.Loop.Invoke(() => details.RentCommand.Execute());
                 Assert.Contains("Payment required", session.Do("wait 1"));
                 session.Do("back");
-                Assert.Empty(session.HeadEnd.State.Rentals);
-                new System.Net.Http.HttpClient().GetStringAsync($"http://{session.HeadEnd.Address}/headend/paid?value=true").Wait();
+                Assert.Empty(session.HeadEnd.State.Subscriber.Rentals);
+                new System.Net.Http.HttpClient().GetStringAsync($"http://{session.HeadEnd.Address}/headend/paid?subscriber={state.AccountState.Id}&value=true").Wait();
                 FormsPlatform.Loop.Invoke(() => details.RentCommand.Execute());
                 Session.WaitFor(s => s.VodAppState.Rentals.Any(r => r.Name == "Desert Run"), "the rental");
-                Assert.True(session.HeadEnd.State.Rentals.ContainsKey(9001));
+                Assert.True(session.HeadEnd.State.Subscriber.Rentals.ContainsKey(9001));
                 Assert.Contains("(player) playing http://", session.Do("wait 1"));
                 session.Do("back");
             }

@@ -130,7 +130,7 @@ namespace Jobs.Tests
                 Dispatch(new SendRemoteCodes.Msg(Box(Legacy), StbState.TvImage, ImmutableList.Create(Gen2TvRemoteButtonCodes.Nine)));
                 Session.WaitFor(_ => Channel(session, Legacy) == 9, "the box tuned");
                 Dispatch(new ShowWhatsHot.Msg());
-                Session.WaitFor(s => s.WhatsHotAppState.Recordings.Count == 6 && s.WhatsHotAppState.Series.Count == 2 && s.WhatsHotAppState.Channels.Count == 2, "What's Hot");
+                Session.WaitFor(s => s.WhatsHotAppState.Recordings.Count == 6 && s.WhatsHotAppState.Series.Count == 2 && s.WhatsHotAppState.Channels.Count == 3, "What's Hot");
                 var top = Session.State.WhatsHotAppState.Channels[0];
                 Assert.Equal(9u, top.Channel.Number);
                 Assert.NotEmpty(top.ProgramTitle);
