@@ -194,8 +194,14 @@ namespace HeadEnd
         public bool Deleted { get; set; }
         public uint SeriesRule { get; set; }
         public uint PlayedSeconds { get; set; }
-        public DateTime Start => this.Airing.Start;
-        public DateTime End => this.Airing.End;
+        public bool AutoTune { get; set; }
+        private DateTime? _Start, _End;
+
+        /// <summary>
+        /// The airing's times unless the app sent the recording's own (padding or an edit).
+        /// </summary>
+        public DateTime Start { get => this._Start ?? this.Airing.Start; set => this._Start = value; }
+        public DateTime End { get => this._End ?? this.Airing.End; set => this._End = value; }
         public bool Recorded => this.End <= DateTime.UtcNow;
     }
 
@@ -210,6 +216,9 @@ namespace HeadEnd
         public bool NewOnly { get; set; }
         public uint KeepAtMost { get; set; }
         public uint Folder { get; set; }
+        public int StartPadding { get; set; }
+        public int EndPadding { get; set; }
+        public bool AutoTune { get; set; }
     }
 
     public class Folder

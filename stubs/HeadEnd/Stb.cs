@@ -236,7 +236,7 @@ namespace HeadEnd
                     list.SeriesRulesList.Add(new CLProtoMessages.SeriesRule.Builder
                     {
                         Id = rule.Id, ChannelNumber = rule.Channel, GuideProviderStationId = rule.Station, ProgramNumber = rule.Series, Name = rule.Title, FolderId = (int) rule.Folder, LastGenerated = Epoch(now),
-                        Options = new SeriesRuleOptions.Builder { NewOnly = rule.NewOnly, NumEpisodesToKeep = rule.KeepAtMost, Priority = rule.Priority, FolderName = this.FolderName(box, rule.Folder) }.Build()
+                        Options = new SeriesRuleOptions.Builder { NewOnly = rule.NewOnly, StartPadding = rule.StartPadding, EndPadding = rule.EndPadding, AutoTune = rule.AutoTune, NumEpisodesToKeep = rule.KeepAtMost, Priority = rule.Priority, FolderName = this.FolderName(box, rule.Folder) }.Build()
                     }.Build());
                 reply.GetListOfSeriesRulesResponse = list.Build();
             }
@@ -266,6 +266,12 @@ namespace HeadEnd
                     reply.Error = "Recording not found";
                 else if (options != null)
                 {
+                    if (options.HasStartDateTime)
+                        recording.Start = DateTimeOffset.FromUnixTimeSeconds(options.StartDateTime).UtcDateTime;
+                    if (options.HasEndDateTime)
+                        recording.End = DateTimeOffset.FromUnixTimeSeconds(options.EndDateTime).UtcDateTime;
+                    if (options.HasAutoTune)
+                        recording.AutoTune = options.AutoTune;
                     if (options.HasProtectedFlag)
                         recording.Protected = options.ProtectedFlag;
                     if (options.HasFolderName)
@@ -302,7 +308,8 @@ namespace HeadEnd
             if (api.HasAddSeriesRuleRequest)
             {
                 var add = api.AddSeriesRuleRequest;
-                this.AddRule(box, add.ChannelNumber, add.ProgramNumber, add.Name, add.Options?.NewOnly ?? false, add.Options?.NumEpisodesToKeep ?? 0, this.FolderId(box, add.Options?.FolderName));
+                var rule = this.AddRule(box, add.ChannelNumber, add.ProgramNumber, add.Name, add.Options?.NewOnly ?? false, add.Options?.NumEpisodesToKeep ?? 0, this.FolderId(box, add.Options?.FolderName));
+                (rule.StartPadding, rule.EndPadding, rule.AutoTune) = (add.Options?.StartPadding ?? 0, add.Options?.EndPadding ?? 0, add.Options?.AutoTune ?? false);
                 reply.AddSeriesRuleResponse = AddSeriesRuleResponse.DefaultInstance;
             }
             if (api.HasUpdateSeriesRuleRequest)
@@ -314,6 +321,9 @@ namespace HeadEnd
                 else if (options != null)
                 {
                     rule.NewOnly = options.NewOnly;
+                    rule.StartPadding = options.StartPadding;
+                    rule.EndPadding = options.EndPadding;
+                    rule.AutoTune = options.AutoTune;
                     rule.KeepAtMost = options.NumEpisodesToKeep;
                     rule.Folder = this.FolderId(box, options.FolderName);
                 }
@@ -422,7 +432,7 @@ namespace HeadEnd
                 SeriesRuleId = (int) recording.SeriesRule,
                 NewFlag = airing.IsNew ? 1u : 0u,
                 FolderId = (int) recording.Folder,
-                Options = new RecordingOptions.Builder { StartDateTime = Epoch(airing.Start), EndDateTime = Epoch(airing.End), ProtectedFlag = recording.Protected, Viewed = recording.PlayedSeconds > 0, LastPosition = recording.PlayedSeconds, FolderName = this.FolderName(box, recording.Folder), DaysToKeep = recording.Keep ? 0u : 30u }.Build()
+                Options = new RecordingOptions.Builder { StartDateTime = Epoch(recording.Start), EndDateTime = Epoch(recording.End), AutoTune = recording.AutoTune, ProtectedFlag = recording.Protected, Viewed = recording.PlayedSeconds > 0, LastPosition = recording.PlayedSeconds, FolderName = this.FolderName(box, recording.Folder), DaysToKeep = recording.Keep ? 0u : 30u }.Build()
             }.Build();
         }
 
@@ -553,16 +563,14 @@ namespace HeadEnd
                 case AddRecording:
                 case AddRestartRecording:
                     {
+                        // The programme's start and end, the minutes before and after it (AddRecording), the folder and auto-tune (AddRecording).
                         uint channel = input.U32();
                         string programId = input.Str();
                         var start = DateTimeOffset.FromUnixTimeSeconds(input.U32()).UtcDateTime;
-                        input.U32();
-                        if (command == AddRecording)
-                        {
-                            input.U32();
-                            input.U32();
-                        }
+                        var end = DateTimeOffset.FromUnixTimeSeconds(input.U32()).UtcDateTime;
+                        int before = command == AddRecording ? (int) input.U32() : 0, after = command == AddRecording ? (int) input.U32() : 0;
                         uint folder = input.U32();
+                        bool autoTune = command == AddRecording && input.U8() != 0;
                         var (added, conflicts) = this.Record(box, channel, programId, start, folder);
                         if (conflicts.Count > 0)
                         {
@@ -570,7 +578,10 @@ namespace HeadEnd
                             conflicts.ForEach(id => w.U32(id));
                             return w.ToArray();
                         }
-                        return added == null ? Status("The programme is not in the guide") : Status();
+                        if (added == null)
+                            return Status("The programme is not in the guide");
+                        (added.Start, added.End, added.AutoTune) = (start.AddMinutes(-before), end.AddMinutes(after), autoTune);
+                        return Status();
                     }
                 case DeleteRecording:
                     {
@@ -589,7 +600,13 @@ namespace HeadEnd
                         var recording = box.Recordings.FirstOrDefault(r => r.Id == id);
                         if (recording == null)
                             return Status("Recording not found");
-                        if (command == MoveRecording)
+                        if (command == UpdateRecording)
+                        {
+                            recording.Start = DateTimeOffset.FromUnixTimeSeconds(input.U32()).UtcDateTime;
+                            recording.End = DateTimeOffset.FromUnixTimeSeconds(input.U32()).UtcDateTime;
+                            recording.AutoTune = input.U8() != 0;
+                        }
+                        else if (command == MoveRecording)
                             recording.Folder = input.U32();
                         else if (command == ProtectRecording)
                             recording.Protected = input.U8() != 0;
@@ -599,7 +616,7 @@ namespace HeadEnd
                     {
                         var w = new Writer().U8(Success).U32((uint) box.SeriesRules.Count);
                         foreach (var rule in box.SeriesRules.OrderBy(r => r.Priority))
-                            w.U32(rule.Id).U32(rule.Channel).U32(rule.Station).U32(rule.Series).Str(rule.Title).U32(rule.NewOnly ? 1u : 0u).U32(0).U32(0).U32(rule.KeepAtMost).U32(rule.Priority).Bool(false).U32(rule.Folder);
+                            w.U32(rule.Id).U32(rule.Channel).U32(rule.Station).U32(rule.Series).Str(rule.Title).U32(rule.NewOnly ? 1u : 0u).U32((uint) rule.StartPadding).U32((uint) rule.EndPadding).U32(rule.KeepAtMost).U32(rule.Priority).Bool(rule.AutoTune).U32(rule.Folder);
                         return w.ToArray();
                     }
                 case AddSeriesRule:
@@ -608,11 +625,11 @@ namespace HeadEnd
                         string programId = input.Str();
                         string name = input.Str();
                         bool newOnly = input.U8() != 0;
-                        input.U32();
-                        input.U32();
+                        int before = (int) input.U32(), after = (int) input.U32();
                         uint folder = input.U32();
                         uint keep = input.U32();
-                        this.AddRule(box, channel, uint.Parse(programId.Substring(2, 8)), name, newOnly, keep, folder);
+                        var rule = this.AddRule(box, channel, uint.Parse(programId.Substring(2, 8)), name, newOnly, keep, folder);
+                        (rule.StartPadding, rule.EndPadding, rule.AutoTune) = (before, after, input.U8() != 0);
                         return Status();
                     }
                 case EditSeriesRule:
@@ -622,10 +639,11 @@ namespace HeadEnd
                         if (rule == null)
                             return Status("Series rule not found");
                         rule.NewOnly = input.U8() != 0;
-                        input.U32();
-                        input.U32();
+                        rule.StartPadding = (int) input.U32();
+                        rule.EndPadding = (int) input.U32();
                         rule.Folder = input.U32();
                         rule.KeepAtMost = input.U32();
+                        rule.AutoTune = input.U8() != 0;
                         return Status();
                     }
                 case DeleteSeriesRule:
@@ -705,8 +723,8 @@ namespace HeadEnd
             var airing = recording.Airing;
             var now = DateTime.UtcNow;
             var body = new Writer().U32(recording.Id).Str(airing.Show.Title).U32(recording.Recorded ? 2u : recording.Start <= now ? 1u : 0u).U32(recording.Channel)
-                .U32((uint) Epoch(airing.Start)).U32((uint) Epoch(airing.End)).U32((uint) Epoch(airing.Start)).U32(0).Str(airing.ProgramNumber).Str(airing.Show.Episode ?? "")
-                .U32(0).U32(0).U32(recording.SeriesRule).U32(recording.Folder).Bool(recording.Protected).Bool(false).Str(State.Id("channel", recording.Channel))
+                .U32((uint) Epoch(recording.Start)).U32((uint) Epoch(recording.End)).U32((uint) Epoch(airing.Start)).U32(0).Str(airing.ProgramNumber).Str(airing.Show.Episode ?? "")
+                .U32(0).U32(0).U32(recording.SeriesRule).U32(recording.Folder).Bool(recording.Protected).Bool(recording.AutoTune).Str(State.Id("channel", recording.Channel))
                 .Bool(recording.PlayedSeconds > 0).U32(recording.PlayedSeconds).Str(DiskLocation(recording)).Bool(airing.IsNew).Str(airing.Start.ToString("yyyy-MM-dd")).ToArray();
             return new Writer().U32((uint) body.Length + 4).Bytes(body).ToArray();
         }

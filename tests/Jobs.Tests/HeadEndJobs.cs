@@ -1,12 +1,20 @@
 using System;
 using System.Linq;
+using BrasaNo.Common;
+using BrasaNo.ViewModel.Guide.ProgramDetails.Redux;
+using BrasaNo.ViewModel.Recordings;
+using BrasaNo.ViewModel.Recordings.Redux;
+using BrasaNo.ViewModel.RxHandlers;
+using Headless;
 using Xunit;
+using static Jobs.Tests.SetTopBoxJobs;
 
 namespace Jobs.Tests
 {
     /// <summary>
     /// The HeadEnd answers the subscriber a request names, from that subscriber's own data: the
-    /// second subscriber ("Cabin") has its own box, packages, PIN and rentals.
+    /// second subscriber ("Cabin") has its own box, packages, PIN and rentals. Its legacy box keeps
+    /// what the app sends.
     /// </summary>
     public class HeadEndJobs
     {
@@ -70,6 +78,69 @@ namespace Jobs.Tests
                 session.Do("tap Cabin");
                 Session.WaitFor(s => s.GuideDataState.SubscribedChannels.Count == 6, "Cabin's channels over CommandLink");
                 Assert.Equal(LakeRoom, Assert.Single(Session.State.SetTopBoxState.SetTopBoxes).Id);
+            }
+        }
+
+        /// <summary>The recording editor of a programme in the guide, an hour and a half on, or of a recording's details.</summary>
+        static UpsertRecordingViewModel Editor(Session session, BrasaNo.ViewModel.Recordings.Models.RecordingModel recording = null)
+        {
+            if (recording == null)
+            {
+                Array.ForEach(new[] { "tap >", "tap >", "tap >" }, c => AccountJobs.Until(session, "- 4 |", c));
+                session.Do("pick 4 |");
+            }
+            else
+                Dispatch(new ShowProgramDetails.Msg(Session.State.GuideDataState.Channels.First(c => c.Number == recording.ChannelNumber), null, recording, Session.State.AccountState.ServiceReference, true));
+            AccountJobs.Until(session, "[Record]", "show");
+            session.Do("tap Record");
+            return (UpsertRecordingViewModel) Screen.Current.BindingContext;
+        }
+
+        [Fact]
+        public void ALegacyBoxKeepsTheRecordingsAndRulesPaddingAutoTuneAndEditedTimes()
+        {
+            using (var session = new Session())
+            {
+                session.Do();
+                AccountJobs.SignIn(session);
+                Session.WaitFor(s => s.SetTopBoxState.DvRs.Count == 3 && s.SetTopBoxState.Statuses.TryGetValue(Legacy, out var v) && v.State == StbState.On, "the boxes");
+                Dispatch(new SetTopBoxStateActions.Msg(false));
+                Session.WaitFor(s => s.RecordingsState.Recordings.Values.Sum(r => r.Count) == 6 && s.FolderState.Folders.Count == 3, "recordings and folders");
+                var editor = Editor(session);
+                var (title, length) = (editor.Program.Value.ProgramTitle, editor.Program.Value.EndDateTime - editor.Program.Value.AirDateTime);
+                FormsPlatform.Loop.Invoke(() =>
+                {
+                    (editor.RecordingDvR.Value, editor.AutoTuneRecording.Value) = (Box(Legacy), true);
+                    (editor.StartOffsetRecording.Value, editor.StopOffsetRecording.Value) = (editor.StartOffsets.Value.First(o => o.Offset == 5), editor.StopOffsets.Value.First(o => o.Offset == 10));
+                    editor.CreateCommand.Execute(null);
+                });
+                Session.WaitFor(s => s.RecordingsState.Recordings.TryGetValue(Legacy, out var list) && list.Any(r => r.Title == title), "the recording");
+                var added = Session.State.RecordingsState.Recordings[Legacy].First(r => r.Title == title);
+                Assert.Equal((added.ProgramStartDateTime.AddMinutes(-5), added.ProgramStartDateTime + length.Add(System.TimeSpan.FromMinutes(10))), (added.Options.StartDateTime, added.Options.EndDateTime));
+                lock (session.HeadEnd.State) Assert.True(session.HeadEnd.State.Boxes[Legacy].Recordings.Single(r => r.Id == added.Id).AutoTune);
+
+                session.Do("wait 4", "back");
+                editor = Editor(session, added);
+                FormsPlatform.Loop.Invoke(() =>
+                {
+                    (editor.StartOffsetRecording.Value, editor.AutoTuneRecording.Value) = (editor.StartOffsets.Value.First(o => o.Offset == 15), false);
+                    editor.UpdateCommand.Execute(null);
+                });
+                Dispatch(new SetTopBoxStateActions.Msg(false));
+                Session.WaitFor(s => s.RecordingsState.Recordings[Legacy].Any(r => r.Id == added.Id && r.Options.StartDateTime == added.ProgramStartDateTime.AddMinutes(-15)), "the edited start listed");
+                lock (session.HeadEnd.State) Assert.False(session.HeadEnd.State.Boxes[Legacy].Recordings.Single(r => r.Id == added.Id).AutoTune);
+
+                session.Do("wait 4", "back");
+                editor = Editor(session, added);
+                FormsPlatform.Loop.Invoke(() =>
+                {
+                    editor.UpdateViewType(RecordingViewType.Series);
+                    (editor.SeriesRuleDvR.Value, editor.AutoTuneSeries.Value) = (Box(Legacy), true);
+                    (editor.StartOffsetSeries.Value, editor.StopOffsetSeries.Value) = (editor.StartOffsets.Value.First(o => o.Offset == 2), editor.StopOffsets.Value.First(o => o.Offset == 60));
+                    editor.CreateCommand.Execute(null);
+                });
+                // The app sends a rule's padding in seconds.
+                Session.WaitFor(s => s.RecordingsState.SeriesRules.TryGetValue(Legacy, out var rules) && rules.Any(r => r.Name == title && r.Options.StartPadding == 120 && r.Options.EndPadding == 3600 && r.Options.AutoTune), "the rule's padding and auto-tune listed");
             }
         }
     }
