@@ -59,7 +59,7 @@ namespace HeadEnd
             var media = new Media(this.State);
             var proto = new ProtoCgi(this.State);
             var search = new Search(this.State);
-            var stb = new Stb(this.State, search);
+            var stb = new Stb(this.State);
             var admin = new AdminService(this.State);
             this._Routes = new List<(string, Func<Request, Reply>)>
             {

@@ -70,8 +70,8 @@ namespace HeadEnd
         }
 
         /// <summary>
-        /// cgi-bin/iptvsubscriber_cgi: device sign-in, the subscriber record, username sign-in,
-        /// on-demand purchases and play positions.
+        /// cgi-bin/iptvsubscriber_cgi: device sign-in, the subscriber record, on-demand rentals,
+        /// purchases and play positions.
         /// </summary>
         public Reply IptvSubscriber(Request request)
         {
@@ -84,14 +84,6 @@ namespace HeadEnd
                 if (!known)
                     response.Error = "This device is not authorized for the account";
                 response.Signinoutresp = new SignInOutResponse.Builder { Success = known, Subscriberid = known ? subscriber.Id : "", Token = known ? subscriber.LoginToken : "" }.Build();
-            }
-            else if (command.HasSignincmd)
-            {
-                var subscriber = this._State.SignIn(command.Signincmd.Username, command.Signincmd.Hashedpassword);
-                bool valid = subscriber != null;
-                if (!valid)
-                    response.Error = "Invalid username or password";
-                response.Signinoutresp = new SignInOutResponse.Builder { Success = valid, Subscriberid = valid ? subscriber.Id : "", Token = valid ? subscriber.LoginToken : "" }.Build();
             }
             else if (command.HasGetIptvSubscriberCmd)
             {
@@ -301,13 +293,6 @@ namespace HeadEnd
                 var vod = new GetAllIPTVVodConfigurationsResponse.Builder();
                 vod.IPTVVodConfigurationList.Add(new IPTVVodConfigurationInfo.Builder { KeyValue = 1, ServerAddress = this.ServiceAreaId, ServerPort = (uint) int.Parse(this._State.Address.Split(':')[1]), ServerType = "HLS", ServerName = area.Provider + " On Demand", SDBandwidth = 3000, HDBandwidth = 8000, PlaybackSpeeds = "1,2,4,8" }.Build());
                 response.GetAllIPTVVodConfigurationsResp = vod.Build();
-            }
-            if (command.HasGetAllWeatherStationsReq)
-            {
-                var stations = new GetAllWeatherStationsResponse.Builder();
-                for (int i = 0; i < this.Data.WeatherStations.Count; i++)
-                    stations.WeatherStationsList.Add(new WeatherStationInfo.Builder { ServiceAreaID = this.ServiceAreaId, UniqueStationID = (uint) i + 1, LogicalStationID = (uint) i + 1, TorralixSystemID = this.ServiceAreaId, ForecastLogicalStationID = (uint) i + 1 }.Build());
-                response.GetAllWeatherStationsResp = stations.Build();
             }
             return Proto(response.Build());
         }

@@ -56,15 +56,6 @@ namespace HeadEnd
                 response.GetVodTitleDetailsResponse = title == null ? new GetVodTitleDetailsResponse.Builder { ErrorString = "Unknown title" }.Build()
                     : new GetVodTitleDetailsResponse.Builder { DataSetId = this._DataSetId, VodEntry = this.VodEntry(title), Details = this.VodDetails(title) }.Build();
             }
-            if (api.HasGetCollectionsRequest)
-            {
-                var list = new CollectionList.Builder { Type = api.GetCollectionsRequest.TypesList.FirstOrDefault(), DataSetId = this._DataSetId };
-                foreach (var name in this.Collections())
-                    list.CollectionsList.Add(new CollectionEntry.Builder { Name = name, Id = (uint) this.Collections().IndexOf(name) + 1 }.Build());
-                var collections = new GetCollectionsResponse.Builder();
-                collections.CollectionListsList.Add(list.Build());
-                response.GetCollectionsResponse = collections.Build();
-            }
             if (api.HasGetVodListRequest)
                 response.GetVodListResponse = this.VodList(api.GetVodListRequest);
             if (api.HasVodPlaybackTrackingRequest)
@@ -74,8 +65,6 @@ namespace HeadEnd
                 Console.WriteLine($"VOD tracking: {tracking.AssetId} played {tracking.PlayTimeS} s, {tracking.NumPauses} pauses");
                 response.VodPlaybackTrackingRequest = VodPlaybackTrackingResponse.DefaultInstance;
             }
-            if (api.HasGetServerCapabilitiesRequest)
-                response.GetServerCapabilitiesResponse = GetServerCapabilitiesResponse.DefaultInstance;
             return Reply.Bytes(response.Build().ToByteArray(), "application/x-protobuf");
         }
 

@@ -23,12 +23,10 @@ namespace HeadEnd
         private const int MaxSimultaneousRecordings = 2;
 
         private readonly State _State;
-        private readonly Search _Search;
 
-        public Stb(State state, Search search)
+        public Stb(State state)
         {
             this._State = state;
-            this._Search = search;
         }
 
         public Reply Handle(Request request)
@@ -60,7 +58,7 @@ namespace HeadEnd
                     || api.HasAddSeriesRuleRequest || api.HasUpdateSeriesRuleRequest || api.HasDeleteSeriesRuleRequest || api.HasUpdateSeriesRulePrioritiesRequest
                     || api.HasAddFolderRequest || api.HasRenameFolderRequest || api.HasDeleteFolderRequest || api.HasVirtualRemoteMessage
                     || api.HasGetSettingsRequest || api.HasUpdateSettingsRequest || api.HasGetListOfStationRequest || api.HasGetWeatherUpdateRequest
-                    || api.HasGetChannelStatisticsRequest || api.HasUniversalSearchRequest ? api : null;
+                    || api.HasGetChannelStatisticsRequest ? api : null;
             }
             catch (Exception)
             {
@@ -401,11 +399,6 @@ namespace HeadEnd
                 reply.GetWeatherUpdateResponse = this.Weather(api.GetWeatherUpdateRequest.LogicalStation);
             if (api.HasGetChannelStatisticsRequest)
                 reply.GetChannelStatisticsResponse = this.Statistics(box == null ? this._State.Boxes.Values.ToList() : new List<Box> { box });
-            if (api.HasUniversalSearchRequest)
-            {
-                var answer = this._Search.Handle(new Request { Body = api.UniversalSearchRequest.UniversalSearchApi.ToByteArray() });
-                reply.UniversalSearchResponse = new CLProtoMessages.UniversalSearchResponse.Builder { UniversalSearchResponseApi = ByteString.CopyFrom(answer.Body) }.Build();
-            }
             return reply.Build();
         }
 
