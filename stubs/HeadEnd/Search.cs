@@ -161,16 +161,16 @@ namespace HeadEnd
             var entries = new List<SearchResultEntry>();
             if (search.Type == SearchType.TYPE_VOD)
             {
-                // A title search also finds the collections it names, and a collection's name finds its titles.
+                // A title search also finds the collections it names, and a collection's name finds its titles; a free-only
+                // search holds (and counts) only the free ones.
                 string text = query.QueryText ?? "";
+                var vodTitles = this._State.Data.VodTitles.Where(v => options?.VodFilter?.FreeOnly != true || v.Price == 0).ToList();
                 if (query.QueryType != SearchQueryType.QUERY_TYPE_GROUP)
-                    foreach (var group in this._State.Data.VodTitles.GroupBy(v => v.Collection).Where(c => c.Key.Contains(text, StringComparison.OrdinalIgnoreCase) && !c.Key.Equals(text, StringComparison.OrdinalIgnoreCase)))
+                    foreach (var group in vodTitles.GroupBy(v => v.Collection).Where(c => c.Key.Contains(text, StringComparison.OrdinalIgnoreCase) && !c.Key.Equals(text, StringComparison.OrdinalIgnoreCase)))
                         entries.Add(new SearchResultEntry.Builder { GroupEntry = this.Group(group) }.Build());
-                var titles = this._State.Data.VodTitles.Where(v => query.QueryType == SearchQueryType.QUERY_TYPE_GROUP
+                var titles = vodTitles.Where(v => query.QueryType == SearchQueryType.QUERY_TYPE_GROUP
                     ? v.Collection == query.GroupName || this.Collections().IndexOf(v.Collection) + 1 == query.Id
                     : v.Title.Contains(text, StringComparison.OrdinalIgnoreCase) || v.Collection.Equals(text, StringComparison.OrdinalIgnoreCase));
-                if (options?.VodFilter?.FreeOnly == true)
-                    titles = titles.Where(v => v.Price == 0);
                 entries.AddRange(titles.Select(v => new SearchResultEntry.Builder { VodEntry = this.VodEntry(v) }.Build()));
             }
             else
@@ -250,7 +250,8 @@ namespace HeadEnd
                 ProviderId = "brasano.example",
                 AssetId = title.Id.ToString(),
                 Title = title.Title,
-                DisplayPosterAddress = $"http://{this._State.Address}/ProgramPosterHandler/?prognum={title.Id}&progtype=MV",
+                // Relative: the app puts the on-demand server's address in front.
+                DisplayPosterAddress = $"ProgramPosterHandler/?prognum={title.Id}&progtype=MV",
                 MpaaRating = Mpaa(title.Rating),
                 TvRating = Tv(title.Rating),
                 Duration = (uint) title.Minutes * 60,

@@ -81,6 +81,25 @@ namespace Jobs.Tests
             }
         }
 
+        [Fact]
+        public void AFreeOnlySearchCountsFreeTitlesAndATitlesPosterNamesTheHostOnce()
+        {
+            using (var session = new Session())
+            {
+                AccountJobs.SignIn(session);
+                session.Do("menu", "tap Search", "wait 2");
+                session.Do("tap On Demand");
+                var screen = session.Do("type 1 = e", "wait 2");
+                // New Releases has priced titles only.
+                Assert.DoesNotContain("New Releases", screen);
+                Assert.Contains("- Series | 1 Result", screen);
+                Assert.Contains("[Rent]", session.Do("pick Robo Pals Adventures"));
+                var poster = Session.State.VodAppState.VodEntryInfo.ImageUrl;
+                Assert.EndsWith("://" + session.HeadEnd.Address + "/ProgramPosterHandler/?prognum=9004&progtype=MV", poster);
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(poster, "://"));
+            }
+        }
+
         /// <summary>The recording editor of a programme in the guide, an hour and a half on, or of a recording's details.</summary>
         static UpsertRecordingViewModel Editor(Session session, BrasaNo.ViewModel.Recordings.Models.RecordingModel recording = null)
         {
