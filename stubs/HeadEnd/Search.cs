@@ -56,15 +56,6 @@ namespace HeadEnd
                 response.GetVodTitleDetailsResponse = title == null ? new GetVodTitleDetailsResponse.Builder { ErrorString = "Unknown title" }.Build()
                     : new GetVodTitleDetailsResponse.Builder { DataSetId = this._DataSetId, VodEntry = this.VodEntry(title), Details = this.VodDetails(title) }.Build();
             }
-            if (api.HasGetCollectionsRequest)
-            {
-                var list = new CollectionList.Builder { Type = api.GetCollectionsRequest.TypesList.FirstOrDefault(), DataSetId = this._DataSetId };
-                foreach (var name in this.Collections())
-                    list.CollectionsList.Add(new CollectionEntry.Builder { Name = name, Id = (uint) this.Collections().IndexOf(name) + 1 }.Build());
-                var collections = new GetCollectionsResponse.Builder();
-                collections.CollectionListsList.Add(list.Build());
-                response.GetCollectionsResponse = collections.Build();
-            }
             if (api.HasGetVodListRequest)
                 response.GetVodListResponse = this.VodList(api.GetVodListRequest);
             if (api.HasVodPlaybackTrackingRequest)
@@ -74,8 +65,6 @@ namespace HeadEnd
                 Console.WriteLine($"VOD tracking: {tracking.AssetId} played {tracking.PlayTimeS} s, {tracking.NumPauses} pauses");
                 response.VodPlaybackTrackingRequest = VodPlaybackTrackingResponse.DefaultInstance;
             }
-            if (api.HasGetServerCapabilitiesRequest)
-                response.GetServerCapabilitiesResponse = GetServerCapabilitiesResponse.DefaultInstance;
             return Reply.Bytes(response.Build().ToByteArray(), "application/x-protobuf");
         }
 
@@ -172,16 +161,16 @@ namespace HeadEnd
             var entries = new List<SearchResultEntry>();
             if (search.Type == SearchType.TYPE_VOD)
             {
-                // A title search also finds the collections it names, and a collection's name finds its titles.
+                // A title search also finds the collections it names, and a collection's name finds its titles; a free-only
+                // search holds (and counts) only the free ones.
                 string text = query.QueryText ?? "";
+                var vodTitles = this._State.Data.VodTitles.Where(v => options?.VodFilter?.FreeOnly != true || v.Price == 0).ToList();
                 if (query.QueryType != SearchQueryType.QUERY_TYPE_GROUP)
-                    foreach (var group in this._State.Data.VodTitles.GroupBy(v => v.Collection).Where(c => c.Key.Contains(text, StringComparison.OrdinalIgnoreCase) && !c.Key.Equals(text, StringComparison.OrdinalIgnoreCase)))
+                    foreach (var group in vodTitles.GroupBy(v => v.Collection).Where(c => c.Key.Contains(text, StringComparison.OrdinalIgnoreCase) && !c.Key.Equals(text, StringComparison.OrdinalIgnoreCase)))
                         entries.Add(new SearchResultEntry.Builder { GroupEntry = this.Group(group) }.Build());
-                var titles = this._State.Data.VodTitles.Where(v => query.QueryType == SearchQueryType.QUERY_TYPE_GROUP
+                var titles = vodTitles.Where(v => query.QueryType == SearchQueryType.QUERY_TYPE_GROUP
                     ? v.Collection == query.GroupName || this.Collections().IndexOf(v.Collection) + 1 == query.Id
                     : v.Title.Contains(text, StringComparison.OrdinalIgnoreCase) || v.Collection.Equals(text, StringComparison.OrdinalIgnoreCase));
-                if (options?.VodFilter?.FreeOnly == true)
-                    titles = titles.Where(v => v.Price == 0);
                 entries.AddRange(titles.Select(v => new SearchResultEntry.Builder { VodEntry = this.VodEntry(v) }.Build()));
             }
             else
@@ -261,7 +250,8 @@ namespace HeadEnd
                 ProviderId = "brasano.example",
                 AssetId = title.Id.ToString(),
                 Title = title.Title,
-                DisplayPosterAddress = $"http://{this._State.Address}/ProgramPosterHandler/?prognum={title.Id}&progtype=MV",
+                // Relative: the app puts the on-demand server's address in front.
+                DisplayPosterAddress = $"ProgramPosterHandler/?prognum={title.Id}&progtype=MV",
                 MpaaRating = Mpaa(title.Rating),
                 TvRating = Tv(title.Rating),
                 Duration = (uint) title.Minutes * 60,
@@ -287,7 +277,8 @@ namespace HeadEnd
                 MaximumViewingLengthSeconds = (uint) title.RentalHours * 3600,
                 Bandwidth = 8000,
                 IsClosedCaptioning = true,
-                IsSubscribed = title.Price == 0 || this._State.Rentals.TryGetValue(title.Id, out var until) && until > DateTime.UtcNow,
+                // A free title is in the subscription; a priced one is rented (the subscriber's rentals), which a details request naming no subscriber does not tell.
+                IsSubscribed = title.Price == 0,
                 IsOttPlayable = true,
                 IsSaPlayable = true
             };

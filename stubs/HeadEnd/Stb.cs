@@ -23,12 +23,10 @@ namespace HeadEnd
         private const int MaxSimultaneousRecordings = 2;
 
         private readonly State _State;
-        private readonly Search _Search;
 
-        public Stb(State state, Search search)
+        public Stb(State state)
         {
             this._State = state;
-            this._Search = search;
         }
 
         public Reply Handle(Request request)
@@ -60,7 +58,7 @@ namespace HeadEnd
                     || api.HasAddSeriesRuleRequest || api.HasUpdateSeriesRuleRequest || api.HasDeleteSeriesRuleRequest || api.HasUpdateSeriesRulePrioritiesRequest
                     || api.HasAddFolderRequest || api.HasRenameFolderRequest || api.HasDeleteFolderRequest || api.HasVirtualRemoteMessage
                     || api.HasGetSettingsRequest || api.HasUpdateSettingsRequest || api.HasGetListOfStationRequest || api.HasGetWeatherUpdateRequest
-                    || api.HasGetChannelStatisticsRequest || api.HasUniversalSearchRequest ? api : null;
+                    || api.HasGetChannelStatisticsRequest ? api : null;
             }
             catch (Exception)
             {
@@ -82,18 +80,19 @@ namespace HeadEnd
         }
 
         /// <summary>
-        /// Tunes unless the channel is unknown, not subscribed, or locked without the right PIN.
+        /// Tunes unless the channel is unknown, not subscribed, or locked without the right PIN
+        /// (the box's subscriber's packages and PIN).
         /// </summary>
         private (TuneOutcome Result, string Error) TuneTo(Box box, uint channelNumber, string pin)
         {
             var channel = this._State.Channel(channelNumber);
             if (channel == null)
                 return (TuneOutcome.InvalidChannel, $"Channel {channelNumber} does not exist");
-            if (!this._State.Subscribed(channel))
+            if (!this._State.Subscribed(channel, box.Subscriber))
                 return (TuneOutcome.NotSubscribed, $"Channel {channelNumber} is not subscribed");
             if (channel.Locked && string.IsNullOrEmpty(pin))
                 return (TuneOutcome.Locked, "This channel is locked; enter the parental PIN");
-            if (channel.Locked && pin != this._State.Subscriber.ParentalPin)
+            if (channel.Locked && pin != box.Subscriber.ParentalPin)
                 return (TuneOutcome.InvalidPin, "Invalid PIN");
             this.Tune(box, channelNumber);
             return (TuneOutcome.Ok, null);
@@ -107,7 +106,7 @@ namespace HeadEnd
         /// </summary>
         private void PressKeys(Box box, IEnumerable<uint> keys)
         {
-            var numbers = this._State.Data.Channels.Where(this._State.Subscribed).Select(c => c.Number).OrderBy(n => n).ToList();
+            var numbers = this._State.Data.Channels.Where(c => this._State.Subscribed(c, box.Subscriber)).Select(c => c.Number).OrderBy(n => n).ToList();
             foreach (var key in keys)
             {
                 int index = numbers.IndexOf(box.Channel);
@@ -134,7 +133,7 @@ namespace HeadEnd
 
         private void EnterDigits(Box box)
         {
-            if (uint.TryParse(box.Digits, out var number) && this._State.Channel(number) is ChannelData channel && !channel.Locked && this._State.Subscribed(channel))
+            if (uint.TryParse(box.Digits, out var number) && this._State.Channel(number) is ChannelData channel && !channel.Locked && this._State.Subscribed(channel, box.Subscriber))
                 this.Tune(box, number);
             box.Digits = "";
         }
@@ -235,7 +234,7 @@ namespace HeadEnd
                     list.SeriesRulesList.Add(new CLProtoMessages.SeriesRule.Builder
                     {
                         Id = rule.Id, ChannelNumber = rule.Channel, GuideProviderStationId = rule.Station, ProgramNumber = rule.Series, Name = rule.Title, FolderId = (int) rule.Folder, LastGenerated = Epoch(now),
-                        Options = new SeriesRuleOptions.Builder { NewOnly = rule.NewOnly, NumEpisodesToKeep = rule.KeepAtMost, Priority = rule.Priority, FolderName = this.FolderName(box, rule.Folder) }.Build()
+                        Options = new SeriesRuleOptions.Builder { NewOnly = rule.NewOnly, StartPadding = rule.StartPadding, EndPadding = rule.EndPadding, AutoTune = rule.AutoTune, NumEpisodesToKeep = rule.KeepAtMost, Priority = rule.Priority, FolderName = this.FolderName(box, rule.Folder) }.Build()
                     }.Build());
                 reply.GetListOfSeriesRulesResponse = list.Build();
             }
@@ -265,6 +264,12 @@ namespace HeadEnd
                     reply.Error = "Recording not found";
                 else if (options != null)
                 {
+                    if (options.HasStartDateTime)
+                        recording.Start = DateTimeOffset.FromUnixTimeSeconds(options.StartDateTime).UtcDateTime;
+                    if (options.HasEndDateTime)
+                        recording.End = DateTimeOffset.FromUnixTimeSeconds(options.EndDateTime).UtcDateTime;
+                    if (options.HasAutoTune)
+                        recording.AutoTune = options.AutoTune;
                     if (options.HasProtectedFlag)
                         recording.Protected = options.ProtectedFlag;
                     if (options.HasFolderName)
@@ -301,7 +306,8 @@ namespace HeadEnd
             if (api.HasAddSeriesRuleRequest)
             {
                 var add = api.AddSeriesRuleRequest;
-                this.AddRule(box, add.ChannelNumber, add.ProgramNumber, add.Name, add.Options?.NewOnly ?? false, add.Options?.NumEpisodesToKeep ?? 0, this.FolderId(box, add.Options?.FolderName));
+                var rule = this.AddRule(box, add.ChannelNumber, add.ProgramNumber, add.Name, add.Options?.NewOnly ?? false, add.Options?.NumEpisodesToKeep ?? 0, this.FolderId(box, add.Options?.FolderName));
+                (rule.StartPadding, rule.EndPadding, rule.AutoTune) = (add.Options?.StartPadding ?? 0, add.Options?.EndPadding ?? 0, add.Options?.AutoTune ?? false);
                 reply.AddSeriesRuleResponse = AddSeriesRuleResponse.DefaultInstance;
             }
             if (api.HasUpdateSeriesRuleRequest)
@@ -313,6 +319,9 @@ namespace HeadEnd
                 else if (options != null)
                 {
                     rule.NewOnly = options.NewOnly;
+                    rule.StartPadding = options.StartPadding;
+                    rule.EndPadding = options.EndPadding;
+                    rule.AutoTune = options.AutoTune;
                     rule.KeepAtMost = options.NumEpisodesToKeep;
                     rule.Folder = this.FolderId(box, options.FolderName);
                 }
@@ -390,11 +399,6 @@ namespace HeadEnd
                 reply.GetWeatherUpdateResponse = this.Weather(api.GetWeatherUpdateRequest.LogicalStation);
             if (api.HasGetChannelStatisticsRequest)
                 reply.GetChannelStatisticsResponse = this.Statistics(box == null ? this._State.Boxes.Values.ToList() : new List<Box> { box });
-            if (api.HasUniversalSearchRequest)
-            {
-                var answer = this._Search.Handle(new Request { Body = api.UniversalSearchRequest.UniversalSearchApi.ToByteArray() });
-                reply.UniversalSearchResponse = new CLProtoMessages.UniversalSearchResponse.Builder { UniversalSearchResponseApi = ByteString.CopyFrom(answer.Body) }.Build();
-            }
             return reply.Build();
         }
 
@@ -421,7 +425,7 @@ namespace HeadEnd
                 SeriesRuleId = (int) recording.SeriesRule,
                 NewFlag = airing.IsNew ? 1u : 0u,
                 FolderId = (int) recording.Folder,
-                Options = new RecordingOptions.Builder { StartDateTime = Epoch(airing.Start), EndDateTime = Epoch(airing.End), ProtectedFlag = recording.Protected, Viewed = recording.PlayedSeconds > 0, LastPosition = recording.PlayedSeconds, FolderName = this.FolderName(box, recording.Folder), DaysToKeep = recording.Keep ? 0u : 30u }.Build()
+                Options = new RecordingOptions.Builder { StartDateTime = Epoch(recording.Start), EndDateTime = Epoch(recording.End), AutoTune = recording.AutoTune, ProtectedFlag = recording.Protected, Viewed = recording.PlayedSeconds > 0, LastPosition = recording.PlayedSeconds, FolderName = this.FolderName(box, recording.Folder), DaysToKeep = recording.Keep ? 0u : 30u }.Build()
             }.Build();
         }
 
@@ -520,15 +524,15 @@ namespace HeadEnd
                     }
                 case PlayRecording:
                     {
-                        // The recording, the DVR holding it (none: this box), position, PIN; a locked channel's recording needs the PIN.
+                        // The recording, the DVR holding it (none: this box; another of the subscriber's), position, PIN; a locked channel's recording needs the PIN.
                         uint id = input.U32();
                         string dvr = input.Str();
                         input.U32();
                         string pin = input.Str();
-                        var recording = (dvr == "" ? box : this._State.Boxes.GetValueOrDefault(dvr))?.Recordings.FirstOrDefault(r => r.Id == id && !r.Deleted);
+                        var recording = (dvr == "" ? box : this._State.Boxes.GetValueOrDefault(dvr) is Box other && other.Subscriber == box.Subscriber ? other : null)?.Recordings.FirstOrDefault(r => r.Id == id && !r.Deleted);
                         if (recording == null)
                             return Status("Recording not found");
-                        if (this._State.Channel(recording.Channel)?.Locked == true && pin != this._State.Subscriber.ParentalPin)
+                        if (this._State.Channel(recording.Channel)?.Locked == true && pin != box.Subscriber.ParentalPin)
                             return new Writer().U8(ActionRequired).Str("This recording is locked; enter the parental PIN").ToArray();
                         box.PlayingRecording = recording.Id;
                         return Status();
@@ -552,16 +556,14 @@ namespace HeadEnd
                 case AddRecording:
                 case AddRestartRecording:
                     {
+                        // The programme's start and end, the minutes before and after it (AddRecording), the folder and auto-tune (AddRecording).
                         uint channel = input.U32();
                         string programId = input.Str();
                         var start = DateTimeOffset.FromUnixTimeSeconds(input.U32()).UtcDateTime;
-                        input.U32();
-                        if (command == AddRecording)
-                        {
-                            input.U32();
-                            input.U32();
-                        }
+                        var end = DateTimeOffset.FromUnixTimeSeconds(input.U32()).UtcDateTime;
+                        int before = command == AddRecording ? (int) input.U32() : 0, after = command == AddRecording ? (int) input.U32() : 0;
                         uint folder = input.U32();
+                        bool autoTune = command == AddRecording && input.U8() != 0;
                         var (added, conflicts) = this.Record(box, channel, programId, start, folder);
                         if (conflicts.Count > 0)
                         {
@@ -569,7 +571,10 @@ namespace HeadEnd
                             conflicts.ForEach(id => w.U32(id));
                             return w.ToArray();
                         }
-                        return added == null ? Status("The programme is not in the guide") : Status();
+                        if (added == null)
+                            return Status("The programme is not in the guide");
+                        (added.Start, added.End, added.AutoTune) = (start.AddMinutes(-before), end.AddMinutes(after), autoTune);
+                        return Status();
                     }
                 case DeleteRecording:
                     {
@@ -588,7 +593,13 @@ namespace HeadEnd
                         var recording = box.Recordings.FirstOrDefault(r => r.Id == id);
                         if (recording == null)
                             return Status("Recording not found");
-                        if (command == MoveRecording)
+                        if (command == UpdateRecording)
+                        {
+                            recording.Start = DateTimeOffset.FromUnixTimeSeconds(input.U32()).UtcDateTime;
+                            recording.End = DateTimeOffset.FromUnixTimeSeconds(input.U32()).UtcDateTime;
+                            recording.AutoTune = input.U8() != 0;
+                        }
+                        else if (command == MoveRecording)
                             recording.Folder = input.U32();
                         else if (command == ProtectRecording)
                             recording.Protected = input.U8() != 0;
@@ -598,7 +609,7 @@ namespace HeadEnd
                     {
                         var w = new Writer().U8(Success).U32((uint) box.SeriesRules.Count);
                         foreach (var rule in box.SeriesRules.OrderBy(r => r.Priority))
-                            w.U32(rule.Id).U32(rule.Channel).U32(rule.Station).U32(rule.Series).Str(rule.Title).U32(rule.NewOnly ? 1u : 0u).U32(0).U32(0).U32(rule.KeepAtMost).U32(rule.Priority).Bool(false).U32(rule.Folder);
+                            w.U32(rule.Id).U32(rule.Channel).U32(rule.Station).U32(rule.Series).Str(rule.Title).U32(rule.NewOnly ? 1u : 0u).U32((uint) rule.StartPadding).U32((uint) rule.EndPadding).U32(rule.KeepAtMost).U32(rule.Priority).Bool(rule.AutoTune).U32(rule.Folder);
                         return w.ToArray();
                     }
                 case AddSeriesRule:
@@ -607,11 +618,11 @@ namespace HeadEnd
                         string programId = input.Str();
                         string name = input.Str();
                         bool newOnly = input.U8() != 0;
-                        input.U32();
-                        input.U32();
+                        int before = (int) input.U32(), after = (int) input.U32();
                         uint folder = input.U32();
                         uint keep = input.U32();
-                        this.AddRule(box, channel, uint.Parse(programId.Substring(2, 8)), name, newOnly, keep, folder);
+                        var rule = this.AddRule(box, channel, uint.Parse(programId.Substring(2, 8)), name, newOnly, keep, folder);
+                        (rule.StartPadding, rule.EndPadding, rule.AutoTune) = (before, after, input.U8() != 0);
                         return Status();
                     }
                 case EditSeriesRule:
@@ -621,10 +632,11 @@ namespace HeadEnd
                         if (rule == null)
                             return Status("Series rule not found");
                         rule.NewOnly = input.U8() != 0;
-                        input.U32();
-                        input.U32();
+                        rule.StartPadding = (int) input.U32();
+                        rule.EndPadding = (int) input.U32();
                         rule.Folder = input.U32();
                         rule.KeepAtMost = input.U32();
+                        rule.AutoTune = input.U8() != 0;
                         return Status();
                     }
                 case DeleteSeriesRule:
@@ -704,8 +716,8 @@ namespace HeadEnd
             var airing = recording.Airing;
             var now = DateTime.UtcNow;
             var body = new Writer().U32(recording.Id).Str(airing.Show.Title).U32(recording.Recorded ? 2u : recording.Start <= now ? 1u : 0u).U32(recording.Channel)
-                .U32((uint) Epoch(airing.Start)).U32((uint) Epoch(airing.End)).U32((uint) Epoch(airing.Start)).U32(0).Str(airing.ProgramNumber).Str(airing.Show.Episode ?? "")
-                .U32(0).U32(0).U32(recording.SeriesRule).U32(recording.Folder).Bool(recording.Protected).Bool(false).Str(State.Id("channel", recording.Channel))
+                .U32((uint) Epoch(recording.Start)).U32((uint) Epoch(recording.End)).U32((uint) Epoch(airing.Start)).U32(0).Str(airing.ProgramNumber).Str(airing.Show.Episode ?? "")
+                .U32(0).U32(0).U32(recording.SeriesRule).U32(recording.Folder).Bool(recording.Protected).Bool(recording.AutoTune).Str(State.Id("channel", recording.Channel))
                 .Bool(recording.PlayedSeconds > 0).U32(recording.PlayedSeconds).Str(DiskLocation(recording)).Bool(airing.IsNew).Str(airing.Start.ToString("yyyy-MM-dd")).ToArray();
             return new Writer().U32((uint) body.Length + 4).Bytes(body).ToArray();
         }
