@@ -80,6 +80,7 @@ namespace Headless
             if (element is IS.Widgets.Views.NavigationItem item) foreach (var toolbarItem in item.ToolbarItems) lines.Add((new string(' ', Math.Min(depth, 8)) + "[" + toolbarItem.Text + "]", toolbarItem));
             if (element is IS.Widgets.Views.Toolbar bar) foreach (var toolbarItem in bar.RightToolbarItems) lines.Add((new string(' ', Math.Min(depth, 8)) + "[" + toolbarItem.Text + "]", toolbarItem));
             if (element is ListView list) { Items(list, lines, depth + 1); return; }
+            if (element is TableView table) { Rows(table, lines, depth + 1); return; }
             if (element is ItemsView items) { Items(items, lines, depth + 1); return; }
             foreach (var child in element.LogicalChildren) Walk(child, lines, depth + 1);
         }
@@ -112,12 +113,15 @@ namespace Headless
             var source = list is ListView lv ? lv.ItemsSource : ((ItemsView)list).ItemsSource;
             var template = list is ListView l2 ? l2.ItemTemplate : ((ItemsView)list).ItemTemplate;
             var grouped = list is ListView l3 ? l3.IsGroupingEnabled : list is GroupableItemsView g && g.IsGrouped;
+            var header = list is ListView l4 ? l4.GroupHeaderTemplate : (list as GroupableItemsView)?.GroupHeaderTemplate;
             if (source == null) return;
             foreach (var item in source)
             {
                 if (grouped && item is IEnumerable group && !(item is string))
                 {
-                    lines.Add((new string(' ', depth) + "# " + item, list));
+                    // a group shows what its header template shows (nothing when that is empty)
+                    var title = header == null ? item.ToString() : Texts(item, header, list);
+                    if (title.Length > 0) lines.Add((new string(' ', depth) + "# " + title, list));
                     foreach (var inner in group) lines.Add((new string(' ', depth) + "- " + ItemText(inner, template, list), list));
                 }
                 else lines.Add((new string(' ', depth) + "- " + ItemText(item, template, list), list));
@@ -127,18 +131,66 @@ namespace Headless
         /// <summary>A list item as one line: the texts its template shows for it.</summary>
         public static string ItemText(object item, DataTemplate template, BindableObject container)
         {
+            var line = Texts(item, template, container);
+            return line.Length > 0 ? line : item?.ToString();
+        }
+
+        static string Texts(object item, DataTemplate template, BindableObject container)
+        {
             if (template is DataTemplateSelector selector) template = selector.SelectTemplate(item, container);
             object content = null;
             try { content = template?.CreateContent(); } catch { }
             var view = content is ViewCell cell ? cell.View : content as View;
-            if (content is TextCell textCell) { textCell.BindingContext = item; return textCell.Text + " " + textCell.Detail; }
-            if (view == null) return item?.ToString();
+            if (content is TextCell textCell) { textCell.BindingContext = item; return (textCell.Text + " " + textCell.Detail).Trim(); }
+            if (view == null) return item?.ToString() ?? "";
             view.BindingContext = item;
             var texts = new List<(string, Element)>();
             Walk(view, texts, 0);
-            var line = string.Join(" | ", texts.Select(t => t.Item1.Trim()).Where(t => t.Length > 0));
-            return line.Length > 0 ? line : item?.ToString();
+            return string.Join(" | ", texts.Select(t => t.Item1.Trim()).Where(t => t.Length > 0));
         }
+
+        /// <summary>A table's sections and their cells, as the platform draws them: text, entry, switch and view cells.</summary>
+        static void Rows(TableView table, List<(string, Element)> lines, int depth)
+        {
+            var indent = new string(' ', Math.Min(depth, 8));
+            foreach (var section in table.Root)
+            {
+                if (!string.IsNullOrWhiteSpace(section.Title)) lines.Add((indent + "# " + section.Title, table));
+                foreach (var cell in section)
+                {
+                    switch (cell)
+                    {
+                        case TextCell text: lines.Add((indent + "- " + (text.Text + " " + text.Detail).Trim(), cell)); break;
+                        case EntryCell entry: lines.Add((indent + "[entry " + (entry.Label ?? entry.Placeholder) + "] = \"" + entry.Text + "\"", cell)); break;
+                        case SwitchCell toggle: lines.Add((indent + toggle.Text + " <" + (toggle.On ? "on" : "off") + ">", cell)); break;
+                        case ViewCell view when view.View != null: Walk(view.View, lines, depth); break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>The table and place of a cell, or null when the cell is in none.</summary>
+        static (TableView, int, int)? RowOf(Cell cell)
+        {
+            foreach (var table in Views().OfType<TableView>())
+                foreach (var (section, s) in table.Root.Select((section, s) => (section, s)))
+                    if (section.IndexOf(cell) is var row && row >= 0) return (table, s, row);
+            return null;
+        }
+
+        /// <summary>A finger on a table's row: the table tells the cell it was tapped.</summary>
+        static string Select(Cell cell)
+        {
+            var (table, section, row) = RowOf(cell).Value;
+            ((ITableViewController)table).Model.RowSelected(section, row);
+            return null;
+        }
+
+        /// <summary>What the page holds, with the views of its tables' cells (which are not among its children).</summary>
+        static IEnumerable<Element> Views() => Current.Descendants()
+            .Concat(Current.Descendants().OfType<TableView>().SelectMany(t => t.Root).SelectMany(s => s).OfType<ViewCell>()
+                .Where(c => c.View != null).SelectMany(c => c.View.Descendants().Prepend(c.View)))
+            .Distinct();
 
         /// <summary>The command, tap recognizer or button that a tap on the element reaches.</summary>
         static object Tappable(Element element)
@@ -146,6 +198,7 @@ namespace Headless
             for (var e = element; e != null && !(e is Page); e = e.Parent)
             {
                 if (e is Button || e is ImageButton) return e;
+                if (e is Cell cell && RowOf(cell) != null) return cell;
                 if (e is View v)
                 {
                     var tap = v.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
@@ -173,6 +226,7 @@ namespace Headless
             {
                 case Button button: ((IButtonController)button).SendClicked(); return null;
                 case ImageButton image: ((IButtonController)image).SendClicked(); return null;
+                case Cell cell: return Select(cell);
                 case TapGestureRecognizer tap:
                     for (var e = element; e != null; e = e.Parent)
                         if (e is View v && v.GestureRecognizers.Contains(tap)) { tap.SendTapped(v); return null; }
@@ -198,6 +252,10 @@ namespace Headless
         {
             foreach (var list in Current.Descendants().OfType<View>().Where(v => v is ListView || v is ItemsView))
                 if (PickIn(list, text, hold) == null) return null;
+            // a table's row is picked by what it shows
+            foreach (var (shown, element) in Read())
+                if (!hold && element != null && (element as Cell ?? Tappable(element)) is Cell cell && shown.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+                    return Select(cell);
             return "no list item shows \"" + text + "\"";
         }
 
@@ -259,8 +317,14 @@ namespace Headless
         /// <summary>Types into the entry whose placeholder (or current text) is given; Completed follows.</summary>
         public static string Type(string field, string text)
         {
-            var views = Current.Descendants().Concat(NavigationPage.GetTitleView(Current)?.Descendants() ?? Enumerable.Empty<Element>()).OfType<InputView>().Where(v => v.IsVisible).ToList();
+            var views = Views().Concat(NavigationPage.GetTitleView(Current)?.Descendants() ?? Enumerable.Empty<Element>()).OfType<InputView>().Where(v => v.IsVisible).ToList();
             var entry = views.FirstOrDefault(v => Matches(Placeholder(v), field)) ?? views.FirstOrDefault(v => Matches(v.Text, field));
+            if (entry == null && Read().Select(l => l.Element).OfType<EntryCell>().FirstOrDefault(c => Matches(c.Label, field) || Matches(c.Placeholder, field)) is EntryCell cell)
+            {
+                cell.Text = text;
+                cell.SendCompleted();
+                return null;
+            }
             if (entry == null && int.TryParse(field, out int n) && n > 0 && n <= views.Count) entry = views[n - 1];
             if (entry == null) return "no entry \"" + field + "\"";
             entry.Text = text;
@@ -269,9 +333,13 @@ namespace Headless
             return null;
         }
 
+        /// <summary>Toggles the switch (or check box) shown by the text, or the Nth one on the screen for a number.</summary>
         public static string Toggle(string text)
         {
-            var (_, element) = Find(text);
+            var toggles = Read().Select(l => l.Element).Where(e => e is Switch || e is CheckBox || e is SwitchCell).ToList();
+            var (_, element) = int.TryParse(text, out int n) && n > 0 && n <= toggles.Count ? ("", toggles[n - 1]) : Find(text);
+            if ((element as VisualElement)?.IsEnabled == false) return "\"" + text + "\" is disabled";
+            if (element is SwitchCell cell) { cell.On = !cell.On; return null; }
             var row = element?.Parent;
             var toggle = element as Switch ?? row?.Descendants().OfType<Switch>().FirstOrDefault();
             if (toggle != null) { toggle.IsToggled = !toggle.IsToggled; return null; }
@@ -284,7 +352,7 @@ namespace Headless
         public static string Choose(string title, string option)
         {
             // a picker without a title goes by the label shown above it (e.g. a text input layout's hint)
-            var picker = Current.Descendants().OfType<Picker>().FirstOrDefault(p => Matches(p.Title, title))
+            var picker = Read().Select(l => l.Element).OfType<Picker>().FirstOrDefault(p => Matches(p.Title, title))
                 ?? Read().SkipWhile(l => !Matches(l.Text, title)).Select(l => l.Element).OfType<Picker>().FirstOrDefault();
             if (picker == null) return "no picker \"" + title + "\"";
             var index = picker.Items.ToList().FindIndex(i => Matches(i, option));
