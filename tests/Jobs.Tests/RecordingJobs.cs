@@ -7,7 +7,6 @@ using BrasaNo.ViewModel.Recordings.Folders;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.Recordings.SeriesRules.Models;
 using BrasaNo.ViewModel.Recordings;
-using BrasaNo.ViewModel.Recordings.Redux;
 using BrasaNo.ViewModel.RxHandlers;
 using Headless;
 using Xunit;
@@ -32,28 +31,21 @@ namespace Jobs.Tests
             AccountJobs.SignIn(session);
             Session.WaitFor(s => s.SetTopBoxState.DvRs.Count == 3 && s.SetTopBoxState.DvRs.All(b => b.IsCloud || s.SetTopBoxState.Statuses.TryGetValue(b.Id, out var v) && v.State == StbState.On), "the boxes");
             Dispatch(new SetTopBoxStateActions.Msg(false));
-            Session.WaitFor(s => s.RecordingsState.Recordings.Values.Sum(r => r.Count) == recordings && s.FolderState.Folders.Count == 3, "recordings and folders");
+            Session.WaitFor(s => s.RecordingsState.Recordings.Values.Sum(r => r.Count) == recordings && s.FolderState.Folders.Values.Count(f => f.Count > 0) == 3, "recordings and folders");
         }
 
         static RecordingModel Recording(string mac, string title) => Session.State.RecordingsState.Recordings[mac].First(r => r.Title == title);
         static SeriesRuleModel Rule(string mac, string name) => Session.State.RecordingsState.SeriesRules[mac].First(r => r.Name == name);
         static ChannelModel Channel(uint number) => Session.State.GuideDataState.Channels.First(c => c.Number == number);
 
-        /// <summary>Opens the editor from a programme's details (or a recording's, as the recordings page does).</summary>
-        static UpsertRecordingViewModel Editor(Session session, string callSign = null, RecordingModel recording = null)
+        /// <summary>Opens the editor from a programme's details (from the guide, or from the recordings page for a recording).</summary>
+        static string Editor(Session session, string shown, string page = "Guide")
         {
-            if (recording == null)
-            {
-                var guide = AccountJobs.Until(session, callSign, "show");
-                Assert.True(guide.Contains(callSign), guide);
-                session.Do("pick " + callSign);
-            }
-            else
-                Dispatch(new ShowProgramDetails.Msg(Channel(recording.ChannelNumber), null, recording, Session.State.AccountState.ServiceReference, true));
-            var details = AccountJobs.Until(session, "[Record]", "show");
+            var list = AccountJobs.Until(session, shown, "menu", "tap " + page);
+            Assert.True(list.Contains(shown), list);
+            var details = AccountJobs.Until(session, "[Record]", "pick " + shown);
             Assert.True(details.Contains("[Record]"), details);
-            session.Do("tap Record");
-            return Shown<UpsertRecordingViewModel>();
+            return session.Do("tap Record");
         }
 
         [Fact]
@@ -62,9 +54,8 @@ namespace Jobs.Tests
             using (var session = new Session())
             {
                 SignIn(session);
-                var editor = Editor(session, "WTHR");
-                FormsPlatform.Loop.Invoke(() => editor.RecordingDvR.Value = Box(Legacy));
-                session.Do("tap Save");
+                Assert.Contains("[Series]", Editor(session, "WTHR"));
+                session.Do("choose DVR = Bedroom DVR", "tap Save");
                 Session.WaitFor(s => s.RecordingsState.Recordings[Legacy].Any(r => r.Title == "Weather Now"), "the new recording");
                 Assert.Contains(OnBox(session, Legacy).Recordings, r => r.Airing.Show.Title == "Weather Now");
                 Assert.Equal("Weather Now", Recording(Legacy, "Weather Now").TitleAndEpisode);
@@ -79,10 +70,11 @@ namespace Jobs.Tests
                 var bedroom = OnBox(session, Legacy);
                 bedroom.Recordings.Add(new HeadEnd.Recording { Id = bedroom.NextId++, Channel = bedroom.Recordings[0].Channel, Airing = bedroom.Recordings[0].Airing });
                 SignIn(session, 7);
-                var editor = Editor(session, recording: Recording(Proto, "Harbor Street"));
-                FormsPlatform.Loop.Invoke(() => { editor.ProtectRecording.Value = true; editor.RecordingFolder.Value = editor.RecordingFolders.Value.First(f => f.Name == "Movies"); });
-                Execute(editor.UpdateCommand);
+                Assert.Contains("(Folders: All Recordings)", Editor(session, "Harbor Street - The Tide Turns", "Recordings"));
+                session.Do("choose Folders = Movies", "toggle 1", "tap Save");
                 Session.WaitFor(s => Recording(Proto, "Harbor Street").Options.Protected && Recording(Proto, "Harbor Street").Options.FolderName == "Movies", "the recording protected and moved");
+                var onBox = OnBox(session, Proto).Recordings.First(r => r.Airing.Show.Title == "Harbor Street");
+                Assert.True(onBox.Protected && OnBox(session, Proto).Folders.Single(f => f.Id == onBox.Folder).Name == "Movies");
                 session.Do("wait 4", "menu", "tap Recordings");
                 Assert.Contains("Recording Protected", AccountJobs.Until(session, "Protected", "hold Harbor Street", "tap Yes"));
                 session.Do("tap OK");
@@ -107,9 +99,8 @@ namespace Jobs.Tests
                 foreach (var (channel, station) in new[] { (2u, 10001u), (4u, 10002u) })
                     box.Recordings.Add(new HeadEnd.Recording { Id = box.NextId++, Channel = channel, Airing = session.HeadEnd.State.AiringAt(station, System.DateTime.UtcNow) });
                 SignIn(session, 8);
-                var editor = Editor(session, "WTHR");
-                FormsPlatform.Loop.Invoke(() => editor.RecordingDvR.Value = Box(Proto));
-                Execute(editor.CreateCommand);
+                Editor(session, "WTHR");
+                session.Do("choose DVR = Living Room DVR", "tap Save");
                 Assert.Contains("2 Conflicts", AccountJobs.Until(session, "Conflicts", "show"));
                 var conflicts = Shown<RecordingConflictViewModel>();
                 Execute(conflicts.DeleteRecordingCommand, conflicts.Conflicts.Value.First());
@@ -123,19 +114,17 @@ namespace Jobs.Tests
             using (var session = new Session())
             {
                 SignIn(session);
-                var editor = Editor(session, "WTHR");
-                FormsPlatform.Loop.Invoke(() => { editor.UpdateViewType(RecordingViewType.Series); editor.SeriesRuleDvR.Value = Box(Legacy); });
-                Execute(editor.CreateCommand);
+                Editor(session, "WTHR");
+                Assert.Contains("New Series Rule", AccountJobs.Until(session, "(Episode: 3 Episodes)", "tap Series"));
+                session.Do("choose DVR = Bedroom DVR", "choose Episode = 5 Episodes", "tap Save");
                 Session.WaitFor(s => s.RecordingsState.SeriesRules[Legacy].Any(r => r.Name == "Weather Now"), "the series rule");
                 var rule = Session.State.RecordingsState.SeriesRules[Legacy].First(r => r.Name == "Weather Now");
                 Assert.Contains(Session.State.RecordingsState.Recordings[Legacy], r => r.SeriesRuleId == (int) rule.Id);
-                Dispatch(new LoadUpsertRecording.Msg(Channel(rule.ChannelNumber), null, null, rule));
-                Session.WaitFor(_ => Screen.Current.BindingContext is UpsertRecordingViewModel, "the rule's editor");
-                var edit = Shown<UpsertRecordingViewModel>();
-                FormsPlatform.Loop.Invoke(() => { edit.NewOnlySeries.Value = true; edit.KeepEpisodesCountSeries.Value = edit.KeepEpisodesCounts.Value[2]; });
-                Execute(edit.UpdateCommand);
+                AccountJobs.Until(session, "Weather Now | Ch 14", "wait 4", "menu", "tap Recordings");
+                Assert.Contains("(Episode: 5 Episodes)", session.Do("tap Weather Now | Ch 14"));
+                session.Do("toggle 2", "choose Episode = 2 Episodes", "tap Save");
                 Session.WaitFor(_ => OnBox(session, Legacy).SeriesRules.Any(r => r.Title == "Weather Now" && r.NewOnly && r.KeepAtMost == 2), "the rule edited");
-                AccountJobs.Until(session, "Only New", "wait 4", "menu", "tap Recordings");
+                Assert.Contains("Weather Now | Ch 14 - Only New", AccountJobs.Until(session, "Only New", "show"));
                 session.Do("hold Weather Now | Only New", "tap Up");
                 Session.WaitFor(_ => Rule(Legacy, "Weather Now").Options.Priority < Rule(Legacy, "Robo Pals").Options.Priority, "the rule moved up");
                 session.Do("wait 4", "hold Harbor Street | All Episodes", "tap Delete");

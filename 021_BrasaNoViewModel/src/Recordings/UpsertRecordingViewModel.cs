@@ -356,13 +356,15 @@ namespace BrasaNo.ViewModel.Recordings
                     return fm.DistinctBy(f => f.Name).OrderBy(f => f, FolderNameComparer.Instance).ToImmutableList();
                 }).Replay(1).RefCount();
 
-            // Picks the recording's folder by name, or else the all-recordings folder, or null if
-            // neither exists.
-            var folderSlim = folderSlimBundle.CombineLatest(all, (folders, bundle) => folders.FirstOrDefault(i => i.Name == bundle.recording?.Options.FolderName) ?? folders.FirstOrDefault(i => i.IsAllRecordings))
+            // The list is taken before the selection, so a new box's folders reach a picker bound
+            // to both before the folder picked from them.
+            RecordingFolders = folderSlimBundle
                 .ToReadOnlyReactivePropertySlim()
                 .AddTo(Disposables);
 
-            RecordingFolders = folderSlimBundle
+            // Picks the recording's folder by name, or else the all-recordings folder, or null if
+            // neither exists.
+            var folderSlim = folderSlimBundle.CombineLatest(all, (folders, bundle) => folders.FirstOrDefault(i => i.Name == bundle.recording?.Options.FolderName) ?? folders.FirstOrDefault(i => i.IsAllRecordings))
                 .ToReadOnlyReactivePropertySlim()
                 .AddTo(Disposables);
 
@@ -387,14 +389,14 @@ namespace BrasaNo.ViewModel.Recordings
                     return fm.OrderBy(f => f, FolderNameComparer.Instance).ToImmutableList();
                 }).Replay(1).RefCount();
 
+            SeriesRuleFolders = folderSlimBundle2
+            .ToReadOnlyReactivePropertySlim()
+            .AddTo(Disposables);
+
             // Same selection rule as for recordings, using the series rule's folder name.
             var folderSlim2 = folderSlimBundle2.CombineLatest(all, (folders, bundle) => folders.FirstOrDefault(i => i.Name == bundle.seriesRule?.Options.FolderName) ?? folders.FirstOrDefault(i => i.IsAllRecordings))
                 .ToReadOnlyReactivePropertySlim()
                 .AddTo(Disposables);
-
-            SeriesRuleFolders = folderSlimBundle2
-            .ToReadOnlyReactivePropertySlim()
-            .AddTo(Disposables);
 
             SeriesRuleFolder = folderSlim2
                 .ToReactiveProperty()

@@ -1,4 +1,6 @@
 using IS.Widgets.Views;
+using BrasaNo.Common.Languages;
+using BrasaNo.Converters;
 using Xamarin.Forms;
 
 namespace ManageBrasaNo.Views.Recordings.AddEditRecording
@@ -38,7 +40,7 @@ namespace ManageBrasaNo.Views.Recordings.AddEditRecording
 			var pastRecordingOptions = new StackLayout();
 			pastRecordingOptions.SetBinding(VisualElement.IsVisibleProperty, "IsPastRecording.Value");
 
-			var folderPicker = new Picker();
+			var folderPicker = new Picker { Title = AppResources.Folders };
 			// ItemsSource is bound before SelectedItem so the selected folder can be matched
 			// against a populated list; with the order reversed the initial selection may be
 			// dropped.
@@ -72,9 +74,8 @@ namespace ManageBrasaNo.Views.Recordings.AddEditRecording
 			var dvrCaption = new Label();
 			dvrCaption.SetBinding(VisualElement.IsVisibleProperty, "CanSelectDvR.Value");
 
-			var dvrPicker = new Picker();
-			// No ItemsSource is bound here, so the picker offers no entries unless items are
-			// supplied elsewhere.
+			var dvrPicker = new Picker { Title = AppResources.DvR, ItemDisplayBinding = new Binding("Name") };
+			dvrPicker.SetBinding(Picker.ItemsSourceProperty, "DvRs.Value");
 			dvrPicker.SetBinding(Picker.SelectedItemProperty, "RecordingDvR.Value", BindingMode.TwoWay);
 			dvrPicker.SetBinding(VisualElement.IsVisibleProperty, "CanSelectDvR.Value");
 
@@ -119,25 +120,41 @@ namespace ManageBrasaNo.Views.Recordings.AddEditRecording
 		}
 
 		/// <summary>
-		/// This tab binds the same RecordingFolder as the recordings tab, so a folder chosen on
-		/// either tab shows on both.
+		/// This tab binds the series rule's own box, folder and options, which the view model
+		/// saves when the series tab is current.
 		/// </summary>
 		private static View CreateSeriesTabContent()
 		{
-			var folderPicker = new Picker();
-			folderPicker.SetBinding(Picker.ItemsSourceProperty, "RecordingFolders.Value");
-			folderPicker.SetBinding(Picker.SelectedItemProperty, "RecordingFolder.Value", BindingMode.TwoWay);
+			var dvrPicker = new Picker { Title = AppResources.DvR, ItemDisplayBinding = new Binding("Name") };
+			dvrPicker.SetBinding(Picker.ItemsSourceProperty, "DvRs.Value");
+			dvrPicker.SetBinding(Picker.SelectedItemProperty, "SeriesRuleDvR.Value", BindingMode.TwoWay);
+			dvrPicker.SetBinding(VisualElement.IsVisibleProperty, "CanSelectDvR.Value");
+
+			var folderPicker = new Picker { Title = AppResources.Folders };
+			folderPicker.SetBinding(Picker.ItemsSourceProperty, "SeriesRuleFolders.Value");
+			folderPicker.SetBinding(Picker.SelectedItemProperty, "SeriesRuleFolder.Value", BindingMode.TwoWay);
 
 			var autoTune = new CheckBox();
-			autoTune.SetBinding(CheckBox.IsCheckedProperty, "AutoTuneRecording.Value", BindingMode.TwoWay);
-			autoTune.SetBinding(VisualElement.IsEnabledProperty, "CanAutoTuneRecording.Value");
+			autoTune.SetBinding(CheckBox.IsCheckedProperty, "AutoTuneSeries.Value", BindingMode.TwoWay);
+			autoTune.SetBinding(VisualElement.IsEnabledProperty, "CanAutoTuneSeries.Value");
+
+			var newOnly = new CheckBox();
+			newOnly.SetBinding(CheckBox.IsCheckedProperty, "NewOnlySeries.Value", BindingMode.TwoWay);
+
+			// A count of zero keeps every episode.
+			var keepEpisodes = new Picker { Title = AppResources.Episode, ItemDisplayBinding = new Binding("Count", converter: new KeepEpisodesToStringConverter()) };
+			keepEpisodes.SetBinding(Picker.ItemsSourceProperty, "KeepEpisodesCounts.Value");
+			keepEpisodes.SetBinding(Picker.SelectedItemProperty, "KeepEpisodesCountSeries.Value", BindingMode.TwoWay);
 
 			return new StackLayout
 			{
 				Children =
 				{
+					dvrPicker,
 					folderPicker,
-					autoTune
+					autoTune,
+					newOnly,
+					keepEpisodes
 				}
 			};
 		}

@@ -14,24 +14,22 @@ namespace ManageBrasaNo.Views.Recordings.AddEditRecording
     /// </summary>
     private bool _InitialLoad = true;
 
-    public UpsertRecordingView()
-    {
-      this.InitializeComponent();
-    }
-
     protected override void OnBindingContextChanged()
     {
-      base.OnBindingContextChanged();
-      // Adhoc keeps both tabs. Recording removes the series tab, Series removes the recordings
-      // tab, and any other value also leaves both tabs in place.
-      if (!(this.BindingContext is UpsertRecordingViewModel vm)
-          || vm.AllowedViewType.Value == RecordingViewType.Adhoc)
-        return;
+      // Both keeps both tabs. Recording removes the series tab, Series removes the recordings
+      // tab, and any other value also leaves both tabs in place. The tab goes before the view
+      // model reaches the tabs: a tab removed afterwards loses its binding context, and its
+      // pickers would hand the view model a null box and folder.
+      if (this.BindingContext is UpsertRecordingViewModel vm
+          && vm.AllowedViewType.Value != RecordingViewType.Both)
+      {
+        if (vm.AllowedViewType.Value == RecordingViewType.Recording)
+          this.OptionsTabLayout.Children.Remove(this.SeriesTab);
+        else if (vm.AllowedViewType.Value == RecordingViewType.Series)
+          this.OptionsTabLayout.Children.Remove(this.RecordingsTab);
+      }
 
-      if (vm.AllowedViewType.Value == RecordingViewType.Recording)
-        this.OptionsTabLayout.Children.Remove(this.SeriesTab);
-      else if (vm.AllowedViewType.Value == RecordingViewType.Series)
-        this.OptionsTabLayout.Children.Remove(this.RecordingsTab);
+      base.OnBindingContextChanged();
     }
 
     private void OptionsTabLayout_OnCurrentTabChanged(object sender, EventArgs e)
