@@ -7,7 +7,6 @@ using BrasaNo.ViewModel.Recordings.Folders;
 using BrasaNo.ViewModel.Recordings.Models;
 using BrasaNo.ViewModel.Recordings.SeriesRules.Models;
 using BrasaNo.ViewModel.Recordings;
-using BrasaNo.ViewModel.RxHandlers;
 using Headless;
 using Xunit;
 using static Jobs.Tests.SetTopBoxJobs;
@@ -24,13 +23,12 @@ namespace Jobs.Tests
         static T Shown<T>() => (T) Screen.Current.BindingContext;
         static void Execute(ICommand command, object parameter = null) => FormsPlatform.Loop.Invoke(() => command.Execute(parameter));
 
-        /// <summary>Signs in; once the boxes answer, the poller's next tick (sent here, not waited for) refreshes their recordings, rules and folders.</summary>
+        /// <summary>Signs in; the account load refreshes every box's recordings, rules and folders, and the boxes answer what they watch.</summary>
         static void SignIn(Session session, int recordings = 6)
         {
             session.Do();
             AccountJobs.SignIn(session);
             Session.WaitFor(s => s.SetTopBoxState.DvRs.Count == 3 && s.SetTopBoxState.DvRs.All(b => b.IsCloud || s.SetTopBoxState.Statuses.TryGetValue(b.Id, out var v) && v.State == StbState.On), "the boxes");
-            Dispatch(new SetTopBoxStateActions.Msg(false));
             Session.WaitFor(s => s.RecordingsState.Recordings.Values.Sum(r => r.Count) == recordings && s.FolderState.Folders.Values.Count(f => f.Count > 0) == 3, "recordings and folders");
         }
 
@@ -48,12 +46,14 @@ namespace Jobs.Tests
             return session.Do("tap Record");
         }
 
+        /// <summary>Record then Save right after a first sign-in: the boxes' folders come with the account load.</summary>
         [Fact]
-        public void RecordAProgrammeFromItsDetails()
+        public void RecordAProgrammeRightAfterSignIn()
         {
             using (var session = new Session())
             {
-                SignIn(session);
+                session.Do();
+                AccountJobs.SignIn(session);
                 Assert.Contains("[Series]", Editor(session, "WTHR"));
                 session.Do("choose DVR = Bedroom DVR", "tap Save");
                 Session.WaitFor(s => s.RecordingsState.Recordings[Legacy].Any(r => r.Title == "Weather Now"), "the new recording");
@@ -76,7 +76,8 @@ namespace Jobs.Tests
                 var onBox = OnBox(session, Proto).Recordings.First(r => r.Airing.Show.Title == "Harbor Street");
                 Assert.True(onBox.Protected && OnBox(session, Proto).Folders.Single(f => f.Id == onBox.Folder).Name == "Movies");
                 session.Do("wait 4", "menu", "tap Recordings");
-                Assert.Contains("Recording Protected", AccountJobs.Until(session, "Protected", "hold Harbor Street", "tap Yes"));
+                // the app refuses, or (when its shelf still holds the recording as it was) the box does
+                Assert.Contains("protected", AccountJobs.Until(session, "Error", "hold Harbor Street", "tap Yes"), System.StringComparison.OrdinalIgnoreCase);
                 session.Do("tap OK");
                 var film = Recording(Proto, "The Long Road Home");
                 session.Do("hold The Long Road Home", "tap Yes");

@@ -25,6 +25,7 @@ using BrasaNo.ViewModel.Tuner.Redux;
 using BrasaNo.ViewModel.Guide.Channel.Redux;
 using BrasaNo.ViewModel.Guide.Redux;
 using BrasaNo.ViewModel.Recordings.Folders.Redux;
+using BrasaNo.ViewModel.Recordings.Redux;
 using BrasaNo.ViewModel.Databases.UserDataContext;
 using BrasaNo.ViewModel.Application.Redux;
 using BrasaNo.ViewModel.RxHandlers;
@@ -273,6 +274,7 @@ namespace BrasaNo.ViewModel.Account.Redux.Pre20_1 {
                                             new LoadStationLogoData.Msg(accountData.ServiceAreaGuid),
                                             new SetTopBoxStateActions.Msg(msg.IsRefresh),
                                             new LoadFolders.Msg(msg.Account.ServiceReferenceNumber, sbsc),
+                                            new RefreshAllRecordingData.Msg(msg.Account.ServiceReferenceNumber, sbsc, iptvVersion),
                                             new CheckInHomeStatus.Msg(msg.Account.SubscriberId, iptvVersion),
                                             new AccountLoaded.Msg(msg.IsRefresh),
                                         };

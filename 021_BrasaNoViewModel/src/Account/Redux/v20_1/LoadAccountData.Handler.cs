@@ -270,7 +270,8 @@ namespace BrasaNo.ViewModel.Account.Redux.v20_1
                                                        new AccountLoaded.Msg(msg.IsRefresh),
                                                        new LoadWeatherStations.Msg(sa?.ServiceAreaIndex ?? 0, (uint) (sa?.DefaultWeatherStation ?? 0)),
                                                        new LoadVodConfiguration.Msg(msg.Account.SubscriberId),
-                                                       new LoadDiskSpace.Msg(false)
+                                                       new LoadDiskSpace.Msg(false),
+                                                       new RefreshAllRecordingData.Msg(msg.Account.ServiceReferenceNumber, dvRs, iptvVersion)
                                                    };
                                         })
                                         .IfErrorT(getServiceAreasError =>
