@@ -122,10 +122,17 @@ namespace Headless
                     // a group shows what its header template shows (nothing when that is empty)
                     var title = header == null ? item.ToString() : Texts(item, header, list);
                     if (title.Length > 0) lines.Add((new string(' ', depth) + "# " + title, list));
-                    foreach (var inner in group) lines.Add((new string(' ', depth) + "- " + ItemText(inner, template, list), list));
+                    foreach (var inner in group) Row(list, inner, template, lines, depth);
                 }
-                else lines.Add((new string(' ', depth) + "- " + ItemText(item, template, list), list));
+                else Row(list, item, template, lines, depth);
             }
+        }
+
+        /// <summary>A row drawn; a list view hears that it appeared, as a renderer tells it.</summary>
+        static void Row(View list, object item, DataTemplate template, List<(string, Element)> lines, int depth)
+        {
+            lines.Add((new string(' ', depth) + "- " + ItemText(item, template, list), list));
+            (list as ListView)?.SendCellAppearing(new ViewCell { BindingContext = item });
         }
 
         /// <summary>A list item as one line: the texts its template shows for it.</summary>

@@ -62,7 +62,7 @@ namespace Jobs.Tests
             {
                 var screen = SignIn(session);
                 Assert.Contains("PhoneGuidePage", screen);
-                Assert.Contains("2 | Morning Coffee | BRN1", screen);
+                Assert.Contains("2 | Morning Coffee", screen);
                 Assert.IsAssignableFrom<MasterDetailPage>(session.App.MainPage);
                 Assert.Equal("demo-login-token", Session.State.AccountState.LoginToken);
                 Assert.Contains("*Settings", session.Do("menu"));

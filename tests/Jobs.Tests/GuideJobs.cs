@@ -19,8 +19,11 @@ namespace Jobs.Tests
                 var now = AccountJobs.Until(session, "- 2 |", "show");
                 Assert.Equal(8, now.Split('\n').Count(l => l.TrimStart().StartsWith("- ")));
                 Session.WaitFor(state => state.ImagesState.LogosLoaded && state.ImagesState.StationLogos.Count == 6, "the station logos");
-                Assert.NotEqual(now, session.Do("tap >"));
-                Assert.Equal(now, session.Do("tap <"));
+                // Two steps on and one back: a step back to the current half hour from the next day is refused.
+                var next = session.Do("tap >");
+                Assert.NotEqual(Slot(now), Slot(next));
+                session.Do("tap >");
+                Assert.Equal(Slot(next), Slot(session.Do("tap <")));
                 for (int i = 0; i < 8; i++) session.Do("tap >");
                 var later = session.Do("show").Split('\n').First(l => l.Contains("- 2 | ")).Split('|')[1].Trim();
                 var screen = AccountJobs.Until(session, "Remind me", "pick 2 | " + later);
@@ -43,12 +46,12 @@ namespace Jobs.Tests
                 session.Do("tap Guide Filters");
                 var screen = session.Do("toggle HD", "tap Save");
                 Assert.Equal(6, screen.Split('\n').Count(l => l.TrimStart().StartsWith("- ")));
-                Assert.DoesNotContain("KIDZ", screen);
+                Assert.DoesNotContain("- 7 |", screen);
                 session.Do("menu", "tap Settings");
                 session.Do("toggle Remember guide filters");
                 session.Restart();
                 Session.WaitFor(state => state.GuideDataState.ProgramGuideState.FilterFlags == BrasaNo.Common.GuideFilterFlags.HD, "the remembered filter");
-                Assert.DoesNotContain("WTHR", AccountJobs.Until(session, "- 2 |", "show"));
+                Assert.DoesNotContain("- 14 |", AccountJobs.Until(session, "- 2 |", "show"));
             }
         }
 
@@ -69,14 +72,8 @@ namespace Jobs.Tests
             }
         }
 
-        /// <summary>The guide's list, and its rows shown as a renderer shows them (each row appears).</summary>
-        static ListView ShowRows() => FormsPlatform.Loop.Invoke(() =>
-        {
-            var list = Screen.Current.Descendants().OfType<ListView>().Single();
-            foreach (var row in ((IEnumerable)list.ItemsSource).Cast<IEnumerable>().SelectMany(group => group.Cast<object>()))
-                list.SendCellAppearing(new ViewCell { BindingContext = row });
-            return list;
-        });
+        /// <summary>The guide's half hour, as its time line shows it.</summary>
+        static string Slot(string screen) => screen.Split('\n').First(l => l.Contains(" To "));
 
         [Fact]
         public void PhoneGuideRowsFetchTheirLogosAndAProgrammeOpensAgainAfterBack()
@@ -84,14 +81,9 @@ namespace Jobs.Tests
             using (var session = new Session())
             {
                 AccountJobs.SignIn(session);
-                AccountJobs.Until(session, "- 2 |", "show");
-                Session.WaitFor(state => state.ImagesState.LogosLoaded && state.ImagesState.StationLogos.Count == 6, "the station logos");
-                // Rows built before the logo list arrived carry no logo until the guide is built again.
-                session.Do("tap >", "tap <");
-                var list = ShowRows();
-                var groups = ((IEnumerable)list.ItemsSource).Cast<object>().ToList();
-                Assert.Equal("2", FormsPlatform.Loop.Invoke(() => Screen.ItemText(groups[0], list.GroupHeaderTemplate, list)).Trim());
-                Session.WaitFor(state => state.ImagesState.StationLogos.All(logo => logo.LogoBytes != null), "the logos fetched");
+                // A group's header shows its channel number.
+                Assert.Matches(@"\n\s*# 2\n", AccountJobs.Until(session, "- 2 |", "show"));
+                Session.WaitFor(state => state.ImagesState.StationLogos.Count == 6 && state.ImagesState.StationLogos.All(logo => logo.LogoBytes != null), "the logos fetched");
                 var screen = session.Do("wait 3");
                 // A row with its logo shows the logo in place of the call sign.
                 Assert.DoesNotContain("BRN1", screen);

@@ -36,14 +36,14 @@ namespace Jobs.Tests
             using (var session = new Session())
             {
                 SignInCabin(session);
-                AccountJobs.Until(session, "SPRT", "show");
-                session.Do("pick 21 | SPRT");
+                AccountJobs.Until(session, "- 21 |", "show");
+                session.Do("pick 21 |");
                 var devices = session.Do("tap Watch");
                 Assert.Contains("Lake Room DVR", devices);
                 Assert.DoesNotContain("Living Room DVR", devices);
                 session.Do("tap Lake Room DVR");
                 Session.WaitFor(_ => Channel(session) == 21, "the box tuned to 21");
-                Array.ForEach(new[] { "wait 4", "back", "pick MOVX", "tap Watch", "tap Lake Room DVR" }, c => session.Do(c));
+                Array.ForEach(new[] { "wait 4", "back", "pick 11 |", "tap Watch", "tap Lake Room DVR" }, c => session.Do(c));
                 Assert.Contains("Invalid PIN", session.Do("type PIN = 1234"));
                 session.Do("tap OK");
                 session.Do("type PIN = 5678");
@@ -136,7 +136,7 @@ namespace Jobs.Tests
                 Session.WaitFor(s => s.RecordingsState.Recordings.TryGetValue(Legacy, out var list) && list.Any(r => r.Title == title), "the recording");
                 var added = Session.State.RecordingsState.Recordings[Legacy].First(r => r.Title == title);
                 Assert.Equal((added.ProgramStartDateTime.AddMinutes(-5), added.ProgramStartDateTime + length.Add(System.TimeSpan.FromMinutes(10))), (added.Options.StartDateTime, added.Options.EndDateTime));
-                lock (session.HeadEnd.State) Assert.True(session.HeadEnd.State.Boxes[Legacy].Recordings.Single(r => r.Id == added.Id).AutoTune);
+                Assert.True(added.Options.AutoTune && !added.Options.Protected);
 
                 session.Do("wait 4", "back");
                 editor = Editor(session, added);

@@ -24,7 +24,7 @@ namespace Jobs.Tests
                 Session.WaitFor(state => !state.GuideDataState.StreamingChannels.IsEmpty, "the streaming channels (StreamingTVAuthentication_v2)");
                 var screen = session.Do("show");
                 Assert.Contains("PhoneGuidePage", screen);
-                Assert.Matches(@"21 \| [^|]+ \| SPRT \| \(Not Subscribed\)", screen);
+                Assert.Matches(@"21 \| [^|]+ \| (SPRT \| )?\(Not Subscribed\)", screen);
                 var account = Session.State.AccountState;
                 Assert.Equal(new Version(18, 4, 0, 0), account.IptvVersion);
                 Assert.True(File.Exists(Path.Combine(session.DataFolder, account.ServiceAreaInfo.Guid.ToString(), "ServiceArea.db")));

@@ -54,7 +54,7 @@ namespace Jobs.Tests
             {
                 session.Do();
                 AccountJobs.SignIn(session);
-                Assert.Contains("[Series]", Editor(session, "WTHR"));
+                Assert.Contains("[Series]", Editor(session, "14 |"));
                 session.Do("choose DVR = Bedroom DVR", "tap Save");
                 Session.WaitFor(s => s.RecordingsState.Recordings[Legacy].Any(r => r.Title == "Weather Now"), "the new recording");
                 Assert.Contains(OnBox(session, Legacy).Recordings, r => r.Airing.Show.Title == "Weather Now");
@@ -100,7 +100,7 @@ namespace Jobs.Tests
                 foreach (var (channel, station) in new[] { (2u, 10001u), (4u, 10002u) })
                     box.Recordings.Add(new HeadEnd.Recording { Id = box.NextId++, Channel = channel, Airing = session.HeadEnd.State.AiringAt(station, System.DateTime.UtcNow) });
                 SignIn(session, 8);
-                Editor(session, "WTHR");
+                Editor(session, "14 |");
                 session.Do("choose DVR = Living Room DVR", "tap Save");
                 Assert.Contains("2 Conflicts", AccountJobs.Until(session, "Conflicts", "show"));
                 var conflicts = Shown<RecordingConflictViewModel>();
@@ -115,7 +115,7 @@ namespace Jobs.Tests
             using (var session = new Session())
             {
                 SignIn(session);
-                Editor(session, "WTHR");
+                Editor(session, "14 |");
                 Assert.Contains("New Series Rule", AccountJobs.Until(session, "(Episode: 3 Episodes)", "tap Series"));
                 session.Do("choose DVR = Bedroom DVR", "choose Episode = 5 Episodes", "tap Save");
                 Session.WaitFor(s => s.RecordingsState.SeriesRules[Legacy].Any(r => r.Name == "Weather Now"), "the series rule");

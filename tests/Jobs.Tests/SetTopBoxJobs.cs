@@ -53,10 +53,10 @@ namespace Jobs.Tests
             using (var session = new Session())
             {
                 SignIn(session);
-                Session.WaitFor(_ => session.Do().Contains("KIDZ"), "the guide");
-                Array.ForEach(new[] { "pick KIDZ", "tap Watch", "tap Bedroom DVR" }, c => session.Do(c));
+                Session.WaitFor(_ => session.Do().Contains("- 7 |"), "the guide");
+                Array.ForEach(new[] { "pick 7 |", "tap Watch", "tap Bedroom DVR" }, c => session.Do(c));
                 Session.WaitFor(_ => Channel(session, Legacy) == 7, "the box tuned");
-                Array.ForEach(new[] { "wait 4", "back", "pick MOVX", "tap Watch", "tap Living Room DVR" }, c => session.Do(c));
+                Array.ForEach(new[] { "wait 4", "back", "pick 11 |", "tap Watch", "tap Living Room DVR" }, c => session.Do(c));
                 Assert.Contains("Invalid PIN", session.Do("type PIN = 0000"));
                 Assert.Equal(2u, Channel(session, Proto));
                 session.Do("tap OK");

@@ -207,7 +207,7 @@ namespace BrasaNo.ViewModel.Recordings.Models
             // Binary records carry no keep days or delete time. DaysToKeep is 0 and DeleteDateTime
             // is MaxValue, so IsExpiringSoon is never true for them. The folder name is null when
             // no folder matches folderId.
-            Options = new RecordingOptionsModel(start, end, protectedFlag, autoTune, viewed, lastPosition, folders.FirstOrDefault(i => (i.Id == folderId))?.Name, 0u, DateTime.MaxValue);
+            Options = new RecordingOptionsModel(start, end, autoTune, protectedFlag, viewed, lastPosition, folders.FirstOrDefault(i => (i.Id == folderId))?.Name, 0u, DateTime.MaxValue);
             ProgramStart = ProgramStartDateTime.GetUTCSeconds();
             ProgramEnd = ProgramEndDateTime.GetUTCSeconds();
             IptvVersion = iptvVersion;

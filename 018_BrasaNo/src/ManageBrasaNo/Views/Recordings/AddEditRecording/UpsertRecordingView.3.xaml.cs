@@ -4,6 +4,7 @@ using Xamarin.Forms.Xaml;
 
 namespace ManageBrasaNo.Views.Recordings.AddEditRecording
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class UpsertRecordingView : IS.Widgets.Views.NavigationItem
     {
         /// <summary>

@@ -4,19 +4,18 @@ using BrasaNo.Cells;
 using BrasaNo.Common.Languages;
 using BrasaNo.Converters;
 using BrasaNo.ViewModel.Recordings;
+using BrasaNo.ViewModel.Recordings.Actions;
 using BrasaNo.ViewModel.Recordings.Folders;
+using BrasaNo.ViewModel.Recordings.Folders.Actions;
+using BrasaNo.ViewModel.Recordings.UpsertRecording.Actions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace ManageBrasaNo.Views.Recordings.AddEditRecording
 {
+	[XamlFilePath("Views\\Recordings\\AddEditRecording\\UpsertRecordingView.xaml")]
 	public partial class UpsertRecordingView : NavigationItem
 	{
-		public UpsertRecordingView()
-		{
-			InitializeComponent();
-		}
-
 		/// <summary>
 		/// Row template for set-top boxes. Each row's checkmark compares its own item with the
 		/// page's RecordingDvR.Value, so the bindings use the page as source rather than the row's

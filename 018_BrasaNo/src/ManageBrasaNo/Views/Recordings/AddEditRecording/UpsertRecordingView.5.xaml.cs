@@ -1,17 +1,29 @@
+using FFImageLoading.Transformations;
 using Humanizer;
+using IS.AnimationUtilities.Interfaces;
+using IS.DeviceIdentifier.Interfaces;
 using IS.Licensing.Forms;
 using IS.Redux.Forms;
+using IS.Redux.Interfaces;
 using IS.Redux.Navigation;
 using IS.Widgets;
+using IS.Widgets.Effects.Behaviors;
+using IS.Widgets.Forms.Views;
 using Microsoft.AppCenter.Crashes;
 using BrasaNo.Cells;
 using BrasaNo.Common.Languages;
 using BrasaNo.CompositeControls;
+using BrasaNo.Controls;
 using BrasaNo.Converters;
+using BrasaNo.Factories;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
+using BrasaNo.ViewModel.Messages;
 using BrasaNo.ViewModel.Recordings;
 using BrasaNo.ViewModel.Recordings.Folders.Models;
 using BrasaNo.ViewModel.Utilities;
+using BrasaNo.Views.Recordings.EditRecordingFolder;
+using BrasaNo.Views.Recordings.FolderAndFilterSelector;
+using BrasaNo.Workflows.Recordings.UpsertRecording;
 using SimpleInjector;
 using Syncfusion.XForms.PopupLayout;
 using System.Diagnostics.CodeAnalysis;
@@ -20,10 +32,14 @@ using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
 using FFImageLoading.Forms;
 using FFImageLoading.Work;
+using BrasaNo.CompositeControls.Shimmer;
+using DeviceOrientation = BrasaNo.Controls.DeviceOrientation;
+using BrasaNo.Views.Main;
 using BrasaNo.ViewModel.Recordings.Wrappers;
 
 namespace ManageBrasaNo.Views.Recordings.AddEditRecording
 {
+    [XamlCompilation( XamlCompilationOptions.Compile )]
     public partial class UpsertRecordingView : IS.Widgets.Views.NavigationItem
     {
         private DataTemplate CreateStopOffsetTemplate()
