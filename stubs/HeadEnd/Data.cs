@@ -42,8 +42,8 @@ namespace HeadEnd
         public List<BoxData> SetTopBoxes { get; set; }
 
         /// <summary>
-        /// Kept by requests, never read from the data file: paid only when a test says so
-        /// (headend/paid), the rentals (title, end of the viewing window) and play positions.
+        /// Kept by requests, never read from the data file: paid only when a test sets it
+        /// on this state, the rentals (title, end of the viewing window) and play positions.
         /// </summary>
         [JsonIgnore]
         public bool Paid { get; set; }

@@ -87,14 +87,10 @@ namespace HeadEnd
         }
 
         /// <summary>
-        /// headend/state: what requests have changed, for tests to check;
-        /// headend/paid?subscriber=ID&amp;value=true marks that subscriber as paying (renting is refused
-        /// until then), value=false as not.
+        /// headend/state: what requests have changed, for tests to check.
         /// </summary>
         private Reply Control(Request request)
         {
-            if (request.Path.StartsWith("/headend/paid") && this.State.SubscriberOf(request.Query["subscriber"]) is SubscriberData subscriber)
-                subscriber.Paid = request.Query["value"] == "true";
             return Reply.Json(new
             {
                 Subscribers = this.State.Subscribers.Select(s => new { s.Id, s.Paid, Rentals = s.Rentals.Keys, s.VodPositions }),

@@ -107,7 +107,7 @@ namespace HeadEnd
                 AirDateTime = Epoch(airing.Start),
                 EndDateTime = Epoch(airing.End),
                 GuideProviderStationId = airing.Station,
-                DisplayPosterAddress = $"http://{this._State.Address}/ProgramPosterHandler/?prognum={show.Series}&progtype={show.Type}",
+                DisplayPosterAddress = $"ProgramPosterHandler/?prognum={show.Series}&progtype={show.Type}",
                 IsNew = airing.IsNew,
                 IsCloseCaptionAvailable = true,
                 ContentResolution = station.Hd ? ContentResolutions.RES_HD : ContentResolutions.RES_SD,
@@ -135,7 +135,7 @@ namespace HeadEnd
                 return response.Build();
             var details = new GuideEntryDetails.Builder
             {
-                DisplayPosterAddress = $"http://{this._State.Address}/ProgramPosterHandler/?prognum={show.Series}&progtype={show.Type}",
+                DisplayPosterAddress = $"ProgramPosterHandler/?prognum={show.Series}&progtype={show.Type}",
                 Genre = show.Genre ?? "",
                 Categories = show.Genre ?? "",
                 SeasonNumber = show.Type == "EP" ? 1u : 0u,
@@ -205,7 +205,7 @@ namespace HeadEnd
                             {
                                 Id = first.Show.Series,
                                 Name = first.Show.Title,
-                                DisplayPosterAddress = $"http://{this._State.Address}/ProgramPosterHandler/?prognum={first.Show.Series}&progtype={first.Show.Type}",
+                                DisplayPosterAddress = $"ProgramPosterHandler/?prognum={first.Show.Series}&progtype={first.Show.Type}",
                                 NumEntries = (uint) group.Count(),
                                 TotalNumAssets = (uint) group.Count(),
                                 GuideProviderStationId = first.Station,

@@ -95,7 +95,7 @@ namespace Jobs.Tests
                 Assert.Contains("Payment required", session.Do("wait 1"));
                 session.Do("back");
                 Assert.Empty(session.HeadEnd.State.Subscriber.Rentals);
-                new System.Net.Http.HttpClient().GetStringAsync($"http://{session.HeadEnd.Address}/headend/paid?subscriber={state.AccountState.Id}&value=true").Wait();
+                session.HeadEnd.State.Subscriber.Paid = true;
                 FormsPlatform.Loop.Invoke(() => details.RentCommand.Execute());
                 Session.WaitFor(s => s.VodAppState.Rentals.Any(r => r.Name == "Desert Run"), "the rental");
                 Assert.True(session.HeadEnd.State.Subscriber.Rentals.ContainsKey(9001));

@@ -102,12 +102,26 @@ namespace Jobs.Tests
                 var screen = AccountJobs.Until(session, "- 2 |", "show");
                 for (int i = 0; i < 8 && !screen.Contains("- 11 | Night Signal"); i++)
                     screen = session.Do("tap >");
-                screen = AccountJobs.Until(session, "Mia Stone", "pick 11 | Night Signal");
+                // The app log (standard output) names each address the page asks for.
+                var log = new System.IO.StringWriter();
+                var output = Console.Out;
+                Console.SetOut(System.IO.TextWriter.Synchronized(log));
+                try
+                {
+                    screen = AccountJobs.Until(session, "Mia Stone", "pick 11 | Night Signal");
+                }
+                finally
+                {
+                    Console.SetOut(output);
+                }
                 Assert.Contains("First Aired January 1 2021", screen);
                 Assert.Matches(@"\n\s*\d+(\.\d)? / 10\n", screen);
                 Assert.Contains("Mia Stone", screen);
                 var images = FormsPlatform.Loop.Invoke(() => Screen.Current.Descendants().OfType<CachedImage>().Select(i => (i.Source as UriImageSource)?.Uri.ToString()).ToList());
                 Assert.Contains(images, uri => uri != null && uri.EndsWith("/images/IPTVStationLogos/" + Session.State.ImagesState.StationLogos.Single(l => l.GuideProviderStationId == 10005).FileName));
+                var poster = System.Text.RegularExpressions.Regex.Match(log.ToString(), @"HTTP Request to: (\S*ProgramPosterHandler/\?prognum=6001&progtype=MV)\s").Groups[1].Value;
+                Assert.EndsWith("://" + session.HeadEnd.Address + "/ProgramPosterHandler/?prognum=6001&progtype=MV", poster);
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(poster, "://"));
             }
         }
 
