@@ -1,6 +1,7 @@
 using System.IO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Bson;
+using Newtonsoft.Json.Serialization;
 
 namespace IS.BsonConverter
 {
@@ -33,6 +34,7 @@ namespace IS.BsonConverter
             using (BsonDataReader dataReader = new BsonDataReader(new MemoryStream(bsonBytes)))
             {
                 JsonSerializer serializer = new JsonSerializer();
+                dataReader.ReadRootValueAsArray = serializer.ContractResolver.ResolveContract(typeof(T)) is JsonArrayContract;
                 returnValue = serializer.Deserialize<T>(dataReader);
             }
 
