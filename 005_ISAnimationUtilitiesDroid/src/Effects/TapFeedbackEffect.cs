@@ -28,6 +28,11 @@ namespace IS.AnimationUtilities.Droid.Effects
 
         protected override void OnDetached()
         {
+            var command = SharedTapFeedbackEffect.GetCommand(Element);
+            if (command != null)
+            {
+                command.CanExecuteChanged -= CommandCanExecuteChanged;
+            }
             DetachEvents();
         }
 
