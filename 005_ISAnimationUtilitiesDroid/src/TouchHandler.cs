@@ -17,6 +17,7 @@ namespace IS.AnimationUtilities.Droid
 		private bool _HasExecuted;
 		private bool _IsCancelled;
 		private bool _IsRunning;
+		private int _TouchId;
 		private (int x, int y) _Location;
 		private (int x, int y) _OriginalTouchLocation;
 
@@ -51,13 +52,14 @@ namespace IS.AnimationUtilities.Droid
 				if (repeatOnHold)
 				{
 					_IsRunning = true;
+					int touchId = ++_TouchId;
 					// Hold repeat starts after 0.5 s, then fires every 0.1 s for as long as
 					// ExecuteCommand returns true.
 					Device.StartTimer(TimeSpan.FromSeconds(0.5), () =>
 					{
-						if (_IsRunning)
+						if (_IsRunning && touchId == _TouchId)
 						{
-							Device.StartTimer(TimeSpan.FromSeconds(0.1), ExecuteCommand);
+							Device.StartTimer(TimeSpan.FromSeconds(0.1), () => touchId == _TouchId && ExecuteCommand());
 						}
 						// Returning false ensures timer is only run once
 						// Changing to true will cause long press to trigger repeatedly after initial execution   
