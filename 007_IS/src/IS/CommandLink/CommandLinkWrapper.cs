@@ -244,8 +244,10 @@ namespace IS.CommandLink
                                            };
 
                     apUnit.DSPsList.Add(dspAddress.Build());
+                    serviceObjBuider.APmaxUnitsList[dspUnitIndex] = apUnit.Build();
 
                 }
+                StoreSubscriberService(serviceObjBuider.Build());
             }
             PersistIOConfiguration();
         }
@@ -301,6 +303,31 @@ namespace IS.CommandLink
             File.Delete(fullPath);
             File.WriteAllText(fullPath, String.Empty);
             _serializer.Serialize(_commandLinkIOConfiguration, fullPath);
+        }
+
+        private void StoreSubscriberService(CommandLinkIOConfigurationData.CommandLinkSubscriberService service)
+        {
+            s_CommandLinkSubscriberServiceDict[service.SubscriberServiceGUID] = service;
+            var ioConfigBuilder = CommandLinkIOConfigurationData.CommandLinkIOConfiguration.CreateBuilder(_commandLinkIOConfiguration);
+            for (int i = 0; i < ioConfigBuilder.SubscriberServiceList.Count; i++)
+            {
+                if (ioConfigBuilder.SubscriberServiceList[i].SubscriberServiceGUID == service.SubscriberServiceGUID)
+                {
+                    var savedService = service.ToBuilder();
+                    savedService.ServiceAddress = ioConfigBuilder.SubscriberServiceList[i].ServiceAddress;
+                    ioConfigBuilder.SubscriberServiceList[i] = savedService.Build();
+                    break;
+                }
+            }
+            _commandLinkIOConfiguration = ioConfigBuilder.Build();
+        }
+
+        private CommandLinkIOConfigurationData.CommandLinkSubscriberService StoreUnitSelection(CommandLinkIOConfigurationData.CommandLinkSubscriberService.Builder serviceBuilder, CommandLinkIOConfigurationData.APmaxUnit.Builder unitBuilder)
+        {
+            serviceBuilder.APmaxUnitsList[serviceBuilder.LatestUsedUnitIndex] = unitBuilder.Build();
+            var service = serviceBuilder.Build();
+            StoreSubscriberService(service);
+            return service;
         }
 
         private void RestoreIOConfiguration()
@@ -424,7 +451,7 @@ namespace IS.CommandLink
                             subscriberServiceObjBuidler.LatestUsedUnitIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Unknown;
                         }
 
-                        if(commandLinkSubscriberService.LatestUsedUnitIndexStatus == CommandLinkIOConfigurationData.UsedIndexStatus.Unknown)
+                        if(subscriberServiceObjBuidler.LatestUsedUnitIndexStatus == CommandLinkIOConfigurationData.UsedIndexStatus.Unknown)
                         {
                             var random = new Random();
                             random.Next(subscriberServiceObjBuidler.APmaxUnitsCount);
@@ -432,7 +459,7 @@ namespace IS.CommandLink
                             subscriberServiceObjBuidler.LatestUsedUnitIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Success;
                             subscriberServiceObjBuidler.LastRandomUnitPickTime = DateTime.Now.Ticks;
                         }
-                        else if(commandLinkSubscriberService.LatestUsedUnitIndexStatus == CommandLinkIOConfigurationData.UsedIndexStatus.Errored)
+                        else if(subscriberServiceObjBuidler.LatestUsedUnitIndexStatus == CommandLinkIOConfigurationData.UsedIndexStatus.Errored)
                         {
                             // Rotates to the next unit after an error, wrapping to 0 past the last
                             // one. For example, with 3 units, index 2 moves to 0.
@@ -444,7 +471,7 @@ namespace IS.CommandLink
                             subscriberServiceObjBuidler.LatestUsedUnitIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Success;                            
                         }
 
-                        var apUnitObj     = commandLinkSubscriberService.APmaxUnitsList[commandLinkSubscriberService.LatestUsedUnitIndex];
+                        var apUnitObj     = commandLinkSubscriberService.APmaxUnitsList[subscriberServiceObjBuidler.LatestUsedUnitIndex];
                         var apUnitBuilder = apUnitObj.ToBuilder();
 
                         // The first use of a unit picks a random DSP so load spreads across DSPs.
@@ -471,9 +498,9 @@ namespace IS.CommandLink
                         if (_TCPEnabled)
                         {
                             responseBuf = await SendAndReceiveViaTCP(
-                                apUnitObj.DSPsList[apUnitObj.LatestUsedDspIndex].Address,
+                                apUnitObj.DSPsList[apUnitBuilder.LatestUsedDspIndex].Address,
                                 cRequest.RawMessage, requestTimeout);
-                            clResponse = new CommandLinkResponse(responseBuf, _decryptionDelegate);
+                            clResponse = responseBuf == null ? null : new CommandLinkResponse(responseBuf, _decryptionDelegate);
                         }
                         else if (!_UDPEnabled)
                         {
@@ -490,12 +517,18 @@ namespace IS.CommandLink
                             apUnitBuilder.ConsecutiveErrorCount++;
                             subscriberServiceObjBuidler.LatestUsedUnitIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Errored;
                             ++errorCount;
+                            commandLinkSubscriberService = StoreUnitSelection(subscriberServiceObjBuidler, apUnitBuilder);
                             PersistIOConfiguration();
                         }
                         else if (apUnitObj.ConsecutiveErrorCount > 0)
                         {
                             apUnitBuilder.ConsecutiveErrorCount = 0;
+                            commandLinkSubscriberService = StoreUnitSelection(subscriberServiceObjBuidler, apUnitBuilder);
                             PersistIOConfiguration();
+                        }
+                        else
+                        {
+                            commandLinkSubscriberService = StoreUnitSelection(subscriberServiceObjBuidler, apUnitBuilder);
                         }
                     }
                     // Every unit attempt failed. From here the order is the service address first,
