@@ -23,6 +23,10 @@ namespace IS.CommandLink.Utilities
                     if (result.Equals("FLLR"))
                     {
                         wavData = RemoveBytesFromData(wavData, i);
+                        if (wavData.Length >= 8)
+                        {
+                            wavData = ChangeWavSizeField(wavData);
+                        }
                         return wavData;
                     }
                     else if (result.Equals("data"))
@@ -60,12 +64,11 @@ namespace IS.CommandLink.Utilities
         }
 
         /// <summary>
-        /// The RIFF size field at offset 4 is not updated here, so stripped output keeps the old
-        /// size.
+        /// Rewrites the RIFF size field at offset 4 so it matches the length of the stripped data.
         /// </summary>
         private byte[] ChangeWavSizeField(byte[] wavData)
         {
-            byte[] newSize = BitConverter.GetBytes(wavData.Length - 7);
+            byte[] newSize = BitConverter.GetBytes(wavData.Length - 8);
             byte[] fixedwavData = new byte[wavData.Length];
             Array.Copy(wavData, fixedwavData, wavData.Length);
             Buffer.BlockCopy(newSize, 0, fixedwavData, 4, 4);
