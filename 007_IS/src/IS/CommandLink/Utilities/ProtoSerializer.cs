@@ -19,9 +19,9 @@ namespace IS.CommandLink.Utilities
 		{
 			try
 			{
-				// OpenWrite does not truncate, so a shorter message written over a longer file
-				// leaves its trailing bytes.
-				using (Stream file = File.OpenWrite(filePathUrl))
+				// Create truncates an existing file, so a shorter message written over a longer file
+				// leaves no trailing bytes.
+				using (Stream file = File.Create(filePathUrl))
 				{
 					// ToByteArray is called twice, encoding the message twice per write.
 					file.Write(obj.ToByteArray(), 0, obj.ToByteArray().Length);
