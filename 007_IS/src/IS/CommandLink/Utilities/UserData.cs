@@ -66,7 +66,7 @@ namespace IS.CommandLink.Utilities
             }.Build();
 
             // Without this command type the server has no operation to run for the built command.
-            myMBCommand.CommandList.Add(PBMailboxCommand.Types.CommandType.CmdUpdateAppleDevice);
+            myMBCommand = myMBCommand.ToBuilder().AddCommand(PBMailboxCommand.Types.CommandType.CmdUpdateAppleDevice).Build();
 
             PBMailboxResponse result = await CLWrapper.SendCommandLinkRequest(myMBCommand);
 
