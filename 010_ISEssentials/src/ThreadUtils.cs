@@ -14,8 +14,15 @@ namespace IS.Essentials
 			TaskCompletionSource<bool> tcs = new TaskCompletionSource<bool>();
 			Device.BeginInvokeOnMainThread(async delegate
 			{
-				bool value = await action();
-				tcs.SetResult(value);
+				try
+				{
+					bool value = await action();
+					tcs.SetResult(value);
+				}
+				catch (Exception ex)
+				{
+					tcs.SetException(ex);
+				}
 			});
 			return tcs.Task;
 		}
@@ -26,8 +33,15 @@ namespace IS.Essentials
 			TaskCompletionSource<bool> tcs = new TaskCompletionSource<bool>();
 			Device.BeginInvokeOnMainThread(async delegate
 			{
-				await action();
-				tcs.SetResult(result: true);
+				try
+				{
+					await action();
+					tcs.SetResult(result: true);
+				}
+				catch (Exception ex)
+				{
+					tcs.SetException(ex);
+				}
 			});
 			return tcs.Task;
 		}
