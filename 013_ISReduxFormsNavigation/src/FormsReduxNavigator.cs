@@ -328,7 +328,7 @@ namespace IS.Redux.Forms.Navigation
                         // root type does nothing.
                         if (root == typeof(PushModalMsg))
                         {
-                            if (!(safePush && Application.Current.MainPage.Navigation.ModalStack.FirstOrDefault()?.BindingContext.GetType() == viewModel))
+                            if (!(safePush && Application.Current.MainPage.Navigation.ModalStack.LastOrDefault()?.BindingContext.GetType() == viewModel))
                             {
                                 return Application.Current.MainPage.Navigation.PushModalAsync(page);
                             }
@@ -340,7 +340,7 @@ namespace IS.Redux.Forms.Navigation
                             // is silently not pushed.
                             if (page is PopupPage popupPage)
                             {
-                                if (!(safePush && PopupNavigation.PopupStack.FirstOrDefault()?.BindingContext.GetType() == viewModel))
+                                if (!(safePush && PopupNavigation.PopupStack.LastOrDefault()?.BindingContext.GetType() == viewModel))
                                 {
                                     return PopupNavigation.PushAsync(popupPage);
                                 }
@@ -393,7 +393,7 @@ namespace IS.Redux.Forms.Navigation
                         if (root == typeof(PopModalMsg))
                         {
                             // The modal's view models are disposed before the pop itself.
-                            var page = Application.Current.MainPage.Navigation.ModalStack.FirstOrDefault();
+                            var page = Application.Current.MainPage.Navigation.ModalStack.LastOrDefault();
                             RecursivelyDisposePage(page);
                             await Application.Current.MainPage.Navigation.PopModalAsync();
                         }
@@ -598,8 +598,9 @@ namespace IS.Redux.Forms.Navigation
                         {
                             if (Application.Current.MainPage.Navigation.ModalStack.Any())
                             {
-                                // The first modal is popped before the loop. The loop then
+                                // The top modal is disposed and popped before the loop. The loop then
                                 // disposes and pops each modal still on the stack.
+                                RecursivelyDisposePage(Application.Current.MainPage.Navigation.ModalStack.LastOrDefault());
                                 await Application.Current.MainPage.Navigation.PopModalAsync();
                                 foreach (var page in Application.Current.MainPage.Navigation.ModalStack)
                                 {
@@ -670,8 +671,8 @@ namespace IS.Redux.Forms.Navigation
                 {
                     var type = GetViewModelType(contentPage.GetType());
                     var page = GetView(type);
-                    page.Title = page.Title;
-                    page.Icon = page.Icon;
+                    page.Title = contentPage.Title;
+                    page.Icon = contentPage.Icon;
                     newNavigationPage.Add(page);
                 }
                 if (child is NavigationPage navigationPage)
@@ -714,19 +715,16 @@ namespace IS.Redux.Forms.Navigation
                 case NavigationPage navigationPage:
                     {
                         UnregisterEvents(navigationPage);
-                        if (navigationPage.BindingContext != null)
+                        // The entry is removed under the navigation page's own view model
+                        // type, and that view model is disposed only if an entry was removed.
+                        // Otherwise the entry keyed by the root page's type is removed.
+                        if (navigationPage.BindingContext != null && _ViewModelToNavigationPage.TryRemove(navigationPage.BindingContext.GetType(), out _))
                         {
-                            // The entry is removed under the navigation page's own view model
-                            // type, and that view model is disposed only if an entry was removed.
-                            // Otherwise the entry keyed by the root page's type is removed.
-                            if (_ViewModelToNavigationPage.TryRemove(navigationPage.BindingContext.GetType(), out _))
-                            {
-                                (navigationPage.BindingContext as IDisposable)?.Dispose();
-                            }
-                            else if (navigationPage.RootPage?.BindingContext != null)
-                            {
-                                _ViewModelToNavigationPage.TryRemove(navigationPage.RootPage.BindingContext.GetType(), out _);
-                            }
+                            (navigationPage.BindingContext as IDisposable)?.Dispose();
+                        }
+                        else if (navigationPage.RootPage?.BindingContext != null)
+                        {
+                            _ViewModelToNavigationPage.TryRemove(navigationPage.RootPage.BindingContext.GetType(), out _);
                         }
 
                         var disposable2 = navigationPage.CurrentPage.BindingContext as IDisposable;
