@@ -52,9 +52,12 @@ namespace IS.Widgets.Extensions
 			var splitPath = Path.Split('.');
 			// A validation context is only added when the path ends in "Value"; the segment before
 			// it names the property, e.g. "Email.Value" yields "Email". A bare "Value" path has no
-			// earlier segment and makes the index negative.
+			// earlier segment and is rejected as a parse error.
 			if (splitPath.Last() == "Value")
 			{
+				if (splitPath.Length < 2)
+					throw new XamlParseException("Reactive Validation Binding path must name a property before 'Value'.",
+						(serviceProvider.GetService(typeof(IXmlLineInfoProvider)) as IXmlLineInfoProvider)?.XmlLineInfo ?? new XmlLineInfo());
 				var validation = ReactiveValidationContext.FromProperty(splitPath[splitPath.Length - 2]);
 				View.Validations.Add(validation);
 			}
