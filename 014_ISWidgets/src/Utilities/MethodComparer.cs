@@ -18,7 +18,13 @@ namespace IS.Widgets.Utilities
 
         public int GetHashCode(MethodInfo obj)
         {
-            return obj.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                foreach (var type in GetParameters(obj))
+                    hash = hash * 31 + type.GetHashCode();
+                return hash;
+            }
         }
 
         IEnumerable<System.Type> GetParameters(MethodInfo method)
