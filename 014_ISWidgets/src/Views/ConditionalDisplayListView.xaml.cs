@@ -33,10 +33,16 @@ namespace IS.Widgets.Views
             if (oldValue is ListView currentLv) {
                 currentLv.PropertyChanging -= dlv.OnListViewPropertyChanging;
                 currentLv.PropertyChanged -= dlv.OnListViewPropertyChanged;
+                if (currentLv.ItemsSource is INotifyCollectionChanged oldIncc)
+                    oldIncc.CollectionChanged -= dlv.OnItemsSourceCollectionChanged;
             }
             if (newValue is ListView lv) {
                 lv.PropertyChanging += dlv.OnListViewPropertyChanging;
                 lv.PropertyChanged += dlv.OnListViewPropertyChanged;
+                if (lv.ItemsSource is INotifyCollectionChanged newIncc) {
+                    newIncc.CollectionChanged -= dlv.OnItemsSourceCollectionChanged;
+                    newIncc.CollectionChanged += dlv.OnItemsSourceCollectionChanged;
+                }
             }
             // The ListView is also a wrapped child, so it takes part in the same visibility
             // switching as the other views.
