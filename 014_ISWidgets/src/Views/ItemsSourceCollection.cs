@@ -116,9 +116,15 @@ namespace IS.Widgets.Views
         public T this[int index]
         {
             get => _InternalList[index];
-            // Replacing an item neither moves the PropertyChanged subscription nor raises
-            // CollectionChanged.
-            set => _InternalList[index] = value;
+            // Replacing an item moves the PropertyChanged subscription to the new item and raises
+            // a Reset notice.
+            set
+            {
+                _InternalList[index].PropertyChanged -= ItemOnPropertyChanged;
+                _InternalList[index] = value;
+                value.PropertyChanged += ItemOnPropertyChanged;
+                CollectionChanged?.Invoke( this, new NotifyCollectionChangedEventArgs( NotifyCollectionChangedAction.Reset ) );
+            }
         }
 
 
