@@ -115,13 +115,18 @@ namespace IS.Widgets.Views
                 _IsPushing = true;
             }
 
-            // The push happens only when this item is the one currently shown.
-            if (ShouldOperate())
+            try
             {
-                await Navigator.PushAsync(item, animated);
+                // The push happens only when this item is the one currently shown.
+                if (ShouldOperate())
+                {
+                    await Navigator.PushAsync(item, animated);
+                }
             }
-
-            _IsPushing = false;
+            finally
+            {
+                _IsPushing = false;
+            }
         }
 
         public void InsertItemBefore(NavigationItem item, NavigationItem beforeItem)
