@@ -31,13 +31,17 @@ namespace IS.Widgets.Views
         /// missing from ItemsSource is cleared, and a surviving item pushes its SelectedValuePath
         /// property into SelectedValue.
         /// </summary>
-        private static void ValidateSelectedItem( BindableObject bindable )
+        private static void ValidateSelectedItem( BindableObject bindable, bool matchValue = true )
         {
             if( !( bindable is IPickerConfiguration pickerBindable ) || !pickerBindable.VerifyItemInSource )
                 return;
 
+            // A value without an item first looks for its item in the list, unless the item itself
+            // was just changed, so clearing the item still clears the value.
             // Clearing SelectedValue here triggers SyncSelectedValueAndItem, which with a value
             // path set may also clear SelectedItem.
+            if ( matchValue && ( pickerBindable.SelectedValue != null ) && ( pickerBindable.SelectedItem == null ) )
+                SyncSelectedValueAndItem( bindable );
             if ( ( pickerBindable.SelectedValue != null ) && ( pickerBindable.SelectedItem == null ) )
                 bindable.SetValue( SelectedValueProperty, null );
 
@@ -50,9 +54,10 @@ namespace IS.Widgets.Views
             if( ( pickerBindable.SelectedItem != null ) && ( !String.IsNullOrEmpty( pickerBindable.SelectedValuePath )) )
             {
                 // The path must name a public property of the item's runtime type;
-                // GetRuntimeProperty returns null for any other name, and pi.GetValue then throws.
+                // GetRuntimeProperty returns null for any other name, and SelectedValue is then left as it is.
                 PropertyInfo pi = pickerBindable.SelectedItem.GetType().GetRuntimeProperty( pickerBindable.SelectedValuePath );
-                bindable.SetValue( SelectedValueProperty, pi.GetValue( pickerBindable.SelectedItem ) );
+                if( pi != null )
+                    bindable.SetValue( SelectedValueProperty, pi.GetValue( pickerBindable.SelectedItem ) );
             }
         }
 
@@ -203,7 +208,7 @@ namespace IS.Widgets.Views
                     validateValue: null,
                     propertyChanged: ( bindable, value, newValue ) =>
                                      {
-                                         ValidateSelectedItem( bindable );
+                                         ValidateSelectedItem( bindable, matchValue: false );
                                      } );
 
 
