@@ -290,6 +290,7 @@ namespace IS.Widgets.Views
 		{
 			// The registry is built only on the first On<T>() call.
 			_PlatformConfigurationRegistry = new Lazy<PlatformConfigurationRegistry<TabView>>(() => new PlatformConfigurationRegistry<TabView>(this));
+			AddCollectionChanged(this, ItemsSource);
 		}
 
 		public IPlatformElementConfiguration<T, TabView> On<T>() where T : IConfigPlatform
