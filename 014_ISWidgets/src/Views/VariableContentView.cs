@@ -221,6 +221,14 @@ namespace IS.Widgets.Views
         /// </summary>
         private void ChildrenChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
+            if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
+            {
+                foreach (var wrapper in VisualChildren.OfType<CustomLayoutWrapper>()
+                             .Where(w => w.Content != EmptyContent && !_children.Contains(w.Content)).ToList())
+                {
+                    VisualChildren.Remove(wrapper);
+                }
+            }
             if (e.OldItems != null)
             {
                 foreach (View view in e.OldItems)
