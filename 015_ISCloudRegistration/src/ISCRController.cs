@@ -12,11 +12,10 @@ namespace IS.CloudRegistration
     public class ZENTERAController
     {
         /// <summary>
-        /// Both fields are static, so every constructor call overwrites the key and base URL for
-        /// all existing instances; the last controller created decides where every call goes.
+        /// Each instance keeps its own key and base URL, as given to its constructor.
         /// </summary>
-        private static string _BaseUrl;
-        private static string _ApiKey;
+        private string _BaseUrl;
+        private string _ApiKey;
 
         public ZENTERAController(string apiKey, string baseUrl = "https://mobilegateway.example/")
         {
@@ -150,9 +149,8 @@ namespace IS.CloudRegistration
                 // Generate the request message
                 HttpRequestMessage message = new HttpRequestMessage();
 
-                // The code goes into the path unescaped, so a code with "/" or "?" changes the URL
-                // that is requested.
-                message.RequestUri = new Uri($"{_BaseUrl}api/apmax/phonedata/{code}");
+                // The code is escaped as a single path segment.
+                message.RequestUri = new Uri($"{_BaseUrl}api/apmax/phonedata/{Uri.EscapeDataString(code)}");
                 message.Method = HttpMethod.Get;
               
                 message.Headers.Add("Accept", "Application/json");
