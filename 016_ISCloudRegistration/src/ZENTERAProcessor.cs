@@ -33,10 +33,10 @@ namespace IS.CloudRegistration
 public class ZENTERAProcessor{
 
     /// <summary>
-    /// Shared by every instance, so each constructor call replaces the controller, API key and base
-    /// URL that all existing processors use.
+    /// Held per instance, so each processor keeps the controller, API key and base URL it was
+    /// constructed with.
     /// </summary>
-    private static ZENTERAController s_Controller;
+    private readonly ZENTERAController s_Controller;
     private readonly IEDHelper _Encryptor;
     /// <summary>
     /// Set by ValidateAndGetDataToPostToCloud and read right after each call to it, so a call and
@@ -50,7 +50,7 @@ public class ZENTERAProcessor{
     /// <param name="edHelper">Encryption and Decryption helper</param>
     public ZENTERAProcessor(string apiKey, IEDHelper edHelper = null, string baseUrl = "https://mobilegateway.example/")
     {
-        // Overwrites the static controller; the encryptor stays per instance.
+        // The controller and the encryptor are both per instance.
         s_Controller = new ZENTERAController(apiKey, baseUrl);
         _Encryptor = edHelper;
 
