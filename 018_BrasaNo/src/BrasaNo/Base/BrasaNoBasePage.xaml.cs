@@ -60,15 +60,15 @@ namespace BrasaNo.Base
             // This has an effect only on iOS 12 and later, because the setter ignores other
             // platforms.
             PrefersAutoHideHomeIndicator = false;
+        }
 
-            Application.Current.RequestedThemeChanged += (s, a) =>
+        private void OnRequestedThemeChanged(object sender, AppThemeChangedEventArgs e)
+        {
+            // Theme changed
+            if (!FullScreen)
             {
-                // Theme changed
-                if (!FullScreen)
-                {
-                    SetStatusBarColor();
-                }
-            };
+                SetStatusBarColor();
+            }
         }
 
         public static void SetStatusBarColor(Color? color = null)
@@ -130,6 +130,9 @@ namespace BrasaNo.Base
         {
             base.OnAppearing();
 
+            Application.Current.RequestedThemeChanged -= OnRequestedThemeChanged;
+            Application.Current.RequestedThemeChanged += OnRequestedThemeChanged;
+
             if (Device.RuntimePlatform == Device.iOS && DeviceInfo.Version.Major > 11)
             {
                 // The home-indicator preference is pushed to the platform on every appearance
@@ -149,6 +152,8 @@ namespace BrasaNo.Base
 
         protected override void OnDisappearing()
         {
+            Application.Current.RequestedThemeChanged -= OnRequestedThemeChanged;
+
             // The disappearing command runs before base.OnDisappearing, while the page is still in
             // its appeared state.
             if (DisappearingCommand?.CanExecute(null) == true)
