@@ -730,12 +730,14 @@ namespace BrasaNo.Cells
 
                     // Only the first element is taken: the loop body always ends in break after
                     // one pass.
+                    bool hasFirst = false;
                     while (enumerator.MoveNext())
                     {
+                        hasFirst = true;
                         CheckmarkViewCellV3 cc = null;
                         foreach (var tableItem in table.Root)
                         {
-                            if (tableItem.Parent is TableSection tableSection)
+                            if (tableItem is TableSection tableSection)
                             {
                                 foreach (var sectionCell in tableSection)
                                 {
@@ -760,7 +762,7 @@ namespace BrasaNo.Cells
                     }
                     // Fallback when this cell was not found among the walked sections. The
                     // enumerator still points at the first element.
-                    if (this.SelectedItem == null)
+                    if (hasFirst && this.SelectedItem == null)
                     {
                         SelectedItem = enumerator.Current;
                     }
