@@ -26,7 +26,9 @@ namespace BrasaNo.Cells
             = BindableProperty.Create(
                 nameof(SelectedItem), typeof(object),
                 typeof(CheckmarkViewCellV3),
-                null, BindingMode.TwoWay);
+                null, BindingMode.TwoWay,
+                propertyChanged: (bindable, oldValue, newValue) =>
+                    ((CheckmarkViewCellV3)bindable).OnPropertyChanged(nameof(IsSelected)));
 
         public object SelectedItem
         {
