@@ -72,10 +72,10 @@ public class CommandListView : ListView {
         null,
         (bindable, value, newValue) => {
             var lv = (CommandListView)bindable;
-            lv.ItemAppearing -= lv.CommandListView_ItemDisappearing;
+            lv.ItemDisappearing -= lv.CommandListView_ItemDisappearing;
 
             if (newValue != null)
-                lv.ItemAppearing += lv.CommandListView_ItemDisappearing;
+                lv.ItemDisappearing += lv.CommandListView_ItemDisappearing;
         });
 
     
