@@ -14,12 +14,11 @@ namespace BrasaNo.Redux {
 	/// </summary>
 	public class DismissSearchFiltersMsgHandler : IMsgHandler<Msg, AppState> {
 		/// <summary>
-		/// Phones pop from the current detail root instead of the popup stack, although the phone
-		/// show handler used PushPopupMsg.
+		/// Phones pop from the popup stack, matching the phone show handler, which used
+		/// PushPopupMsg.
 		/// </summary>
 		public AppState Handle(AppState current, BrasaNo.ViewModel.Search.Redux.DismissSearchFilters.Msg msg) => App.IsValidTablet
 			? current.With(i => i.NavMsgs, ReduxNavigator.Instance.Popup.Pop().GetMsgs())
-			: current.With(i => i.NavMsgs,
-				i => List<INavMsg>(new PopMsg(i.NavigationState.CurrentDetailRoot)));
+			: current.With(i => i.NavMsgs, ReduxNavigator.Instance.Popup.Pop().GetMsgs());
 	}
 }
