@@ -161,14 +161,15 @@ namespace BrasaNo.Utilities.Alerts
             // surfaces as TaskCanceledException.
             _ConfirmationCompletionSource?.TrySetCanceled();
             _ConfirmationCompletionSource = new TaskCompletionSource<UserDialogResult<bool>>();
+            var confirmationCompletionSource = _ConfirmationCompletionSource;
 
             Device.BeginInvokeOnMainThread(async () =>
             {
                 var result = await ConfirmDialog.PromptAsync(confirmDialogConfig);
 
-                // This lambda reads the field when it runs, so if a newer request has replaced it,
-                // this result goes to the newer source instead.
-                _ConfirmationCompletionSource.TrySetResult(result);
+                // This lambda holds the source created for this request, so the result goes only
+                // to this caller.
+                confirmationCompletionSource.TrySetResult(result);
             });
 
             return await _ConfirmationCompletionSource.Task;
@@ -178,12 +179,13 @@ namespace BrasaNo.Utilities.Alerts
         {
             _InputCompletionSource?.TrySetCanceled();
             _InputCompletionSource = new TaskCompletionSource<UserDialogResult<string>>();
+            var inputCompletionSource = _InputCompletionSource;
 
             Device.BeginInvokeOnMainThread(async () =>
             {
                 var result = await InputDialog.PromptAsync(inputDialogConfig);
 
-                _InputCompletionSource.TrySetResult(result);
+                inputCompletionSource.TrySetResult(result);
             });
 
             return await _InputCompletionSource.Task;
@@ -194,6 +196,7 @@ namespace BrasaNo.Utilities.Alerts
             // Any earlier selection still pending is cancelled before the new popup is queued.
             _MultipleCompletionSource?.TrySetCanceled();
             _MultipleCompletionSource = new TaskCompletionSource<IEnumerable<ICheckmarkCellObject>>();
+            var multipleCompletionSource = _MultipleCompletionSource;
 
             Device.BeginInvokeOnMainThread(async () =>
             {
@@ -201,7 +204,7 @@ namespace BrasaNo.Utilities.Alerts
 
                 // A cancelled popup yields null rather than an empty list, so callers must check
                 // for null.
-                _MultipleCompletionSource.TrySetResult(result.DismissResult != Common.DismissResult.Cancel ? result.SelectedOptions : null);
+                multipleCompletionSource.TrySetResult(result.DismissResult != Common.DismissResult.Cancel ? result.SelectedOptions : null);
             });
 
             return await _MultipleCompletionSource.Task;
