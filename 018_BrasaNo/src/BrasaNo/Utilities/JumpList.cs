@@ -87,7 +87,7 @@ namespace BrasaNo.Utilities
         void CollectionView_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             // A change of list height changes how many labels fit, so the sample is taken again.
-            if (e.PropertyName == ListView.HeightProperty.PropertyName)
+            if (e.PropertyName == ListView.HeightProperty.PropertyName && this.ItemsSource != null)
             {
                 this.SetupItemsSource(this.ItemsSource);
             }
