@@ -388,7 +388,7 @@ namespace ManageBrasaNo
                 .OrderBy(f => f, BrasaNo.ViewModel.Utilities.Comparers.FolderNameComparer.Instance)
                 .ToImmutableList()
             : ImmutableList<BrasaNo.ViewModel.Recordings.Folders.Models.FolderModel>.Empty)
-            .FirstOrDefault(i => i.Name == recording?.Options?.FolderName) ?? tFolders.FirstOrDefault(i => i.IsAllRecordings);
+            .FirstOrDefault(i => i.Name == recording?.Options?.FolderName) ?? tFolders?.FirstOrDefault(i => i.IsAllRecordings);
 
           Store.Dispatch(new BrasaNo.ViewModel.Recordings.Redux.UpdateRecording.Msg(
             dvr,
@@ -535,17 +535,18 @@ namespace ManageBrasaNo
         {
           // A header is built only after Login yields a token. Otherwise the method falls through
           // and returns null.
-          if (!string.IsNullOrEmpty(await Login(accountState, appState).ConfigureAwait(false)))
+          var loginToken = await Login(accountState, appState).ConfigureAwait(false);
+          if (!string.IsNullOrEmpty(loginToken))
           {
             var jwtClaim = new Dictionary<string, string> {
             { "subscriberid", accountState.Id },
-            { "token", accountState.LoginToken }
+            { "token", loginToken }
           };
             var secretTime = Utility.GetCurrentEpoch();
             // Rounds the epoch value down to a multiple of 60, so every header built within the
             // same 60-unit window signs with the same secret. For example, 1000075 becomes
-            // 1000020, giving LoginToken + "1000020".
-            var eventSecret = accountState.LoginToken + (secretTime - (secretTime % 60)).ToString();
+            // 1000020, giving the login token + "1000020".
+            var eventSecret = loginToken + (secretTime - (secretTime % 60)).ToString();
             return WebHelper.GetJwtToken(WebHelper.ToBase64String(eventSecret), jwtClaim);
           }
         }
