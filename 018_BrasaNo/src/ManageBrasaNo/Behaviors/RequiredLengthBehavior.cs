@@ -39,7 +39,8 @@ namespace ManageBrasaNo.Behaviors
                 SetValue(RequiredLengthProperty, value);
                 // Revalidates at once so a length set after attach takes effect without waiting
                 // for typing.
-                ValidateRequirdLength();
+                if (_FloatingLabelEntry != null)
+                    ValidateRequirdLength();
             }
         }
 
