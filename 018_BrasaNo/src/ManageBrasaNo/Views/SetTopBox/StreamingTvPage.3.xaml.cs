@@ -328,7 +328,7 @@ namespace ManageBrasaNo.Views.SetTopBox
                                 positions.Add(position);
                                 position += interval;
                             }
-                            Parallel.ForEach(positions, async position =>
+                            tasks.AddRange(positions.Select(async position =>
                             {
                                 var thumbnailUrl = viewModel.GetThumbnailUrl(this.VideoPlayer.GetCurrentUrl(viewModel.NeedSecondLevelUrl()), (double)position, interval);
                                 // Bulk thumbnails use low priority and the disk cache only, so
@@ -339,7 +339,7 @@ namespace ManageBrasaNo.Views.SetTopBox
                                                     .WithCache(CacheType.Disk)
                                                     .ErrorPlaceholder("defaultBannerDark.png", FFImageLoading.Work.ImageSource.CompiledResource).Retry(1, 200)
                                                     .PreloadAsync();
-                            });
+                            }));
 
                         }
 
