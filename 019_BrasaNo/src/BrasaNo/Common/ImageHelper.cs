@@ -83,12 +83,24 @@ namespace BrasaNo.Common
                 {
                     // Waits at most 10 s for a download slot; on timeout, image stays null and the
                     // URL is still removed below.
-                    if (await imageThrottler.WaitAsync(10000, token).ConfigureAwait(false))
+                    bool slotAcquired = false;
+                    try
+                    {
+                        slotAcquired = await imageThrottler.WaitAsync(10000, token).ConfigureAwait(false);
+                    }
+                    catch (OperationCanceledException)
+                    {
+                        image = defaultImage;
+                    }
+                    if (slotAcquired)
                     {
                         try
                         {
                             if (token.IsCancellationRequested)
                             {
+                                await urlThrottler.WaitAsync().ConfigureAwait(false);
+                                downloadUrls.Remove(url);
+                                urlThrottler.Release();
                                 return defaultImage;
                             }
 
@@ -110,8 +122,15 @@ namespace BrasaNo.Common
                                 var defaultImagePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), defaultImage);
                                 if (defaultImagePath != null && File.Exists(defaultImagePath))
                                 {
-                                    var defaultImageData = await File.ReadAllBytesAsync(defaultImagePath).ConfigureAwait(false);
-                                    await File.WriteAllBytesAsync(Path.Combine(FileSystem.CacheDirectory, cacheName), defaultImageData).ConfigureAwait(false);
+                                    try
+                                    {
+                                        var defaultImageData = await File.ReadAllBytesAsync(defaultImagePath).ConfigureAwait(false);
+                                        await File.WriteAllBytesAsync(Path.Combine(FileSystem.CacheDirectory, cacheName), defaultImageData).ConfigureAwait(false);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        logger.Log(EventType.Error, "Image Loading Error: {0}, {1}", url, ex.Message);
+                                    }
                                 }
                             }
                         }
