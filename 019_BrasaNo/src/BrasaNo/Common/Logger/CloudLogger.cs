@@ -199,7 +199,7 @@ namespace BrasaNo.Common.Logger
 
 			foreach (var property in properties)
 			{
-				thisCallProperties.Add(property);
+				thisCallProperties[property.Key] = property.Value;
 			}
 
 			TrackEvent(eventName, thisCallProperties);
