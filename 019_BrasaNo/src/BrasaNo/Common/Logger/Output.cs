@@ -341,11 +341,14 @@ namespace BrasaNo.Common.Logger
 
 		public static void BuildLog()
 		{
-			if (OutputSingleton.Wait(1000) 
-				&& OutputSingleton.logFileStream == null)
+			if (OutputSingleton.Wait(1000))
 			{
 				try
 				{
+					if (OutputSingleton.logFileStream != null)
+					{
+						return;
+					}
 					//Build Log
 					if (File.Exists(OutputSingleton.logLocation))
 					{
