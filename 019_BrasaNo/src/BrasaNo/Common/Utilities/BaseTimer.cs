@@ -26,9 +26,11 @@ namespace BrasaNo.Common.Utilities
         public void Start()
         {
             this._TimerCancellationToken?.Cancel();
+            var tokenSource = new CancellationTokenSource();
+            this._TimerCancellationToken = tokenSource;
             this.IsRunning = true;
 
-            Task.Run(StartTimerTask);
+            Task.Run(() => StartTimerTask(tokenSource.Token));
         }
 
         public void Stop()
@@ -39,14 +41,13 @@ namespace BrasaNo.Common.Utilities
 
         protected abstract void ExecuteAction();
 
-        private async Task StartTimerTask()
+        private async Task StartTimerTask(CancellationToken token)
         {
             try
             {
                 do
                 {
-                    _TimerCancellationToken = new CancellationTokenSource();
-                    await Task.Delay(_TimerLimit, _TimerCancellationToken.Token).ConfigureAwait(false);
+                    await Task.Delay(_TimerLimit, token).ConfigureAwait(false);
                     IsRunning = false;
                     ExecuteAction();
                 } while (_Repeat);
@@ -74,9 +75,11 @@ namespace BrasaNo.Common.Utilities
         public void Start(T paramToSend)
         {
             this._TimerCancellationToken?.Cancel();
+            var tokenSource = new CancellationTokenSource();
+            this._TimerCancellationToken = tokenSource;
             this.IsRunning = true;
 
-            Task.Run(() => StartTimerTask(paramToSend));
+            Task.Run(() => StartTimerTask(paramToSend, tokenSource.Token));
         }
 
         public void Stop()
@@ -87,12 +90,11 @@ namespace BrasaNo.Common.Utilities
 
         protected abstract void ExecuteAction(T paramToSend);
 
-        private async Task StartTimerTask(T paramToSend)
+        private async Task StartTimerTask(T paramToSend, CancellationToken token)
         {
             try
             {
-                _TimerCancellationToken = new CancellationTokenSource();
-                await Task.Delay(_TimerLimit, _TimerCancellationToken.Token).ConfigureAwait(false);
+                await Task.Delay(_TimerLimit, token).ConfigureAwait(false);
                 IsRunning = false;
                 this.ExecuteAction(paramToSend);
             }
