@@ -33,7 +33,7 @@ namespace BrasaNo.Common.Utilities
 
         public bool Join(TimeRange timeRange)
         {
-            bool joinNeeded = this.IsInRange(timeRange.LowerBound) || this.IsInRange(timeRange.UpperBound);
+            bool joinNeeded = this.IsInRange(timeRange.LowerBound) || this.IsInRange(timeRange.UpperBound) || timeRange.IsInRange(this.LowerBound);
 
             if (joinNeeded)
             {
