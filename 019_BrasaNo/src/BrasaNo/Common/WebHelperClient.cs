@@ -214,7 +214,7 @@ namespace BrasaNo.Common
 
             byte[] stbData = CommandLink.CreateStbCommandLinkData(input, (short)messageType, stbIpAddress, stbMacAddress, transportIndicator, 10);
 
-            using (MemoryStream outputStream = new MemoryStream(await SendCommandLink(host, 11, stbData, cancellationToken, timeout, enableRetry).ConfigureAwait(false)))
+            using (MemoryStream outputStream = new MemoryStream(await SendCommandLink(host, 11, stbData, cancellationToken, timeout, enableRetry, enableAuthHeader).ConfigureAwait(false)))
             {
                 bytes = CommandLink.ParseStbCommandLinkData(outputStream, transportIndicator);
             }
