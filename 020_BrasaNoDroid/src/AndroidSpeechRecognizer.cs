@@ -113,8 +113,8 @@ namespace BrasaNo.Droid
 				}
 			};
 
-			// An exception here is logged and not rethrown, and the On status is still raised
-			// afterwards.
+			// An exception here is logged and not rethrown; the call returns an empty list plus an
+			// error holder and the On status is not raised.
 			try
 			{
 				_SpeechRecognizer = SpeechRecognizer.CreateSpeechRecognizer( _Context );
@@ -124,12 +124,15 @@ namespace BrasaNo.Droid
 			catch( Exception ex )
 			{
 				Output.WriteLine( ex );
+				CleanUpRecognizer();
+				_VoiceStringResult.TrySetResult( new ResultBundle<List<string>>( new List<string>(), ErrorFactory.CreateErrorHolder( ErrorCode.SpeechRecognizerError, "AndroidSpeechRecognizer", ex.Message, "ListenUntilPause" ) ) );
+				return await _VoiceStringResult.Task;
 			}
 
 			_IsListening = true;
 			SpeechRecognitionStatusChanged?.Invoke( this, SpeechRecognitionStatus.On );
-			// Completes only through the FinalResults or Error callbacks; StopListening does not
-			// complete it.
+			// Completes through the FinalResults or Error callbacks, or with an empty list plus an
+			// error holder through StopListening.
 			return await _VoiceStringResult.Task;
 		}
 
@@ -137,6 +140,7 @@ namespace BrasaNo.Droid
 		{
 			CleanUpRecognizer();
 			SpeechRecognitionStatusChanged?.Invoke( this, SpeechRecognitionStatus.Off );
+			_VoiceStringResult?.TrySetResult( new ResultBundle<List<string>>( new List<string>(), ErrorFactory.CreateErrorHolder( ErrorCode.SpeechRecognizerError, "AndroidSpeechRecognizer", "Stopped", "StopListening" ) ) );
 		}
 
 		/// <summary>
