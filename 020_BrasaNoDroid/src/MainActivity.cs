@@ -185,6 +185,10 @@ namespace BrasaNo.Droid
             Output.AddFinalText("Closing Application");
             Output.CloseLog();
             Utility.WriteSetting(RunningFlag, false);
+            VideoPlayerRenderer.VideoPlayerStarted -= VideoPlayerRendererVideoPlayerStarted;
+            VideoPlayerRenderer.VideoPlayerEnded -= VideoPlayerRendererVideoPlayerEnded;
+            VideoPlayerRenderer.VideoStateChanged -= VideoPlayerRenderer_VideoStateChanged;
+            _CastContext?.SessionManager.RemoveSessionManagerListener(castManagerListener);
             base.OnDestroy();
             // Set after base.OnDestroy. OnPictureInPictureModeChanged reads it to tell a closed
             // PiP window apart from a normal exit from PiP.
@@ -439,9 +443,10 @@ namespace BrasaNo.Droid
                     }
                     else
                     {
-                        // The current system UI flags are saved before going fullscreen, so the
-                        // non-fullscreen branch can restore exactly these flags.
-                        _ExistingFlags = (SystemUiFlags)window.DecorView.SystemUiVisibility;
+                        // The current system UI flags are saved when going fullscreen from
+                        // non-fullscreen, so the non-fullscreen branch can restore exactly these flags.
+                        if ((window.Attributes.Flags & WindowManagerFlags.Fullscreen) == 0)
+                            _ExistingFlags = (SystemUiFlags)window.DecorView.SystemUiVisibility;
                         SystemUiFlags flags = SystemUiFlags.LowProfile | SystemUiFlags.Fullscreen | SystemUiFlags.HideNavigation | SystemUiFlags.ImmersiveSticky;
                         window.DecorView.SystemUiVisibility = (StatusBarVisibility)flags;
                     }
@@ -488,9 +493,14 @@ namespace BrasaNo.Droid
                 var actions = new List<Android.App.RemoteAction>();
                 // The ratio comes from the current video format. For example, 1920x1080 gives
                 // 1920:1080. With no player or format yet known it falls back to 16:9.
-                var aspectRatio = new Rational(
-                    _ExoPlayer?.VideoFormat?.Width ?? 16,
-                    _ExoPlayer?.VideoFormat?.Height ?? 9);
+                var ratioWidth = _ExoPlayer?.VideoFormat?.Width ?? 16;
+                var ratioHeight = _ExoPlayer?.VideoFormat?.Height ?? 9;
+                var aspectRatio = new Rational(ratioWidth, ratioHeight);
+                // PiP only accepts ratios between 100:239 and 239:100.
+                if ((long)ratioWidth * 100 > (long)ratioHeight * 239)
+                    aspectRatio = new Rational(239, 100);
+                else if ((long)ratioWidth * 239 < (long)ratioHeight * 100)
+                    aspectRatio = new Rational(100, 239);
                 Android.Graphics.Rect rect = null;
 
                 var builder = new Android.App.PictureInPictureParams.Builder();
