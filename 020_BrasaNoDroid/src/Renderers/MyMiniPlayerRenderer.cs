@@ -38,11 +38,11 @@ namespace BrasaNo.Droid.Renderers
         {
             base.OnElementChanged(e);
 
-            if (e.OldElement != null)
+            if (e.OldElement != null && e.NewElement == null)
             {
                 activity = Context as Activity;
-                view.Dispose();
-                linearLayout.Dispose();
+                view?.Dispose();
+                linearLayout?.Dispose();
             }
 
             // Inflates only when no control exists yet, so a renderer reused for a new element
