@@ -14,7 +14,7 @@ namespace BrasaNo.Droid.Renderers
     /// </summary>
     public class TableSectionHeaderRenderer : TextCellRenderer
     {
-        protected override View GetCellCore(Cell item, View convertView, ViewGroup parent, Context context)
+        protected override Android.Views.View GetCellCore(Cell item, Android.Views.View convertView, ViewGroup parent, Context context)
         {
             var cell = (base.GetCellCore(item, convertView, parent, context) as ViewGroup);
 
