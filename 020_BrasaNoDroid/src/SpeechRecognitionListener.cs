@@ -124,14 +124,15 @@ namespace BrasaNo.Droid
 				return;
 			}
 
-			// Reorders only when there is more than one match. With confidences [0.2, 0.9, 0.5]
-			// the order becomes match 1, then 0, then 2.
-			if( ( int )Build.VERSION.SdkInt >= 14 && matches.Count > 1 )
+			// Reorders only when there is more than one match and confidence scores are present.
+			// With confidences [0.2, 0.9, 0.5] the order becomes match 1, then 0, then 2.
+			if( ( int )Build.VERSION.SdkInt >= 14 && matches.Count > 1 && bundle.GetFloatArray( SpeechRecognizer.ConfidenceScores ) != null )
 			{
 				var confidence = bundle.GetFloatArray( SpeechRecognizer.ConfidenceScores );
+				var count = Math.Min( confidence.Length, matches.Count );
 				// The comparison is strict, so ties keep the earlier index. Matches beyond the
 				// confidence array's length are not added.
-				for( var i = 0; i < confidence.Length; i++ )
+				for( var i = 0; i < count; i++ )
 				{
 					if( confidence[ index ] < confidence[ i ] )
 					{
@@ -140,7 +141,7 @@ namespace BrasaNo.Droid
 				}
 
 				sentence.Add( matches[ index ] );
-				for( var i = 0; i < confidence.Length; i++ )
+				for( var i = 0; i < count; i++ )
 				{
 					if( i != index )
 					{
