@@ -74,9 +74,8 @@ namespace BrasaNo.ViewModel.Account.Redux
                                 db.Update(tempAccount);
                             }
 
-                            // This list is read before the new account is marked selected, so the
-                            // AccountsUpdated message below may still show the old selection
-                            // flags.
+                            // This list is read before the new account is marked selected, and is
+                            // read again once the new selection has been stored.
                             accounts = db.Table<SubscriberAccount>()
                                 .ToList();
                         });
@@ -115,6 +114,8 @@ namespace BrasaNo.ViewModel.Account.Redux
 
                                                     selectedAccount.Selected = true;
                                                     db.Update(selectedAccount);
+                                                    accounts = db.Table<SubscriberAccount>()
+                                                        .ToList();
                                                 }
                                             });
                                             // Order matters. Old account data is cleared first,
