@@ -206,7 +206,7 @@ namespace BrasaNo.ViewModel.AppStates
 					}
 					else
 					{
-						p = InstalledPackages.FirstOrDefault(p => p.Guid.ToLower() == key.ToLower() && p.Status != "NotInstalled");
+						p = InstalledPackages.FirstOrDefault(p => p.Guid?.ToLower() == key.ToLower() && p.Status != "NotInstalled");
 					}
 
 					if (p != null)
