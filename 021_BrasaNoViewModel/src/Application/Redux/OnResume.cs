@@ -86,17 +86,16 @@ namespace BrasaNo.ViewModel.Application.Redux
                         {
                             this.Logger.Information("On Resume Handler");
                             // Default configuration for this device; it is replaced by the stored
-                            // row whenever the database query runs.
+                            // row whenever the database query finds one.
                             DeviceConfiguration deviceConfiguration = DeviceConfiguration.Default(this.DeviceIdentifier.DeviceName);
                             List<SubscriberAccount> accounts = new List<SubscriberAccount>(0);
                             //Get accounts
                             this.DbFetcher.QueryBrasaNoDb(db =>
                             {
                                 accounts = db.Table<SubscriberAccount>().ToList();
-                                // FirstOrDefault returns null on an empty table, which overwrites
-                                // the default, so a later Theme or DeviceName read would throw
-                                // inside the success branch.
-                                deviceConfiguration = db.Table<DeviceConfiguration>().FirstOrDefault();
+                                // FirstOrDefault returns null on an empty table, in which case the
+                                // default is kept.
+                                deviceConfiguration = db.Table<DeviceConfiguration>().FirstOrDefault() ?? deviceConfiguration;
                             });
 
                             // Only the first account flagged Selected is used; when none is
