@@ -112,14 +112,18 @@ namespace BrasaNo.ViewModel.ForYou {
                 var recordingsTask = GetRecordings(favoriteChannels, accountData, ct);
                 // Null tasks are filtered out so WhenAll only waits on the lookups actually
                 // started.
-                await Task.WhenAll(new Task[] {
-                    moviesTask,
-                    liveEventTask,
-                    favoriteTask,
-                    onNowTask,
-                    popularProgramsTask,
-                    recordingsTask
-                }.Where(i => i != null)).ConfigureAwait(false);
+                try {
+                    await Task.WhenAll(new Task[] {
+                        moviesTask,
+                        liveEventTask,
+                        favoriteTask,
+                        onNowTask,
+                        popularProgramsTask,
+                        recordingsTask
+                    }.Where(i => i != null)).ConfigureAwait(false);
+                } catch (Exception e) {
+                    Logger.Log(EventType.Error, "For You lookup failure: {0}", e.Message);
+                }
                 if (ct.IsCancellationRequested) {
                     throw new Exception("Cancelled");
                 }
