@@ -124,7 +124,9 @@ namespace BrasaNo.ViewModel.Guide.Channel.Redux
 																	packageChannels.Add(channel);
 																	highDefinitionChannels.Add(channel);
                                                                 }
-                                                                else
+                                                                else if (!packageChannels.Any(i =>
+                                                                             i.GuideProviderStationId ==
+                                                                             stationAssociation.HDGuideProviderStationId))
 																{
                                                                     // The channel is held back here and only survives if
                                                                     // no preferred variant of the same station appears
@@ -146,7 +148,9 @@ namespace BrasaNo.ViewModel.Guide.Channel.Redux
                                                                 packageChannels.Add(channel);
 																highDefinitionChannels.Add(channel);
 															}
-                                                            else
+                                                            else if (!packageChannels.Any(i =>
+                                                                         i.GuideProviderStationId ==
+                                                                         stationAssociation.UHDGuideProviderStationId))
                                                             {
                                                                 otherChannels.Add(channel);
                                                             }
