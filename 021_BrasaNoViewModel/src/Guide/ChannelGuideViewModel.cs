@@ -134,7 +134,7 @@ namespace BrasaNo.ViewModel.Guide
             // the list is empty. During construction the property is still null, so the ?. chain
             // picks the first channel.
             ChannelModified = ChannelsCollection.Source.Select(i =>
-                i.FirstOrDefault(c => c.Channel.Id == ChannelModified?.Value?.Channel.Id) ??
+                i.FirstOrDefault(c => c.Channel.Id == ChannelModified?.Value?.Channel?.Id) ??
                 i.FirstOrDefault()).Select(i => new ModifyGuideChannel(Direction.None, i?.Channel))
                     .ToReactiveProperty().AddTo(Disposables);
 
@@ -247,7 +247,7 @@ namespace BrasaNo.ViewModel.Guide
                 .Subscribe(value =>
                 {
                     var isSubscribed = value.tempSubscribedChannels.Contains(value.channelModified.Channel.Id);
-                    foreach (var program in Programs.Value.Where(i => i.IsSubscribed != isSubscribed))
+                    foreach (var program in Programs.Value?.Where(i => i.IsSubscribed != isSubscribed) ?? Enumerable.Empty<GuideChannelViewCellWrapper>())
                     {
                         program.IsSubscribed = isSubscribed;
                     }
