@@ -1295,9 +1295,16 @@ public class ProgramDetailsViewModel : ViewModelBase, IReduxItemsVM<AppState>
         // Waits up to the default web timeout for the semaphore; on timeout nothing is logged.
         if (await programsThrottler.WaitAsync(WebHelper.DefaultTimeout).ConfigureAwait(false))
         {
-            var now = Utility.GetCurrentEpoch();
+            try
+            {
+                var now = Utility.GetCurrentEpoch();
 
-            this.Logger.Log(EventType.Normal, "GetUpcomingPrograms Current Time: {0}, Next Reload {1}", now, NextReload);
+                this.Logger.Log(EventType.Normal, "GetUpcomingPrograms Current Time: {0}, Next Reload {1}", now, NextReload);
+            }
+            finally
+            {
+                programsThrottler.Release();
+            }
         }
     }
 
