@@ -192,16 +192,17 @@ namespace BrasaNo.ViewModel.Guide.ProgramDetails.Redux
 
                         var response = await WebHelper.SendProtoBuf(pvrUrl, requestObject, cancellationToken);
 
-                        // Parsing errors are caught below, so a malformed reply also ends as null
-                        // rather than an exception.
+                        // Parsing errors are logged below and passed on, so a malformed reply also
+                        // ends as an exception.
                         return UniversalSearchResponseAPI.ParseFrom(response);
                     }
                 }
                 catch (Exception e)
                 {
-                    // Every exception, including cancellation, is logged and turned into a null
-                    // result for the caller.
+                    // Every exception, including cancellation, is logged and passed on to the
+                    // caller.
                     this.Logger.Error("Unable to get Guide details", e);
+                    throw;
                 }
 
                 return null;
