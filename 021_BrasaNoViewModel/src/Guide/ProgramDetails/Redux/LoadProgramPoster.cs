@@ -175,7 +175,10 @@ namespace BrasaNo.ViewModel.Guide.ProgramDetails.Redux
 
                             DbFetcher.QueryImagesDb(state.AccountState.ServiceAreaInfo.Guid, db =>
                             {
-                                // Inserts a new row instead of updating the old one.
+                                // Replaces any earlier rows for this program with the new one.
+                                db.Table<Poster>()
+                                    .Where(i => i.ProgramNumber == programNumber && i.ProgramType == programType)
+                                    .Delete();
                                 db.Insert(poster);
                             });
                         }
