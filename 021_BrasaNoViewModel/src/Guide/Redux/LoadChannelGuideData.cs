@@ -63,14 +63,14 @@ namespace BrasaNo.ViewModel.Guide.Redux
                           )
                            return new IMsg[] {new Finished.Msg()};
                        
-                       // For a day after today the window starts at the current time rounded down
+                       // For today the window starts at the current time rounded down
                        // to a 30-minute step, otherwise at midnight of the chosen day; it always
                        // ends at the next midnight.
                        var response = await TryRx.TryWithRetry(new Request(
                                                                    state.AccountState.ServiceAreaInfo.Guid,
                                                                    ImmutableList<uint>.Empty.Add(msg.Channel.Number),
                                                                    new TimeRange(
-                                                                       date.CompareByDay(DateTime.Today, Compare.After)
+                                                                       date.CompareByDay(DateTime.Today, Compare.Equal)
                                                                            ? DateTime.Now.RoundToPreviousTimeIncrement(30)
                                                                            : date.Date,
                                                                        date.Date.AddDays(1d)
