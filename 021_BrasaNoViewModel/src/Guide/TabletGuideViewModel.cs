@@ -486,7 +486,7 @@ namespace BrasaNo.ViewModel.Guide
             ShowStbInfoCommand = this.CreateCommand<bool>(showStbInfo =>
             {
                 ShowStbInfo.Value = !showStbInfo; 
-                _ = new ShowStbInfoPanel.Msg(ServiceReferenceNumber.Value, !showStbInfo);
+                Store.Dispatch(new ShowStbInfoPanel.Msg(ServiceReferenceNumber.Value, !showStbInfo));
             });
 
             ModifyDisplayedHoursCommand = this.CreateCommand<bool>(increase =>
@@ -548,6 +548,11 @@ namespace BrasaNo.ViewModel.Guide
             ModifyDayCommand = this.CreateCommand<bool>(increase =>
             {
                 TimeWrapper timeWrapper = Time.Value;
+                if (timeWrapper == null)
+                {
+                    return;
+                }
+
                 var newDateTime = timeWrapper.DateTime.AddDays(increase ? 1 : -1);
                 TimeWrapper time = Times.Value.FirstOrDefault(i => DateTimeExtensions.CompareByMinute(i.DateTime, newDateTime));
 
