@@ -20,10 +20,11 @@ namespace BrasaNo.ViewModel.Recordings.Folders.Models
         public ByteString Serialize()
         {
             var request = new List<byte>();
-            // The prefix is Name.Length, a count of UTF-16 chars, not UTF-8 bytes, so they differ
-            // for non-ASCII names; "é" gives 1 against 2 bytes. A null Name throws here.
-            request.AddRange(Name.Length.GetUIntBytes());
-            request.AddRange(Encoding.UTF8.GetBytes(Name));
+            // The prefix is the count of UTF-8 bytes that follow, not of UTF-16 chars, so
+            // non-ASCII names such as "é" give 2. A null Name throws here.
+            var nameBytes = Encoding.UTF8.GetBytes(Name);
+            request.AddRange(nameBytes.Length.GetUIntBytes());
+            request.AddRange(nameBytes);
             return request.ToByteString();
         }
     }
