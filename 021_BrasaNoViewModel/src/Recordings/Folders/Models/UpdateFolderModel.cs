@@ -25,9 +25,10 @@ namespace BrasaNo.ViewModel.Recordings.Folders.Models
 			var data = new List<byte>();
 
 			data.AddRange(Id.GetBytes());
-			// The length written here is Name.Length. Name must not be null, or this line throws.
-			data.AddRange(Name.Length.GetUIntBytes());
-			data.AddRange(Encoding.UTF8.GetBytes(Name));
+			// The length written here is the UTF-8 byte count of Name. Name must not be null, or this line throws.
+			var nameBytes = Encoding.UTF8.GetBytes(Name);
+			data.AddRange(nameBytes.Length.GetUIntBytes());
+			data.AddRange(nameBytes);
 
 			return data.ToByteString();
 		}
