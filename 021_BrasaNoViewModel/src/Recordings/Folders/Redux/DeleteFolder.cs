@@ -151,9 +151,9 @@ namespace BrasaNo.ViewModel.Recordings.Folders.Redux
                     // FolderModel must carry both to work with either kind of box.
                     return FeatureValidator.IsValidForStbProtoMessages(request.DvR) ? await DeleteFolderV2(accState, request.Folder.Name, request.DvR, cancellationToken) : await DeleteFolderV1(accState, request.Folder.Id, request.DvR, cancellationToken);
                 }
-                // Without an AccountState the result is null rather than a ResponseModel, so the
-                // caller's response.Success access is reached with null.
-                return null;
+                // Without an AccountState the result is a failed ResponseModel, so the caller
+                // reports an error instead of sending a request.
+                return new ResponseModel("Unable to load Account State");
             }
 
             /// <summary>
