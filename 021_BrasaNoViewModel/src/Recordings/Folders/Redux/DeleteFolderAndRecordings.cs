@@ -79,7 +79,8 @@ namespace BrasaNo.ViewModel.Recordings.Folders.Redux
                             // recordings remain.
                             await TryRx.TryWithRetry(new DeleteRecording.Request(msg.DvR, recording))
                                 .MapT(response => Observable.Empty<IMsg>())
-                                .EmptyIfErrorT();
+                                .EmptyIfErrorT()
+                                .DefaultIfEmpty();
 
                         }
 
