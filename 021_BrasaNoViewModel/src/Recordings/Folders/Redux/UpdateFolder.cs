@@ -147,7 +147,7 @@ namespace BrasaNo.ViewModel.Recordings.Folders.Redux
             public async Task<ResponseModel> Handle(Request request, CancellationToken cancellationToken)
             {
                 // Takes the current account state once; with no account state the handler returns
-                // null instead of a response.
+                // an error response.
                 var accountState = await Store.Project(i => i.AccountState).FirstOrDefaultAsync().ToTask(cancellationToken);
                 if (accountState != null)
                 {
@@ -166,7 +166,7 @@ namespace BrasaNo.ViewModel.Recordings.Folders.Redux
                     return responseModel;
                 }
 
-                return null;
+                return new ResponseModel("Unable to load Account State");
             }
 
             private async Task<ResponseModel> UpdateFolderV1(AccountState accountState, uint folderId, string updatedName, SetTopBox dvr, CancellationToken cancellationToken)
