@@ -745,7 +745,7 @@ namespace BrasaNo.ViewModel.Recordings
                         foreach (RecordingModel existing in removeRecordings ?? new List<RecordingModel>())
                         {
                             Output.WriteLine("Clearing Data for Recording: {0} {1}", existing.Id, existing.Title);
-                            recordings.Remove(existing);
+                            deletedRecordings.Remove(existing);
                         }
 
                         if (!cancellationToken.IsCancellationRequested)
