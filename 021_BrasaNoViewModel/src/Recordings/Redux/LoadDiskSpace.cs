@@ -113,12 +113,16 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                                 return new IMsg[] { new Finished.Msg(new DiskSpaceModel((CLProtoMessages.GetFreeDiskSpaceResponse)null)) };
                             });
                         }
+
+                        // Accounts without the package and cases with no cloud box still send
+                        // Finished, which stamps the refresh time and replaces DiskSpace with a
+                        // model built from a null response.
+                        return Observable.Return(new IMsg[] { new Finished.Msg(new DiskSpaceModel((CLProtoMessages.GetFreeDiskSpaceResponse)null)) });
                     }
 
-                    // Throttled calls, accounts without the package and cases with no cloud box
-                    // all end here. They still send Finished, which stamps the refresh time and
-                    // replaces DiskSpace with a model built from a null response.
-                    return Observable.Return(new IMsg[] { new Finished.Msg(new DiskSpaceModel((CLProtoMessages.GetFreeDiskSpaceResponse)null)) });
+                    // Throttled calls end here. They send Finished with no model, which only
+                    // clears the loading flag and keeps the loaded data and refresh time.
+                    return Observable.Return(new IMsg[] { new Finished.Msg(null) });
                 }).SelectMany(msg => msg);
         }
 
@@ -137,13 +141,15 @@ namespace BrasaNo.ViewModel.Recordings.Redux
             public class Handler : IMsgHandler<Msg, AppState>
             {
                 /// <summary>
-                /// Each path stamps the refresh time, failures included. Because of that, a failed
+                /// Each message carrying a model stamps the refresh time, failures included. Because of that, a failed
                 /// load is not retried until five minutes pass unless Force is set.
                 /// </summary>
                 public AppState Handle(AppState current, Msg msg) =>
-                    current.With(i => i.RecordingsState.LoadingDiskspace, false)
-                        .With(i => i.RecordingsState.LastDiskspaceRefreshDateTime, DateTime.Now)
-                        .With(i => i.RecordingsState.DiskSpace, msg.DiskSpace);
+                    msg.DiskSpace == null
+                        ? current.With(i => i.RecordingsState.LoadingDiskspace, false)
+                        : current.With(i => i.RecordingsState.LoadingDiskspace, false)
+                            .With(i => i.RecordingsState.LastDiskspaceRefreshDateTime, DateTime.Now)
+                            .With(i => i.RecordingsState.DiskSpace, msg.DiskSpace);
             }
         }
 
