@@ -91,12 +91,13 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                                     {
                                         // List.Remove drops only the first match, so if two stored
                                         // rows share a name, one of them stays in the delete list.
-                                        nameList.Remove(folder.Name);
+                                        var name = string.IsNullOrEmpty(folder.Name) && folder.Id == uint.MaxValue ? AppResources.AllRecordings : folder.Name;
+                                        nameList.Remove(name);
 
                                         // Stored rows are matched to reported folders by name and
                                         // box, not by Id. The Id is then overwritten with the
                                         // value the box sent.
-                                        var f = db.Table<Folder>().FirstOrDefault(i => i.Name == folder.Name && i.DvRId == msg.DvR.Id);
+                                        var f = db.Table<Folder>().FirstOrDefault(i => i.Name == name && i.DvRId == msg.DvR.Id);
 
                                         var insert = f == null;
 
@@ -105,7 +106,7 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                                         f.Id = folder.Id;
                                         // A folder with an empty name and Id uint.MaxValue is
                                         // stored under the localized "All recordings" title.
-                                        f.Name = string.IsNullOrEmpty(folder.Name) && folder.Id == uint.MaxValue ? AppResources.AllRecordings : folder.Name;
+                                        f.Name = name;
 
                                         f.DvRId = msg.DvR.Id;
 
@@ -182,14 +183,14 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                             .ToTask(cancellationToken);
 
                     // Without an account state there is no address to call, and the handler
-                    // returns null.
+                    // returns an error.
                     if (accountState != null)
                         if (FeatureValidator.IsValidForStbProtoMessages(request.DvR))
                             return await GetFoldersV2(accountState, request, cancellationToken);
                         else
                             return await GetFoldersV1(accountState, request, cancellationToken);
 
-                    return null;
+                    return new GetFoldersResponseModel(ImmutableList<FolderModel>.Empty, "Unable to load Account State");
                 }
 
                 private async Task<GetFoldersResponseModel> GetFoldersV1(AccountState accountState, Request request, CancellationToken cancellationToken)
