@@ -91,6 +91,9 @@ namespace BrasaNo.ViewModel.Recordings.SeriesRules.Redux
                                             // The protocol call completed. A response that reports
                                             // failure is handled as a normal value, not an
                                             // exception.
+                                            if (response == null)
+                                                return new IMsg[] { new Finished.Msg() };
+
                                             if (response.Success)
                                             {
                                                 Logger.Information($"Delete series rule {msg.SeriesRule.Name} on {msg.DvR.Name} succeeded: {msg.SeriesRule.Name}");
