@@ -346,7 +346,7 @@ namespace BrasaNo.ViewModel.Recordings
                 (dvr, folderDictionary) =>
                 {
                     // Folders are keyed by box id; a box with no entry gets an empty list.
-                    if (!folderDictionary.TryGetValue(dvr.Id, out var fm))
+                    if (dvr == null || !folderDictionary.TryGetValue(dvr.Id, out var fm))
                     {
                         return ImmutableList<FolderModel>.Empty;
                     }
@@ -380,7 +380,7 @@ namespace BrasaNo.ViewModel.Recordings
             var folderSlimBundle2 = SeriesRuleDvR.CombineLatest(store.Project(i => i.FolderState.Folders),
                 (dvr, folderDictionary) =>
                 {
-                    if (!folderDictionary.TryGetValue(dvr.Id, out var fm))
+                    if (dvr == null || !folderDictionary.TryGetValue(dvr.Id, out var fm))
                     {
                         return ImmutableList<FolderModel>.Empty;
                     }
@@ -662,13 +662,14 @@ namespace BrasaNo.ViewModel.Recordings
                 if (CurrentView.Value == RecordingViewType.Recording)
                 {
                     // The start comes from the recording's own program start minus the chosen
-                    // offset. The end comes from the current program's end plus the chosen offset.
+                    // offset. The end comes from the recording's own program end plus the chosen offset,
+                    // or from the recording's end where the box sent no program end, as the offset was read.
                     // For example, a program starting at 20:00 with offset 5 gives 19:55.
                     return new Redux.UpdateRecording.Msg(RecordingDvR.Value,
                         Recording.Value,
                         RecordingFolder.Value,
                         Recording.Value.ProgramStartDateTime.AddMinutes(-StartOffsetRecording.Value.Offset),
-                        Program.Value.EndDateTime.AddMinutes(StopOffsetRecording.Value.Offset),
+                        (Recording.Value.ProgramEndDateTime.CompareByDay(default(DateTime)) ? Recording.Value.Options.EndDateTime : Recording.Value.ProgramEndDateTime).AddMinutes(StopOffsetRecording.Value.Offset),
                         AutoTuneRecording.Value,
                         ProtectRecording.Value,
                         Recording.Value.Options.Viewed,
