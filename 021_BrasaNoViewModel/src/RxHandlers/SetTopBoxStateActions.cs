@@ -124,6 +124,7 @@ namespace BrasaNo.ViewModel.RxHandlers
                                 stbCurrentlyWatching = stbCurrentlyWatching
                                     .With(i => i.CurrentlyWatchingRequested, true)
                                     .With(i => i.CurrentlyWatchingRequestedDate, now);
+                                currentlyWatching = currentlyWatching.SetItem(setTopBox.Id, stbCurrentlyWatching);
 
                                 break;
                             case StbAction.RefreshRecordings:
@@ -131,6 +132,9 @@ namespace BrasaNo.ViewModel.RxHandlers
                                 stbRecordings = stbRecordings
                                     .With(i => i.RecordingsDataRequested, true)
                                     .With(i => i.RecordingsDataRequestedDate, now);
+                                // Only the date is kept: no handler clears the requested flag
+                                // again, so keeping it would stop all later refreshes.
+                                recordings = recordings.SetItem(setTopBox.Id, recordings[setTopBox.Id].With(i => i.RecordingsDataRequestedDate, now));
                                 break;
                         }
 
