@@ -90,6 +90,7 @@ namespace BrasaNo.ViewModel.Search.Redux
                                     // Stays zero when the response is empty or has no result set.
                                     // A zero is then stored as the tracker's data set id.
                                     uint dataSetId = 0;
+                                    bool hasNextPage = false;
                                     // The call is retried, and EmptyIfErrorT turns a failure into
                                     // an empty response. A failed search therefore still ends in a
                                     // Finished message with no entries, and IsSearching is always
@@ -115,6 +116,7 @@ namespace BrasaNo.ViewModel.Search.Redux
                                     if (searchResult != null)
                                     {
                                         dataSetId = searchResult.DataSetId;
+                                        hasNextPage = searchResult.SearchResultEntriesList.Count() is 20;
 
                                         // Entries without a GroupEntry are skipped, so a page can
                                         // hold fewer entries than the service returned.
@@ -133,15 +135,18 @@ namespace BrasaNo.ViewModel.Search.Redux
                                        return List<IMsg>(new Finished.Msg(msg.PageNumber,
                                                                           dataSetId,
                                                                           msg.Title,
-                                                                          results.ToImmutableList()),
+                                                                          results.ToImmutableList(),
+                                                                          hasNextPage),
                                                          new ClearSearchEntryResults.Msg());
                                    }
 
                                    return List<IMsg>(new Finished.Msg(msg.PageNumber,
                                                                       dataSetId,
                                                                       msg.Title,
-                                                                      results.ToImmutableList()));
-                               });
+                                                                      results.ToImmutableList(),
+                                                                      hasNextPage));
+                               })
+                               .TakeUntil(msgs.OfType<Msg>().Where(next => msg.PageNumber > 0 && next.PageNumber == 0));
                            })
                            .SelectMany(msg => msg);
             }
@@ -154,16 +159,19 @@ namespace BrasaNo.ViewModel.Search.Redux
                     public uint DataSetId { get; }
                     public string Title { get; }
                     public ImmutableList<GroupEntryInfo> GuideResults { get; }
+                    public bool HasNextPage { get; }
 
                     public Msg(uint pageNumber,
                                uint dataSetId,
                                string title,
-                               ImmutableList<GroupEntryInfo> guideResults)
+                               ImmutableList<GroupEntryInfo> guideResults,
+                               bool hasNextPage)
                     {
                         PageNumber = pageNumber;
                         DataSetId = dataSetId;
                         Title = title;
                         GuideResults = guideResults;
+                        HasNextPage = hasNextPage;
                     }
                 }
 
@@ -181,7 +189,7 @@ namespace BrasaNo.ViewModel.Search.Redux
                         return current.With(i => i.SearchState.Title, msg.Title)
                                       .With(i => i.SearchState.GuideSearchTracker.Results, results)
                                       .With(i => i.SearchState.GuideSearchTracker.CurrentPage, msg.PageNumber)
-                                      .With(i => i.SearchState.GuideSearchTracker.HasNextPage, msg.GuideResults.Count is 20)
+                                      .With(i => i.SearchState.GuideSearchTracker.HasNextPage, msg.HasNextPage)
                                       .With(i => i.SearchState.GuideSearchTracker.DataSetId, msg.DataSetId)
                                       .With(i => i.SearchState.IsSearching, false);
                     }
