@@ -125,7 +125,8 @@ namespace BrasaNo.ViewModel.Search.Redux
                             ? List<IMsg>(new Finished.Msg(msg.PageNumber, dataSetId, msg.Title, titles.ToImmutableList()),
                                 new ClearSearchEntryResults.Msg())
                             : List<IMsg>(new Finished.Msg(msg.PageNumber, dataSetId, msg.Title, titles.ToImmutableList()));
-                    }))
+                    })
+                    .TakeUntil(msgs.OfType<Msg>().Where(next => msg.PageNumber > 0 && next.PageNumber == 0)))
                     .SelectMany(msg => msg);
 
             public static class Finished
