@@ -30,12 +30,12 @@ namespace BrasaNo.ViewModel.Search
             RecordingSearchResultsViewModel recordingSearchResultsViewModel,
             VodSearchResultsViewModel vodSearchResultsViewModel) : base(store)
         {
-            // Each child is wrapped once in a property that is added to Disposables, so the child
-            // is disposed together with this page.
-            SearchViewModel = new ReactivePropertySlim<SearchViewModel>(searchViewModel).AddTo(Disposables);
-            GuideSearchResultsViewModel = new ReactivePropertySlim<GuideSearchResultsViewModel>(guideSearchResultsViewModel).AddTo(Disposables);
-            RecordingSearchResultsViewModel = new ReactivePropertySlim<RecordingSearchResultsViewModel>(recordingSearchResultsViewModel).AddTo(Disposables);
-            VodSearchResultsViewModel = new ReactivePropertySlim<VodSearchResultsViewModel>(vodSearchResultsViewModel).AddTo(Disposables);
+            // Each child is added to Disposables and wrapped once in a property that is added to
+            // Disposables, so the child is disposed together with this page.
+            SearchViewModel = new ReactivePropertySlim<SearchViewModel>(searchViewModel.AddTo(Disposables)).AddTo(Disposables);
+            GuideSearchResultsViewModel = new ReactivePropertySlim<GuideSearchResultsViewModel>(guideSearchResultsViewModel.AddTo(Disposables)).AddTo(Disposables);
+            RecordingSearchResultsViewModel = new ReactivePropertySlim<RecordingSearchResultsViewModel>(recordingSearchResultsViewModel.AddTo(Disposables)).AddTo(Disposables);
+            VodSearchResultsViewModel = new ReactivePropertySlim<VodSearchResultsViewModel>(vodSearchResultsViewModel.AddTo(Disposables)).AddTo(Disposables);
 
             // State actions come straight from the search view model, so this page exposes the
             // same stream and does not build its own.
