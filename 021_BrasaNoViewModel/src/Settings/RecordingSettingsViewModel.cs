@@ -167,10 +167,10 @@ namespace BrasaNo.ViewModel.Settings
 					.ToReadOnlyReactivePropertySlim()
 					.AddTo(Disposables);
 			// Falls back to "30" when the box reports no pair; since CheckChanges ignores a
-			// missing pair, that default is never saved. An empty entry is flagged as required.
+			// missing pair, that default is never saved. An empty or non-numeric entry is flagged as required.
 			SkipAheadSeconds = skipAheadSecondsSettingsPair.Select(i => i?.Value ?? "30")
 				.ToReactiveProperty()
-				.SetValidateNotifyError(i => string.IsNullOrEmpty(i) ? AppResources.Required : string.Empty)
+				.SetValidateNotifyError(i => !int.TryParse(i, out _) ? AppResources.Required : string.Empty)
 				.AddTo(Disposables);	
 
 			//Skip Back Seconds
@@ -181,7 +181,7 @@ namespace BrasaNo.ViewModel.Settings
 			// Same rule as skip ahead, with "10" as the fallback.
 			SkipBackSeconds = skipBackSecondsSettingsPair.Select(i => i?.Value ?? "10")
 				.ToReactiveProperty()
-				.SetValidateNotifyError(i => string.IsNullOrEmpty(i) ? AppResources.Required : string.Empty)
+				.SetValidateNotifyError(i => !int.TryParse(i, out _) ? AppResources.Required : string.Empty)
 				.AddTo(Disposables);
 
 			// Pairs each stored value with its current edit; the result lists only settings whose
@@ -242,9 +242,11 @@ namespace BrasaNo.ViewModel.Settings
 				.ToReadOnlyReactivePropertySlim(ImmutableList<SetTopBoxSettingsPair>.Empty)
 				.AddTo(Disposables);
 
-			// Save is enabled only while at least one setting differs from the stored value, and
-			// sends just those changed pairs for the selected box.
-			SaveCommand = this.CreateCommand(() => new Redux.SaveSetTopBoxSettings.Msg(selectedSetTopBox.Value, changedSettingsList.Value), changedSettingsList.Select(i => i.Any()));
+			// Save is enabled only while at least one setting differs from the stored value and the
+			// skip seconds are numeric, and sends just those changed pairs for the selected box.
+			SaveCommand = this.CreateCommand(() => new Redux.SaveSetTopBoxSettings.Msg(selectedSetTopBox.Value, changedSettingsList.Value),
+				changedSettingsList.CombineLatest(SkipAheadSeconds, SkipBackSeconds,
+					(changes, ahead, back) => changes.Any() && int.TryParse(ahead, out _) && int.TryParse(back, out _)));
 
 
 			StateActions = Observable.Return(new[]
