@@ -77,7 +77,7 @@ namespace BrasaNo.ViewModel.Settings.Redux
                 /// Stores only the restriction flag; other fields of the settings model are not
                 /// kept in state.
                 /// </summary>
-                public AppState Handle(AppState current, Msg msg) => current.With(i => i.AccountState.InHomeStreamingCDvRRestricted, msg.IptvSettings.InHomeStreamingCDvRRestricted);
+                public AppState Handle(AppState current, Msg msg) => msg.IptvSettings == null ? current : current.With(i => i.AccountState.InHomeStreamingCDvRRestricted, msg.IptvSettings.InHomeStreamingCDvRRestricted);
             }
         }
 
