@@ -79,6 +79,16 @@ namespace BrasaNo.ViewModel.Settings.Redux
                             {
                                 Alert.Busy(false);
 
+                                if (response == null)
+                                {
+                                    Logger.Error($"Load settings for {msg.SetTopBox.Name} failed with no response");
+
+                                    return new IMsg[]
+                                    {
+                                        new Failed.Msg()
+                                    };
+                                }
+
                                 if (response.Success)
                                 {
                                     Logger.Information($"Load settings for {msg.SetTopBox.Name} succeeded");
