@@ -83,6 +83,14 @@ public static class SaveSetTopBoxSettings
                             .MapT(response =>
                             {
                                 Alert.Busy(false);
+                                if (response == null)
+                                {
+                                    Logger.Error($"Saving guide settings for {msg.SetTopBox.Name} was not sent: no account state");
+                                    return new IMsg[]
+                                    {
+                                        new Finished.Msg()
+                                    };
+                                }
                                 if (response.Success)
                                 {
                                     Logger.Information($"Saving guide settings for {msg.SetTopBox.Name} succeeded");
