@@ -45,11 +45,11 @@ namespace BrasaNo.ViewModel.Settings
                 .AddTo(Disposables);
             
             // Recording is offered when the selected box records itself or any cloud box exists. A
-            // null selection would throw here, so an empty valid list must not reach this point.
+            // null selection counts as a box that cannot record.
             CanRecord = SelectedSetTopBox
                 .CombineLatest(
                     Store.Project(i => i.SetTopBoxState.CloudSetTopBoxes), 
-                    (selectedStb, cloudDvRs) => selectedStb.CanRecord || cloudDvRs.Any())
+                    (selectedStb, cloudDvRs) => (selectedStb?.CanRecord ?? false) || cloudDvRs.Any())
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
             
