@@ -123,9 +123,9 @@ namespace BrasaNo.ViewModel.Settings
 
             Themes = Observable.Return(((Theme[])(Enum.GetValues(typeof(Theme)))).Cast<Theme>().Select(th => new ThemeWrapper(th)).ToImmutableList()).ToReactiveProperty().AddTo(Disposables);
             // FirstOrDefault can yield null if the stored theme is not an enum member, and the
-            // dispatch below reads wrapper.Theme with no null check.
+            // null filter below keeps that from being dispatched.
             Theme = Themes.CombineLatest(Store.Project(i => i.ApplicationState.Theme), (themes, selectedTheme) => themes.FirstOrDefault(i => i.Theme == selectedTheme)).ToReactiveProperty().AddTo(Disposables);
-            Theme.Subscribe(wrapper => Store.Dispatch(new Redux.SaveTheme.Msg(wrapper.Theme))).AddTo(Disposables);
+            Theme.Where(i => i != null).Subscribe(wrapper => Store.Dispatch(new Redux.SaveTheme.Msg(wrapper.Theme))).AddTo(Disposables);
 
             // Emits true for every account state, so the value is false only before the first
             // projection arrives.
@@ -135,9 +135,9 @@ namespace BrasaNo.ViewModel.Settings
 
             Timeouts = Observable.Return(((InactivityTimeout[])(Enum.GetValues(typeof(InactivityTimeout)))).Cast<InactivityTimeout>().Select(th => new TimeoutWrapper(th)).ToImmutableList()).ToReactiveProperty().AddTo(Disposables);
             // Same pattern as the theme: a stored timeout that is not in the enum gives a null
-            // wrapper, and the dispatch below reads wrapper.Value with no null check.
+            // wrapper, and the null filter below keeps that from being dispatched.
             CurrentTimeout = Timeouts.CombineLatest(Store.Project(i => i.ApplicationState.TimeoutSetting), (timeouts, selectedTimeout) => timeouts.FirstOrDefault(i => i.Value == selectedTimeout)).ToReactiveProperty().AddTo(Disposables);
-            CurrentTimeout.Subscribe(wrapper => Store.Dispatch(new Redux.SaveTimeout.Msg(wrapper.Value))).AddTo(Disposables);
+            CurrentTimeout.Where(i => i != null).Subscribe(wrapper => Store.Dispatch(new Redux.SaveTimeout.Msg(wrapper.Value))).AddTo(Disposables);
             GuideFilters = Store.Project(i => i.ApplicationState.GuideFilters).ToReadOnlyReactivePropertySlim().AddTo(Disposables);
             RememberGuideFilters = Store.Project(i => i.ApplicationState.RememberGuideFilterFlags).ToReactiveProperty(false).AddTo(Disposables);
             RememberGuideFilters.Subscribe(remember => Store.Dispatch(new Redux.UpdateRememberGuideFilters.Msg(remember))).AddTo(Disposables);
