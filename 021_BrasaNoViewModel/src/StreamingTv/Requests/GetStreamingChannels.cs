@@ -143,10 +143,11 @@ namespace BrasaNo.ViewModel.StreamingTv.Requests
                         new HlsPackagerAPI.Builder {GetAllHlsPackagesReq = GetAllHlsPackagesRequest.DefaultInstance}.Build().ToByteArray(),
                         cancellationToken: cancellationToken);
 
-                // All requests start before this await so they run at the same time; WhenAll
-                // throws if any of them faulted, so the IsCompleted checks that follow only see
-                // finished tasks.
-                await Task.WhenAll(channelLineupTask, hlsPackageSettingsTask).ConfigureAwait(false);
+                // All requests start before this await so they run at the same time; both are
+                // waited on, but only a lineup fault is rethrown, so the IsCompleted checks that
+                // follow only see finished tasks.
+                await Task.WhenAny(Task.WhenAll(channelLineupTask, hlsPackageSettingsTask)).ConfigureAwait(false);
+                await channelLineupTask.ConfigureAwait(false);
 
                 if (!channelLineupTask.IsCompleted)
                 {
@@ -251,9 +252,10 @@ namespace BrasaNo.ViewModel.StreamingTv.Requests
                         }.Build()
                     }.Build().ToByteArray(), cancellationToken);
 
-                // WhenAll rethrows a fault from any of the three calls, including package
-                // settings, before the softer package check below can run.
-                await Task.WhenAll(channelLineupTask, hlsPackageSettingsTask, restartTvEdgesTask);
+                // All three calls are waited on; only a lineup or restart edge fault is rethrown,
+                // leaving package settings to the softer package check below.
+                await Task.WhenAny(Task.WhenAll(channelLineupTask, hlsPackageSettingsTask, restartTvEdgesTask));
+                await Task.WhenAll(channelLineupTask, restartTvEdgesTask);
 
                 if (!channelLineupTask.IsCompleted || !restartTvEdgesTask.IsCompleted)
                 {
