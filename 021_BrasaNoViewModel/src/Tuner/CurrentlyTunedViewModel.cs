@@ -395,13 +395,13 @@ namespace BrasaNo.ViewModel.Tuner
       // An external address from the account is preferred. Otherwise it is looked up among the
       // system addresses that match the first cloud box by IP or system id. Only a non-empty
       // external address that does not parse as an IP address is accepted, which in practice means
-      // a host name. If no box is a cloud box, cDvR is null when the lookup runs.
+      // a host name. If no box is a cloud box, no lookup is made.
       var hostedAddress = setTopBoxes
         .Select(i => i.FirstOrDefault(d=> d.IsCloud))
         .CombineLatest(Store.Project(i => i.AccountState.TorraLixSystemsAddresses), Store.Project(i => i.AccountState.GetExternalAddress(true)),
         (cDvR, systemAddresses, hostedAddress) =>
         {
-          if (string.IsNullOrEmpty(hostedAddress))
+          if (string.IsNullOrEmpty(hostedAddress) && cDvR != null)
           {
             hostedAddress = systemAddresses.FirstOrDefault(i =>
               (i.IpAddress.ToString() == cDvR.IpAddress || i.SystemId == cDvR.IpAddress) &&
