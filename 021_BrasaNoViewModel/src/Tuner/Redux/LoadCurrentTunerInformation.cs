@@ -70,13 +70,13 @@ namespace BrasaNo.ViewModel.Tuner.Redux
 
             /// <summary>
             /// Each message is resolved asynchronously, and the list of messages it yields is
-            /// flattened into the output stream. With SelectMany, overlapping messages may finish
-            /// out of order, so a later result can arrive before an earlier one.
+            /// flattened into the output stream. With Switch, a newer message supersedes any
+            /// earlier one still in progress, so only the latest result is emitted.
             /// </summary>
             public IObservable<IMsg> Handle(IObservable<IMsg> msgs, IObservable<AppState> states)
             {
                 return msgs.OfType<Msg>()
-                    .SelectMany(msg => Observable.FromAsync(async () =>
+                    .Select(msg => Observable.FromAsync(async () =>
                     {
                         // Without a box nothing can be resolved, so only failure is emitted.
                         if (msg.SetTopBox != null)
@@ -112,12 +112,10 @@ namespace BrasaNo.ViewModel.Tuner.Redux
                                 }
                                 else
                                 {
-                                    // Rounds the clock down to the guide's time step before the
-                                    // 5-minute window is built, so the request asks about the slot
-                                    // that contains the present moment. For example, with an
-                                    // increment of 30 meaning minutes, 14:47 becomes 14:30 and the
-                                    // window is 14:30 to 14:35.
-                                    var now = DateTime.Now.RoundToPreviousTimeIncrement(30);
+                                    // The 5-minute window starts at the present moment, so the
+                                    // request asks about the program airing now. For example, at
+                                    // 14:47 the window is 14:47 to 14:52.
+                                    var now = DateTime.Now;
                                     var range = new TimeRange(now, now.AddMinutes(5));
 
                                     // The channel number is cast to int here but compared directly
@@ -199,6 +197,7 @@ namespace BrasaNo.ViewModel.Tuner.Redux
                         // watching. State is then cleared by the failure handler.
                         return Prelude.List<IMsg>(new Failed.Msg());
                     }))
+                    .Switch()
                     .SelectMany(list => list);
             }
 
