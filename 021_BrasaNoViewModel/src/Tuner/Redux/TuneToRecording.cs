@@ -259,6 +259,11 @@ namespace BrasaNo.ViewModel.Tuner.Redux
                     var error = default(string);
                     var status = CommandResponseStatus.Failed;
 
+                    if (request.DvR == null)
+                    {
+                        return new PlayRecordingModelResponse(status, MessageResources.PlayRecordingStatusFormatString.FormatWith(request.Recording.Title, AppResources.Failed));
+                    }
+
                     // Takes only the first projected account state, so the query completes instead
                     // of waiting on later updates.
                     var accountState = await Store.Project(i => i.AccountState).FirstOrDefaultAsync().ToTask(cancellationToken);
