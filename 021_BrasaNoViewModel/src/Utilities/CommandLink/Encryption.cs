@@ -185,7 +185,14 @@ namespace BrasaNo.ViewModel.Utilities.CommandLink
                     decryptor,
                     CryptoStreamMode.Read))
                 {
-                    cryptoStream.Read(clearBytes, clearByteOffset, clearByteCount);
+                    var totalRead = 0;
+                    while (totalRead < clearByteCount)
+                    {
+                        var read = cryptoStream.Read(clearBytes, clearByteOffset + totalRead, clearByteCount - totalRead);
+                        if (read == 0)
+                            break;
+                        totalRead += read;
+                    }
                 }
             }
         }
