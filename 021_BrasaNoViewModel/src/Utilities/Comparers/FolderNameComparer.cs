@@ -14,7 +14,7 @@ namespace BrasaNo.ViewModel.Utilities.Comparers
         {
             if (x.IsAllRecordings)
             {
-                return -1;
+                return y.IsAllRecordings ? 0 : -1;
             }
             if (y.IsAllRecordings)
             {
