@@ -72,8 +72,8 @@ namespace BrasaNo.ViewModel.Vod.Redux
             public IObservable<IMsg> Handle(IObservable<IMsg> msgs, IObservable<AppState> states)
             {
                 // Each Msg runs through TryWithRetry, and its outcome is mapped to a Succeeded or
-                // Failed message. The error branch runs only for failures that escape the request
-                // handler, because that handler catches its own errors.
+                // Failed message. The error branch runs for failures that the request handler
+                // logs and rethrows.
                 var loadVodServers = from msg in msgs.OfType<Msg>()
                                      from result in TryRx.TryWithRetry(msg).MapT(response => (IMsg)new LoadVodConfiguration.Succeeded.Msg(response)).IfErrorT(e =>
                                      {
@@ -432,11 +432,12 @@ namespace BrasaNo.ViewModel.Vod.Redux
                 catch (Exception e)
                 {
                     Logger.Log(EventType.Error, "Download VOD Configuration Error: {0}", e.Message);
+                    throw;
                 }
 
-                // When any step throws or the account or VOD state is absent, the result carries
-                // null lists and both Set flags false, so the Succeeded handler leaves app state
-                // untouched. A thrown error is logged here and never reaches the Failed message.
+                // When the account or VOD state is absent, the result carries null lists and both
+                // Set flags false, so the Succeeded handler leaves app state untouched. A thrown
+                // error is logged here and rethrown so it reaches the Failed message.
                 return result ?? new LoadConfigurationResult(null, false, null, false, DateTime.Now);
             }
 
