@@ -223,9 +223,9 @@ namespace BrasaNo.ViewModel.Vod
                                 throw new Exception("Cancelled");
                             }
 
-                            // A response with categories becomes a level of sub-groups; anything
-                            // else, including a null response after a failed download, is stored
-                            // as the titles of this collection, which may then be empty.
+                            // A response with categories becomes a level of sub-groups; any other
+                            // response is stored as the titles of this collection, which may then
+                            // be empty. A null response after a failed download stores nothing.
                             if (response?.CategoriesCount > 0)
                             {
                                 var groups = VodCollection.Build(accountState.GetExternalAddress(true),
@@ -233,7 +233,7 @@ namespace BrasaNo.ViewModel.Vod
 
                                 vodCollection.SetGroups(groups, DateTime.Now);
                             }
-                            else
+                            else if (response != null)
                             {
                                 vodCollection.SetAssets(vodState.GetVodServerAddress(accountState.GetExternalAddress(true), null),
                                     response?.TitlesList?.ToList(), DateTime.Now);
