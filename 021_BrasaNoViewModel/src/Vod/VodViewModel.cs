@@ -316,13 +316,16 @@ namespace BrasaNo.ViewModel.Vod
                     var vodServers = await GetVodConfiguration(appState, accountState, vodState, cancellationToken, force);
 
                     //If reloading Data -- clear current download
-                    foreach (var vodCollection in Data ?? new ObservableCollection<VodCollection>())
+                    lock (Data)
                     {
-                        vodCollection.ClearData(true);
+                        foreach (var vodCollection in Data ?? new ObservableCollection<VodCollection>())
+                        {
+                            vodCollection.ClearData(true);
+                        }
+                        // Data is emptied before the new fetches start. If they fail, the screen stays
+                        // empty until a later load succeeds.
+                        Data.Clear();
                     }
-                    // Data is emptied before the new fetches start. If they fail, the screen stays
-                    // empty until a later load succeeds.
-                    Data.Clear();
 
                     //Get both Vod List (Library) and Vod Rentals
                     var vodListReplyTask = GetVodList(accountState, guideState, null, cancellationToken);
