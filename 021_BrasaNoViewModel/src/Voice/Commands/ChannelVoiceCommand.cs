@@ -89,13 +89,13 @@ namespace BrasaNo.ViewModel.Voice.Commands
                     if (command.Equals("hundred", System.StringComparison.CurrentCultureIgnoreCase) ||
                         command.Equals("thousand", System.StringComparison.CurrentCultureIgnoreCase))
                     {
-                        // Appends the multiplier word to the previous entry. The i++ in the index
-                        // is post-increment, so the current word is used and the next word is
-                        // skipped.
-                        if (numbers.Any() && i < keyWords.Count)
+                        // Appends the word after the multiplier to the previous entry. The ++i in
+                        // the index is pre-increment, so the next word is used and then not
+                        // visited again.
+                        if (numbers.Any() && i + 1 < keyWords.Count)
                         {
                             numbers.Remove(previousKeyword);
-                            numbers.Add($"{previousKeyword}{keyWords.IndexOrDefault(i++)}");
+                            numbers.Add($"{previousKeyword}{keyWords.IndexOrDefault(++i)}");
                         }
                         else
                         {
