@@ -50,9 +50,15 @@ namespace BrasaNo.ViewModel.Voice.Commands
             //ALWAYS trim 's and if desired lowercase text to more easily match commands
             var firstWord = keyWords.IndexOrDefault(0)?.TrimEnd('s', '\'');
             var secondWord = keyWords.IndexOrDefault(1)?.TrimEnd('s', '\'');
-            // The count is read only from the third word, so in "jump 5 forward" the second word
-            // is "5" and neither direction matches.
+            // The count may come before the direction, as in "jump 5 forward", so the words are
+            // swapped when the third word is the direction.
             var lastWord = keyWords.IndexOrDefault(2)?.TrimEnd('s', '\'');
+            if (new[] { "forward", "back", "backward" }.Contains(lastWord, StringComparer.CurrentCultureIgnoreCase))
+            {
+                var countWord = secondWord;
+                secondWord = lastWord;
+                lastWord = countWord;
+            }
 
             // Parsing the count comes before the direction check, and the same homophone rules as
             // rewind apply: "to", "too" and "toon" mean 2, "for" and "fore" mean 4, and anything
