@@ -86,11 +86,12 @@ namespace BrasaNo.ViewModel.Voice
                         if (CommandType == VoiceCommandType.Channel)
                         {
                             // A number as the first word means the phrase starts with the channel,
-                            // so the whole phrase is scanned and that number is kept. After a
-                            // keyword only the words that follow it are scanned. For example, "45
+                            // so the whole phrase is scanned and that number is kept. A later
+                            // number is scanned from itself onward, and after any other keyword
+                            // only the words that follow it are scanned. For example, "45
                             // channel" yields "45", and "channel 45" yields "45" from the
                             // remainder.
-                            if (index == 0 && CheckChannelCommand(commands.ToList()) || index > 0 && CheckChannelCommand(nextCommands))
+                            if (index == 0 && CheckChannelCommand(commands.ToList()) || index > 0 && CheckChannelCommand(Int32.TryParse(command, out _) ? commands.Skip(index).ToList() : nextCommands))
                             {
                                 // There aren't any other commands after channel, so we are done.
                                 break;
@@ -379,7 +380,7 @@ namespace BrasaNo.ViewModel.Voice
                         // maps it to a rapid advance or rewind code.
                         if (CheckForKeywords(nextCommands, out var jumpDirection, "forward", "back", "backward", "forwards", "backwards"))
                         {
-                            var code = jumpDirection switch
+                            var code = jumpDirection.ToLower() switch
                             {
                                 "forward" => Gen2TvRemoteButtonCodes.RapidAdvance,
                                 "forwards" => Gen2TvRemoteButtonCodes.RapidAdvance,
