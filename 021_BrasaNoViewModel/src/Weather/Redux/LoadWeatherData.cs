@@ -132,9 +132,8 @@ namespace BrasaNo.ViewModel.Weather.Redux
             }
 
             /// <summary>
-            /// Never throws for service errors. Every exception inside is logged and null is
-            /// returned, and null is also returned when the account is missing or lacks either
-            /// package. Callers must handle a null result.
+            /// Every exception inside is logged and rethrown. Null is returned when the account
+            /// is missing or lacks either package. Callers must handle a null result.
             /// </summary>
             private async Task<WeatherData> GetWeatherStations(CLProtoMessages.StationInfo weatherStation, CancellationToken cancellationToken)
             {
@@ -142,7 +141,7 @@ namespace BrasaNo.ViewModel.Weather.Redux
                 try
                 {
                     // Takes a single snapshot of the account state. If cancelled, the exception is
-                    // caught and the method returns null.
+                    // logged and rethrown.
                     var account = await Store.Project(i => i.AccountState).FirstOrDefaultAsync().ToTask(cancellationToken);
                     if (account != null &&
                             account.HasPackage("innovative-iptvbase", new Version(22, 1, 0)) &&
@@ -201,6 +200,7 @@ namespace BrasaNo.ViewModel.Weather.Redux
                 catch (Exception e)
                 {
                     Logger.Log(EventType.Error, "Download Weather Data Error: {0}", e.Message);
+                    throw;
                 }
                 return weatherData;
             }
