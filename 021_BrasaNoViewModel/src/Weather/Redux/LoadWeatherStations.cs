@@ -149,8 +149,8 @@ namespace BrasaNo.ViewModel.Weather.Redux
 
             private async Task<ImmutableList<StationInfo>> GetWeatherStations(uint serviceAreaIndex, CancellationToken cancellationToken)
             {
-                // Starts as an empty list, so a missing package, a wrong version or an exception
-                // all return an empty list and never throw.
+                // Starts as an empty list, so a missing package or a wrong version returns an
+                // empty list. An exception is logged and passed on to the caller.
                 var result = ImmutableList<StationInfo>.Empty;
 
                 try
@@ -218,10 +218,10 @@ namespace BrasaNo.ViewModel.Weather.Redux
                 }
                 catch (Exception e)
                 {
-                    // Every failure is caught here, including the error codes thrown above. The
-                    // caller therefore sees an empty result, not an error, and Failed.Msg fires
-                    // only if something outside this try fails.
+                    // Every failure is logged here, including the error codes thrown above, and
+                    // then passed on so the caller sees an error and Failed.Msg fires.
                     Logger.Log(EventType.Error, "Download Weather Stations Error: {0}", e.Message);
+                    throw;
                 }
 
                 return result;
