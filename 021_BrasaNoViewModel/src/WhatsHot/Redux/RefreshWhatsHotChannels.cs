@@ -59,11 +59,10 @@ namespace BrasaNo.ViewModel.WhatsHot.Redux
 
                         var mostWatchedChannel = list.FirstOrDefault();
 
-                        // The guide window starts at the previous 30-minute boundary, not at the
-                        // current time, so the first schedule entry is the programme airing in
-                        // that slot.
-                        var date = DateFormatter.RoundToPreviousTimeIncrement(DateTime.Now, 30);
-                        var nowPlus5Minutes = new TimeRange(date, date.AddMinutes(5));
+                        // The guide window starts at the current time, so the first schedule
+                        // entry is the programme airing now.
+                        var now = DateTime.Now;
+                        var nowPlus5Minutes = new TimeRange(now, now.AddMinutes(5));
 
                         // With no statistics entries the list stays empty, but Finished is still
                         // sent.
