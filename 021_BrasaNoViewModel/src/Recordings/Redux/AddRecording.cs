@@ -202,7 +202,7 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                     .Project(i => i.AccountState)
                     .FirstOrDefaultAsync()
                     .ToTask(cancellationToken);
-                // With no account state there is no relay address to send to, so null is returned
+                // With no account state there is no relay address to send to, so an error is returned
                 // rather than attempting a request.
                 if (accountState != null)
                 {
@@ -213,7 +213,7 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                         : await AddRecordingV1(accountState, request, cancellationToken);
                     return response;
                 }
-                return null;
+                return new AddRecordingResponseModel(ImmutableList<uint>.Empty, "Unable to load Account State");
             }
 
             private async Task<AddRecordingResponseModel> AddRecordingV1(AccountState accountState, Request request, CancellationToken cancellationToken)

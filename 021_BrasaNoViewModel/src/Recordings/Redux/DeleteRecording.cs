@@ -88,10 +88,6 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                                msg => TryRx.TryWithRetry<ResponseModel>(new Request(msg.DvR, msg.Recording))
                                            .MapT(response =>
                                                  {
-                                                     // A null response, which the request handler returns
-                                                     // when there is no account state, would throw here;
-                                                     // that exception is then handled by the error
-                                                     // branch.
                                                      if (response.Success)
                                                      {
                                                          Logger.Information($"Delete recording {msg.Recording.Title} on {msg.DvR.Name} succeeded");
@@ -191,7 +187,7 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                                .FirstOrDefaultAsync()
                                .ToTask(cancellationToken);
 
-                // With no account state nothing is sent and the result is null.
+                // With no account state nothing is sent and the result is an error.
                 if (accountState != null)
                 {
                     // Recorders that accept the newer proto messages get the API-wrapped request;
@@ -201,7 +197,7 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                                : await DeleteRecordingV1(accountState, request.Recording.Id, request.DvR, cancellationToken);
                 }
 
-                return null;
+                return new ResponseModel("Unable to load Account State");
             }
 
             private async Task<ResponseModel> DeleteRecordingV1(AccountState accountState, uint recordingId, SetTopBox dvr, CancellationToken cancellationToken)

@@ -193,7 +193,7 @@ namespace BrasaNo.ViewModel.Recordings.Redux
 					Logger.Information($"Loading Recordings Since {request.DvR.LastRecordingRefreshDate} for {request.DvR.MacAddress}");
 
 	                // Takes the current account state once. Without an account no request is sent
-	                // and null is returned.
+	                // and an error is returned.
 	                var accountState = await Store.Project(i => i.AccountState).FirstOrDefaultAsync().ToTask(cancellationToken);
 					if (accountState != null) {
 						// Recorders that support the protobuf messages get the new format; all
@@ -204,7 +204,7 @@ namespace BrasaNo.ViewModel.Recordings.Redux
 							return await GetRecordingsV1(accountState, request, cancellationToken);
 						}
 					}
-					return null;
+					return new GetRecordingsResponse(null, null, request.DvR, "Unable to load Account State");
                 }
                 private async Task<GetRecordingsResponse> GetRecordingsV1(AccountState accountState, Request request, CancellationToken cancellationToken) {
                     string error = null;

@@ -188,7 +188,7 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                     return new ResponseModel(parsedApi.Error);
                 }
                 else
-                    return null;
+                    return new ResponseModel("Unable to load Account State");
             }
         }
     }    

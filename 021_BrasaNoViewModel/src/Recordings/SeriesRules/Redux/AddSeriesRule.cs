@@ -199,8 +199,7 @@ namespace BrasaNo.ViewModel.Recordings.SeriesRules.Redux
             }
 
             /// <summary>
-            /// Takes the current account state; with no account it returns null instead of a
-            /// ResponseModel.
+            /// Takes the current account state; with no account it returns an error.
             /// </summary>
             public async Task<ResponseModel> Handle(Request request, CancellationToken cancellationToken)
             {
@@ -218,7 +217,7 @@ namespace BrasaNo.ViewModel.Recordings.SeriesRules.Redux
                         return await AddSeriesRuleV1(accountState, request, cancellationToken);
                     }
                 }
-                return null;
+                return new ResponseModel("Unable to load Account State");
             }
 
             /// <summary>

@@ -121,7 +121,7 @@ public static class RefreshSeriesRules
             public async Task<GetSeriesRulesResponseModel?> Handle(Request request, CancellationToken cancellationToken)
             {
                 // The account state is read from the store at run time. If none is set yet, the
-                // result is null and no request is sent.
+                // result is an error and no request is sent.
                 var accountState = await Store.Project(i => i.AccountState).FirstOrDefaultAsync().ToTask(cancellationToken);
                 if (accountState != null)
                 {
@@ -133,7 +133,7 @@ public static class RefreshSeriesRules
                     return response;
                 }
 
-                return null;
+                return new GetSeriesRulesResponseModel(null, request.DvR, "Unable to load Account State");
             }
 
             private async Task<GetSeriesRulesResponseModel> GetSeriesRulesV1(AccountState accountState, Request request,

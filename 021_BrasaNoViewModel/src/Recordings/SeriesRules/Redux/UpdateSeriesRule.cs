@@ -193,10 +193,10 @@ namespace BrasaNo.ViewModel.Recordings.SeriesRules.Redux
                     .FirstOrDefaultAsync()
                     .ToTask(cancellationToken);
 
-                // With no account state there is no external address to relay through, so null is
-                // returned instead of a ResponseModel.
+                // With no account state there is no external address to relay through, so an error
+                // is returned.
                 if (accountState == null)
-                    return null;
+                    return new ResponseModel("Unable to load Account State");
                 else
                 {
                     // Devices that pass the proto-message check get the newer format; all others

@@ -181,7 +181,7 @@ namespace BrasaNo.ViewModel.Recordings.SeriesRules.Redux
             public async Task<ResponseModel?> Handle(Request request, CancellationToken cancellationToken)
             {
                 // Takes only the current account state; with no account state the handler returns
-                // null and sends nothing.
+                // an error and sends nothing.
                 var accountState = await Store.Project(i => i.AccountState).FirstOrDefaultAsync().ToTask(cancellationToken);
                 if (accountState != null)
                 {
@@ -192,7 +192,7 @@ namespace BrasaNo.ViewModel.Recordings.SeriesRules.Redux
                         : await UpdatePrioritiesV1(accountState, request, cancellationToken);
                 }
 
-                return null;
+                return new ResponseModel("Unable to load Account State");
             }
 
             private async Task<ResponseModel?> UpdatePrioritiesV1(AccountState accountState, Request request, CancellationToken cancellationToken)
