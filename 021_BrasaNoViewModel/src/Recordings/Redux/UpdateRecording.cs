@@ -100,8 +100,6 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                                 msg.EndTime, msg.AutoTune, msg.Protected, msg.Viewed, msg.LastPosition))
                             .MapT(response =>
                             {
-                                // A null response (no account state) reaches here too; the shown
-                                // code does not guard it.
                                 if (response.Success)
                                 {
                                     Logger.Information($"Update recording {msg.Recording.Title} on {msg.DvR.Name} succeeded");
@@ -249,8 +247,7 @@ namespace BrasaNo.ViewModel.Recordings.Redux
             }
 
             /// <summary>
-            /// Returns null when no account state has been published; the caller's success check
-            /// then sees no response.
+            /// Returns an error when no account state has been published.
             /// </summary>
             public async Task<ResponseModel> Handle(Request request, CancellationToken cancellationToken)
             {
@@ -267,7 +264,7 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                     return await UpdateRecordingV1(accountState, request, cancellationToken);
                 }
 
-                return null;
+                return new ResponseModel("Unable to load Account State");
             }
 
             /// <summary>
@@ -335,7 +332,7 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                 }
 
                 // Folder change is detected by name but sent by folder id.
-                if (string.IsNullOrEmpty(error) && request.Recording.Options.FolderName != request.Folder.Name)
+                if (string.IsNullOrEmpty(error) && request.Folder != null && request.Recording.Options.FolderName != request.Folder.Name)
                 {
                     var externalAddress3 = accountState.GetExternalAddress(true) + "/CommandLinkHandler/STB/";
                     var content3 = new StbQueryMessagesProto.StbQueryMessage.Builder
@@ -386,7 +383,7 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                             {
                                 StartDateTime = request.StartTime.GetUTCSeconds(),
                                 EndDateTime = request.EndTime.GetUTCSeconds(),
-                                FolderName = request.Folder.Name,
+                                FolderName = request.Folder?.Name ?? request.Recording.Options.FolderName,
                                 AutoTune = request.AutoTune,
                                 ProtectedFlag = request.Protected,
                                 Viewed = request.Viewed,
