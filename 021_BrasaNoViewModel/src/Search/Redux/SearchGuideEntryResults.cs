@@ -80,6 +80,7 @@ namespace BrasaNo.ViewModel.Search.Redux
                         // This stays 0 unless a result list comes back. It is then stored on the
                         // tracker and sent with later page requests.
                         uint dataSetId = 0;
+                        bool hasNextPage = false;
 
                         // A search is only sent with a group, at least one channel and at least
                         // one subscribed package. If any is missing, a Finished message still goes
@@ -109,6 +110,7 @@ namespace BrasaNo.ViewModel.Search.Redux
                             if (response?.UniversalSearchResponse.SearchResultsList.FirstOrDefault() is { } searchResult)
                             {
                                 dataSetId = searchResult.DataSetId;
+                                hasNextPage = searchResult.SearchResultEntriesList.Count == 20;
                                 // Entries without a GuideEntry are dropped, so a page can hold
                                 // fewer than 20 items.
                                 results.AddRange(searchResult.SearchResultEntriesList
@@ -122,8 +124,10 @@ namespace BrasaNo.ViewModel.Search.Redux
                             msg.PageNumber,
                             dataSetId,
                             msg.GroupEntry,
-                            results.ToImmutableList());
-                    }));
+                            results.ToImmutableList(),
+                            hasNextPage);
+                    })
+                    .TakeUntil(msgs.OfType<Msg>().Where(next => msg.PageNumber > 0 && next.PageNumber == 0)));
 
             public static class Finished
             {
@@ -133,16 +137,19 @@ namespace BrasaNo.ViewModel.Search.Redux
                     public uint DataSetId { get; }
                     public GroupEntryInfo SelectedGroup { get; }
                     public ImmutableList<GuideEntryInfo> Results { get; }
+                    public bool HasNextPage { get; }
 
                     public Msg(uint pageNumber,
                         uint dataSetId,
                         GroupEntryInfo selectedGroup,
-                        ImmutableList<GuideEntryInfo> results)
+                        ImmutableList<GuideEntryInfo> results,
+                        bool? hasNextPage = null)
                     {
                         PageNumber = pageNumber;
                         DataSetId = dataSetId;
                         SelectedGroup = selectedGroup;
                         Results = results;
+                        HasNextPage = hasNextPage ?? results.Count == 20;
                     }
                 }
 
@@ -152,8 +159,8 @@ namespace BrasaNo.ViewModel.Search.Redux
                     {
                         // Page 0 replaces the stored results, so a new search discards the earlier
                         // list. Any later page is appended to the tracker's current results in
-                        // arrival order. A page that arrives after a newer search has begun is
-                        // still appended to that search's list.
+                        // arrival order. A page still pending when a newer search begins is
+                        // dropped by the Rx handler.
                         var results = msg.PageNumber == 0
                             ? msg.Results
                             : current.SearchState.GuideEntrySearchTracker.Results.AddRange(msg.Results);
@@ -163,7 +170,7 @@ namespace BrasaNo.ViewModel.Search.Redux
                         // which returns empty. An error or skipped request yields 0 results, so
                         // HasNextPage becomes false.
                         return current
-                            .With(i => i.SearchState.GuideEntrySearchTracker.HasNextPage, msg.Results.Count == 20)
+                            .With(i => i.SearchState.GuideEntrySearchTracker.HasNextPage, msg.HasNextPage)
                             .With(i => i.SearchState.GuideEntrySearchTracker.CurrentPage, msg.PageNumber)
                             .With(i => i.SearchState.GuideEntrySearchTracker.DataSetId, msg.DataSetId)
                             .With(i => i.SearchState.GuideEntrySearchTracker.CurrentPage, msg.PageNumber)

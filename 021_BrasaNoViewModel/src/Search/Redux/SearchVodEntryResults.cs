@@ -94,6 +94,7 @@ namespace BrasaNo.ViewModel.Search.Redux
                             // Stays 0 when the service returns nothing; that 0 is then stored as
                             // the tracker's data set.
                             uint dataSetId = 0;
+                            bool hasNextPage = false;
                             UniversalSearchResponseAPI vodResult =
                                 await TryRx.TryWithRetry(
                                     new SearchVodGroupTitles.Request(this.DeviceIdentifier.UniqueDeviceID,
@@ -108,6 +109,7 @@ namespace BrasaNo.ViewModel.Search.Redux
                             if(vodSearchResult != null)
                             {
                                 dataSetId = vodSearchResult.DataSetId;
+                                hasNextPage = vodSearchResult.SearchResultEntriesList.Count == 20;
                                 // Entries without a VodEntry are skipped, so a page can hold fewer
                                 // than the service returned.
                                 vodEntries.AddRange(vodSearchResult.SearchResultEntriesList.Where(i => i.VodEntry != null).Select(entry => entry.VodEntry));
@@ -116,8 +118,10 @@ namespace BrasaNo.ViewModel.Search.Redux
                             return new Finished.Msg(msg.PageNumber,
                                             dataSetId,
                                             msg.GroupEntry,
-                                            vodEntries.ToImmutableList());
-                        }));
+                                            vodEntries.ToImmutableList(),
+                                            hasNextPage);
+                        })
+                        .TakeUntil(msgs.OfType<Msg>().Where(next => msg.PageNumber > 0 && next.PageNumber == 0)));
             }
 
             public static class Finished
@@ -128,14 +132,16 @@ namespace BrasaNo.ViewModel.Search.Redux
                     public UInt32 DataSetId { get; }
                     public GroupEntryInfo SelectedGroup { get; }
                     public System.Collections.Immutable.ImmutableList<VodEntryInfo> Results { get; }
+                    public bool HasNextPage { get; }
 
-                    public Msg(UInt32 pageNumber, UInt32 dataSetId, GroupEntryInfo selectedGroup, System.Collections.Immutable.ImmutableList<VodEntryInfo> results)
+                    public Msg(UInt32 pageNumber, UInt32 dataSetId, GroupEntryInfo selectedGroup, System.Collections.Immutable.ImmutableList<VodEntryInfo> results, bool hasNextPage)
                     {
                         this.PageNumber = pageNumber;
                         this.DataSetId = dataSetId;
 
                         this.SelectedGroup = selectedGroup;
                         this.Results = results;
+                        this.HasNextPage = hasNextPage;
                     }
                 }
 
@@ -147,10 +153,10 @@ namespace BrasaNo.ViewModel.Search.Redux
                         // current results. Pages are therefore expected in order; a repeated page
                         // number appends duplicates.
                         var results = msg.PageNumber == 0 ? msg.Results : current.SearchState.VodEntrySearchTracker.Results.AddRange(msg.Results);
-                        // A next page is assumed only when exactly 20 entries arrive. For example,
+                        // A next page is assumed only when the service sends exactly 20 entries. For example,
                         // 20 gives HasNextPage true and 19 gives false. Entries skipped for a
-                        // missing VodEntry lower this count too.
-                        return current.With(i => i.SearchState.VodEntrySearchTracker.HasNextPage, msg.Results.Count == 20)
+                        // missing VodEntry do not lower this count.
+                        return current.With(i => i.SearchState.VodEntrySearchTracker.HasNextPage, msg.HasNextPage)
                                       .With(i => i.SearchState.VodEntrySearchTracker.CurrentPage, msg.PageNumber)
                                       .With(i => i.SearchState.VodEntrySearchTracker.DataSetId, msg.DataSetId)
                                       .With(i => i.SearchState.VodEntrySearchTracker.CurrentPage, msg.PageNumber)
