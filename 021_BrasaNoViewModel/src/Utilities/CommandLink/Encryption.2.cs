@@ -94,7 +94,16 @@ namespace BrasaNo.ViewModel.Utilities.CommandLink
                 {
                     using (var cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read))
                     {
-                        cryptoStream.Read(clearBytes, clearByteOffset, clearByteCount);
+                        var totalRead = 0;
+                        while (totalRead < clearByteCount)
+                        {
+                            var read = cryptoStream.Read(clearBytes, clearByteOffset + totalRead, clearByteCount - totalRead);
+                            if (read == 0)
+                            {
+                                break;
+                            }
+                            totalRead += read;
+                        }
                     }
                 }
             }
