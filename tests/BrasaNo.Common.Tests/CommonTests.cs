@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
 using BrasaNo.Common;
+using BrasaNo.Common.Logger;
 using BrasaNo.Common.Utilities;
 using BrasaNo.Common.Utilities.CommandLink;
 using RaltaTix.ManageBrasaNo;
@@ -105,6 +106,29 @@ public class CommonTests
         var inclusive = new TimeRange(start, start.AddHours(1), Compare.GreaterThan, Compare.LessThanOrEqual);
         Assert.False(inclusive.IsInRange(start));
         Assert.True(inclusive.IsInRange(start.AddHours(1)));
+    }
+
+    [Fact]
+    public async Task Output_StillLogsAfterBuildLogRunsTwice()
+    {
+        Environment.SetEnvironmentVariable("BRASANO_DATA", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "brasano-common-tests")).FullName);
+        // A relaunched activity builds the log again while it is open
+        Output.BuildLog();
+        Output.BuildLog();
+
+        Assert.NotNull(await Output.GetLogString(false));
+    }
+
+    [Fact]
+    public async Task ExecuteTimer_StoppedRightAfterStartDoesNotRun()
+    {
+        var ran = false;
+        var timer = new ExecuteTimer(TimeSpan.FromMilliseconds(100), () => ran = true);
+        timer.Start();
+        timer.Stop();
+
+        await Task.Delay(400);
+        Assert.False(ran);
     }
 
     [Fact]

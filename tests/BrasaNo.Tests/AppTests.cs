@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using BrasaNo.Cells;
 using BrasaNo.Common.Interfaces;
 using BrasaNo.Utilities;
 using BrasaNo.Utilities.Alerts;
@@ -12,12 +13,14 @@ using BrasaNo.ViewModel;
 using BrasaNo.ViewModel.Account.Redux;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Interfaces;
+using BrasaNo.ViewModel.Search.Redux;
 using BrasaNo.Views.Account;
 using Headless;
 using IS.DeviceIdentifier;
 using IS.Essentials;
 using IS.FilePathProvider;
 using ManageBrasaNo;
+using ManageBrasaNo.Views.Search;
 using ManageBrasaNo.Views.SetTopBox;
 using Rg.Plugins.Popup.Services;
 using SimpleInjector;
@@ -114,6 +117,29 @@ namespace BrasaNo.Tests
             WaitFor(() => (_App.MainPage as NavigationPage)?.RootPage as AccountSelectionPage);
             App.Store.Dispatch(new ShowAccountManagement.Msg());
             Assert.NotNull(WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<AccountManagementPopupPage>().FirstOrDefault()));
+        }
+
+        [Fact]
+        public void DismissSearchFiltersClosesThePopupThatShowOpened()
+        {
+            WaitFor(() => (_App.MainPage as NavigationPage)?.RootPage as AccountSelectionPage);
+            App.Store.Dispatch(new ShowSearchFilters.Msg());
+            Assert.NotNull(WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<SearchOptionsPopup>().FirstOrDefault()));
+            App.Store.Dispatch(new DismissSearchFilters.Msg());
+            Assert.NotNull(WaitFor(() => PopupNavigation.Instance.PopupStack.OfType<SearchOptionsPopup>().Any() ? null : "closed"));
+        }
+
+        [Fact]
+        public void CheckmarkFollowsTheSelectedItemItsBindingSets()
+        {
+            Assert.True(FormsPlatform.Loop.Invoke(() =>
+            {
+                var selected = new Label { Text = "Living Room" };
+                var cell = new CheckmarkViewCellV3 { BindingContext = "Cloud DVR" };
+                cell.SetBinding(CheckmarkViewCellV3.SelectedItemProperty, new Binding(nameof(Label.Text), source: selected));
+                selected.Text = "Cloud DVR";
+                return cell.FindByName<Label>("LblCheckmark").IsVisible;
+            }));
         }
     }
 }

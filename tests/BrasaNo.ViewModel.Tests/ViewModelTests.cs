@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using BrasaNo.Common;
 using BrasaNo.Common.Interfaces;
+using BrasaNo.Common.Utilities;
 using BrasaNo.ViewModel;
 using BrasaNo.ViewModel.AppStates;
 using BrasaNo.ViewModel.Databases.BrasaNoContext.Models;
@@ -17,6 +19,8 @@ using BrasaNo.ViewModel.Recordings;
 using BrasaNo.ViewModel.Recordings.Redux;
 using BrasaNo.ViewModel.Search.Redux;
 using BrasaNo.ViewModel.Settings.Redux;
+using BrasaNo.ViewModel.Voice.Commands;
+using BrasaNo.ViewModel.Voice.Interfaces;
 using IS.DeviceIdentifier;
 using IS.Essentials;
 using IS.FilePathProvider;
@@ -100,6 +104,14 @@ namespace BrasaNo.ViewModel.Tests
             state = paging.Handle(state, new SearchGuideEntryResults.Handler.Finished.Msg(0, 8, null, page));
             Assert.Equal(20, state.SearchState.GuideEntrySearchTracker.Results.Count);
             Assert.True(state.SearchState.GuideEntrySearchTracker.HasNextPage);
+        }
+
+        [Fact]
+        public void SkipTakesTheCountBeforeTheDirectionAsInItsExample()
+        {
+            var match = new SkipVoiceCommand(null, StbState.Running, new NumberResolver()).CheckMatch(new List<string> { "jump", "5", "forward" });
+            Assert.Equal(MatchStrength.Full, match.Strength);
+            Assert.Equal(Enumerable.Repeat<object>(Gen2TvRemoteButtonCodes.SLOW_FORWARD, 5), match.Parameters);
         }
 
         [Fact]

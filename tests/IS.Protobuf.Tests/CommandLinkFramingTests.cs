@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
+using System.Threading.Tasks;
 using BrasaNo.Common.Utilities.CommandLink;
 using IS.CommandLink;
+using SubscriberService;
+using SysConfigService;
 using Xunit;
 
 public class CommandLinkFramingTests
@@ -31,5 +35,23 @@ public class CommandLinkFramingTests
         Assert.Equal(message, new CommandLinkResponse(reply, Decrypt).Message);
         reply[reply.Length - 20] ^= 1;
         Assert.Throws<InvalidDataException>(() => new CommandLinkResponse(reply, Decrypt));
+    }
+
+    [Fact]
+    public void WrapperTriesEachUnitOfItsSavedSysConfigThenTheAddresses()
+    {
+        var hosts = new List<string>();
+        var wrapper = CommandLinkWrapper.CreateInstance(Encrypt, Decrypt, RandomNumberGenerator.GetBytes, (url, body, timeout) => { hosts.Add(new Uri(url).Host); return Task.FromResult<byte[]>(null); }, Directory.CreateTempSubdirectory().FullName);
+        wrapper.Host = "general";
+        wrapper.UpdateIOConfiguration(new[] { new ServiceInfo.Builder { Service = "tv", SystemId = "1", IpAddress = "service" }.Build() });
+        var sysConfig = new pbSysConfigResponse.Builder { Status = pbSysConfigResponse.Types.Status.OK };
+        sysConfig.DspAddressesList.Add(new[] { 1, 2 }.Select(unit => new pbSysConfigResponse.Types.DspAddress.Builder { Unit = unit, DSP = 1, Address = "unit" + unit }.Build()));
+        wrapper.UpdateIOConfiguration(sysConfig.Build(), "tv");
+        wrapper.LocalInit();   // reads the saved configuration back
+
+        Assert.Null(wrapper.SendCommandLinkRequest(new byte[] { 8, 1 }, (uint)CommandLinkMessageType.SysConfigRequests, "tv").Result);
+        Assert.Equal(new[] { "unit1", "unit2" }, hosts.Take(2).OrderBy(host => host));
+        Assert.Equal(new[] { "service", "general" }, hosts.Skip(2));
+        Assert.True(wrapper.ReSignInRequested);
     }
 }

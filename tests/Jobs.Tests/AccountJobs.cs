@@ -95,7 +95,7 @@ namespace Jobs.Tests
                 Session.WaitFor(state => state.AccountState.Name == "Cabin" && state.AccountState.LoginToken == "cabin-login-token" && state.GuideDataState.SubscribedChannels.Count == 6, "Cabin's channels");
                 Assert.Contains("(Not Subscribed)", Until(session, "- 7 |", "show").Split('\n').First(l => l.Contains("- 7 |")));
                 session.Do("menu", "tap Settings");
-                Until(session, "*Home", "tap Set-top boxes");
+                Assert.DoesNotContain("*Cabin", Until(session, "*Home", "tap Set-top boxes"));
                 var boxSettings = session.Do("tap Settings");
                 Assert.Contains("SetTopBoxSettingsPage", boxSettings);
                 Assert.DoesNotContain("AccountManagementPopupPage", boxSettings);

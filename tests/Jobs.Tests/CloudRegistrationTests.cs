@@ -18,6 +18,7 @@ namespace Jobs.Tests
             using (var session = new Session())
             {
                 var processor = new ISCRProcessor("test-key", null, $"http://{session.HeadEnd.Address}/");
+                new ISCRProcessor("other-key", null, "http://127.0.0.1:9/");   // another gateway's, which the first one keeps clear of
                 var code = await processor.GenerateCodeJson(new ZENTERARegistrationSettings { CodeLength = 6 }, new Pairing { Name = "Den TV" });
                 Assert.Equal(6, code.Result.Length);
                 Assert.Equal("Den TV", (await processor.RetrieveDataForCodeJson<Pairing>(code.Result)).Result.Name);

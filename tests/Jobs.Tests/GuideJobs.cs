@@ -63,6 +63,11 @@ namespace Jobs.Tests
                 var screen = session.Do("menu", "tap Channel Guide");
                 Assert.Contains("2 - BRN1", screen);
                 Assert.Contains("- Harbor Street | The Tide Turns", screen);
+                // The next day's list holds that day's programmes only.
+                FormsPlatform.Loop.Invoke(() => ((IButtonController)Screen.Current.Descendants().OfType<Button>().Last(b => b.Text == ">")).SendClicked());
+                var tomorrow = DateTime.Today.AddDays(1);
+                Session.WaitFor(state => state.GuideDataState.ChannelGuideState.Sections[2].ContainsKey(tomorrow), "the next day");
+                Assert.All(Session.State.GuideDataState.ChannelGuideState.Sections[2][tomorrow], p => Assert.True(p.EndDateTime > tomorrow, p.ProgramTitle));
                 session.Do("tap Favorite");
                 Session.WaitFor(state => state.GuideDataState.FavoriteChannels.Count == 1, "the favourite");
                 var favourite = Session.State.GuideDataState.FavoriteChannels.Single();

@@ -5,6 +5,7 @@ using BrasaNo.ViewModel.Guide.Channel.Models;
 using BrasaNo.ViewModel.Guide.ProgramDetails.Redux;
 using BrasaNo.ViewModel.Recordings.Folders;
 using BrasaNo.ViewModel.Recordings.Models;
+using BrasaNo.ViewModel.Recordings.Redux;
 using BrasaNo.ViewModel.Recordings.SeriesRules.Models;
 using BrasaNo.ViewModel.Recordings;
 using Headless;
@@ -91,6 +92,22 @@ namespace Jobs.Tests
             }
         }
 
+        /// <summary>The older box sends no programme end, so a recording's end stays where it was.</summary>
+        [Fact]
+        public void EditARecordingOnTheOlderBoxKeepsItsEnd()
+        {
+            using (var session = new Session())
+            {
+                SignIn(session);
+                var onBox = OnBox(session, Legacy).Recordings.First(r => r.Airing.Show.Title == "Night Signal");
+                var end = onBox.End;
+                Editor(session, "Night Signal", "Recordings");
+                session.Do("toggle 1", "tap Save");
+                Session.WaitFor(_ => onBox.Protected, "the recording protected");
+                Assert.Equal(end, onBox.End);
+            }
+        }
+
         [Fact]
         public void AClashAsksWhichRecordingToDrop()
         {
@@ -163,6 +180,26 @@ namespace Jobs.Tests
             }
         }
 
+        /// <summary>The older box reads a name's length as its count of UTF-8 bytes.</summary>
+        [Fact]
+        public void AFolderNamedWithAccentsOnTheOlderBox()
+        {
+            using (var session = new Session())
+            {
+                SignIn(session);
+                AccountJobs.Until(session, "[Folders]", "menu", "tap Settings");
+                AccountJobs.Until(session, "[Add folder]", "tap Folders");
+                var page = Shown<FoldersViewModel>();
+                FormsPlatform.Loop.Invoke(() => page.SelectedDvR.Value = page.DvRs.Value.First(b => b.Id == Legacy));
+                AccountJobs.Until(session, "Folder name", "tap Add folder");
+                session.Do("type Folder name = Séries", "tap Save");
+                Session.WaitFor(_ => OnBox(session, Legacy).Folders.Any(f => f.Name == "Séries"), "the folder added");
+                AccountJobs.Until(session, "Folder name", "tap Séries", "tap Edit");
+                session.Do("type Folder name = Fútbol", "tap Save");
+                Session.WaitFor(_ => OnBox(session, Legacy).Folders.Any(f => f.Name == "Fútbol"), "the folder renamed");
+            }
+        }
+
         [Fact]
         public void TuneABoxToARecordingAndALockedOneAsksForThePin()
         {
@@ -194,6 +231,8 @@ namespace Jobs.Tests
                 session.Do();
                 AccountJobs.SignIn(session);
                 Session.WaitFor(s => s.RecordingsState.DiskSpace?.Valid == true, "the disk space");
+                // a second load within five minutes keeps what the first loaded
+                Dispatch(new LoadDiskSpace.Msg(false));
                 Assert.Contains("99%", AccountJobs.Until(session, "[Folders]", "menu", "tap Settings"));
             }
         }

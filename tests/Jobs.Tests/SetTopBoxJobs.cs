@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Immutable;
 using System.Linq;
+using System.Reactive.Linq;
 using System.Threading;
 using BrasaNo.Common;
 using BrasaNo.ViewModel.Application.Redux;
 using BrasaNo.ViewModel.Databases.UserDataContext.Models;
+using BrasaNo.ViewModel.Recordings.Redux;
 using BrasaNo.ViewModel.RxHandlers;
 using BrasaNo.ViewModel.Tuner.Redux;
 using RaltaTix.Redux;
@@ -44,6 +46,24 @@ namespace Jobs.Tests
                 session.Restart();
                 session.Do();
                 Session.WaitFor(s => s.SetTopBoxState.SelectedSetTopBoxId == Legacy, "the selection after a restart");
+            }
+        }
+
+        [Fact]
+        public void ABoxTickRefreshesRecordingsAtMostOnceInFiveMinutes()
+        {
+            using (var session = new Session())
+            {
+                SignIn(session);
+                Dispatch(new SetTopBoxStateActions.Msg(false));
+                Thread.Sleep(1000);
+                var refreshes = 0;
+                using (ManageBrasaNo.App.Store.Msgs.OfType<RefreshRecordingFoldersData.Msg>().Subscribe(_ => Interlocked.Increment(ref refreshes)))
+                {
+                    Dispatch(new SetTopBoxStateActions.Msg(false));
+                    Thread.Sleep(1000);
+                }
+                Assert.Equal(0, refreshes);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Threading;
@@ -54,6 +55,7 @@ namespace StateCore.Tests
     {
         public NavBuilder<LoginViewModel> Login => new NavBuilder<LoginViewModel>(this);
         public PopupBuilder Popup => new PopupBuilder(this);
+        public ModalBuilder Modal => new ModalBuilder(this);
     }
 
     public class LoginViewModel { }
@@ -96,6 +98,7 @@ namespace StateCore.Tests
             FormsPlatform.Loop.Invoke(() => new Application { MainPage = new ContentPage() });
             var store = StartStore(out _);
             NavigationPage Main() => (NavigationPage)Application.Current.MainPage;
+            IReadOnlyList<Page> Modals() => Main().Navigation.ModalStack;
 
             store.Dispatch(new Navigate(new TestNav().Login.SetAsAppRoot().GetMsgs()));
             WaitFor(() => Application.Current.MainPage is NavigationPage main && main.CurrentPage is LoginPage);
@@ -114,6 +117,13 @@ namespace StateCore.Tests
             var dialog = (DialogViewModel)PopupNavigation.Instance.PopupStack[0].BindingContext;
             store.Dispatch(new Navigate(new TestNav().Popup.Pop().GetMsgs()));
             WaitFor(() => PopupNavigation.Instance.PopupStack.Count == 0 && dialog.Disposed);
+
+            store.Dispatch(new Navigate(Prelude.List<INavMsg>(new PushModalMsg(typeof(DetailsViewModel)), new PushModalMsg(typeof(LoginViewModel)), new PushModalMsg(typeof(DetailsViewModel)))));
+            WaitFor(() => Modals().Count == 3);
+            var (bottom, top) = ((DetailsViewModel)Modals()[0].BindingContext, (DetailsViewModel)Modals()[2].BindingContext);
+            store.Dispatch(new Navigate(new TestNav().Modal.PopModal().GetMsgs()));
+            WaitFor(() => Modals().Count == 2 && top.Disposed);
+            Assert.False(bottom.Disposed);
         }
     }
 }

@@ -50,6 +50,18 @@ namespace UI.Tests
         }
 
         [Fact]
+        public void PickerSelectsTheItemOfAValueSetBeforeItsList()
+        {
+            var channels = new ListVM().Items;
+            var picker = new PickerConfiguration { SelectedValuePath = nameof(Channel.Name), SelectedValue = "Sport" };
+            picker.ItemsSource = channels;
+            Assert.Same(channels[1], picker.SelectedItem);
+
+            picker.SelectedItem = null;
+            Assert.Null(picker.SelectedValue);
+        }
+
+        [Fact]
         public void ValidationViewShowsFieldError()
         {
             var page = FormsPlatform.Loop.Invoke(() => new FeedbackPage { BindingContext = new FeedbackVM() });
