@@ -36,7 +36,7 @@ public class ZENTERAProcessor{
     /// Held per instance, so each processor keeps the controller, API key and base URL it was
     /// constructed with.
     /// </summary>
-    private readonly ZENTERAController s_Controller;
+    private readonly ZENTERAController _Controller;
     private readonly IEDHelper _Encryptor;
     /// <summary>
     /// Set by ValidateAndGetDataToPostToCloud and read right after each call to it, so a call and
@@ -51,7 +51,7 @@ public class ZENTERAProcessor{
     public ZENTERAProcessor(string apiKey, IEDHelper edHelper = null, string baseUrl = "https://mobilegateway.example/")
     {
         // The controller and the encryptor are both per instance.
-        s_Controller = new ZENTERAController(apiKey, baseUrl);
+        _Controller = new ZENTERAController(apiKey, baseUrl);
         _Encryptor = edHelper;
 
     }
@@ -75,7 +75,7 @@ public class ZENTERAProcessor{
             dataToPostToCloud = ValidateAndGetDataToPostToCloud<CT>(data);
             if (_IsValidObject)
             {
-                result = await s_Controller.GenerateCode(settings, dataToPostToCloud);
+                result = await _Controller.GenerateCode(settings, dataToPostToCloud);
             }
             else
             {
@@ -136,7 +136,7 @@ public class ZENTERAProcessor{
         {
             // Reply data travels as a hex string here, so the result must be decoded with
             // GetDataFromCloud.
-            unencryptedData = await s_Controller.VerifyCode<string,string>(code, replyDataToCloud);
+            unencryptedData = await _Controller.VerifyCode<string,string>(code, replyDataToCloud);
             try
             {
                 // The controller's error is kept next to whatever could be decoded; a null result
@@ -171,7 +171,7 @@ public class ZENTERAProcessor{
         ResultBundle<CTR> result;
         // Same decoding path as RetrieveDataForCode, so the same encryptor setting must be used on
         // both sides.
-        ResultBundle<string> unencryptedData = await s_Controller.GetVerificationData<string>(code);
+        ResultBundle<string> unencryptedData = await _Controller.GetVerificationData<string>(code);
         try
         {
             result = new ResultBundle<CTR>(GetDataFromCloud<CTR>(unencryptedData), unencryptedData.Error);
@@ -190,31 +190,31 @@ public class ZENTERAProcessor{
     public async Task<ResultBundle<string>> GenerateCodeJson<T>(ZENTERARegistrationSettings settings, T data)
     {
 
-        return await s_Controller.GenerateCode(settings, data);
+        return await _Controller.GenerateCode(settings, data);
     }
 
     public async Task<ResultBundle<T>> RetrieveDataForCodeJson<T>(string code)
     {
 
         // default(T) means no reply data is sent.
-        return await s_Controller.VerifyCode<T, T>(code, default(T));
+        return await _Controller.VerifyCode<T, T>(code, default(T));
     }
 
     public async Task<ResultBundle<CT>> RetrieveDataForCodeJson<CT, CTR>(string code, CTR replyData)
     {
-        return await s_Controller.VerifyCode<CT, CTR>(code, replyData);
+        return await _Controller.VerifyCode<CT, CTR>(code, replyData);
     }
 
     public async Task<ResultBundle<CTR>> RetrieveReplyDataJson<CTR>(string code)
     {
-        return await s_Controller.GetVerificationData<CTR>(code);
+        return await _Controller.GetVerificationData<CTR>(code);
     }
     public async Task<ResultBundle<CT>> RetrieveDataByKey<CT>(String key)
     {
         ResultBundle<CT> result;
         ResultBundle<string> data;
         IErrorHolder err = null;
-        data = (await s_Controller.RetrieveDataByKey<string>(key));
+        data = (await _Controller.RetrieveDataByKey<string>(key));
         
         // Decode only a successful result; on error the controller's error is returned unchanged.
         if(data.Error == null)
@@ -248,7 +248,7 @@ public class ZENTERAProcessor{
             dataToPostToCloud = ValidateAndGetDataToPostToCloud<CT>(data);
             if (_IsValidObject)
             {
-                result = await s_Controller.CreateDataByKey<String>(key, dataToPostToCloud);
+                result = await _Controller.CreateDataByKey<String>(key, dataToPostToCloud);
             }
             else
             {
@@ -271,17 +271,17 @@ public class ZENTERAProcessor{
 
     public async Task<ResultBundle<CT>> RetrieveDataByKeyJson<CT>(String key)
     {
-        return await s_Controller.RetrieveDataByKey<CT>(key);
+        return await _Controller.RetrieveDataByKey<CT>(key);
     }
 
     public async Task<ResultBundle<Boolean>> CreateDataByKeyJson<CT>(String key, CT data)
     {
-        return await s_Controller.CreateDataByKey<CT>(key, data);
+        return await _Controller.CreateDataByKey<CT>(key, data);
     }
 
     public async Task<ResultBundle<Boolean>> DeleteDataByKey(String key)
     {
-        return await s_Controller.DeleteDataByKey(key);
+        return await _Controller.DeleteDataByKey(key);
     }
     /// <summary>
     /// Wraps the value so that strings and primitives become a BSON document with a single Data
