@@ -96,8 +96,8 @@ static class Program {
     root = args[0];
     foreach (var proto in Directory.GetFiles(Path.Combine(root, "tools/ProtoGen/protos"), "*.proto")) Describe(proto);
     skip = new HashSet<string>(File.Exists(Path.Combine(root, "tools/ProtoGen/skip.txt")) ? File.ReadAllLines(Path.Combine(root, "tools/ProtoGen/skip.txt")) : new string[0]);
-    var sources = Directory.GetFiles(Path.Combine(root, "007_IS/src"), "*.cs", SearchOption.AllDirectories)
-      .Concat(Directory.GetFiles(Path.Combine(root, "019_BrasaNo/src"), "*.cs", SearchOption.AllDirectories))
+    var sources = Directory.GetFiles(Path.Combine(root, "IS/src"), "*.cs", SearchOption.AllDirectories)
+      .Concat(Directory.GetFiles(Path.Combine(root, "BrasaNo.Common/src"), "*.cs", SearchOption.AllDirectories))
       .Where(f => !f.EndsWith(".Messages.cs") && !f.EndsWith(".Parts.cs")).ToList();
     foreach (var f in sources) Scan(File.ReadAllText(f));
     foreach (var f in sources.Where(f => !File.ReadAllText(f).Contains("GeneratedBuilder<"))) foreach (Match m in Regex.Matches(File.ReadAllText(f), @"new\s+(?:[\w.]*\.)?(\w+)\.Builder\(\s*[^)\s]")) copied.Add(m.Groups[1].Value);
