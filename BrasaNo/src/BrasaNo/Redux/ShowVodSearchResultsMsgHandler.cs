@@ -14,16 +14,15 @@ namespace BrasaNo.Redux
     {
         public AppState Handle(AppState current, Msg msg)
         {
-            var s = current;
             // Tablets keep the current state unchanged, so no navigation is queued.
             if(App.IsValidTablet)
             {
-                return s;
+                return current;
             }
 
             // Replaces NavMsgs with a single push of the on-demand results screen onto the current
             // detail root, dropping any messages already queued.
-            return s.With(i => i.NavMsgs,
+            return current.With(i => i.NavMsgs,
                         i => List<INavMsg>(
                             new Msgs.PushMsg(i.NavigationState.CurrentDetailRoot, typeof(VodSearchResultsViewModel), true)
                             ));
