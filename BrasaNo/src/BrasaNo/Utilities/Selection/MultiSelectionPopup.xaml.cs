@@ -62,8 +62,8 @@ namespace BrasaNo.Utilities.Selection
         #region public static methods
         public static async Task<MultiSelectionResult> SelectMultipleAsync(string selectionTitle, IEnumerable<ICheckmarkCellObject> itemCollection)
         {
-            MultiSelectionPopup msp = new MultiSelectionPopup(selectionTitle, itemCollection);
-            return await msp.SelectMultipleAsync();
+            MultiSelectionPopup popup = new MultiSelectionPopup(selectionTitle, itemCollection);
+            return await popup.SelectMultipleAsync();
         }
         #endregion
 
@@ -74,8 +74,7 @@ namespace BrasaNo.Utilities.Selection
             // complete.
             _TaskCompletion = new TaskCompletionSource<MultiSelectionResult>();
             await Navigation.PushPopupAsync(this);
-            var selectionResult = await _TaskCompletion.Task;
-            return selectionResult;
+            return await _TaskCompletion.Task;
         }
 
         void OnDismiss(DismissResult dismissResult = DismissResult.Dismissed)
@@ -84,11 +83,11 @@ namespace BrasaNo.Utilities.Selection
             {
                 // Keeps ItemCollection order. Nothing ticked gives an empty list, never null.
                 var resultCollection = new List<ICheckmarkCellObject>();
-                foreach (var itemCollection in ItemCollection)
+                foreach (var item in ItemCollection)
                 {
-                    if (itemCollection.Selected)
+                    if (item.Selected)
                     {
-                        resultCollection.Add(itemCollection);
+                        resultCollection.Add(item);
                     }
                 }
 
