@@ -24,19 +24,19 @@ namespace BrasaNo.Utilities
             propertyName: "ListViewRef",
             returnType: typeof(ListView),
             declaringType: typeof(JumpList),
-            propertyChanged: (bindable, value, newValue) =>
+            propertyChanged: (bindable, oldValue, newValue) =>
             {
                 JumpList source = (JumpList)bindable;
-                if (newValue is ListView cv)
+                if (newValue is ListView newListView)
                 {
                     // Removed before adding so that setting the same list again does not subscribe
                     // twice.
-                    cv.PropertyChanged -= source.CollectionView_PropertyChanged;
-                    cv.PropertyChanged += source.CollectionView_PropertyChanged;
+                    newListView.PropertyChanged -= source.CollectionView_PropertyChanged;
+                    newListView.PropertyChanged += source.CollectionView_PropertyChanged;
                 }
-                else if (value is ListView cv2)
+                else if (oldValue is ListView oldListView)
                 {
-                    cv2.PropertyChanged -= source.CollectionView_PropertyChanged;
+                    oldListView.PropertyChanged -= source.CollectionView_PropertyChanged;
                 }
             });
 
