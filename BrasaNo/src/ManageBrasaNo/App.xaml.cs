@@ -565,7 +565,7 @@ namespace ManageBrasaNo
       bool force = false,
       CancellationToken cancellationToken = default)
     {
-      string tToken = null;
+      string loginToken = null;
       // Only one login runs at a time. If the wait times out or is cancelled, no login is
       // attempted and null is returned. The semaphore is released only when it was actually taken.
       if (await loginThrottler.WaitAsync(BrasaNo.Common.WebHelper.DefaultTimeout, cancellationToken))
@@ -585,7 +585,7 @@ namespace ManageBrasaNo
               if (string.IsNullOrEmpty(accountState.DeviceId) ||
                 string.IsNullOrEmpty(accountState.DeviceCode))
               {
-                return tToken;
+                return loginToken;
               }
 
               var command = new IptvSubscriberSettingsProto.IptvSubscriberCommand.Builder
@@ -621,8 +621,8 @@ namespace ManageBrasaNo
                 throw new Exception("No Login Data Returned");
               }
 
-              tToken = response.Signinoutresp.Token;
-              Store.Dispatch(new UpdateLoginTokenMsg.Msg(tToken));
+              loginToken = response.Signinoutresp.Token;
+              Store.Dispatch(new UpdateLoginTokenMsg.Msg(loginToken));
             }
             else if (!string.IsNullOrEmpty(accountState.UserName) && !string.IsNullOrEmpty(accountState.HashedPassword) && accountState.HasPackage("innovative-iptvbase", null))
             {
@@ -652,14 +652,14 @@ namespace ManageBrasaNo
                 throw new Exception("No Login Data Returned");
               }
 
-              tToken = response.SignInOutResp.Token;
+              loginToken = response.SignInOutResp.Token;
 
-              Store.Dispatch(new UpdateLoginTokenMsg.Msg(tToken));
+              Store.Dispatch(new UpdateLoginTokenMsg.Msg(loginToken));
             }
           }
           else if (accountState != null)
           {
-            tToken = accountState.LoginToken;
+            loginToken = accountState.LoginToken;
           }
         }
         catch (Exception e)
@@ -674,7 +674,7 @@ namespace ManageBrasaNo
           loginThrottler.Release();
         }
       }
-      return tToken;
+      return loginToken;
     }
 
     protected override void OnStart()
