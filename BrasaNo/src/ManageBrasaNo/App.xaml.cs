@@ -382,13 +382,13 @@ namespace ManageBrasaNo
           // recording's folder name. When nothing matches, the "all recordings" folder is taken
           // instead.
           var folder =
-            (folders.TryGetValue(dvr.Id, out var tFolders) ?
-              tFolders
+            (folders.TryGetValue(dvr.Id, out var dvrFolders) ?
+              dvrFolders
                 .DistinctBy(f => f.Name)
                 .OrderBy(f => f, BrasaNo.ViewModel.Utilities.Comparers.FolderNameComparer.Instance)
                 .ToImmutableList()
             : ImmutableList<BrasaNo.ViewModel.Recordings.Folders.Models.FolderModel>.Empty)
-            .FirstOrDefault(i => i.Name == recording?.Options?.FolderName) ?? tFolders?.FirstOrDefault(i => i.IsAllRecordings);
+            .FirstOrDefault(i => i.Name == recording?.Options?.FolderName) ?? dvrFolders?.FirstOrDefault(i => i.IsAllRecordings);
 
           Store.Dispatch(new BrasaNo.ViewModel.Recordings.Redux.UpdateRecording.Msg(
             dvr,
@@ -444,8 +444,8 @@ namespace ManageBrasaNo
           }.Build();
 
           // Sent with authentication, so GetJwtHeader and possibly a login run first.
-          var responseBytesPurcahse = await WebHelper.SendProtoBuf(accountState.GetExternalAddress(true) + "/cgi-bin/iptvsubscriber_cgi", subscriberCommand.ToByteArray(), cancellationToken, enableAuthHeader: true);
-          var purchaseResponse = IptvSubscriberSettingsProto.IptvSubscriberResponse.ParseFrom(responseBytesPurcahse);
+          var responseBytes = await WebHelper.SendProtoBuf(accountState.GetExternalAddress(true) + "/cgi-bin/iptvsubscriber_cgi", subscriberCommand.ToByteArray(), cancellationToken, enableAuthHeader: true);
+          var purchaseResponse = IptvSubscriberSettingsProto.IptvSubscriberResponse.ParseFrom(responseBytes);
           if (!string.IsNullOrEmpty(purchaseResponse?.Error))
           {
             throw new Exception($"From Server: {purchaseResponse.Error}");
