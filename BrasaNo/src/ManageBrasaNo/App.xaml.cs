@@ -174,7 +174,7 @@ namespace ManageBrasaNo
             {
               // Stops the timer while this tick awaits the store, so ticks cannot overlap. It is
               // re-armed as a one-shot 5 s timer afterwards.
-              _WeatherTimer.Change(-1, -1);
+              _WeatherTimer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
               var weatherState = await Store.Project(i => i.WeatherAppState).FirstOrDefaultAsync().ToTask();
               var selectedStation = weatherState?.WeatherStations?.FirstOrDefault(w => w.LogicalStation == weatherState.SelectedWeatherStation) ?? weatherState?.WeatherStations?.FirstOrDefault();
               // Weather is downloaded at most once every 30 minutes, and only when a station
@@ -183,14 +183,14 @@ namespace ManageBrasaNo
               {
                 Store.Dispatch(new LoadWeatherData.Msg(selectedStation));
               }
-              _WeatherTimer.Change(5000, -1);
+              _WeatherTimer.Change(5000, System.Threading.Timeout.Infinite);
             }
           }
           catch (Exception e)
           {
             Logger.Log(EventType.Error, "Weather Timer Exception: {0}", e.Message);
             // Re-arms after a failure so a single error does not end the weather polling.
-            _WeatherTimer.Change(5000, -1);
+            _WeatherTimer.Change(5000, System.Threading.Timeout.Infinite);
           }
         };
 
@@ -685,7 +685,7 @@ namespace ManageBrasaNo
       if (_WeatherTimer != null)
       {
         // The first weather check runs 5 s after start.
-        _WeatherTimer.Change(5000, -1);
+        _WeatherTimer.Change(5000, System.Threading.Timeout.Infinite);
       }
     }
 
@@ -697,7 +697,7 @@ namespace ManageBrasaNo
       Store.Dispatch(new BrasaNo.ViewModel.Application.Redux.OnResume.Msg());
       if (_WeatherTimer != null)
       {
-        _WeatherTimer.Change(5000, -1);
+        _WeatherTimer.Change(5000, System.Threading.Timeout.Infinite);
       }
     }
 
