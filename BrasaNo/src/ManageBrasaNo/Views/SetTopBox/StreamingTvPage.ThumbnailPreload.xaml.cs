@@ -37,7 +37,7 @@ namespace ManageBrasaNo.Views.SetTopBox
                     // Set before the background work starts, so a second call made during the
                     // delay does not start another full pass.
                     loadedThumbnails = true;
-                    var token = BrasaNo.Common.Utilities.Utility.ManageCTS(ref tts);
+                    var token = BrasaNo.Common.Utilities.Utility.ManageCTS(ref preloadCts);
 
 					Task.Run(async () =>
 					{

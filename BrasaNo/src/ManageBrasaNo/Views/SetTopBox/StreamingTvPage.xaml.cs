@@ -55,7 +55,7 @@ namespace ManageBrasaNo.Views.SetTopBox
 
         List<string> downloadedThumbnails;
         private DateTime lastActivity;
-        private CancellationTokenSource cts, tts;
+        private CancellationTokenSource thumbnailCts, preloadCts;
 
         protected ReactiveProperty<int> GestureTappedCount { get; set; }
 
@@ -404,8 +404,8 @@ namespace ManageBrasaNo.Views.SetTopBox
 
                     // Any pending thumbnail work is handed to ManageCTS before closing, so
                     // in-flight loads can see their tokens and stop.
-                    Utility.ManageCTS(ref cts);
-                    Utility.ManageCTS(ref tts);
+                    Utility.ManageCTS(ref thumbnailCts);
+                    Utility.ManageCTS(ref preloadCts);
                     if (!viewModel.IsClosing)
                     {
                         viewModel.CloseCommand.Execute();
@@ -682,7 +682,7 @@ namespace ManageBrasaNo.Views.SetTopBox
                     {
                         // The token from ManageCTS is checked after each await, so a load
                         // superseded by a newer position can stop before touching the UI.
-                        var token = Utility.ManageCTS(ref cts);
+                        var token = Utility.ManageCTS(ref thumbnailCts);
 
                         var t = Task.Run(async () =>
                         {
