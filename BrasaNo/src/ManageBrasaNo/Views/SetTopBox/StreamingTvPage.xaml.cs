@@ -479,20 +479,20 @@ namespace ManageBrasaNo.Views.SetTopBox
                         // The slider value is a fraction of the duration in milliseconds. For
                         // example, 0.25 × 3,600,000 gives 900,000, which is 15 minutes in.
                         var newPosition = (long)(slider.Value * VideoPlayer.GetDuration?.Invoke());
-                        var canFastforward = true;
+                        var seekAllowed = true;
                         // When the view model forbids moving in the drag's direction,
                         // DisplayPosition keeps its last value, and the thumbnail follows that
                         // value.
                         if (newPosition < currentPosition && viewModel.CanRewind.Value == false)
                         {
-                            canFastforward = false;
+                            seekAllowed = false;
                         }
                         else if (newPosition > currentPosition && viewModel.CanFastForward.Value == false)
                         {
-                            canFastforward = false;
+                            seekAllowed = false;
                         }
 
-                        if (canFastforward)
+                        if (seekAllowed)
                         {
                             viewModel.DisplayPosition.Value = newPosition;
                         }
@@ -547,19 +547,19 @@ namespace ManageBrasaNo.Views.SetTopBox
 
                     var currentPosition = VideoPlayer.GetPosition?.Invoke();
                     var newPosition = (long)(slider.Value * VideoPlayer.GetDuration?.Invoke());
-                    var canFastforward = true;
+                    var seekAllowed = true;
                     if (newPosition < currentPosition && viewModel.CanRewind.Value == false)
                     {
-                        canFastforward = false;
+                        seekAllowed = false;
                     }
                     else if (newPosition > currentPosition && viewModel.CanFastForward.Value == false)
                     {
-                        canFastforward = false;
+                        seekAllowed = false;
                     }
 
                     // The same direction rule as in ValueChanged applies. A forbidden seek is
                     // simply skipped, while paused playback still resumes below.
-                    if (canFastforward)
+                    if (seekAllowed)
                     {
                         VideoPlayer.Seek(newPosition);
                     }
