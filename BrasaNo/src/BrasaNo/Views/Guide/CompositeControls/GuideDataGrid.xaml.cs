@@ -330,7 +330,7 @@ namespace BrasaNo.Views.Guide.CompositeControls
             // Width starts at the property default before layout. Recomputing only once the header
             // has a real width avoids dividing a placeholder width into MinuteWidth.
             if (e.PropertyName == WidthProperty.PropertyName 
-                && Math.Abs((double) TimeCV.Width - (double)WidthProperty.DefaultValue) > 0)
+                && Math.Abs(TimeCV.Width - (double)WidthProperty.DefaultValue) > 0)
             {
                 UpdateWidthProperties();
             }
