@@ -111,7 +111,7 @@ namespace BrasaNo.Base
 
         public bool UseSafeArea
         {
-            get => (bool)On<iOS>().UsingSafeArea();
+            get => On<iOS>().UsingSafeArea();
             set
             {
                 if (Device.RuntimePlatform == Device.iOS && DeviceInfo.Version.Major > 11)
