@@ -59,7 +59,7 @@ namespace BrasaNo.Views.AppNavigation
 
             if (propertyName == nameof(this.Detail))
             {
-                if ((this.Detail as NavigationPage) is NavigationPage navigationPage)
+                if (this.Detail is NavigationPage navigationPage)
                 {
                     // Swiping the menu open is turned off while the phone guide or phone channel
                     // guide is the detail root, and turned back on for any other root. A detail
@@ -73,7 +73,7 @@ namespace BrasaNo.Views.AppNavigation
         {
             base.OnBindingContextChanged();
 
-            if ((this.BindingContext as MasterDetailViewModel) is MasterDetailViewModel viewModel)
+            if (this.BindingContext is MasterDetailViewModel viewModel)
             {
                 // Account-loaded events are handled on the UI thread, and the subscription is
                 // disposed with the view model's Disposables.
