@@ -260,37 +260,37 @@ namespace BrasaNo.Views.Recordings
 					{
 						// The failed image is matched by URL across all five shelf lists, so every
 						// shelf sharing that URL switches together.
-						foreach (var shelves in viewModel.CurrentRecordings.Data?.Where(s => s.ImageUrl == cachedSource.Uri.ToString()) ?? new ObservableCollection<RecordingsCollection>())
+						foreach (var shelf in viewModel.CurrentRecordings.Data?.Where(s => s.ImageUrl == cachedSource.Uri.ToString()) ?? new ObservableCollection<RecordingsCollection>())
 						{
 							// Clearing ErrorImageUrl after the swap means a second failure sets
 							// ImageUrl to null rather than retrying the same fallback, which stops
 							// an error loop.
-							shelves.ImageUrl = shelves.ErrorImageUrl;
-							shelves.ErrorImageUrl = null;
+							shelf.ImageUrl = shelf.ErrorImageUrl;
+							shelf.ErrorImageUrl = null;
 						}
 
-						foreach (var shelves in viewModel.FutureRecordings.Data?.Where(s => s.ImageUrl == cachedSource.Uri.ToString()) ?? new ObservableCollection<RecordingsCollection>())
+						foreach (var shelf in viewModel.FutureRecordings.Data?.Where(s => s.ImageUrl == cachedSource.Uri.ToString()) ?? new ObservableCollection<RecordingsCollection>())
 						{
-							shelves.ImageUrl = shelves.ErrorImageUrl;
-							shelves.ErrorImageUrl = null;
+							shelf.ImageUrl = shelf.ErrorImageUrl;
+							shelf.ErrorImageUrl = null;
 						}
 
-						foreach (var shelves in viewModel.ExpiringRecordings.Data?.Where(s => s.ImageUrl == cachedSource.Uri.ToString()) ?? new ObservableCollection<RecordingsCollection>())
+						foreach (var shelf in viewModel.ExpiringRecordings.Data?.Where(s => s.ImageUrl == cachedSource.Uri.ToString()) ?? new ObservableCollection<RecordingsCollection>())
 						{
-							shelves.ImageUrl = shelves.ErrorImageUrl;
-							shelves.ErrorImageUrl = null;
+							shelf.ImageUrl = shelf.ErrorImageUrl;
+							shelf.ErrorImageUrl = null;
 						}
 
-						foreach (var shelves in viewModel.DeletedRecordings.Data?.Where(s => s.ImageUrl == cachedSource.Uri.ToString()) ?? new ObservableCollection<RecordingsCollection>())
+						foreach (var shelf in viewModel.DeletedRecordings.Data?.Where(s => s.ImageUrl == cachedSource.Uri.ToString()) ?? new ObservableCollection<RecordingsCollection>())
 						{
-							shelves.ImageUrl = shelves.ErrorImageUrl;
-							shelves.ErrorImageUrl = null;
+							shelf.ImageUrl = shelf.ErrorImageUrl;
+							shelf.ErrorImageUrl = null;
 						}
 
-						foreach (var shelves in viewModel.SeriesRules.Data?.Where(s => s.ImageUrl == cachedSource.Uri.ToString()) ?? new ObservableCollection<RecordingsCollection>())
+						foreach (var shelf in viewModel.SeriesRules.Data?.Where(s => s.ImageUrl == cachedSource.Uri.ToString()) ?? new ObservableCollection<RecordingsCollection>())
 						{
-							shelves.ImageUrl = shelves.ErrorImageUrl;
-							shelves.ErrorImageUrl = null;
+							shelf.ImageUrl = shelf.ErrorImageUrl;
+							shelf.ErrorImageUrl = null;
 						}
 					}
 				}
