@@ -138,13 +138,13 @@ namespace BrasaNo.Views.Recordings
         {
             var display = Xamarin.Essentials.DeviceDisplay.MainDisplayInfo;
 
-            var tablet = 1;
+            var landscapeMultiplier = 1;
 
             // Landscape is judged from the physical display, not from the page size, and it
             // doubles the column count. A phone gets 4 columns and a tablet gets 6.
             if (display.Width >= display.Height)
             {
-                tablet = 2;
+                landscapeMultiplier = 2;
             }
 
             int columns;
@@ -154,11 +154,11 @@ namespace BrasaNo.Views.Recordings
             // A null view model or a null IsTablet counts as a phone.
             if (isTablet ?? false)
             {
-                columns = TabletColumns * tablet;
+                columns = TabletColumns * landscapeMultiplier;
             }
             else
             {
-                columns = PhoneColumns * tablet;
+                columns = PhoneColumns * landscapeMultiplier;
             }
 
             // Each column loses 20 units to the item Grid's Padding="10" on both sides, and the
