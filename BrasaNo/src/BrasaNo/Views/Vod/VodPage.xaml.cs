@@ -156,16 +156,16 @@ namespace BrasaNo.Views.Vod
         {
             var idiom = 0;
             var info = DeviceDisplay.MainDisplayInfo;
-            var density = 1;
+            var landscapeMultiplier = 1;
             // On a landscape display, where width is at least height, the column count is doubled,
             // so the phone layout becomes 6 columns.
             if (info.Width >= info.Height)
             {
-                density = 2;
+                landscapeMultiplier = 2;
             }
 
             // idiom is always 0 here, so this always uses PhoneColumns.
-            var columns = (idiom != 0 ? TabletColumns : PhoneColumns) * density;
+            var columns = (idiom != 0 ? TabletColumns : PhoneColumns) * landscapeMultiplier;
 
             // Each poster takes an equal share of the page width after 20 units per column, with
             // height at 3/2 of that width. For example, a width of 390 with 3 columns gives (390 -
