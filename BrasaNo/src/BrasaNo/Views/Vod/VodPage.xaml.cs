@@ -41,7 +41,7 @@ namespace BrasaNo.Views.Vod
             {
                 // Display orientation can change while the app is in the background, so the layout
                 // is recomputed on resume. This subscription lasts only while the page is visible.
-                MessagingCenter.Subscribe<App>(this, "AppOnResume", (App) =>
+                MessagingCenter.Subscribe<App>(this, "AppOnResume", (app) =>
                 {
                     SetLayout();
                 });
