@@ -40,7 +40,7 @@ namespace ManageBrasaNo.Views.Recordings
         /// </summary>
         private static void HandlePropertyChanged(BindableObject bindable, object oldvalue, object newvalue)
         {
-            var ci = (RecordingImage) bindable;
+            var recordingImage = (RecordingImage) bindable;
 
             string icon = null;
             
@@ -137,7 +137,7 @@ namespace ManageBrasaNo.Views.Recordings
             }
 
             // A null icon clears Source instead of leaving the previous model's icon in place.
-            ci.Source = !string.IsNullOrEmpty(icon) ? ImageSource.FromFile(icon) : null;
+            recordingImage.Source = !string.IsNullOrEmpty(icon) ? ImageSource.FromFile(icon) : null;
         }
 
     }
