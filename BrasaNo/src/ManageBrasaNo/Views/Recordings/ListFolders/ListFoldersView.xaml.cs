@@ -31,14 +31,14 @@ namespace ManageBrasaNo.Views.Recordings.ListFolders
             base.OnBindingContextChanged();
 
             // Initialize actions
-            if (this.BindingContext is FoldersViewModel it)
+            if (this.BindingContext is FoldersViewModel viewModel)
             {
                 // Initialize actions
                 this.Actions = new List<MenuItem>
                 {
-                    new MenuItem { Text = AppResources.Edit, IconImageSource = "\uE150", Command = it.UpdateFolderCommand },
-                    new MenuItem { Text = AppResources.DeleteFolder, IsDestructive = true, IconImageSource = "\uE92B", Command = it.DeleteFolderCommand },
-                    new MenuItem { Text = AppResources.DeleteFolder + " + " + AppResources.Recordings, IsDestructive = true, IconImageSource = "\uE92B", Command = it.DeleteFolderAndRecordingsCommand }
+                    new MenuItem { Text = AppResources.Edit, IconImageSource = "\uE150", Command = viewModel.UpdateFolderCommand },
+                    new MenuItem { Text = AppResources.DeleteFolder, IsDestructive = true, IconImageSource = "\uE92B", Command = viewModel.DeleteFolderCommand },
+                    new MenuItem { Text = AppResources.DeleteFolder + " + " + AppResources.Recordings, IsDestructive = true, IconImageSource = "\uE92B", Command = viewModel.DeleteFolderAndRecordingsCommand }
                 };
 
                 // Notify
