@@ -40,7 +40,7 @@ namespace ManageBrasaNo.Behaviors
                 // Revalidates at once so a length set after attach takes effect without waiting
                 // for typing.
                 if (_FloatingLabelEntry != null)
-                    ValidateRequirdLength();
+                    ValidateRequiredLength();
             }
         }
 
@@ -68,7 +68,7 @@ namespace ManageBrasaNo.Behaviors
             _FloatingLabelEntry = bindable;
             // Validates on attach so IsValid reflects any text already present before the first
             // keystroke.
-            ValidateRequirdLength();
+            ValidateRequiredLength();
             base.OnAttachedTo(bindable);
         }
 
@@ -93,7 +93,7 @@ namespace ManageBrasaNo.Behaviors
             // The behavior is not in the visual tree, so it copies the entry's context to let its
             // own bindings resolve.
             BindingContext = _FloatingLabelEntry.BindingContext;
-            ValidateRequirdLength();
+            ValidateRequiredLength();
         }
 
         /// <summary>
@@ -103,13 +103,13 @@ namespace ManageBrasaNo.Behaviors
         /// <param name="e">Event args</param>
         private void Entry_TextChanged(object sender, TextChangedEventArgs e)
         {
-            ValidateRequirdLength();
+            ValidateRequiredLength();
         }
 
         /// <summary>
         /// Validate Required Length of the Phone
         /// </summary>
-        private void ValidateRequirdLength()
+        private void ValidateRequiredLength()
         {
             // The default of -1 turns the check off and leaves IsValid as last set, true at start.
             if (RequiredLength != -1)
