@@ -56,7 +56,7 @@ namespace ManageBrasaNo.Views.SetTopBox
                 vm.Store.Msgs.OfType<ShowAddAccount.Succeeded.Msg>()
                     .Subscribe(async _ =>
                     {
-                        var ShowAddAccountVM = App.Current.Container.GetInstance<AddDeviceCodeViewModel>();
+                        var AddDeviceCodeVM = App.Current.Container.GetInstance<AddDeviceCodeViewModel>();
                         var view = new AddDeviceCodeView { Padding = new Thickness(10, 0, 10, 0) };
                         // Takes the light background from ThemeColorLight and the dark one from
                         // CardPageBackgroundColorDark, and follows the system theme.
@@ -67,7 +67,7 @@ namespace ManageBrasaNo.Views.SetTopBox
                         {
                             Title = AppResources.AddAccount,
                             Content = view,
-                            BindingContext = ShowAddAccountVM
+                            BindingContext = AddDeviceCodeVM
                         });
                     })
                     .AddTo(vm.Disposables);
@@ -103,13 +103,13 @@ namespace ManageBrasaNo.Views.SetTopBox
                 vm.Store.Msgs.OfType<ShowRecordingSettings.Msg>()
                     .Subscribe(async _ =>
                     {
-                        var RecordingsVM = App.Current.Container.GetInstance<RecordingSettingsViewModel>().AddTo(vm.Disposables);
+                        var RecordingSettingsVM = App.Current.Container.GetInstance<RecordingSettingsViewModel>().AddTo(vm.Disposables);
                         var view = new BrasaNo.Views.Settings.RecordingSettingsView();
                         await NavLayout.CurrentItem.PushAsync(new BrasaNoBaseNavigationItem
                         {
                             Title = AppResources.RecordingSettings,
                             Content = view,
-                            BindingContext = RecordingsVM
+                            BindingContext = RecordingSettingsVM
                         });
                     })
                     .AddTo(vm.Disposables);
