@@ -307,8 +307,8 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                 // Protection is sent only when it changed, saving a relay round trip.
                 if (string.IsNullOrEmpty(error) && request.Recording.Options.Protected != request.Protected)
                 {
-                    var externalAddress2 = accountState.GetExternalAddress(true) + "/CommandLinkHandler/STB/";
-                    var content2 = new StbQueryMessagesProto.StbQueryMessage.Builder
+                    var protectionAddress = accountState.GetExternalAddress(true) + "/CommandLinkHandler/STB/";
+                    var protectionContent = new StbQueryMessagesProto.StbQueryMessage.Builder
                     {
                         Destaddr = request.DvR.IpAddress,
                         Destmac = request.DvR.MacAddress,
@@ -321,7 +321,7 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                         }.Serialize()
                     }.Build().ToByteArray();
 
-                    using (var reader = new EndianBinaryReader(StbQueryMessagesProto.StbQueryResponse.ParseFrom(await WebHelper.SendProtoBuf(externalAddress2, content2, cancellationToken, null, null, true)).Payload))
+                    using (var reader = new EndianBinaryReader(StbQueryMessagesProto.StbQueryResponse.ParseFrom(await WebHelper.SendProtoBuf(protectionAddress, protectionContent, cancellationToken, null, null, true)).Payload))
                     {
                         var status = reader.ReadByte();
                         if (status != 1)
@@ -334,8 +334,8 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                 // Folder change is detected by name but sent by folder id.
                 if (string.IsNullOrEmpty(error) && request.Folder != null && request.Recording.Options.FolderName != request.Folder.Name)
                 {
-                    var externalAddress3 = accountState.GetExternalAddress(true) + "/CommandLinkHandler/STB/";
-                    var content3 = new StbQueryMessagesProto.StbQueryMessage.Builder
+                    var folderAddress = accountState.GetExternalAddress(true) + "/CommandLinkHandler/STB/";
+                    var folderContent = new StbQueryMessagesProto.StbQueryMessage.Builder
                     {
                         Destaddr = request.DvR.IpAddress,
                         Destmac = request.DvR.MacAddress,
@@ -348,7 +348,7 @@ namespace BrasaNo.ViewModel.Recordings.Redux
                         }.Serialize()
                     }.Build().ToByteArray();
 
-                    using (var reader = new EndianBinaryReader(StbQueryMessagesProto.StbQueryResponse.ParseFrom(await WebHelper.SendProtoBuf(externalAddress3, content3, cancellationToken, null, null, true)).Payload))
+                    using (var reader = new EndianBinaryReader(StbQueryMessagesProto.StbQueryResponse.ParseFrom(await WebHelper.SendProtoBuf(folderAddress, folderContent, cancellationToken, null, null, true)).Payload))
                     {
                         var status = reader.ReadByte();
                         if (status != 1)
