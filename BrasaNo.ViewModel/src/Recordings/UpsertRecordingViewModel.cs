@@ -377,7 +377,7 @@ namespace BrasaNo.ViewModel.Recordings
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
-            var folderSlimBundle2 = SeriesRuleDvR.CombineLatest(store.Project(i => i.FolderState.Folders),
+            var seriesRuleFolderSlimBundle = SeriesRuleDvR.CombineLatest(store.Project(i => i.FolderState.Folders),
                 (dvr, folderDictionary) =>
                 {
                     if (dvr == null || !folderDictionary.TryGetValue(dvr.Id, out var fm))
@@ -389,16 +389,16 @@ namespace BrasaNo.ViewModel.Recordings
                     return fm.OrderBy(f => f, FolderNameComparer.Instance).ToImmutableList();
                 }).Replay(1).RefCount();
 
-            SeriesRuleFolders = folderSlimBundle2
+            SeriesRuleFolders = seriesRuleFolderSlimBundle
             .ToReadOnlyReactivePropertySlim()
             .AddTo(Disposables);
 
             // Same selection rule as for recordings, using the series rule's folder name.
-            var folderSlim2 = folderSlimBundle2.CombineLatest(all, (folders, bundle) => folders.FirstOrDefault(i => i.Name == bundle.seriesRule?.Options.FolderName) ?? folders.FirstOrDefault(i => i.IsAllRecordings))
+            var seriesRuleFolderSlim = seriesRuleFolderSlimBundle.CombineLatest(all, (folders, bundle) => folders.FirstOrDefault(i => i.Name == bundle.seriesRule?.Options.FolderName) ?? folders.FirstOrDefault(i => i.IsAllRecordings))
                 .ToReadOnlyReactivePropertySlim()
                 .AddTo(Disposables);
 
-            SeriesRuleFolder = folderSlim2
+            SeriesRuleFolder = seriesRuleFolderSlim
                 .ToReactiveProperty()
                 .AddTo(Disposables);
 
@@ -548,7 +548,7 @@ namespace BrasaNo.ViewModel.Recordings
                     StartOffsetSeries,
                     StopOffsetSeries,
                     originalSeriesRuleDvR,
-                    folderSlim2,
+                    seriesRuleFolderSlim,
                     autoTuneSeriesSlim,
                     newOnlySlim,
                     keepEpisodesCountSlim,
