@@ -82,7 +82,7 @@ namespace BrasaNo.ViewModel.WhatsHot.Redux
                                     // Share of all viewers held by the top series, as a whole
                                     // percent capped at 100. Max(1, …) keeps a zero total from
                                     // dividing by zero. For example, 30 of 200 viewers gives 15.
-                                    var popularity2 =
+                                    var topPopularity =
                                         Math.Min(
                                             100u,
                                             100u * mostWatchedSeriesRule.ViewerCount /
@@ -93,10 +93,10 @@ namespace BrasaNo.ViewModel.WhatsHot.Redux
                                     // Size weighting for the top series: 6 at up to 10 percent,
                                     // rising by one per 10-point band, with 10 for anything over
                                     // 40. 15 percent gives 7.
-                                    if (popularity2 <= 10) multiplyBy = 6;
-                                    else if (popularity2 <= 20) multiplyBy = 7;
-                                    else if (popularity2 <= 30) multiplyBy = 8;
-                                    else if (popularity2 <= 40) multiplyBy = 9;
+                                    if (topPopularity <= 10) multiplyBy = 6;
+                                    else if (topPopularity <= 20) multiplyBy = 7;
+                                    else if (topPopularity <= 30) multiplyBy = 8;
+                                    else if (topPopularity <= 40) multiplyBy = 9;
                                     else multiplyBy = 10;
 
                                     // Order here must match the query, because results are matched
@@ -189,12 +189,12 @@ namespace BrasaNo.ViewModel.WhatsHot.Redux
                                         // multiplyBy is double. For example, 5 percent against a
                                         // top of 15 percent with multiplyBy 7 gives 5*100/15 = 33,
                                         // then 33*7/100 = 2.31.
-                                        var pX = popularity * 100 / Math.Max(1, popularity2) * multiplyBy /
+                                        var relativeWeighting = popularity * 100 / Math.Max(1, topPopularity) * multiplyBy /
                                                  100;
 
                                         // Never lets a shown series fall below a weighting of 1,
                                         // even when its integer percent rounds down to 0.
-                                        var xx = pX > 0 ? pX : 1;
+                                        var weighting = relativeWeighting > 0 ? relativeWeighting : 1;
 
                                         if (dictionary.TryGetValue(
                                             result.ProgramNumber,
@@ -212,7 +212,7 @@ namespace BrasaNo.ViewModel.WhatsHot.Redux
                                                         result,
                                                         groupEntryInfoTuple4.Item2,
                                                         channel,
-                                                        rating: xx)
+                                                        rating: weighting)
                                                     {
                                                         SeriesRule = msg.SeriesRules.FindSeriesRuleByProgramNumber(result.ProgramNumber),
                                                         Program = groupEntryInfoTuple4.Item2.ToSkeletonProgram(
