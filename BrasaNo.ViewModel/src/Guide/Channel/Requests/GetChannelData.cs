@@ -129,10 +129,10 @@ namespace BrasaNo.ViewModel.Guide.Channel.Requests
                 {
                     // The first lineup entry with a matching number wins; any later entries with
                     // the same number are ignored.
-                    var response1 = channelLineup?.ChannellistList?.FirstOrDefault(i => i.Channelnumber == channel.Number);
-                    if (response1 != null)
+                    var lineupEntry = channelLineup?.ChannellistList?.FirstOrDefault(i => i.Channelnumber == channel.Number);
+                    if (lineupEntry != null)
                     {
-                        channels.Add(new ChannelModel(channel, response1));
+                        channels.Add(new ChannelModel(channel, lineupEntry));
                     }
                 }
 
