@@ -55,20 +55,20 @@ namespace BrasaNo.ViewModel.Application.Redux
             {
                 // Each message is paired with the IPTV version taken from the state stream, which
                 // decides the reload format below.
-                IObservable<IMsg> msg =
+                return
                     msgs.OfType<RefreshAllData.Msg>().WithIptvVersion(states)
                     .SelectMany(tuple =>
                     {
-                        var msg1 = tuple.Item1;
+                        var msg = tuple.Item1;
                         var version = tuple.Item2;
                         // Set-top boxes and folders are cleared from the user data database for
                         // this service reference number, so the reload starts with no stale rows.
-                        DbFetcher.QueryUserDataDb(msg1.Account.ServiceReferenceNumber, (db) =>
+                        DbFetcher.QueryUserDataDb(msg.Account.ServiceReferenceNumber, (db) =>
                         {
                             db.DeleteAll<UserDataModels.SetTopBox>();
                             db.DeleteAll<UserDataModels.Folder>();
                         });
-                        DbFetcher.QueryImagesDb(msg1.Account.ServiceAreaGuid, (db) =>
+                        DbFetcher.QueryImagesDb(msg.Account.ServiceAreaGuid, (db) =>
                         {
                             // Each image table is cleared in its own try block, so a failure on
                             // one table does not stop the others from being cleared; exceptions
@@ -98,12 +98,11 @@ namespace BrasaNo.ViewModel.Application.Redux
                         // streaming flag; newer versions get the message with user name, token and
                         // device name. Both pass true as the third argument.
                         IMsg next = !this.FeatureValidator.HasIptv20(version)
-                            ? new BrasaNo.ViewModel.Account.Redux.Pre20_1.LoadAccountData.Msg(msg1.Account, msg1.HasStreaming, true) as IMsg
-                            : new BrasaNo.ViewModel.Account.Redux.v20_1.LoadAccountData.Msg(msg1.Account, msg1.UserName, msg1.Token, true, msg1.DeviceName) as IMsg;
+                            ? new BrasaNo.ViewModel.Account.Redux.Pre20_1.LoadAccountData.Msg(msg.Account, msg.HasStreaming, true) as IMsg
+                            : new BrasaNo.ViewModel.Account.Redux.v20_1.LoadAccountData.Msg(msg.Account, msg.UserName, msg.Token, true, msg.DeviceName) as IMsg;
                         // Exactly one follow-up message is emitted per refresh message.
                         return Observable.Return(next);
                     });
-                return msg;
             }
         }
     }
