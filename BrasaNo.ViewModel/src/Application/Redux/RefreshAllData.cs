@@ -98,8 +98,8 @@ namespace BrasaNo.ViewModel.Application.Redux
                         // streaming flag; newer versions get the message with user name, token and
                         // device name. Both pass true as the third argument.
                         IMsg next = !this.FeatureValidator.HasIptv20(version)
-                            ? new BrasaNo.ViewModel.Account.Redux.Pre20_1.LoadAccountData.Msg(msg.Account, msg.HasStreaming, true) as IMsg
-                            : new BrasaNo.ViewModel.Account.Redux.v20_1.LoadAccountData.Msg(msg.Account, msg.UserName, msg.Token, true, msg.DeviceName) as IMsg;
+                            ? new BrasaNo.ViewModel.Account.Redux.Pre20_1.LoadAccountData.Msg(msg.Account, msg.HasStreaming, true)
+                            : new BrasaNo.ViewModel.Account.Redux.v20_1.LoadAccountData.Msg(msg.Account, msg.UserName, msg.Token, true, msg.DeviceName);
                         // Exactly one follow-up message is emitted per refresh message.
                         return Observable.Return(next);
                     });
