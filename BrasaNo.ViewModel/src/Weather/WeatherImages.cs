@@ -160,7 +160,7 @@ namespace BrasaNo.ViewModel.Weather
               str = "wind.png";
               break;
             default:
-              str = (string)null;
+              str = null;
               break;
           }
         }
@@ -199,7 +199,7 @@ namespace BrasaNo.ViewModel.Weather
               str = "wind.png";
               break;
             default:
-              str = (string)null;
+              str = null;
               break;
           }
         }
@@ -209,7 +209,7 @@ namespace BrasaNo.ViewModel.Weather
       {
         Output.WriteLine(ex);
       }
-      return (string)null;
+      return null;
     }
 
     /// <summary>
