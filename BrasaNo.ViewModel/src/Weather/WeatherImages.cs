@@ -63,7 +63,7 @@ namespace BrasaNo.ViewModel.Weather
     {
       try
       {
-        string str;
+        string fileName;
         // This starting value survives for any condition not listed below. That makes the file
         // switch fall to its default and return null.
         WeatherImages.WeatherConditionIcons conditionIcons = WeatherImages.WeatherConditionIcons.WEATHER_ICON_UNKNOWN;
@@ -130,37 +130,37 @@ namespace BrasaNo.ViewModel.Weather
           switch (conditionIcons)
           {
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_CLEAR:
-              str = "clear_day.png";
+              fileName = "clear_day.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_CLOUDY:
-              str = "cloudy.png";
+              fileName = "cloudy.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_PARTLY_CLOUDY:
-              str = "partly_cloudy_day.png";
+              fileName = "partly_cloudy_day.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_HEAVY_RAIN:
-              str = "heavy_rain.png";
+              fileName = "heavy_rain.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_HEAVY_SNOW:
-              str = "heavy_snow.png";
+              fileName = "heavy_snow.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_LIGHT_RAIN:
-              str = "light_rain_day.png";
+              fileName = "light_rain_day.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_LIGHT_SNOW:
-              str = "light_snow_day.png";
+              fileName = "light_snow_day.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_FOG:
-              str = "fog.png";
+              fileName = "fog.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_STORM:
-              str = "storm.png";
+              fileName = "storm.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_WINDY:
-              str = "wind.png";
+              fileName = "wind.png";
               break;
             default:
-              str = null;
+              fileName = null;
               break;
           }
         }
@@ -169,41 +169,41 @@ namespace BrasaNo.ViewModel.Weather
           switch (conditionIcons)
           {
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_CLEAR:
-              str = "clear_night.png";
+              fileName = "clear_night.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_CLOUDY:
-              str = "cloudy.png";
+              fileName = "cloudy.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_PARTLY_CLOUDY:
-              str = "partly_cloudy_night.png";
+              fileName = "partly_cloudy_night.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_HEAVY_RAIN:
-              str = "heavy_rain.png";
+              fileName = "heavy_rain.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_HEAVY_SNOW:
-              str = "heavy_snow.png";
+              fileName = "heavy_snow.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_LIGHT_RAIN:
-              str = "light_rain_night.png";
+              fileName = "light_rain_night.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_LIGHT_SNOW:
-              str = "light_snow_night.png";
+              fileName = "light_snow_night.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_FOG:
-              str = "fog.png";
+              fileName = "fog.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_STORM:
-              str = "storm.png";
+              fileName = "storm.png";
               break;
             case WeatherImages.WeatherConditionIcons.WEATHER_ICON_WINDY:
-              str = "wind.png";
+              fileName = "wind.png";
               break;
             default:
-              str = null;
+              fileName = null;
               break;
           }
         }
-        return str;
+        return fileName;
       }
       catch (Exception ex)
       {
