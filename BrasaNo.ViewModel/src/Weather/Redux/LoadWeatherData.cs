@@ -267,7 +267,7 @@ namespace BrasaNo.ViewModel.Weather.Redux
                         responseType: (uint)responseType,
                         cancellationToken: cancellationToken);
 
-                    if ((object)data == null)
+                    if (data == null)
                     {
                         throw new Exception("Unexpected Empty STB Data");
                     }
