@@ -85,14 +85,14 @@ namespace BrasaNo.ViewModel.Search
 
             // Load more is allowed only when no search is running, some results are shown and the
             // tracker reports a next page; Replay(1) gives the command the latest value at once.
-            var bla = IsSearching.CombineLatest(SearchResults, VodEntryTracker, (isSearching, searchResults, searchTracker) =>
+            var canLoadMore = IsSearching.CombineLatest(SearchResults, VodEntryTracker, (isSearching, searchResults, searchTracker) =>
             {
                 return !isSearching && searchResults != null && searchResults.Any() && (searchTracker?.HasNextPage ?? false);
             }).Replay(1).RefCount();
             LoadMoreCommand = this.CreateCommand(() => {
                 // Requests the next page, e.g. page 3 after page 2, in the same data set.
                 store.Dispatch(new Redux.SearchVodEntryResults.Msg(VodEntryTracker.Value.CurrentPage + 1, VodEntryTracker.Value.DataSetId, ServiceAreaId.Value, SelectedVodGroup.Value, SubscribedChannelPackages.Value, FilterOptions.Value));
-            }, bla);
+            }, canLoadMore);
         }
 
         /// <summary>
