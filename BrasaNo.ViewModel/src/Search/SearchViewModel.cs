@@ -44,7 +44,7 @@ namespace BrasaNo.ViewModel.Search
 			Store.Project(i => i.RecordingsState.Recordings).ToReadOnlyReactivePropertySlim()
 				.AddTo(Disposables);
 
-			var accounStateSlim = Store.Project(i => i.AccountState).ToReadOnlyReactivePropertySlim().AddTo(Disposables);
+			var accountStateSlim = Store.Project(i => i.AccountState).ToReadOnlyReactivePropertySlim().AddTo(Disposables);
 			var vodStateSlim = Store.Project(i => i.VodAppState).ToReadOnlyReactivePropertySlim().AddTo(Disposables);
 
 			HasVod = Store.Project(i => i.AccountState.HasVod).ToReadOnlyReactiveProperty().AddTo(Disposables);
@@ -179,7 +179,7 @@ namespace BrasaNo.ViewModel.Search
 							                                             selectedVod: vodResult.VodEntry,
 							                                             subscribePackages: SubscribedChannelPackages.Value,
 							                                             subscribedAlaCarteChannels: SubscribedAlaCarteChannels.Value,
-							                                             hostAddress: vodStateSlim.Value.GetVodServerAddress(accounStateSlim.Value.GetExternalAddress(true), null)));
+							                                             hostAddress: vodStateSlim.Value.GetVodServerAddress(accountStateSlim.Value.GetExternalAddress(true), null)));
 							break;
 					}
 
