@@ -291,7 +291,7 @@ namespace BrasaNo.ViewModel.Vod
             {
                 if(!cancellationToken.IsCancellationRequested && accountState != null && guideState != null)
                 {
-                    var currnetEpoch = (uint)BrasaNo.Common.Utilities.Utility.GetCurrentEpoch(0L);
+                    var currentEpoch = (uint)BrasaNo.Common.Utilities.Utility.GetCurrentEpoch(0L);
 
                     // A null trail is treated as the root of the catalogue, so an empty breadcrumb
                     // list is sent.
@@ -324,7 +324,7 @@ namespace BrasaNo.ViewModel.Vod
                         RequestId = (uint)BrasaNo.Common.Utilities.Utility.GetCurrentEpoch(0L),
                         GetVodListRequest = new global::UniversalSearch.GetVodListRequest.Builder
                         {
-                            DataSetId = currnetEpoch,
+                            DataSetId = currentEpoch,
                             PageNumber = 0,
                             ResultPerPage = 200,
                             ServiceAreaId = accountState.ServiceAreaInfo.Id,
