@@ -294,14 +294,14 @@ namespace BrasaNo.ViewModel.Guide
             {
                 var preDateTime = TimeModified.Value.ModifiedDateTime;
 
-                var newDateTim = new ModifyGuideTimeV2(increase ? Direction.Increase : Direction.Decrease,
+                var newDateTime = new ModifyGuideTimeV2(increase ? Direction.Increase : Direction.Decrease,
                     TimeUnit.Day, 1, preDateTime);
 
                 // The new day is accepted only inside the range from today to MaximumGuideDate,
                 // inclusive, compared by day.
-                if (newDateTim.ModifiedDateTime.DatesByDay(DateTime.Today, Compare.GreaterThanOrEqual) && newDateTim.ModifiedDateTime.DatesByDay(maximumGuideDate.Value, Compare.LessThanOrEqual))
+                if (newDateTime.ModifiedDateTime.DatesByDay(DateTime.Today, Compare.GreaterThanOrEqual) && newDateTime.ModifiedDateTime.DatesByDay(maximumGuideDate.Value, Compare.LessThanOrEqual))
                 {
-                    TimeModified.Value = newDateTim;
+                    TimeModified.Value = newDateTime;
                 }
                 else
                 {
