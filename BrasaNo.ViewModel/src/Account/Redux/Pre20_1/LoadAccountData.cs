@@ -230,11 +230,11 @@ namespace BrasaNo.ViewModel.Account.Redux.Pre20_1 {
                                             selectedSetTopBoxId = dbConfiguration.SelectedSetTopBoxId;
                                             setTopBoxes = ImmutableList.ToImmutableList(newSetTopBoxes);
                                         });
-                                        // stbs holds the non-cloud boxes and sbsc holds the boxes
-                                        // that can record. They feed the tuner, set-top box and
+                                        // stbs holds the non-cloud boxes and recordingSetTopBoxes holds
+                                        // the boxes that can record. They feed the tuner, set-top box and
                                         // folder messages.
                                         var stbs = ImmutableList.ToImmutableList(setTopBoxes.Where(i => !i.IsCloud));
-                                        var sbsc = ImmutableList.ToImmutableList(setTopBoxes.Where(i => i.CanRecord));
+                                        var recordingSetTopBoxes = ImmutableList.ToImmutableList(setTopBoxes.Where(i => i.CanRecord));
 
 
                                         // The whole-home group comes from the external device
@@ -258,7 +258,7 @@ namespace BrasaNo.ViewModel.Account.Redux.Pre20_1 {
                                             new LoadAccountData.Succeeded.Msg(msg.IsRefresh),
                                             new SaveUserData.Msg(new ServiceAreaInfo(serviceAreaId, accountData.ServiceAreaGuid, String.Empty, false, 4, 0), true, msg.HasStreaming, deviceCode, getServersResponse.TorralixServers),
                                             new UpdateProgramGuideFilters.Msg(deviceConfiguration.GuideFilterFlags, String.Empty),
-                                            new SetTopBoxesUpdated.Msg(setTopBoxes, ImmutableList.ToImmutableList(stbs), ImmutableList.ToImmutableList(setTopBoxes.Where(i => i.IsCloud)), ImmutableList.ToImmutableList(sbsc), selectedSetTopBoxId ?? stbs.OrderBy(i => i.Name).FirstOrDefault()?.Id),
+                                            new SetTopBoxesUpdated.Msg(setTopBoxes, ImmutableList.ToImmutableList(stbs), ImmutableList.ToImmutableList(setTopBoxes.Where(i => i.IsCloud)), ImmutableList.ToImmutableList(recordingSetTopBoxes), selectedSetTopBoxId ?? stbs.OrderBy(i => i.Name).FirstOrDefault()?.Id),
                                             new LoadTunerCapabilities.Msg(stbs),
                                             new LoadChannelData.Msg(
                                                 msg.Account.SubscriberId,
@@ -273,8 +273,8 @@ namespace BrasaNo.ViewModel.Account.Redux.Pre20_1 {
                                             new LoadProviderLogo.Msg(accountData.ServiceAreaGuid, msg.Account.TorralixAddress),
                                             new LoadStationLogoData.Msg(accountData.ServiceAreaGuid),
                                             new SetTopBoxStateActions.Msg(msg.IsRefresh),
-                                            new LoadFolders.Msg(msg.Account.ServiceReferenceNumber, sbsc),
-                                            new RefreshAllRecordingData.Msg(msg.Account.ServiceReferenceNumber, sbsc, iptvVersion),
+                                            new LoadFolders.Msg(msg.Account.ServiceReferenceNumber, recordingSetTopBoxes),
+                                            new RefreshAllRecordingData.Msg(msg.Account.ServiceReferenceNumber, recordingSetTopBoxes, iptvVersion),
                                             new CheckInHomeStatus.Msg(msg.Account.SubscriberId, iptvVersion),
                                             new AccountLoaded.Msg(msg.IsRefresh),
                                         };
