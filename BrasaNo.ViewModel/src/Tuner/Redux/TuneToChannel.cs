@@ -82,7 +82,7 @@ namespace BrasaNo.ViewModel.Tuner.Redux
                         switch (msg.State)
                         {
                             case StbState.Connected:
-                                var xyz = TryRx.TryWithRetry(
+                                var tuneResponses = TryRx.TryWithRetry(
                                     new Request(msg.SetTopBox, msg.Channel.Number, msg.Pin,
                                         msg.OverrideDate));
 
@@ -90,7 +90,7 @@ namespace BrasaNo.ViewModel.Tuner.Redux
                                 // SelectMany flattens, so one tune can emit several messages, such
                                 // as Succeeded, a notification and a refresh of what is currently
                                 // watched.
-                                return xyz
+                                return tuneResponses
                                     .MapT(response =>
                                     {
                                         if (response.Success)
