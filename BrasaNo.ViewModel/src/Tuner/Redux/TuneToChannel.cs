@@ -322,9 +322,7 @@ namespace BrasaNo.ViewModel.Tuner.Redux
                             }.Serialize()
                         }.Build().ToByteArray();
 
-                        var xresponse = WebHelper.SendProtoBuf(uri, http, cancellationToken, null, null, true);
-
-                        var response = StbQueryResponse.ParseFrom(await xresponse).Payload;
+                        var response = StbQueryResponse.ParseFrom(await WebHelper.SendProtoBuf(uri, http, cancellationToken, null, null, true)).Payload;
 
                         using (var reader = new EndianBinaryReader(response))
                         {
