@@ -204,11 +204,9 @@ namespace BrasaNo.ViewModel.WhatsHot.Redux
 
                         var send = stbQueryRequest.ToByteArray();
 
-                        var rtn = await WebHelper.SendProtoBuf(url, send, cancellationToken);
+                        var responseBytes = await WebHelper.SendProtoBuf(url, send, cancellationToken);
 
-                        var ret = StbQueryResponse.ParseFrom(rtn);
-
-                        return ret;
+                        return StbQueryResponse.ParseFrom(responseBytes);
                     }
 
                     // With no account state, no request is sent and the default value is returned.
