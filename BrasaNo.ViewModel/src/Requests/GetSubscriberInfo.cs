@@ -55,11 +55,10 @@ namespace BrasaNo.ViewModel.Requests
                 // The literal 2 is passed through to WebHelper.SendCommandLink unchanged; the
                 // request is sent to the given TorralixUrl, not to the account's external
                 // address.
-                var res = await WebHelper.SendCommandLink(request.TorralixUrl, 2, cmd.ToByteArray(), cancellationToken);
+                var responseBytes = await WebHelper.SendCommandLink(request.TorralixUrl, 2, cmd.ToByteArray(), cancellationToken);
                 // Parsing failures surface as exceptions from ParseFrom; no error field is checked
                 // here, so the caller receives the raw response.
-                var ret = SubscriberService.SubscriberServiceResponse.ParseFrom(res);
-                return ret;
+                return SubscriberService.SubscriberServiceResponse.ParseFrom(responseBytes);
             }
         }
     }
