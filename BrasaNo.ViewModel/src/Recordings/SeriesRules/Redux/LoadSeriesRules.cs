@@ -97,19 +97,19 @@ namespace BrasaNo.ViewModel.Recordings.SeriesRules.Redux
                     /// </summary>
                     public ViewModel.AppStates.AppState Handle(ViewModel.AppStates.AppState current, Finished.Msg msg)
                     {
-                        var x = current.RecordingsState.SeriesRules;
+                        var seriesRules = current.RecordingsState.SeriesRules;
 
                         foreach (var sr in msg.SeriesRules)
                         {
                             // Remove all previous Series Rules. We want the latest ones.
-                            x = x.Remove(sr.Key);
+                            seriesRules = seriesRules.Remove(sr.Key);
                             // Remove before Add is needed because ImmutableDictionary.Add throws
                             // if the key already exists with a different value. Removing a missing
                             // key does nothing.
-                            x = x.Add(sr.Key, sr.Value);
+                            seriesRules = seriesRules.Add(sr.Key, sr.Value);
                         }
 
-                        current = current.With(i => i.RecordingsState.SeriesRules, x);
+                        current = current.With(i => i.RecordingsState.SeriesRules, seriesRules);
 
                         return current;
                     }
