@@ -60,7 +60,7 @@ namespace BrasaNo.ViewModel.Settings.Redux
 
 							if (account != null)
 							{
-								var d = await Alert.RequestInputAsync(new InputDialogConfig()
+								var inputResult = await Alert.RequestInputAsync(new InputDialogConfig()
 								{
 									Title = MessageResources.EnterAccountName,
 									Placeholder = AppResources.AccountName,
@@ -71,7 +71,7 @@ namespace BrasaNo.ViewModel.Settings.Redux
 								
 								// Any dismissal other than Canceled counts as confirmation, and
 								// RequiredLength of 1 keeps the confirmed name non-empty.
-								if (d.AlertDismiss != DismissResult.Canceled)
+								if (inputResult.AlertDismiss != DismissResult.Canceled)
 								{
 									var accounts = new List<SubscriberAccount>(0);
 									DbFetcher.QueryBrasaNoDb(db =>
@@ -84,7 +84,7 @@ namespace BrasaNo.ViewModel.Settings.Redux
 
 										if (selected != null)
 										{
-											selected.Name = d.UserInput;
+											selected.Name = inputResult.UserInput;
 											db.Update(selected);
 										}
 										
@@ -97,7 +97,7 @@ namespace BrasaNo.ViewModel.Settings.Redux
 									{
 										return new IMsg[]
 										{
-											new SelectedSucceeded.Msg(d.UserInput),
+											new SelectedSucceeded.Msg(inputResult.UserInput),
 											new AccountsUpdated.Msg(accounts.ToImmutableList())
 										};
 									}
