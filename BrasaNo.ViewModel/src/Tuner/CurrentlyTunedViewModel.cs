@@ -186,14 +186,14 @@ namespace BrasaNo.ViewModel.Tuner
       var stationLogo = stationLogos
         .CombineLatest(channel, (stationLogos, channel) =>
         {
-          var st = stationLogos.FirstOrDefault(i => i.GuideProviderStationId == channel.GuideProviderStationId);
+          var logo = stationLogos.FirstOrDefault(i => i.GuideProviderStationId == channel.GuideProviderStationId);
           
-          if (st != null && st.Expired())
+          if (logo != null && logo.Expired())
           {
-            Store.Dispatch(new LoadStationLogoImage.Msg(st, ServiceAreaGuid.Value));
+            Store.Dispatch(new LoadStationLogoImage.Msg(logo, ServiceAreaGuid.Value));
           }
 
-          return st;
+          return logo;
         })
         .ToReadOnlyReactiveProperty();
 
