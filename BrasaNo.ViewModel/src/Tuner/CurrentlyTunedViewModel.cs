@@ -525,11 +525,11 @@ namespace BrasaNo.ViewModel.Tuner
             .Map(i => i)
             .IfNone(ChannelModel.Empty);
 
-          var tp = programSlim.Value
+          var program = programSlim.Value
             .Map(i=> i)
             .IfNone(Program.Empty);
 
-          return new LoadUpsertRecording.Msg(ch,tp, Recording.Value, null);
+          return new LoadUpsertRecording.Msg(ch,program, Recording.Value, null);
         });
 
       RecordingSelectedCommand = this.CreateCommand<AppState, CurrentlyRecordingViewCellWrapper>(recordingWrapper =>
