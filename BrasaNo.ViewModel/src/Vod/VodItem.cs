@@ -166,9 +166,9 @@ namespace BrasaNo.ViewModel.Vod
         {
             // The rented item's name is parsed again, so a name still ending in a bracketed date
             // is split here too. The episode title from the rented item wins when it is non-empty.
-            var epsiodeInfo = ParseTitle(rented.Name);
-            Name = epsiodeInfo?.Item1 ?? rented.Name;
-            EpisodeTitle = (!string.IsNullOrEmpty(rented.EpisodeTitle)) ? rented.EpisodeTitle : epsiodeInfo?.Item2;
+            var episodeInfo = ParseTitle(rented.Name);
+            Name = episodeInfo?.Item1 ?? rented.Name;
+            EpisodeTitle = (!string.IsNullOrEmpty(rented.EpisodeTitle)) ? rented.EpisodeTitle : episodeInfo?.Item2;
             IsNew = rented.IsNew;
             DisplayPosterAddress = rented.DisplayPosterAddress;
             HDTV = rented.HDTV;
@@ -229,9 +229,9 @@ namespace BrasaNo.ViewModel.Vod
         {
             if(vodEntry != null)
             {
-                var epsiodeInfo = ParseTitle(vodEntry.Title);
-                Name = epsiodeInfo?.Item1 ?? vodEntry.Title;
-                EpisodeTitle = (!string.IsNullOrEmpty(vodEntry.EpisodeTitle)) ? vodEntry.EpisodeTitle : epsiodeInfo?.Item2;
+                var episodeInfo = ParseTitle(vodEntry.Title);
+                Name = episodeInfo?.Item1 ?? vodEntry.Title;
+                EpisodeTitle = (!string.IsNullOrEmpty(vodEntry.EpisodeTitle)) ? vodEntry.EpisodeTitle : episodeInfo?.Item2;
                 IsNew = vodEntry.IsNew;
                 DisplayPosterAddress = vodEntry.DisplayPosterAddress;
                 // -1 when there is no poster address and 1 otherwise; the stored-rental
