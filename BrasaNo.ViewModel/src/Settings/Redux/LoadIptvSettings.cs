@@ -154,9 +154,8 @@ namespace BrasaNo.ViewModel.Settings.Redux
 
                     var iptvReply = IPTVBaseResponseAPI.ParseFrom(iptvResult);
 
-                    // Only the first settings entry is read; an empty list gives 0, and the value
-                    // is narrowed to int.
-                    return new IptvSettingsModel((int)(iptvReply.GetAllIPTVSettingsResp.IPTVSettingsList.FirstOrDefault()?.InHomeStreamingCdvrRestricted ?? 0));
+                    // Only the first settings entry is read; an empty list gives 0.
+                    return new IptvSettingsModel(iptvReply.GetAllIPTVSettingsResp.IPTVSettingsList.FirstOrDefault()?.InHomeStreamingCdvrRestricted ?? 0);
                 }
                 return null;
             }
