@@ -247,7 +247,7 @@ namespace BrasaNo.ViewModel.Account.Redux.v20_1
                                                    {
                                                        new HostAddressUpdated.Msg(hostAddresses),
                                                        new Succeeded.Msg(msg.IsRefresh),
-                                                       new SaveUserData.Msg(new ServiceAreaInfo((uint) (sa != null ? sa.ServiceAreaIndex + 1 : 1), accountData.ServiceAreaGuid, sa?.ServiceAreaName, sa?.ProgramRestartTVControl ?? false, inactivityTimeoutResult,
+                                                       new SaveUserData.Msg(new ServiceAreaInfo(sa != null ? sa.ServiceAreaIndex + 1 : 1, accountData.ServiceAreaGuid, sa?.ServiceAreaName, sa?.ProgramRestartTVControl ?? false, inactivityTimeoutResult,
                                                                                                 extendedInactivityTimeoutResult), true, true, deviceCode, getServersResponse.TorralixServers),
                                                        new UpdateProgramGuideFilters.Msg(deviceConfiguration.GuideFilterFlags, string.Empty),
                                                        new SetTopBoxesUpdated.Msg(setTopBoxes, homeSetTopBoxes, setTopBoxes.Where(i => i.IsCloud)
