@@ -39,7 +39,7 @@ namespace IS.CommandLink
         public const string             UserDataFile = "UserData.txt";
         private const string            EXCEPTION_CAUGHT = "Caught exception of type {Type} in method {Method}, message: {Message}, stack trace: {Stack Trace}";
 
-        Dictionary<string, CommandLinkIOConfigurationData.CommandLinkSubscriberService> s_CommandLinkSubscriberServiceDict = 
+        Dictionary<string, CommandLinkIOConfigurationData.CommandLinkSubscriberService> _commandLinkSubscriberServiceDict = 
             new Dictionary<string, CommandLinkIOConfigurationData.CommandLinkSubscriberService>();
 
         ProtoSerializer                 _serializer;           // File serialization methods
@@ -207,7 +207,7 @@ namespace IS.CommandLink
 
             // An unknown serviceGuid changes no unit lists, but the configuration is still written
             // to disk.
-            if (s_CommandLinkSubscriberServiceDict.TryGetValue(serviceGuid, out serviceObj))
+            if (_commandLinkSubscriberServiceDict.TryGetValue(serviceGuid, out serviceObj))
             {
                 var serviceObjBuider = serviceObj.ToBuilder();     // Create a builder based off existing object.
                 serviceObjBuider.APmaxUnitsList.Clear();               // We're getting new information, so clear the old list
@@ -261,7 +261,7 @@ namespace IS.CommandLink
             // list. A service absent from it is dropped, along with its unit and DSP data.
             var newIoconfig = new CommandLinkIOConfigurationData.CommandLinkIOConfiguration.Builder(_commandLinkIOConfiguration); // Start with what we have
             newIoconfig.SubscriberServiceList.Clear();
-            s_CommandLinkSubscriberServiceDict.Clear();
+            _commandLinkSubscriberServiceDict.Clear();
 
             foreach (var serviceInfo in serviceInfoList)        // Loop through supplied service info
             {
@@ -286,9 +286,9 @@ namespace IS.CommandLink
                 newIoconfig.SubscriberServiceList.Add(subscriberObj);   // add it to the list
                 // For duplicate GUIDs, the saved list keeps every entry, but lookups use only the
                 // first one.
-                if (!s_CommandLinkSubscriberServiceDict.ContainsKey(subscriberBuilder.SubscriberServiceGUID))   // Add it to the dictionary
+                if (!_commandLinkSubscriberServiceDict.ContainsKey(subscriberBuilder.SubscriberServiceGUID))   // Add it to the dictionary
                 {
-                    s_CommandLinkSubscriberServiceDict.Add(subscriberBuilder.SubscriberServiceGUID, subscriberObj);
+                    _commandLinkSubscriberServiceDict.Add(subscriberBuilder.SubscriberServiceGUID, subscriberObj);
                 }
             }
             _commandLinkIOConfiguration = newIoconfig.Build();
@@ -307,7 +307,7 @@ namespace IS.CommandLink
 
         private void StoreSubscriberService(CommandLinkIOConfigurationData.CommandLinkSubscriberService service)
         {
-            s_CommandLinkSubscriberServiceDict[service.SubscriberServiceGUID] = service;
+            _commandLinkSubscriberServiceDict[service.SubscriberServiceGUID] = service;
             var ioConfigBuilder = CommandLinkIOConfigurationData.CommandLinkIOConfiguration.CreateBuilder(_commandLinkIOConfiguration);
             for (int i = 0; i < ioConfigBuilder.SubscriberServiceList.Count; i++)
             {
@@ -336,7 +336,7 @@ namespace IS.CommandLink
             _commandLinkIOConfiguration = _serializer.Deserialize<CommandLinkIOConfigurationData.CommandLinkIOConfiguration, CommandLinkIOConfigurationData.CommandLinkIOConfiguration.Builder>(fullPath);
             // The dictionary is cleared even if deserialization yields null, which leaves no
             // routed services.
-            s_CommandLinkSubscriberServiceDict.Clear();
+            _commandLinkSubscriberServiceDict.Clear();
 
             if (_commandLinkIOConfiguration != null)
             {
@@ -349,9 +349,9 @@ namespace IS.CommandLink
                     {
                         subscriberServiceBuilder.ServiceAddress = _commandLinkIOConfiguration.GeneralServiceAddress;
                     }
-                    if (!s_CommandLinkSubscriberServiceDict.ContainsKey(subscriberService.SubscriberServiceGUID))
+                    if (!_commandLinkSubscriberServiceDict.ContainsKey(subscriberService.SubscriberServiceGUID))
                     {
-                        s_CommandLinkSubscriberServiceDict.Add(subscriberService.SubscriberServiceGUID, subscriberServiceBuilder.Build());
+                        _commandLinkSubscriberServiceDict.Add(subscriberService.SubscriberServiceGUID, subscriberServiceBuilder.Build());
                     }
                 }
             }
@@ -403,7 +403,7 @@ namespace IS.CommandLink
             {
                 var cRequest = new CommandLinkRequest(itemBuf, clMessageType, _commandLinkEncryptionType, _encryptionDelegate, _rngBytesDelegate);
 
-                s_CommandLinkSubscriberServiceDict.TryGetValue(subscriberServiceGUID, out commandLinkSubscriberService);
+                _commandLinkSubscriberServiceDict.TryGetValue(subscriberServiceGUID, out commandLinkSubscriberService);
 
                 // A limit of zero or below turns throttling off entirely.
                 if (_maximumRequestsPerSecond > 0)
