@@ -408,15 +408,15 @@ namespace IS.CommandLink
                 // A limit of zero or below turns throttling off entirely.
                 if (_maximumRequestsPerSecond > 0)
                 {
-                    var utcNow = DateTime.Now;
+                    var now = DateTime.Now;
                     // Spaces requests evenly by 1000 / MaxRequestsPerSecond ms. For example, a
                     // limit of 4 gives 250 ms, so after a send at .100 s the next goes no earlier
                     // than .350 s. The wait blocks the calling thread, and the timestamp is taken
                     // after the wait.
                     var timeToSend = _lastRequestTime.AddMilliseconds(1000d / _maximumRequestsPerSecond);
-                    if (timeToSend > utcNow)
+                    if (timeToSend > now)
                     {
-                        Task.Delay(timeToSend - utcNow).Wait();
+                        Task.Delay(timeToSend - now).Wait();
                     }
                     _lastRequestTime = DateTime.Now;
                 }
@@ -445,8 +445,8 @@ namespace IS.CommandLink
                         // This is "now minus one day". A random unit pick older than 24 hours
                         // marks the builder's status Unknown, so routing can be re-randomized at
                         // most about once a day per service.
-                        DateTime timeNow = DateTime.Now.AddDays(-1);
-                        if(timeNow.Ticks > subscriberServiceObjBuidler.LastRandomUnitPickTime)
+                        DateTime oneDayAgo = DateTime.Now.AddDays(-1);
+                        if(oneDayAgo.Ticks > subscriberServiceObjBuidler.LastRandomUnitPickTime)
                         {
                             subscriberServiceObjBuidler.LatestUsedUnitIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Unknown;
                         }
