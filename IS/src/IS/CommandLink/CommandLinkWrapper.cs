@@ -209,8 +209,8 @@ namespace IS.CommandLink
             // to disk.
             if (_commandLinkSubscriberServiceDict.TryGetValue(serviceGuid, out serviceObj))
             {
-                var serviceObjBuider = serviceObj.ToBuilder();     // Create a builder based off existing object.
-                serviceObjBuider.APmaxUnitsList.Clear();               // We're getting new information, so clear the old list
+                var serviceBuilder = serviceObj.ToBuilder();     // Create a builder based off existing object.
+                serviceBuilder.APmaxUnitsList.Clear();               // We're getting new information, so clear the old list
                 Dictionary<int, int> dspUnitDictionary = new Dictionary<int, int>();
 
                 // Units are indexed in the order their unit number first appears. DSPs listed for
@@ -231,11 +231,11 @@ namespace IS.CommandLink
                             LatestUsedDspIndex  = 0,
                             LatestUsedDSPIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Unknown
                         };
-                        serviceObjBuider.APmaxUnitsList.Add(apUnitBuilder.Build());
+                        serviceBuilder.APmaxUnitsList.Add(apUnitBuilder.Build());
                         dspUnitDictionary.Add(dsp.Unit, dspUnitIndex);
                     }
 
-                    var apUnit = serviceObjBuider.APmaxUnitsList[dspUnitIndex].ToBuilder();
+                    var apUnit = serviceBuilder.APmaxUnitsList[dspUnitIndex].ToBuilder();
                     var dspAddress = new CommandLinkIOConfigurationData.APmaxDSPAddress.Builder() 
                                            { 
                                                Address = dsp.Address, 
@@ -244,10 +244,10 @@ namespace IS.CommandLink
                                            };
 
                     apUnit.DSPsList.Add(dspAddress.Build());
-                    serviceObjBuider.APmaxUnitsList[dspUnitIndex] = apUnit.Build();
+                    serviceBuilder.APmaxUnitsList[dspUnitIndex] = apUnit.Build();
 
                 }
-                StoreSubscriberService(serviceObjBuider.Build());
+                StoreSubscriberService(serviceBuilder.Build());
             }
             PersistIOConfiguration();
         }
@@ -440,38 +440,38 @@ namespace IS.CommandLink
                     // every send failing, there are exactly 3 attempts before the fallback below.
                     while (clResponse == null && errorCount < commandLinkSubscriberService.APmaxUnitsCount)
                     {
-                        var subscriberServiceObjBuidler = commandLinkSubscriberService.ToBuilder();
+                        var subscriberServiceBuilder = commandLinkSubscriberService.ToBuilder();
 
                         // This is "now minus one day". A random unit pick older than 24 hours
                         // marks the builder's status Unknown, so routing can be re-randomized at
                         // most about once a day per service.
                         DateTime oneDayAgo = DateTime.Now.AddDays(-1);
-                        if(oneDayAgo.Ticks > subscriberServiceObjBuidler.LastRandomUnitPickTime)
+                        if(oneDayAgo.Ticks > subscriberServiceBuilder.LastRandomUnitPickTime)
                         {
-                            subscriberServiceObjBuidler.LatestUsedUnitIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Unknown;
+                            subscriberServiceBuilder.LatestUsedUnitIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Unknown;
                         }
 
-                        if(subscriberServiceObjBuidler.LatestUsedUnitIndexStatus == CommandLinkIOConfigurationData.UsedIndexStatus.Unknown)
+                        if(subscriberServiceBuilder.LatestUsedUnitIndexStatus == CommandLinkIOConfigurationData.UsedIndexStatus.Unknown)
                         {
                             var random = new Random();
-                            random.Next(subscriberServiceObjBuidler.APmaxUnitsCount);
-                            subscriberServiceObjBuidler.LatestUsedUnitIndex = random.Next(subscriberServiceObjBuidler.APmaxUnitsCount);
-                            subscriberServiceObjBuidler.LatestUsedUnitIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Success;
-                            subscriberServiceObjBuidler.LastRandomUnitPickTime = DateTime.Now.Ticks;
+                            random.Next(subscriberServiceBuilder.APmaxUnitsCount);
+                            subscriberServiceBuilder.LatestUsedUnitIndex = random.Next(subscriberServiceBuilder.APmaxUnitsCount);
+                            subscriberServiceBuilder.LatestUsedUnitIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Success;
+                            subscriberServiceBuilder.LastRandomUnitPickTime = DateTime.Now.Ticks;
                         }
-                        else if(subscriberServiceObjBuidler.LatestUsedUnitIndexStatus == CommandLinkIOConfigurationData.UsedIndexStatus.Errored)
+                        else if(subscriberServiceBuilder.LatestUsedUnitIndexStatus == CommandLinkIOConfigurationData.UsedIndexStatus.Errored)
                         {
                             // Rotates to the next unit after an error, wrapping to 0 past the last
                             // one. For example, with 3 units, index 2 moves to 0.
-                            subscriberServiceObjBuidler.LatestUsedUnitIndex++;
-                            if(subscriberServiceObjBuidler.LatestUsedUnitIndex >= subscriberServiceObjBuidler.APmaxUnitsCount)
+                            subscriberServiceBuilder.LatestUsedUnitIndex++;
+                            if(subscriberServiceBuilder.LatestUsedUnitIndex >= subscriberServiceBuilder.APmaxUnitsCount)
                             {
-                                subscriberServiceObjBuidler.LatestUsedUnitIndex = 0;
+                                subscriberServiceBuilder.LatestUsedUnitIndex = 0;
                             }
-                            subscriberServiceObjBuidler.LatestUsedUnitIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Success;                            
+                            subscriberServiceBuilder.LatestUsedUnitIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Success;                            
                         }
 
-                        var apUnitObj     = commandLinkSubscriberService.APmaxUnitsList[subscriberServiceObjBuidler.LatestUsedUnitIndex];
+                        var apUnitObj     = commandLinkSubscriberService.APmaxUnitsList[subscriberServiceBuilder.LatestUsedUnitIndex];
                         var apUnitBuilder = apUnitObj.ToBuilder();
 
                         // The first use of a unit picks a random DSP so load spreads across DSPs.
@@ -515,20 +515,20 @@ namespace IS.CommandLink
                             // On to the next APmax...
                             apUnitBuilder.LatestUsedDSPIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Errored;
                             apUnitBuilder.ConsecutiveErrorCount++;
-                            subscriberServiceObjBuidler.LatestUsedUnitIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Errored;
+                            subscriberServiceBuilder.LatestUsedUnitIndexStatus = CommandLinkIOConfigurationData.UsedIndexStatus.Errored;
                             ++errorCount;
-                            commandLinkSubscriberService = StoreUnitSelection(subscriberServiceObjBuidler, apUnitBuilder);
+                            commandLinkSubscriberService = StoreUnitSelection(subscriberServiceBuilder, apUnitBuilder);
                             PersistIOConfiguration();
                         }
                         else if (apUnitObj.ConsecutiveErrorCount > 0)
                         {
                             apUnitBuilder.ConsecutiveErrorCount = 0;
-                            commandLinkSubscriberService = StoreUnitSelection(subscriberServiceObjBuidler, apUnitBuilder);
+                            commandLinkSubscriberService = StoreUnitSelection(subscriberServiceBuilder, apUnitBuilder);
                             PersistIOConfiguration();
                         }
                         else
                         {
-                            commandLinkSubscriberService = StoreUnitSelection(subscriberServiceObjBuidler, apUnitBuilder);
+                            commandLinkSubscriberService = StoreUnitSelection(subscriberServiceBuilder, apUnitBuilder);
                         }
                     }
                     // Every unit attempt failed. From here the order is the service address first,
