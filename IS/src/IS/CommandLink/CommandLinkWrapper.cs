@@ -754,22 +754,20 @@ namespace IS.CommandLink
         public async Task<VoicemailMessages.PBMailboxResponse> SendCommandLinkRequest(VoicemailMessages.PBMailboxCommand pbMailboxCommand)
         {
             // Voicemail commands are always routed by the mobile voicemail GUID.
-            VoicemailMessages.PBMailboxResponse retObj = await this.SendCommandLinkRequest<VoicemailMessages.PBMailboxCommand, VoicemailMessages.PBMailboxResponse, VoicemailMessages.PBMailboxResponse.Builder>(
+            return await this.SendCommandLinkRequest<VoicemailMessages.PBMailboxCommand, VoicemailMessages.PBMailboxResponse, VoicemailMessages.PBMailboxResponse.Builder>(
                 pbMailboxCommand,
                 CommandLinkMessageType.Voicemail,
                 GUIDs.VOICEMAIL_MOBILE_GUID);
-            return retObj;
         }
 
         public async Task<SubscriberServiceResponse> SendCommandLinkRequest(SubscriberService.SubscriberServiceCommand subscriberServiceCommand)
         {
             // This key is a literal, so routing depends on whether a service was registered under
             // exactly this text.
-            SubscriberServiceResponse retObj = await this.SendCommandLinkRequest<SubscriberService.SubscriberServiceCommand, SubscriberService.SubscriberServiceResponse, SubscriberService.SubscriberServiceResponse.Builder>(
+            return await this.SendCommandLinkRequest<SubscriberService.SubscriberServiceCommand, SubscriberService.SubscriberServiceResponse, SubscriberService.SubscriberServiceResponse.Builder>(
                 subscriberServiceCommand, 
                 CommandLinkMessageType.SubscriberService, 
                 "General Service Addr");
-            return retObj;  
         }
 
         private async Task<TResponse> SendCommandLinkRequest<TRequest, TResponse, TBuilder>(TRequest command, CommandLinkMessageType messageType, string guid)
@@ -819,11 +817,10 @@ namespace IS.CommandLink
         /// </summary>
         public async Task<SysConfigService.pbSysConfigResponse> SendCommandLinkRequest(SysConfigService.pbSysConfig configRequest, string subscriberServiceGUID)
         {
-            SysConfigService.pbSysConfigResponse retObj = await this.SendCommandLinkRequest<SysConfigService.pbSysConfig, SysConfigService.pbSysConfigResponse, SysConfigService.pbSysConfigResponse.Builder>(
+            return await this.SendCommandLinkRequest<SysConfigService.pbSysConfig, SysConfigService.pbSysConfigResponse, SysConfigService.pbSysConfigResponse.Builder>(
                 configRequest,
                 CommandLinkMessageType.SysConfigRequests,
                 subscriberServiceGUID);
-            return retObj;
         }
 
         public async Task<StbGatewayResponse> SendCommandLinkRequest(StbGatewayService.StbGatewayRequest gatewayRequest, string subscriberServiceGUID, TimeSpan? requestTimeOut = null)
@@ -870,21 +867,19 @@ namespace IS.CommandLink
 
         public async Task<WebStbData> SendCommandLinkRequest(IPTVSubscriberProto.StbcommdQuery commandQueryRequest)
         {
-            WebStbData retObj = await this.SendCommandLinkRequest<IPTVSubscriberProto.StbcommdQuery, WebStbData, WebStbData.Builder>(
+            return await this.SendCommandLinkRequest<IPTVSubscriberProto.StbcommdQuery, WebStbData, WebStbData.Builder>(
                 commandQueryRequest,
                 CommandLinkMessageType.WebSubscriberStbDataRequest,
                 "GeneralService");
-            return retObj;
         }
 
         public async Task<pbNotifyMobileResponse> SendCommandLinkRequest(NotifyMobile.pbNotifyMobileRequest pbNotifyCommand)
         {
             // Notifications are always routed by the mobile notify GUID.
-            pbNotifyMobileResponse retObj = await this.SendCommandLinkRequest<NotifyMobile.pbNotifyMobileRequest, NotifyMobile.pbNotifyMobileResponse, NotifyMobile.pbNotifyMobileResponse.Builder>(
+            return await this.SendCommandLinkRequest<NotifyMobile.pbNotifyMobileRequest, NotifyMobile.pbNotifyMobileResponse, NotifyMobile.pbNotifyMobileResponse.Builder>(
                 pbNotifyCommand,
                 CommandLinkMessageType.NotifyMobileProvisioning,
                 GUIDs.NOTIFY_MOBILE_GUID);
-            return retObj;
         }
 
         /// <summary>
