@@ -103,8 +103,7 @@ namespace IS.Plugins.Popup
 		/// </summary>
 		static object CoercePercentageValue ( BindableObject bindable, object value )
 		{
-			double percent = Math.Max ( 0.25, Math.Min ( (double)value, 1.0 ) );
-			return percent;
+			return Math.Max ( 0.25, Math.Min ( (double)value, 1.0 ) );
 		}
 	}
 }

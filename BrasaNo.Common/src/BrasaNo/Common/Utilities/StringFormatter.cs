@@ -5,8 +5,7 @@ namespace BrasaNo.Common.Utilities
         public static string ParseName(string name)
         {
             string[] splitName = name.Split(',');
-            string formattedName = splitName[1] + " " + splitName[0];
-            return formattedName;
+            return splitName[1] + " " + splitName[0];
         }
     }
 }

@@ -62,8 +62,7 @@ namespace IS.CommandLink.Utilities
                         data = br.ReadBytes((int)file.Length);
                     }
 
-                    var builder = typeBuilder.MergeFrom(data);
-                    return builder.Build();
+                    return typeBuilder.MergeFrom(data).Build();
 
                 }
             }
