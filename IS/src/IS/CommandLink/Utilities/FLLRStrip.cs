@@ -44,19 +44,19 @@ namespace IS.CommandLink.Utilities
         private byte[] RemoveBytesFromData(byte[] wavData, int start)
         {
             // locate data start marker
-            int endOfFirstImage = start;
+            int scanIndex = start;
             string dataResult = string.Empty;
             // The index ends one past the start of "data"; if no marker is found it ends at Length
             // - 3 and only the last 4 bytes are kept.
-            while (endOfFirstImage < wavData.Length - 3 && !dataResult.Equals("data"))
+            while (scanIndex < wavData.Length - 3 && !dataResult.Equals("data"))
             {
-                dataResult = System.Text.Encoding.UTF8.GetString(wavData, endOfFirstImage, 4);
-                endOfFirstImage++;
+                dataResult = System.Text.Encoding.UTF8.GetString(wavData, scanIndex, 4);
+                scanIndex++;
             }
 
             List<byte> headers = new ArraySegment<byte>(wavData, 0, start).ToList();
             // start at the 'data' so that we don't lose the marker.
-            var remaining = new ArraySegment<byte>(wavData, endOfFirstImage - 1, wavData.Length - (endOfFirstImage - 1));
+            var remaining = new ArraySegment<byte>(wavData, scanIndex - 1, wavData.Length - (scanIndex - 1));
             headers.AddRange(remaining);
             // Write the new byte Array
 
