@@ -288,12 +288,12 @@ namespace IS.Redux.Forms.Navigation
                             {
                                 tabbedPage.Children.Add(contentPage);
                             }
-                            if (page is NavigationPage navigationPage2)
+                            if (page is NavigationPage pushedNavigationPage)
                             {
                                 // A pushed navigation page is swapped for the cached navigation
                                 // page of its current view model type. This keeps one navigation
                                 // page per view model type.
-                                var type = GetViewModelType(navigationPage2.CurrentPage.GetType());
+                                var type = GetViewModelType(pushedNavigationPage.CurrentPage.GetType());
                                 var newNavigationPage = GetOrAddNavigationPage(type);
                                 newNavigationPage.Title = newNavigationPage.RootPage.Title;
                                 newNavigationPage.Icon = newNavigationPage.CurrentPage.Icon;
@@ -302,9 +302,9 @@ namespace IS.Redux.Forms.Navigation
                             if (page is MasterDetailPage masterDetailPage)
                             {
                                 //Note: MasterDetailPages always get instantiated
-                                if (masterDetailPage.Detail is NavigationPage navigationPage3)
+                                if (masterDetailPage.Detail is NavigationPage detailNavigationPage)
                                 {
-                                    var type = GetViewModelType(navigationPage3.CurrentPage.GetType());
+                                    var type = GetViewModelType(detailNavigationPage.CurrentPage.GetType());
                                     var newNavigationPage = GetOrAddNavigationPage(type);
                                     // The Parent is cleared before the page is reused as the
                                     // detail, because the cached navigation page may already be
@@ -642,9 +642,9 @@ namespace IS.Redux.Forms.Navigation
                     SetupTabbedPageChildren(tabbedPage);
                 }
             }
-            if (view is TabbedPage tabbedPage2)
+            if (view is TabbedPage tabbedView)
             {
-                SetupTabbedPageChildren(tabbedPage2);
+                SetupTabbedPageChildren(tabbedView);
             }
             return view;
         }
