@@ -727,8 +727,7 @@ namespace IS.Redux.Forms.Navigation
                             _ViewModelToNavigationPage.TryRemove(navigationPage.RootPage.BindingContext.GetType(), out _);
                         }
 
-                        var disposable2 = navigationPage.CurrentPage.BindingContext as IDisposable;
-                        disposable2?.Dispose();
+                        (navigationPage.CurrentPage.BindingContext as IDisposable)?.Dispose();
 
                         // Pages on the navigation page's own stacks are disposed recursively after
                         // its current view model.
@@ -745,8 +744,7 @@ namespace IS.Redux.Forms.Navigation
                     }
                 case MasterDetailPage masterDetailPage:
                     {
-                        var disposable3 = masterDetailPage.BindingContext as IDisposable;
-                        disposable3?.Dispose();
+                        (masterDetailPage.BindingContext as IDisposable)?.Dispose();
                         RecursivelyDisposePage(masterDetailPage.Master);
                         RecursivelyDisposePage(masterDetailPage.Detail);
                         // The cache entry is removed after the master and detail have been
@@ -756,8 +754,7 @@ namespace IS.Redux.Forms.Navigation
                     }
                 case TabbedPage tabbedPage:
                     {
-                        var disposable4 = tabbedPage.BindingContext as IDisposable;
-                        disposable4?.Dispose();
+                        (tabbedPage.BindingContext as IDisposable)?.Dispose();
                         foreach (var p in tabbedPage.Children)
                         {
                             RecursivelyDisposePage(p);
