@@ -91,10 +91,10 @@ namespace IS.CloudRegistration
                     message.Content = new StringContent($"{{\"Code\" : \"{code}\"}}");
                 else
                 {
-                    ReplyToSerialize<CTR> ReplyToSerialize = new ReplyToSerialize<CTR>();
-                    ReplyToSerialize.Code = code;
-                    ReplyToSerialize.Data = replyData;
-                    message.Content = new StringContent(JsonConvert.SerializeObject(ReplyToSerialize));
+                    ReplyToSerialize<CTR> replyToSerialize = new ReplyToSerialize<CTR>();
+                    replyToSerialize.Code = code;
+                    replyToSerialize.Data = replyData;
+                    message.Content = new StringContent(JsonConvert.SerializeObject(replyToSerialize));
                 };
 
                 message.Content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("Application/json");
