@@ -250,8 +250,8 @@ namespace GPSUtils {
       // This is the haversine central angle times the radius in feet, so the result is in feet
       // until ChangeUnit. For example, two points 1 degree of latitude apart give an angle of
       // 0.017453 rad, which is about 365,217 feet.
-      double val = GPSLocation._earthRadius * (2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a)));
-      var distance = new Distance(val, GPSUnit.Feet);
+      double distanceInFeet = GPSLocation._earthRadius * (2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a)));
+      var distance = new Distance(distanceInFeet, GPSUnit.Feet);
 			distance.ChangeUnit(units);
 			return distance;
 		}
