@@ -1,4 +1,4 @@
-// 010's files import this namespace; the interfaces themselves sit in IS.Essentials (011).
+// The implementations import this namespace; the interfaces themselves sit in IS.Essentials.
 namespace IS.Essentials.Interfaces
 {
 }
