@@ -34,9 +34,9 @@ namespace IS.Essentials
 		}
 		public async Task<(bool Success, string Value)> TryGetValue(string key)
 		{
-			string text = await GetValue(key);
+			string value = await GetValue(key);
 			// An empty stored value is reported as failure, the same as a missing key.
-			return (Success: !string.IsNullOrEmpty(text), Value: text);
+			return (Success: !string.IsNullOrEmpty(value), Value: value);
 		}
 		public async Task SaveValues(IDictionary<string, string> values)
 		{
