@@ -16,8 +16,7 @@ namespace IS.Essentials
 			{
 				try
 				{
-					bool value = await action();
-					tcs.SetResult(value);
+					tcs.SetResult(await action());
 				}
 				catch (Exception ex)
 				{
