@@ -269,7 +269,7 @@ namespace IS.Redux.Forms.Navigation
                             // pages were pushed inside it.
                             if (safePush)
                             {
-                                var test = tabbedPage.Children.FirstOrDefault(child =>
+                                var existingTab = tabbedPage.Children.FirstOrDefault(child =>
                                 {
                                     if (child is NavigationPage navigationPage)
                                     {
@@ -278,7 +278,7 @@ namespace IS.Redux.Forms.Navigation
 
                                     return child.BindingContext.GetType() == viewModel;
                                 });
-                                if (test != null)
+                                if (existingTab != null)
                                 {
                                     return Task.CompletedTask;
                                 }
