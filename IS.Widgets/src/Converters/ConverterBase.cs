@@ -102,8 +102,7 @@ namespace IS.Widgets.Converters
 
 			if (value is T)
 			{
-				var tempValue = (T) value;
-				typedValue = tempValue;
+				typedValue = (T) value;
 			}
 			else if (value != null || !AllowNulls)
 				throw new ArgumentException($"Type given is not {typeof(T)}.");
