@@ -76,8 +76,7 @@ namespace IS.Widgets.Views
             {
                 if ( ( pickerBindable.SelectedValue != null ) && ( pickerBindable.ItemsSource != null))
                 {
-                    var listObj = (IEnumerable) pickerBindable.ItemsSource;
-                    foreach ( var item in listObj )
+                    foreach ( var item in pickerBindable.ItemsSource )
                     {
                         // Items of mixed types are allowed; an item lacking the property is
                         // skipped, not treated as a mismatch.
