@@ -31,7 +31,7 @@ namespace BrasaNo.Common
             try
             {
                 string image = null;
-                var task = Task.Run(async () => { var newImage = await ImageFromURLAsync(url, defaultImage); image = newImage; });
+                var task = Task.Run(async () => { image = await ImageFromURLAsync(url, defaultImage); });
                 task.Wait();
                 return image;
             }
