@@ -317,8 +317,8 @@ namespace IS.Widgets.Views
 				// leaves the text untrimmed. Null text counts as empty. Example: with MaxLength 5,
 				// "abcdefg" is cut to "abcde". Setting TextProperty here raises OnPropertyChanged
 				// again, but the second pass finds the text within the limit and stops.
-				if ( ( (string)currentText ).Length > MaxLength && MaxLength > 0 )
-					SetValue( TextProperty, ( (string)currentText ).Substring( 0, MaxLength ) );
+				if ( currentText.Length > MaxLength && MaxLength > 0 )
+					SetValue( TextProperty, currentText.Substring( 0, MaxLength ) );
 			} 
 		}
 
