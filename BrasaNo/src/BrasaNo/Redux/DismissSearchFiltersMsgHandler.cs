@@ -2,10 +2,8 @@ using IS.Redux.Navigation.Navigation.Msgs;
 using RaltaTix.Redux;
 using Microsoft.AppCenter.Crashes;
 using BrasaNo.ViewModel.AppStates;
-using static RaltaTix.Functional.Prelude;
 using IS.Redux.Navigation.Navigation;
 using RaltaTix.Functional;
-using ManageBrasaNo;
 using static BrasaNo.ViewModel.Search.Redux.DismissSearchFilters;
 
 namespace BrasaNo.Redux {
@@ -14,11 +12,10 @@ namespace BrasaNo.Redux {
 	/// </summary>
 	public class DismissSearchFiltersMsgHandler : IMsgHandler<Msg, AppState> {
 		/// <summary>
-		/// Phones pop from the popup stack, matching the phone show handler, which used
-		/// PushPopupMsg.
+		/// Both layouts pop from the popup stack, as both show handlers push a popup (phones
+		/// through PushPopupMsg).
 		/// </summary>
-		public AppState Handle(AppState current, BrasaNo.ViewModel.Search.Redux.DismissSearchFilters.Msg msg) => App.IsValidTablet
-			? current.With(i => i.NavMsgs, ReduxNavigator.Instance.Popup.Pop().GetMsgs())
-			: current.With(i => i.NavMsgs, ReduxNavigator.Instance.Popup.Pop().GetMsgs());
+		public AppState Handle(AppState current, BrasaNo.ViewModel.Search.Redux.DismissSearchFilters.Msg msg) =>
+			current.With(i => i.NavMsgs, ReduxNavigator.Instance.Popup.Pop().GetMsgs());
 	}
 }
