@@ -35,7 +35,7 @@ namespace BrasaNo.ViewModel.Recordings.Models
             result.AddRange(ProgramEndDateTime.GetBytes());
             result.AddRange(FolderId.GetBytes());
             // FolderName must also be non-null. Send an empty string when there is no name.
-            result.AddRange(Encoding.UTF8.GetBytes(FolderName).Length.GetUIntBytes());
+            result.AddRange(Encoding.UTF8.GetByteCount(FolderName).GetUIntBytes());
             result.AddRange(Encoding.UTF8.GetBytes(FolderName));
 
             return result.ToByteString();

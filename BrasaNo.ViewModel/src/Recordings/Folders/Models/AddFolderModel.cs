@@ -22,9 +22,8 @@ namespace BrasaNo.ViewModel.Recordings.Folders.Models
             var request = new List<byte>();
             // The prefix is the count of UTF-8 bytes that follow, not of UTF-16 chars, so
             // non-ASCII names such as "é" give 2. A null Name throws here.
-            var nameBytes = Encoding.UTF8.GetBytes(Name);
-            request.AddRange(nameBytes.Length.GetUIntBytes());
-            request.AddRange(nameBytes);
+            request.AddRange(Encoding.UTF8.GetByteCount(Name).GetUIntBytes());
+            request.AddRange(Encoding.UTF8.GetBytes(Name));
             return request.ToByteString();
         }
     }

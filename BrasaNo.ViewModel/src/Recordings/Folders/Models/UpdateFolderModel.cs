@@ -26,9 +26,8 @@ namespace BrasaNo.ViewModel.Recordings.Folders.Models
 
 			data.AddRange(Id.GetBytes());
 			// The length written here is the UTF-8 byte count of Name. Name must not be null, or this line throws.
-			var nameBytes = Encoding.UTF8.GetBytes(Name);
-			data.AddRange(nameBytes.Length.GetUIntBytes());
-			data.AddRange(nameBytes);
+			data.AddRange(Encoding.UTF8.GetByteCount(Name).GetUIntBytes());
+			data.AddRange(Encoding.UTF8.GetBytes(Name));
 
 			return data.ToByteString();
 		}
