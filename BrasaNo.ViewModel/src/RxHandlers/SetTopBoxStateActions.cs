@@ -129,12 +129,9 @@ namespace BrasaNo.ViewModel.RxHandlers
                                 break;
                             case StbAction.RefreshRecordings:
                                 msgs.Add(new RefreshRecordingFoldersData.Msg(state.AccountState.ServiceReference, setTopBox, state.AccountState.IptvVersion));
-                                stbRecordings = stbRecordings
-                                    .With(i => i.RecordingsDataRequested, true)
-                                    .With(i => i.RecordingsDataRequestedDate, now);
-                                // Only the date is kept: no handler clears the requested flag
-                                // again, so keeping it would stop all later refreshes.
-                                recordings = recordings.SetItem(setTopBox.Id, recordings[setTopBox.Id].With(i => i.RecordingsDataRequestedDate, now));
+                                // Only the date is written back: no handler clears the requested
+                                // flag again, so setting it would stop all later refreshes.
+                                recordings = recordings.SetItem(setTopBox.Id, stbRecordings.With(i => i.RecordingsDataRequestedDate, now));
                                 break;
                         }
 
