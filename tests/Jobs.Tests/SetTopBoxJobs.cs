@@ -151,6 +151,8 @@ namespace Jobs.Tests
                 Assert.Contains("Sending guide to Living Room DVR", session.Do("say guide"));
                 lock (session.HeadEnd.State) Assert.True(session.HeadEnd.State.Boxes[Proto].ShowingGuide);
                 session.Do("tap Listen");
+                Assert.Contains("- Sending guide to Living Room DVR", session.Do("say guide info"));
+                session.Do("pick Sending guide to Living Room DVR...", "tap Listen");
                 Assert.Contains("[search ] = \"News\"", session.Do("say search news"));
             }
         }

@@ -48,6 +48,10 @@ namespace ManageBrasaNo.Views.VoiceCommand
             // The picker settings come from the "ChannelOptionsConfig" resource key, so that key
             // must exist in this view's resources.
             var pickerConfig = Resources.GetResourceValue<BrasaNoPickerConfig>("ChannelOptionsConfig");
+            // The list is given here, as the view model raises the change to its binding only
+            // after this handler has run.
+            pickerConfig.ItemsSource = channelModel;
+            pickerConfig.ItemTemplate = ChannelOptionTemplate;
             // When no picker command has been set, the null-conditional call does nothing and no
             // picker appears.
             PopupPickerCommands.ShowPickerPageCommand?.Execute(pickerConfig);
@@ -56,6 +60,8 @@ namespace ManageBrasaNo.Views.VoiceCommand
         void ShowCommandOptions(ImmutableList<VoiceMatchResponseWrapper> commandWrappers)
         {
             var pickerConfig = Resources.GetResourceValue<BrasaNoPickerConfig>("CommandOptionsConfig");
+            pickerConfig.ItemsSource = commandWrappers;
+            pickerConfig.ItemTemplate = CommandOptionTemplate;
             PopupPickerCommands.ShowPickerPageCommand?.Execute(pickerConfig);
         }
     }
