@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Immutable;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -12,9 +13,12 @@ using BrasaNo.Utilities.Alerts;
 using BrasaNo.ViewModel;
 using BrasaNo.ViewModel.Account.Redux;
 using BrasaNo.ViewModel.AppStates;
+using BrasaNo.ViewModel.Guide.Wrappers;
 using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Search.Redux;
 using BrasaNo.Views.Account;
+using BrasaNo.Views.Guide;
+using BrasaNo.Views.Guide.CompositeControls;
 using Headless;
 using IS.DeviceIdentifier;
 using IS.Essentials;
@@ -140,6 +144,24 @@ namespace BrasaNo.Tests
                 selected.Text = "Cloud DVR";
                 return cell.FindByName<Label>("LblCheckmark").IsVisible;
             }));
+        }
+
+        [Fact]
+        public void TimeHeaderLetGoNearestTheCurrentSlotSnapsBackToIt()
+        {
+            var times = ImmutableList.Create(new TimeWrapper(DateTime.Today), new TimeWrapper(DateTime.Today.AddMinutes(30)));
+            var grid = FormsPlatform.Loop.Invoke(() => new GuideDataGrid { TimesSource = times, CurrentTime = times[1], TimeWidth = 100 });
+            var scrolledTo = new List<double>();
+            FormsPlatform.Loop.Invoke(() =>
+            {
+                var header = grid.FindByName<TimeScrollViewNative>("TimeCV");
+                header._ScrollToPosition = (x, _) => scrolledTo.Add(x);
+                header.OnDraggingStarted();
+                header.OnScrolled(120, 0);
+                header.OnDraggingEnded();
+            });
+            FormsPlatform.Loop.Invoke(() => { });
+            Assert.Equal(new[] { 100.0 }, scrolledTo);
         }
     }
 }

@@ -239,9 +239,13 @@ namespace BrasaNo.Views.Guide.CompositeControls
                 case TimeScrollViewNative:
                     if(CurrentScrollingMode==ScrollingMode.Time)
                     {
-                        // Only the time is set here. Its property-changed callback scrolls the
-                        // header and grid to the snapped slot.
-                        CurrentTime = GetClosestTime(TimeCV.ScrollX).Time;
+                        // A new time's property-changed callback scrolls the header and grid to
+                        // the snapped slot; the same time raises no change, so it is scrolled to here.
+                        var closestTime = GetClosestTime(TimeCV.ScrollX).Time;
+                        if (closestTime == CurrentTime)
+                            ScrollToTime(closestTime);
+                        else
+                            CurrentTime = closestTime;
                     }
                     break;
                 case DefaultListView lv when lv == ChannelLV:
