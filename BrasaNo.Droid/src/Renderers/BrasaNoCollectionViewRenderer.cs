@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Linq;
 using Android.Content;
 using Android.Views;
 using BrasaNo.CompositeControls;
@@ -53,12 +55,29 @@ namespace BrasaNo.Droid.Renderers
 
         private void CollectionViewRenderer_ChildViewAdded(object sender, ViewGroup.ChildViewAddedEventArgs e)
         {
-            // In grouped mode the adapter position is passed as the group index, with item index
-            // fixed at 0.
+            var position = ((AndroidX.RecyclerView.Widget.RecyclerView)e.Parent).GetChildViewHolder(e.Child).AdapterPosition;
+
+            // In grouped mode the adapter position counts the list header and, for every group
+            // before this one, its header, items and footer, so these are taken off to give the
+            // group and the item's index in it (-1 for the group's header).
             if (_CollectionView.IsGrouped)
-                _CollectionView.OnGroupItemAppearing(((AndroidX.RecyclerView.Widget.RecyclerView)e.Parent).GetChildViewHolder(e.Child).AdapterPosition, 0);
+            {
+                var groupHeader = _CollectionView.GroupHeaderTemplate != null ? 1 : 0;
+                var groupFooter = _CollectionView.GroupFooterTemplate != null ? 1 : 0;
+                var group = 0;
+                position -= _CollectionView.Header != null ? 1 : 0;
+                foreach (IEnumerable items in _CollectionView.ItemsSource)
+                {
+                    var groupLength = groupHeader + items.Cast<object>().Count() + groupFooter;
+                    if (position < groupLength)
+                        break;
+                    position -= groupLength;
+                    group++;
+                }
+                _CollectionView.OnGroupItemAppearing(group, position - groupHeader);
+            }
             else
-                _CollectionView.OnItemAppearing(((AndroidX.RecyclerView.Widget.RecyclerView)e.Parent).GetChildViewHolder(e.Child).AdapterPosition);
+                _CollectionView.OnItemAppearing(position);
         }
 
         #endregion Methods
