@@ -75,6 +75,9 @@ namespace Jobs.Tests
                 session.Do("back");
                 Session.WaitFor(s => session.HeadEnd.State.Subscriber.VodPositions.GetValueOrDefault(9004u) > 0, "the position uploaded");
                 Assert.DoesNotContain("No VOD Purchase Data", session.Do("wait 1"));
+                // A head-end may list titles beside the top categories; they go in one group.
+                var top = new UniversalSearch.GetVodListResponse.Builder().AddTitles(new UniversalSearch.VodEntryInfo.Builder { AssetId = "9001", Title = "Desert Run" }.Build()).Build();
+                Assert.Equal("Desert Run", Assert.Single(Assert.Single(VodCollection.Build("http://a", "http://b", null, top, null)).Groups).DisplayName);
             }
         }
 

@@ -238,7 +238,7 @@ namespace BrasaNo.ViewModel.Vod
                 {
                     // If every title is the same, for example episodes of one series, they are put
                     // in a single group named after that title.
-                    items?.Add(CreateAssetGroup(parentGroup.DisplayPosterAddress.StartsWith("http") ? externalAddress : vodServerAddres,
+                    items?.Add(CreateAssetGroup(parentGroup?.DisplayPosterAddress?.StartsWith("http") ?? false ? externalAddress : vodServerAddres,
                         vodList?.TitlesList?.FirstOrDefault()?.Title?.ToString() ?? AppResources.Titles, parentGroup, vodList?.TitlesList?.ToList() ?? new List<VodEntryInfo>(), false));
                 }
                 else
@@ -261,19 +261,19 @@ namespace BrasaNo.ViewModel.Vod
                         // Once a chunk reaches 10 it is emitted and a new one started.
                         if (assetGroup.Count >= GROUP_SIZE)
                         {
-                            items?.Add(CreateAssetGroup(parentGroup.DisplayPosterAddress.StartsWith("http") ? externalAddress : vodServerAddres, CreateGroupTitle(assetGroup), parentGroup, assetGroup, false));
+                            items?.Add(CreateAssetGroup(parentGroup?.DisplayPosterAddress?.StartsWith("http") ?? false ? externalAddress : vodServerAddres, CreateGroupTitle(assetGroup), parentGroup, assetGroup, false));
                             assetGroup.Clear();
                         }
                     }
                     // Any leftover titles below 10 become a final group.
                     if (assetGroup.Any())
-                        items?.Add(CreateAssetGroup(parentGroup.DisplayPosterAddress.StartsWith("http") ? externalAddress : vodServerAddres, CreateGroupTitle(assetGroup), parentGroup, assetGroup, false));
+                        items?.Add(CreateAssetGroup(parentGroup?.DisplayPosterAddress?.StartsWith("http") ?? false ? externalAddress : vodServerAddres, CreateGroupTitle(assetGroup), parentGroup, assetGroup, false));
                 }
             }
             else
             {
                 if (vodList?.TitlesList?.Any() ?? false)
-                    items?.Add(CreateAssetGroup(parentGroup.DisplayPosterAddress.StartsWith("http") ? externalAddress : vodServerAddres, parentGroup?.Name ?? AppResources.Titles, parentGroup, vodList?.TitlesList?.ToList() ?? new List<VodEntryInfo>(), false));
+                    items?.Add(CreateAssetGroup(parentGroup?.DisplayPosterAddress?.StartsWith("http") ?? false ? externalAddress : vodServerAddres, parentGroup?.Name ?? AppResources.Titles, parentGroup, vodList?.TitlesList?.ToList() ?? new List<VodEntryInfo>(), false));
             }
 
             return items;
