@@ -78,6 +78,10 @@ namespace Jobs.Tests
                 // A head-end may list titles beside the top categories; they go in one group.
                 var top = new UniversalSearch.GetVodListResponse.Builder().AddTitles(new UniversalSearch.VodEntryInfo.Builder { AssetId = "9001", Title = "Desert Run" }.Build()).Build();
                 Assert.Equal("Desert Run", Assert.Single(Assert.Single(VodCollection.Build("http://a", "http://b", null, top, null)).Groups).DisplayName);
+                // Signing out clears the title that a details page still shows.
+                Assert.Contains("Extra robot episodes.", session.Do("tap Robo Pals Adventures"));
+                session.Do("menu", "tap Settings");
+                Assert.Contains("Select Account", session.Do("tap Sign out"));
             }
         }
 

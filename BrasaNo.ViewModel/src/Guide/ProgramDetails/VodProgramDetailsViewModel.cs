@@ -197,12 +197,12 @@ namespace BrasaNo.ViewModel.Guide.ProgramDetails
                 .AddTo(Disposables);
 
             EpisodeTitle = vodEntryInfo
-                .Select(i => i.EpisodeTitle)
+                .Select(i => i?.EpisodeTitle)
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
             SeasonDetails = vodEntryInfo
-                .Select(i => i.SeasonDetails)
+                .Select(i => i?.SeasonDetails)
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
@@ -212,9 +212,9 @@ namespace BrasaNo.ViewModel.Guide.ProgramDetails
                     // The MPAA rating takes precedence over the TV rating. A rating value not
                     // listed, or both set to NotSet, yields null, meaning no badge file.
                     string filename = null;
-                    if (info.MpaaRating != MpaaRatings.NotSet)
+                    if (info?.MpaaRating != MpaaRatings.NotSet)
                     {
-                        switch (info.MpaaRating)
+                        switch (info?.MpaaRating)
                         {
                             case MpaaRatings.G:
                                 filename = "ic_mvg.png";
@@ -276,44 +276,44 @@ namespace BrasaNo.ViewModel.Guide.ProgramDetails
                 .AddTo(Disposables);
 
             Directors = vodEntryInfo
-                .Select(details => string.Join(", ", details.Directors.Select(e => e.Name)))
+                .Select(details => string.Join(", ", details?.Directors.Select(e => e.Name) ?? Enumerable.Empty<string>()))
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
             Actors = vodEntryInfo
-                .Select(details => string.Join(", ", details.Actors.Select(e => e.Name)))
+                .Select(details => string.Join(", ", details?.Actors.Select(e => e.Name) ?? Enumerable.Empty<string>()))
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
             Price = vodEntryInfo
-                .Select(info => info.PriceCents)
+                .Select(info => info?.PriceCents ?? 0)
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
             Summary = vodEntryInfo
-                .Select(i => i.Description)
+                .Select(i => i?.Description)
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
             Advisories = vodEntryInfo
-                .Select(details => details.Advisories)
+                .Select(details => details?.Advisories)
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
             Genres = vodEntryInfo
                 .Select(details => 
-                    string.Join(", ", details.Genres.Select(e => e.Name)))
+                    string.Join(", ", details?.Genres.Select(e => e.Name) ?? Enumerable.Empty<string>()))
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
             Categories = vodEntryInfo
                 .Select(details => 
-                    string.Join(", ", details.Categories.Select(e => e.Name)))
+                    string.Join(", ", details?.Categories.Select(e => e.Name) ?? Enumerable.Empty<string>()))
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
             AudioType = vodEntryInfo
-                .Select(details => details.AudioType)
+                .Select(details => details?.AudioType)
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
@@ -335,28 +335,28 @@ namespace BrasaNo.ViewModel.Guide.ProgramDetails
                 .AddTo(Disposables);
 
             HasCC = vodEntryInfo
-                .Select(details => details.ClosedCaptioning)
+                .Select(details => details?.ClosedCaptioning ?? false)
                 .ToReadOnlyReactiveProperty(false)
                 .AddTo(Disposables);
 
             IsNew = vodEntryInfo
-                .Select(info => info.IsNew)
+                .Select(info => info?.IsNew ?? false)
                 .ToReadOnlyReactiveProperty(false)
                 .AddTo(Disposables);
 
             IsLastChance = vodEntryInfo
-                .Select(info => info.IsLastChance)
+                .Select(info => info?.IsLastChance ?? false)
                 .ToReadOnlyReactiveProperty(false)
                 .AddTo(Disposables);
 
             // This is true either for an active rental or for an entry marked as a rental.
             IsRental = Rental
-                .CombineLatest(vodEntryInfo, (rental, asset) => rental != null || asset.Rental)
+                .CombineLatest(vodEntryInfo, (rental, asset) => rental != null || asset?.Rental == true)
                 .ToReadOnlyReactiveProperty(false)
                 .AddTo(Disposables);
 
             Resolution = vodEntryInfo
-                .Select(info => info.ContentResolution)
+                .Select(info => info?.ContentResolution ?? default)
                 .ToReadOnlyReactiveProperty()
                 .AddTo(Disposables);
 
@@ -447,7 +447,7 @@ namespace BrasaNo.ViewModel.Guide.ProgramDetails
                  {
                      string posterUrl = null;
 
-                     posterUrl = $"{WebHelper.GetUrl(details.HostAddress)}/{details.DisplayPosterAddress}";
+                     posterUrl = details is { } ? $"{WebHelper.GetUrl(details.HostAddress)}/{details.DisplayPosterAddress}" : null;
 
                      if (posterUrl is { })
                      {
@@ -492,7 +492,7 @@ namespace BrasaNo.ViewModel.Guide.ProgramDetails
         {
             var builder = new StringBuilder();
 
-            var durTs = TimeSpan.FromSeconds(vodEntryInfo.Duration);
+            var durTs = TimeSpan.FromSeconds(vodEntryInfo?.Duration ?? 0);
 
             if (durTs.Hours != 0)
             {
@@ -515,7 +515,7 @@ namespace BrasaNo.ViewModel.Guide.ProgramDetails
 
         private string GetViewingLength(VodItem vodEntryDetails)
         {
-            var ts = TimeSpan.FromSeconds(vodEntryDetails.MaximumViewingLengthSeconds);
+            var ts = TimeSpan.FromSeconds(vodEntryDetails?.MaximumViewingLengthSeconds ?? 0);
 
             // The maximum viewing length in seconds is formatted by ParseTimeSpan and followed by
             // the localized rental label.
