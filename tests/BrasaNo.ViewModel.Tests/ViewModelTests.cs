@@ -107,11 +107,15 @@ namespace BrasaNo.ViewModel.Tests
         }
 
         [Fact]
-        public void SkipTakesTheCountBeforeTheDirectionAsInItsExample()
+        public void VoiceCommandsSendTheButtonsOfWhatIsSaid()
         {
+            // skip takes the count before the direction, as in its example
             var match = new SkipVoiceCommand(null, StbState.Running, new NumberResolver()).CheckMatch(new List<string> { "jump", "5", "forward" });
             Assert.Equal(MatchStrength.Full, match.Strength);
             Assert.Equal(Enumerable.Repeat<object>(Gen2TvRemoteButtonCodes.SLOW_FORWARD, 5), match.Parameters);
+            // okay presses OK
+            match = new OkayVoiceCommand(new SetTopBox { Name = "Den" }, StbState.Active).CheckMatch(new List<string> { "okay" });
+            Assert.Equal(new object[] { Gen2TvRemoteButtonCodes.Ok }, match.Parameters);
         }
 
         [Fact]

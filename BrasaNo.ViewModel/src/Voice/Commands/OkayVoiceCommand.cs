@@ -41,7 +41,7 @@ namespace BrasaNo.ViewModel.Voice.Commands
             // Case is ignored. "oks" also matches after trailing 's' is trimmed.
             if (key0?.Equals("Ok", System.StringComparison.CurrentCultureIgnoreCase) == true || key0?.Equals("Okay", System.StringComparison.CurrentCultureIgnoreCase) == true)
             {
-                return new MatchResponse(keyWords.Count == 1 ? MatchStrength.Full : MatchStrength.Partial, new object[] { Gen2TvRemoteButtonCodes.NowPlaying }, "Sending " + key0 + " to " + _SetTopBox.FormatName() + "...");
+                return new MatchResponse(keyWords.Count == 1 ? MatchStrength.Full : MatchStrength.Partial, new object[] { Gen2TvRemoteButtonCodes.Ok }, "Sending " + key0 + " to " + _SetTopBox.FormatName() + "...");
             }
             return MatchResponse.None;
         }
