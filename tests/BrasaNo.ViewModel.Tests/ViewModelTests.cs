@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.IO;
 using System.Linq;
+using System.Reactive.Concurrency;
+using System.Reactive.Linq;
 using System.Reflection;
 using BrasaNo.Common;
 using BrasaNo.Common.Interfaces;
@@ -17,6 +19,7 @@ using BrasaNo.ViewModel.Interfaces;
 using BrasaNo.ViewModel.Interfaces.Internal;
 using BrasaNo.ViewModel.Recordings;
 using BrasaNo.ViewModel.Recordings.Redux;
+using BrasaNo.ViewModel.Search;
 using BrasaNo.ViewModel.Search.Redux;
 using BrasaNo.ViewModel.Settings.Redux;
 using BrasaNo.ViewModel.Voice.Commands;
@@ -27,6 +30,7 @@ using IS.FilePathProvider;
 using IS.Redux.Forms;
 using RaltaTix.Functional;
 using RaltaTix.Redux;
+using Reactive.Bindings;
 using SimpleInjector;
 using UniversalSearch;
 using Xunit;
@@ -116,6 +120,21 @@ namespace BrasaNo.ViewModel.Tests
             // okay presses OK
             match = new OkayVoiceCommand(new SetTopBox { Name = "Den" }, StbState.Active).CheckMatch(new List<string> { "okay" });
             Assert.Equal(new object[] { Gen2TvRemoteButtonCodes.Ok }, match.Parameters);
+        }
+
+        [Fact]
+        public void SearchBuiltOverASearchedTitleReRunsItWhenTheTabChanges()
+        {
+            // no UI loop here: the view model's properties raise their events at once
+            ReactivePropertyScheduler.SetDefault(ImmediateScheduler.Instance);
+            _Store.Dispatch(new SearchGuideTitle.Handler.Finished.Msg(0, 1, "Coffee", ImmutableList<GroupEntryInfo>.Empty, false));
+            var searches = new List<IMsg>();
+            using (_Store.Msgs.OfType<SearchRecordingsTitle.Msg>().Subscribe(searches.Add))
+            using (new SearchViewModel(_Store))
+            {
+                _Store.Dispatch(new UpdateSearchType.Msg(BrasaNoSearchType.Recordings));
+                Assert.NotEmpty(searches);
+            }
         }
 
         [Fact]

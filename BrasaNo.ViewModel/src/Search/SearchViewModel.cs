@@ -232,8 +232,10 @@ namespace BrasaNo.ViewModel.Search
 			SearchCommand = new ReactiveCommand().AddTo(Disposables);
 
 			// Switching tabs re-runs the current title for the new type, but only when a title is
-			// present.
+			// present. The type replayed on subscribe is skipped: Channels and Recordings are not
+			// assigned yet, and the filter subscription below re-runs a title already present.
 			SearchType
+				.Skip(1)
 				.Where(val => !string.IsNullOrEmpty(SearchTitle.Value))
 				.Subscribe(isInitialSearch =>
 				{
