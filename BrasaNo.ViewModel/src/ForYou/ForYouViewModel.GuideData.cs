@@ -236,11 +236,11 @@ namespace BrasaNo.ViewModel.ForYou
                         }
                         else if (program.ProgramStart < overlap.ProgramStart)
                         {
-                            overlap.SetProgramStart(program.AirDateTime);
+                            overlap.SetProgramStart(program.EndDateTime);
                         }
                         else if (program.ProgramEnd > overlap.ProgramEnd)
                         {
-                            overlap.SetProgramEnd(program.EndDateTime);
+                            overlap.SetProgramEnd(program.AirDateTime);
                         }
                         else
                         {
