@@ -180,6 +180,25 @@ namespace Jobs.Tests
                 Assert.Contains("*2 - BRN1 | *Morning Coffee", screen);
                 Assert.Contains("- Upcoming Movies | ", screen);
                 Assert.Contains("Program Details (ProgramDetailsPage)", session.Do("tap Morning Coffee"));
+
+                // Movies break in on the weather and sports channels: the next load trims the cached
+                // programmes they overlap to the movie's start or end, so when the head-end can no
+                // longer be reached, Now Playing shows the movies from what it cached.
+                var headEnd = session.HeadEnd.State;
+                var now = System.DateTime.UtcNow;
+                lock (headEnd)
+                {
+                    var movies = headEnd.Data.Schedule.Single(s => s.Station == 10005).Shows;
+                    headEnd.Guide.Add(new HeadEnd.Airing { Station = 10006, Start = now.AddSeconds(-1), Minutes = 30, Show = movies[0] });
+                    headEnd.Guide.Add(new HeadEnd.Airing { Station = 10004, Start = now.AddMinutes(-175), Minutes = 180, Show = movies[1] });
+                }
+                screen = session.Do("back");
+                for (int i = 0; i < 10 && !screen.Contains("*14 - WTHR | *Night Signal"); i++) screen = session.Do("wait 1");
+                session.HeadEnd.Dispose();
+                session.Do("menu", "tap Guide");
+                screen = session.Do("menu", "tap For You");
+                for (int i = 0; i < 10 && screen.Contains("- Current Movies | "); i++) screen = session.Do("wait 1");
+                Assert.Matches(@"- Now Playing \|(?=.*\*14 - WTHR \| \*Night Signal)(?=.*\*9 - SPRT \| \*Summer at Lake Pine)", screen);
             }
         }
 

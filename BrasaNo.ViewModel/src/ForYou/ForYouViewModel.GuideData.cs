@@ -280,7 +280,7 @@ namespace BrasaNo.ViewModel.ForYou
             {
                 var epoch = Utility.GetCurrentEpoch(0);
 
-                Programs?.RemoveAll(p => p.GuideProviderStationId == channel?.GuideProviderStationId && p.ChannelNumber == channel?.Number);
+                Programs?.RemoveAll(p => p.ProgramEnd < epoch && p.GuideProviderStationId == channel?.GuideProviderStationId && p.ChannelNumber == channel?.Number);
 
                 programs = Programs?.
                     Where(p =>
