@@ -162,6 +162,17 @@ namespace BrasaNo.ViewModel.Recordings
                 }
             }).AddTo(Disposables);
 
+            // Series rules load apart from recordings, so a rule that is added, edited or deleted
+            // re-runs the shelf build too. It waits for a running build, which may have read the
+            // rules before they changed.
+            Store.Project(i => i.RecordingsState.SeriesRules).Subscribe(async seriesRules =>
+            {
+                if (recordingThrottler.CurrentCount > 0)
+                {
+                    await BuildRecordingData();
+                }
+            }).AddTo(Disposables);
+
             GroupTappedCommand = this.CreateCommand<RecordingsCollection>(recordingCollection =>
             {
                 try
