@@ -164,8 +164,9 @@ namespace BrasaNo.ViewModel.Recordings
 
             // Series rules load apart from recordings, so a rule that is added, edited or deleted
             // re-runs the shelf build too. It waits for a running build, which may have read the
-            // rules before they changed.
-            Store.Project(i => i.RecordingsState.SeriesRules).Subscribe(async seriesRules =>
+            // rules before they changed. The rules replayed on subscribe are skipped: the
+            // recordings subscription above has just built from the same state.
+            Store.Project(i => i.RecordingsState.SeriesRules).Skip(1).Subscribe(async seriesRules =>
             {
                 if (recordingThrottler.CurrentCount > 0)
                 {
